@@ -1,0 +1,13 @@
+using Enterprise.Arsenal.EnterpriseRegistry;
+using EnterpriseResources;
+
+namespace Enterprise.Arsenal.Email
+{
+    /// <summary>
+    /// Builds the email content for one message.
+    /// </summary>
+    public interface IEmailBuilder
+    {
+        EmailData Build();
+    }
+}

@@ -1,0 +1,50 @@
+using Enterprise.Arsenal.Data;
+using Enterprise.Arsenal.Service;
+using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache;
+
+namespace Enterprise.Service.Reporting.AgentXml
+{
+    /// <summary>
+    /// Handles reports of quarantine restores and permanent removals that went through or failed.
+    /// </summary>
+    public class UnqAndDfqCseAgentXmlConverter : AgentEventCseAgentXmlConverter
+    {
+        public UnqAndDfqCseAgentXmlConverter()
+        {
+        }
+
+        public override void Convert()
+        {
+            base.Convert();
+            //update a quarantined status or remove the row
+            Cleanup();
+            SendEmailNotifications();
+        }
+
+        private void Cleanup()
+        {
+            //if restored, remove the row since it is no longer quarantined.
+            if (XmlData.ResultCode)
+            {
+                //the result code should always == true in this case since the event can't happen if the
+                //save to exception action failed
+                DBALCache.DBAL.DeleteQuarantinedThreat(XmlData.QuarantineId);
+            }
+            else
+            {
+                //failed restore from Exception or Permanent Removal
+                //just update its status.
+                var status = QuarantineStatusEnum.RestorationFailed;
+                // The event type decides which failure status is kept, and RestorationFailed is
+                // used when the event is of any other type.
+                if ((int)AgtEnumEventType.QuarantinedRestorationFailed == XmlData.EventType)
+                {
+                    status = QuarantineStatusEnum.PermanentRemovalFailed;
+                }
+                // On failure the quarantine row is kept and only its status changes, so the threat
+                // still shows as quarantined.
+                DBALCache.DBAL.UpdateQuarantinedThreatStatus(XmlData.QuarantineId, status);
+            }
+        }
+    }
+}

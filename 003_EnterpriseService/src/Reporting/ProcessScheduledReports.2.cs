@@ -1,0 +1,4 @@
+namespace Enterprise.Service.Reporting
+{
+    public delegate bool ProcessScheduledReportsStatusEventHandler(string status);
+}

@@ -1,0 +1,4 @@
+namespace Enterprise.Service
+{
+    public delegate bool VssSubSystemEventHandler(string status);
+}

@@ -1,0 +1,40 @@
+using Enterprise.Arsenal;
+using Enterprise.Arsenal.Agent;
+using Enterprise.Arsenal.Audit;
+using Enterprise.Arsenal.Configuration;
+using Enterprise.Arsenal.Data;
+using Enterprise.Arsenal.DatabaseAccessLayer;
+using Enterprise.Arsenal.DeferredWorkQueue;
+using Enterprise.Arsenal.Licensing;
+using Enterprise.Arsenal.Logging;
+using Enterprise.Arsenal.OperatingSystem;
+using Enterprise.Arsenal.Service;
+using Enterprise.Arsenal.Util;
+using Enterprise.Arsenal.VisualStudio;
+using Enterprise.Logging;
+using Enterprise.Serialization;
+using EnterpriseResources;
+using EnterpriseResources.xml.log;
+using Polipo.WrapperLib;
+using System.Net.NetworkInformation;
+using System.Security.Cryptography;
+using System.Timers;
+using ZENVIVIO.Business.CommonSDK.Utilities;
+using ZENVIVIO.Business.Contracts.DTOs.Policy;
+using ZENVIVIO.Business.ServiceLibrary.Policy;
+using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers.BackgroundTasks.HyperV;
+using ZENVIVIO.Foundation;
+using Xceed.Zip;
+
+namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
+{
+    #region Delegates
+
+    /// <summary>
+    /// Signature for the update-downloaded event; the agent pinger and the policy list each expose
+    /// a method with this shape.
+    /// </summary>
+    public delegate void UpdateDownloadedEventHandler(object sender, UpdateDownloadedEventArgs e);
+
+    #endregion Delegates
+}
