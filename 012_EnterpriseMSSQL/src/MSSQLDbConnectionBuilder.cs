@@ -39,7 +39,7 @@ namespace Enterprise.MSSQL
 
         public DatabaseTypeEnum GetDatabaseType
         {
-            get { return DatabaseTypeEnum.MSSQL; }
+            get { return DatabaseTypeEnum.MsSqlServer; }
         }
 
         #region IDbConnectionBuilder Members

@@ -78,7 +78,7 @@ namespace Enterprise.MSSQL
                     if (!_sqlManagerTools.SchemaExists(theSqlConnectionStringBuilder))
                     {
                         errorMessage = StringResources.MSSQL_Manager_NoSchemaMessage;
-                        return DBTestCreateEnum.NoSchema;
+                        return DBTestCreateEnum.SchemaDoesNotExist;
                     }
                     
                     schemaVersion = _sqlManagerTools.GetSchemaVersion(theSqlConnectionStringBuilder);
@@ -95,7 +95,7 @@ namespace Enterprise.MSSQL
                     if (schemaVer == null)
                     {
                         errorMessage = StringResources.MSSQL_Manager_CannotReadDBVersionMessage;
-                        return DBTestCreateEnum.Exception;
+                        return DBTestCreateEnum.UnSpecifiedFailure;
                     }
                     if (schemaVer < DatabaseManagement.CURRENT_ZENVIVIO_VERSION)
                     {
@@ -105,7 +105,7 @@ namespace Enterprise.MSSQL
                     if (schemaVer > DatabaseManagement.CURRENT_ZENVIVIO_VERSION)
                     {
                         errorMessage = StringResources.MSSQL_Manager_DBVersionTooNewMessage;
-                        return DBTestCreateEnum.TooNewVersion;
+                        return DBTestCreateEnum.VersionTooHigh;
                     }
                 }
             }
@@ -120,7 +120,7 @@ namespace Enterprise.MSSQL
                         connectionData.PasswordClearText);
                     Logger.Instance.Trace(String.Format(StringResources.MSSQL_Manager_InvalidCredentialsMessage,
                         connectionData.UserID, "********") + " " + ex.Message);
-                    return DBTestCreateEnum.BadCredentials;
+                    return DBTestCreateEnum.InvalidCredentials;
                 }
                 // SQL Server error 4060 means the login succeeded but the requested database
                 // cannot be opened.
@@ -128,14 +128,14 @@ namespace Enterprise.MSSQL
                 {
                     errorMessage = String.Format(StringResources.MSSQL_Manager_NoDatabaseMessage, connectionData.InitialCatalog);
                     Logger.Instance.Trace(errorMessage + " " + ex.Message);
-                    return DBTestCreateEnum.BadDatabase;
+                    return DBTestCreateEnum.DBDoesNotExist;
                 }
                 // SqlClient reports number -1 when the server cannot be reached at all.
                 if (ex.Number == -1)
                 {
                     errorMessage = String.Format(StringResources.MSSQL_Manager_NoServerMessage, connectionData.DataSource);
                     Logger.Instance.Trace(errorMessage + " " + ex.Message);
-                    return DBTestCreateEnum.BadDataSource;
+                    return DBTestCreateEnum.ServerDoesNotExist;
                 }
                 //SQLException that's not any of the known ones.
                 errorMessage = String.Format(StringResources.MSSQL_Manager_UnspecifiedSQLErrorMessage, ex.Message);
@@ -144,11 +144,11 @@ namespace Enterprise.MSSQL
             catch (Exception ex)
             {
                 errorMessage = String.Format(StringResources.MSSQL_Manager_UnspecifiedErrorMessage, ex.Message);
-                return DBTestCreateEnum.Exception;
+                return DBTestCreateEnum.UnSpecifiedFailure;
             }
 
             errorMessage = StringResources.MSSQL_Manager_ConnectionTestSuccessMessage;
-            return DBTestCreateEnum.Connected;
+            return DBTestCreateEnum.TestConnectionPassed;
         }
 
         /// <summary>
@@ -187,7 +187,7 @@ namespace Enterprise.MSSQL
 
                     using (SqlConnection theSqlConnection = new SqlConnection(sqlSB.ConnectionString))
                     {
-                        Server server = new Server(new ServerConnection(theSqlConnection));
+                        Server server = new Server(new ServerConnection(new Microsoft.Data.SqlClient.SqlConnection(theSqlConnection.ConnectionString)));
 
                         if (server.Logins[userName].IsMember("sysadmin"))
                         {
@@ -224,7 +224,7 @@ namespace Enterprise.MSSQL
 
         public DBTestCreateEnum CreateSQLDatabase(DBConnectionXmlData connectionData, string scriptsFolderPath, out string errorMessage, bool loadThreatDefScript)
         {
-            DBTestCreateEnum retValue = DBTestCreateEnum.Exception;
+            DBTestCreateEnum retValue = DBTestCreateEnum.UnSpecifiedFailure;
 
             if (connectionData == null)
             {
@@ -244,20 +244,20 @@ namespace Enterprise.MSSQL
                         if (!_sqlManagerTools.ValidateSQLVersion(theSqlConnectionStringBuilder))
                         {
                             errorMessage = StringResources.MSSQL_Manager_InvalidSQLVersionMessage;
-                            return DBTestCreateEnum.BadSQLVersion;
+                            return DBTestCreateEnum.InvalidSQLVersion;
                         }
                         
                         if (!isIntegratedSecurity && !_sqlManagerTools.IsMixedModeEnabled(theSqlConnectionStringBuilder))
                         {
                             errorMessage = StringResources.MSSQL_Manager_InvalidAuthenticationModeMessage;
-                            return DBTestCreateEnum.BadAuthenticationMode;
+                            return DBTestCreateEnum.AuthenticationNotMixedMode;
                         }
 
                         // CreateDatabase connects to master. The new database may not accept
                         // connections straight away, so the check below polls until it opens.
                         _sqlManagerTools.CreateDatabase(theSqlConnectionStringBuilder);
                         retValue = TestConnection(ref errorMessage, theSqlConnectionStringBuilder);
-                        if (retValue != DBTestCreateEnum.Connected)
+                        if (retValue != DBTestCreateEnum.TestConnectionPassed)
                         {
                             return retValue;
                         }
@@ -266,7 +266,7 @@ namespace Enterprise.MSSQL
                 catch (ConnectionFailureException exc)
                 {
                     errorMessage = String.Format(StringResources.MSSQL_Manager_DBConnectionFailedMessage, exc.Message);
-                    return DBTestCreateEnum.ConnectionFailure;
+                    return DBTestCreateEnum.ConnectionFailed;
                 }
                 catch (SqlException ex)
                 {
@@ -281,7 +281,7 @@ namespace Enterprise.MSSQL
                 catch (UnauthorizedAccessException e)
                 {
                     errorMessage = e.Message;
-                    return DBTestCreateEnum.BadCredentials;
+                    return DBTestCreateEnum.InvalidCredentials;
                 }
 
                 // Schema creation also runs when the database already existed (error 1801).
@@ -295,7 +295,7 @@ namespace Enterprise.MSSQL
                 Logger.Instance.Error("Database Create Error: ", ex);
                 Logger.Instance.Verbose("CreateSQLDatabase failed to create the database. EX: {0}", Utility.GetExMessage(ex));
                 errorMessage = string.Format(StringResources.MSSQL_Manager_UnspecifiedDBCreateMessage, Utility.GetExMessage(ex));
-                return DBTestCreateEnum.Exception;
+                return DBTestCreateEnum.UnSpecifiedFailure;
             }
             return retValue;
         }
@@ -306,7 +306,7 @@ namespace Enterprise.MSSQL
         /// </summary>
         private DBTestCreateEnum TestConnection(ref string errorMessage, SqlConnectionStringBuilder theSqlConnectionStringBuilder)
         {
-            DBTestCreateEnum retValue = DBTestCreateEnum.Exception;
+            DBTestCreateEnum retValue = DBTestCreateEnum.UnSpecifiedFailure;
 
             int tryTimes = Database_Create_Times;
             while (tryTimes-- > 0)
@@ -315,7 +315,7 @@ namespace Enterprise.MSSQL
                 {
                     if (_sqlManagerTools.TestConnection(theSqlConnectionStringBuilder))
                     {
-                        retValue = DBTestCreateEnum.Connected;
+                        retValue = DBTestCreateEnum.TestConnectionPassed;
                         break;
                     }
                 }
@@ -327,7 +327,7 @@ namespace Enterprise.MSSQL
                 catch (Exception ex)
                 {
                     errorMessage = String.Format(StringResources.MSSQL_Manager_UnspecifiedDBCreateMessage, ex.Message);
-                    retValue = DBTestCreateEnum.Exception;
+                    retValue = DBTestCreateEnum.UnSpecifiedFailure;
                 }
 
                 Thread.Sleep(Database_Create_Sleep_Time);
@@ -416,7 +416,7 @@ namespace Enterprise.MSSQL
                     if (!_sqlManagerTools.SchemaExists(theSqlConnectionStringBuilder))
                     {
                         errorMessage = StringResources.MSSQL_Manager_SchemaNotCreatedMessage;
-                        return DBTestCreateEnum.NoSchema;
+                        return DBTestCreateEnum.SchemaDoesNotExist;
                     }
                     
                     string schemaVersionString = _sqlManagerTools.GetSchemaVersion(theSqlConnectionStringBuilder);
@@ -431,7 +431,7 @@ namespace Enterprise.MSSQL
                     if (schemaVersion > DatabaseManagement.CURRENT_ZENVIVIO_VERSION)
                     {
                         errorMessage = StringResources.MSSQL_Manager_DBVersionTooNewMessage;
-                        return DBTestCreateEnum.TooNewVersion;
+                        return DBTestCreateEnum.VersionTooHigh;
                     }
                 }
             }
@@ -443,16 +443,16 @@ namespace Enterprise.MSSQL
             catch (FileNotFoundException ex)
             {
                 errorMessage = String.Format(StringResources.MSSQL_Manager_SQLScriptFileNotFoundMessage, ex.Message);
-                return DBTestCreateEnum.ScriptNotFound;
+                return DBTestCreateEnum.CannotReadSQLScript;
             }
             catch (Exception ex)
             {
                 errorMessage = String.Format(StringResources.MSSQL_Manager_UnspecifiedDBCreateMessage, ex.Message);
-                return DBTestCreateEnum.Exception;
+                return DBTestCreateEnum.UnSpecifiedFailure;
             }
 
             errorMessage = StringResources.MSSQL_Manager_DBCreateSuccessMessage;
-            return DBTestCreateEnum.CreateSucceded;
+            return DBTestCreateEnum.DBCreated;
         }
 
         private IMSSQLManagerTools _sqlManagerTools;

@@ -30,7 +30,7 @@ namespace Enterprise.MSSQL
             
             using (SqlConnection theSqlConnection = new SqlConnection(connectionString))
             {
-                Server server = new Server(new ServerConnection(theSqlConnection));
+                Server server = new Server(new ServerConnection(new Microsoft.Data.SqlClient.SqlConnection(theSqlConnection.ConnectionString)));
                 // The script goes through SMO's ExecuteNonQuery rather than SqlCommand, so the
                 // whole file is sent as one text.
                 server.ConnectionContext.ExecuteNonQuery(sqlstatement);
@@ -76,7 +76,7 @@ namespace Enterprise.MSSQL
             {
                 using (SqlConnection theSqlConnection = new SqlConnection(tempSB.ConnectionString))
                 {
-                    Server server = new Server(new ServerConnection(theSqlConnection));
+                    Server server = new Server(new ServerConnection(new Microsoft.Data.SqlClient.SqlConnection(theSqlConnection.ConnectionString)));
                     // Major version 8 and below are rejected, so only versions 9 and later are
                     // accepted.
                     return server.Version.Major > 8;
@@ -98,7 +98,7 @@ namespace Enterprise.MSSQL
 
             using (SqlConnection theSqlConnection = new SqlConnection(tempSB.ConnectionString))
             {
-                Server server = new Server(new ServerConnection(theSqlConnection));
+                Server server = new Server(new ServerConnection(new Microsoft.Data.SqlClient.SqlConnection(theSqlConnection.ConnectionString)));
                 return server.Settings.LoginMode == ServerLoginMode.Mixed;
             }
         }

@@ -2,6 +2,7 @@ namespace Enterprise.SQLite
 {
     using System;
     using System.Data;
+    using System.IO;
     using System.Data.SQLite;
     using ZENVIVIO.Foundation.Data;
     using ZENVIVIO.Foundation.Enums;
@@ -48,8 +49,7 @@ namespace Enterprise.SQLite
         {
             get
             {
-                // SQLite has no value of its own in the enum, so UNKNOWN is reported.
-                return DatabaseTypeEnum.UNKNOWN;
+                return DatabaseTypeEnum.SQLite;
             }
         }
 
@@ -74,6 +74,22 @@ namespace Enterprise.SQLite
             // disposes it. With the parameterless constructor and no later Init, the connection
             // string is null here.
             return new SQLiteConnection(_sqliteConnectionString);
+        }
+
+        /// <summary>
+        /// FormatSQLString upper-cases the SQL while callers name their parameters in any case, so
+        /// every new SQLite command matches parameter names without regard to case.
+        /// </summary>
+        static SQLiteDbConnectionBuilder()
+        {
+            SQLiteConnection.Changed += (sender, e) =>
+            {
+                SQLiteCommand command = e.Command as SQLiteCommand;
+                if (e.EventType == SQLiteConnectionEventType.NewCommand && command != null)
+                {
+                    command.Parameters.NoCase = true;
+                }
+            };
         }
 
         /// <summary>
@@ -159,6 +175,12 @@ namespace Enterprise.SQLite
             };
             // The string is rebuilt on every call, so the last path given always wins.
             _sqliteConnectionString = scsb.ConnectionString;
+
+            // A database file that does not exist yet is created with the current schema.
+            if (!string.IsNullOrEmpty(fullPathToDB) && !File.Exists(fullPathToDB))
+            {
+                new SQLiteManagerTools().CreateDatabase(fullPathToDB);
+            }
         }
     }
 }

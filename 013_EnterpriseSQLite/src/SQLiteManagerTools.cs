@@ -54,5 +54,60 @@ namespace Enterprise.SQLite
                 sqliteConnection.Close();
             }
         }
+
+        /// <summary>
+        /// Creates the database file with the schema of this release, from the script embedded in
+        /// this assembly. A file left behind by a failed run is removed so the next start tries again.
+        /// </summary>
+        /// <param name="sqliteDatabasePath">The path of the database file to create</param>
+        public void CreateDatabase(string sqliteDatabasePath)
+        {
+            string scriptText;
+            using (Stream stream = typeof(SQLiteManagerTools).Assembly.GetManifestResourceStream(CREATESCRIPT))
+            {
+                if (stream == null)
+                {
+                    throw new FileNotFoundException("The embedded SQLite create script is missing.", CREATESCRIPT);
+                }
+                using (StreamReader reader = new StreamReader(stream))
+                {
+                    scriptText = reader.ReadToEnd();
+                }
+            }
+
+            string folder = Path.GetDirectoryName(sqliteDatabasePath);
+            if (!string.IsNullOrEmpty(folder))
+            {
+                Directory.CreateDirectory(folder);
+            }
+
+            SQLiteConnectionStringBuilder sqliteConnectionStringBuilder = new SQLiteConnectionStringBuilder();
+            sqliteConnectionStringBuilder.DataSource = sqliteDatabasePath;
+            sqliteConnectionStringBuilder.DateTimeKind = DateTimeKind.Utc;
+
+            try
+            {
+                using (SQLiteConnection sqliteConnection = new SQLiteConnection(sqliteConnectionStringBuilder.ConnectionString))
+                {
+                    sqliteConnection.Open();
+
+                    using (SQLiteCommand command = new SQLiteCommand(sqliteConnection))
+                    {
+                        command.CommandText = scriptText;
+                        command.CommandTimeout = 1200;
+                        command.ExecuteNonQuery();
+                    }
+
+                    sqliteConnection.Close();
+                }
+            }
+            catch
+            {
+                File.Delete(sqliteDatabasePath);
+                throw;
+            }
+        }
+
+        private const string CREATESCRIPT = "Enterprise.SQLite.ZenvivioSQLiteCreateScript.sql";
     }
 }

@@ -1,26 +1,19 @@
 using Dapper;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Data.Quarantine;
-using Enterprise.Arsenal.Data.Sql;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Database;
-using Enterprise.Security;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Data.Common;
 using System.Data.SqlClient;
 using System.Linq;
-using ZENVIVIO.Business.DatabaseAccessLayer.ResourceFile;
 using ZENVIVIO.DatabaseAccessLayer;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
-using ZENVIVIO.Foundation.Configuration;
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Foundation.Enums;
-using ZENVIVIO.Foundation.Security;
-using ZENVIVIO.Utility.Diagnostic;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 using Enterprise.Logging;
-using Enterprise.Messaging;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {
@@ -33,7 +26,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         /// </summary>
         private bool PurgeAgentEvents(System.Data.IDbConnection connection, int chunkSizeToPurge, string agentGUID = null, bool includeQuarantined = false, DateTime? purgeOlderThan = null)
         {
-            var isSqlServer = ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SqlServer;
+            var isSqlServer = ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer;
             // On SQL Server a global ## table is used. A local # table created inside a
             // parameterised batch is dropped when that batch ends, so the later statements on this
             // connection could not see it.

@@ -9,6 +9,7 @@ using System.Reflection;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Configuration;
 using ZENVIVIO.Foundation.Data;
+using IDbConnectionBuilder = ZENVIVIO.Foundation.Data.IDbConnectionBuilder;
 using ZENVIVIO.Foundation.Enums;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
@@ -428,7 +429,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 			if(dbType == DatabaseTypeEnum.SQLite)
 				connectionBuilder = BuildConnectionBuilder(SQLITE_ASSEMBLY_NAME, SQLITE_CONNECTION_BUILDER_TYPE_NAME, dbConnectionData, pathToDB);
-			else if(dbType == DatabaseTypeEnum.MSSQL)
+			else if(dbType == DatabaseTypeEnum.MsSqlServer)
 				connectionBuilder = BuildConnectionBuilder(MSSQL_ASSEMBLY_NAME, MSSQL_CONNECTION_BUILDER_TYPE_NAME, dbConnectionData, pathToDB);
 			else
 				throw new Exception("Not implemented database layer.");

@@ -15,6 +15,7 @@ using Enterprise.Logging;
 using ZENVIVIO.DatabaseAccessLayer;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
 using ZENVIVIO.Foundation.Data;
+using ZENVIVIO.Business.CommonSDK.Enums;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {

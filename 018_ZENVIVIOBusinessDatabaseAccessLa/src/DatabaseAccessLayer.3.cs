@@ -5,7 +5,6 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Data.EventInsertionDefinition;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Reporting;
-using Enterprise.Licensing;
 using Enterprise.Logging;
 using System;
 using System.Collections.Generic;
@@ -14,12 +13,14 @@ using System.Linq;
 using System.Text;
 
 using ZENVIVIO.Business.Common;
+using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Business.DatabaseAccessLayer.Extensions;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
 
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Foundation.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 using ZENVIVIO.DatabaseAccessLayer.Types;
 
 
@@ -250,7 +251,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				// The five firewall and HIPS statistics tables are only purged when at least one
 				// event has the firewall timed-data type; rows of other event types are not looked
 				// for there.
-				if (agentEvents.Any(ae => ae.EVENTTYPEID == (int)AgentEventTypeEnum.AgentEventFirewallTimedData))
+				if (agentEvents.Any(ae => ae.EVENTTYPEID == (int)AgentEventTypeEnum.FirewallStatistcs))
 				{
 					// FW_FILTER_STATS
 					retVal.Add(new DapperSqlStatement()
@@ -574,7 +575,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			{
 				StringBuilder getAgentsToPingCommand = new StringBuilder();
 				getAgentsToPingCommand.Append("SELECT ");
-				if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLServer)
+				if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 				{
 					// SQL Server limits the rows with TOP before the column list; MSAccess gets
 					// LIMIT after ORDER BY instead, and any other type gets no limit.
@@ -592,7 +593,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				// appear more than once.
 				getAgentsToPingCommand.AppendLine("ORDER BY DWIL.PRIORITY, DWI.CREATEDAT");
 
-				if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MSAccess)
+				if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
 				{
 					getAgentsToPingCommand.Append("LIMIT 10");
 				}

@@ -5,13 +5,10 @@ using System.Data.SqlClient;
 using System.Linq;
 using Enterprise.Arsenal.Data.Reporting;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using ZENVIVIO.Business.CommonSDK.Model.Server;
 using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Business.DatabaseAccessLayer.Extensions;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
 using ZENVIVIO.Foundation.Data;
-using ZENVIVIO.Foundation.Native;
-using ZENVIVIO.Framework.Logging;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {
@@ -61,15 +58,6 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				default:
 					throw new NotSupportedException();
 			} 
-		}
-
-		/// <summary>
-		/// Keeps only letters, because the result is pasted into SQL text rather than passed as a
-		/// parameter. Null gives an empty string, and "de-CH" becomes "deCH".
-		/// </summary>
-		private static string SanitizeLanguageCode(string LanguageCode)
-		{
-			return LanguageCode == null ? string.Empty : new string(LanguageCode.Where(char.IsLetter).ToArray());
 		}
 
 		/// <summary>

@@ -1,11 +1,8 @@
 using Dapper;
-using Enterprise.Arsenal.AgentManagement;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Reporting;
 using Enterprise.Arsenal.Reporting.UI;
-using ZENVIVIO.Business.DatabaseAccessLayer.Reporting;
 using ZENVIVIO.DatabaseAccessLayer;
-using ZENVIVIO.DatabaseAccessLayer.Data;
 using ZENVIVIO.Foundation.Data;
 using IDbConnection = System.Data.IDbConnection;
 using DataTable = System.Data.DataTable;
@@ -32,17 +29,12 @@ using System.Text.RegularExpressions;
 
 using ZENVIVIO.Business.Common;
 using ZENVIVIO.Business.CommonSDK;
-using ZENVIVIO.Foundation.Common;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.Common;
 using Enterprise.Arsenal.Data;
-using Enterprise.Arsenal.Data.Agent;
-using Enterprise.Arsenal.Data.NDRMaker;
 using Enterprise.Arsenal.Data.Quarantine;
 using Enterprise.Arsenal.Data.Reporting;
-using Enterprise.Arsenal.Data.Roaming;
-using Enterprise.Arsenal.Data.Site;
+using ZENVIVIO.Business.CommonSDK.Enums;
 
 #endregion
 

@@ -6,11 +6,11 @@ using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Arsenal.Notification;
 using Enterprise.Arsenal.Reporting;
 using Enterprise.Arsenal.Reporting.UI;
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Foundation.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {
@@ -159,7 +159,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 					// and MySQL takes LIMIT at the very end. Other database types get no limit
 					// here.
 					string selectCommand = "SELECT ";
-					if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+					if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 						selectCommand += "TOP 25 ";
 
 					selectCommand += @"AgentName, AgentDomain, A.AgentOS, POLICYNAME_EN AS PolicyName, COUNT(FT.ThreatId) as ThreatCount, 
@@ -180,7 +180,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 						 ORDER BY COUNT(FT.ThreatId) DESC, MAX(AE.ScanAt) DESC";
 					// LIMIT is appended after ORDER BY, so the 25 rows kept are the highest by
 					// threat count and then by latest scan.
-					if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+					if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
 						selectCommand += " LIMIT 25 ";
 
 					string agentWhere = string.Empty;

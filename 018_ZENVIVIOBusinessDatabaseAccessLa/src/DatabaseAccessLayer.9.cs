@@ -1,7 +1,6 @@
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Arsenal.Patch.Enums;
 using Enterprise.Arsenal.Policy.DeviceControl.Enums;
 using Enterprise.Arsenal.Reporting;
 using Enterprise.Arsenal.Reporting.UI;
@@ -13,6 +12,8 @@ using System.Linq;
 using System.Text;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
 using ZENVIVIO.Foundation.Enums;
+using ZENVIVIO.Business.CommonSDK.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {
@@ -360,7 +361,7 @@ AND 1=1";
         {
             var theSql = new StringBuilder();
             theSql.Append("SELECT ");
-            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLServer)
+            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
             {
                 theSql.Append("TOP 10 ");
             }
@@ -384,7 +385,7 @@ AND 1=1";
             // The site filter above ends with a space instead of a newline, so this ORDER BY
             // follows it on the same line.
             theSql.AppendLine("ORDER BY A.NUMBERMISSINGPATCHES, A.AGENTNAME DESC");
-            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
             {
                 theSql.Append("LIMIT 10");
             }
@@ -415,7 +416,7 @@ AND 1=1";
         {
             var theSql = new StringBuilder();
             theSql.Append("SELECT ");
-            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLServer)
+            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
             {
                 theSql.Append("TOP 10 ");
             }
@@ -446,7 +447,7 @@ AND 1=1";
 	PP.PRODUCTNAME");
 
             theSql.AppendLine("ORDER BY INSTALLED_COUNT DESC");
-            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
             {
                 theSql.Append("LIMIT 10");
             }
@@ -478,7 +479,7 @@ AND 1=1";
         {
             var theSql = new StringBuilder();
             theSql.Append("SELECT ");
-            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLServer)
+            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
             {
                 theSql.Append("TOP 10 ");
             }
@@ -513,7 +514,7 @@ AND 1=1";
             // The LIMIT clause for MySQL is appended after this line, so this line must end the
             // statement text before it.
             theSql.AppendLine("ORDER BY MISSING_COUNT, PM.MANUFACTURERNAME, LOWER(PP.PRODUCTNAME)  DESC");
-            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+            if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
             {
                 theSql.Append("LIMIT 10");
             }

@@ -1,22 +1,14 @@
 using Dapper;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.Agent.Advanced;
-using Enterprise.Arsenal.Assets;
 using Enterprise.Arsenal.Audit;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.DeferredWorkQueue;
-using Enterprise.Arsenal.Event;
 using Enterprise.Arsenal.FirewallTemplate;
 using Enterprise.Arsenal.Licensing;
-using Enterprise.Arsenal.Patches;
-using Enterprise.Arsenal.Polling;
-using Enterprise.Arsenal.Quarantine;
 using Enterprise.Arsenal.Reporting;
-using Enterprise.Arsenal.Scanning;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Arsenal.TokenAuthentication;
 using Enterprise.Logging;
 using System;
 using System.Collections.Generic;
@@ -24,15 +16,14 @@ using System.Data;
 using System.Linq;
 using System.Text;
 using ZENVIVIO.Business.Common.Entities;
-using ZENVIVIO.Business.Common.Entities.Configuration;
 using ZENVIVIO.Business.Common.Entities.DTOs;
 using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Business.DatabaseAccessLayer.Extensions;
-using ZENVIVIO.DatabaseAccessLayer.Dapper.Extensions;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
-using ZENVIVIO.DatabaseAccessLayer.QueryBuilder;
 using ZENVIVIO.Foundation.Data;
+using IDbConnectionBuilder = ZENVIVIO.Foundation.Data.IDbConnectionBuilder;
 using ZENVIVIO.Foundation.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {
@@ -58,7 +49,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         {
             // new Version throws on a null or malformed string, which is why a failure here is
             // read as no database present.
-            string versionString = ConnectionBuilder.GetQuery<string>("SELECT VERSION FROM ZENVIVIO.VERSION", defaultValue: new { });
+            string versionString = ConnectionBuilder.GetQuery<string>("SELECT VERSION FROM ZENVIVIO.VERSION", parameter: new { });
             return new Version(versionString);
         }
 
@@ -70,7 +61,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         public void ResetConnectionString(string newDataSource)
         {
             //reset for in memory db only option.
-            if(ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.InMemory)
+            if(ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
             {
                 ConnectionBuilder.ResetConnectionString(newDataSource);
             }
@@ -133,12 +124,12 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
             // GetPolicyByGuid does not catch; if no policy row is found, policy is null and
             // reading PolicyXML throws.
             var policy = ConnectionBuilder.GetQuery<PolicyDTO>(tableName: "ZENVIVIO.POLICY", condition: "WHERE POLICYGUID = @POLICYGUID",
-                defaultValue: new { POLICYGUID = policyGuid });
+                parameter: new { POLICYGUID = policyGuid });
 
             PolicyXmlData returnPolicy = PolicyXmlData.FromXmlString(policy.PolicyXML);
 
             var site = ConnectionBuilder.GetQuery<SiteData>(tableName: "ZENVIVIO.SITE", condition: "WHERE SITEGUID = @SITEGUID",
-                defaultValue: new { SITEGUID = policy.SITEGUID });
+                parameter: new { SITEGUID = policy.SITEGUID });
 
             returnPolicy.IsDefault = site.DEFAULTPOLICYGUID == policy.POLICYGUID;
 
@@ -161,10 +152,10 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                 // policy already exists; a missing site makes site null and the create branch or
                 // default check throws into the catch.
                 var policy = ConnectionBuilder.GetQuery<PolicyDTO>(tableName: "ZENVIVIO.POLICY", condition: "WHERE POLICYGUID = @POLICYGUID",
-                defaultValue: new { POLICYGUID = savePolicy.GUID });
+                parameter: new { POLICYGUID = savePolicy.GUID });
 
                 var site = ConnectionBuilder.GetQuery<SiteDTO>(tableName: "ZENVIVIO.SITE", condition: "WHERE SITEGUID = @SITEGUID",
-                    defaultValue: new { SITEGUID = savePolicy.SiteGUID });
+                    parameter: new { SITEGUID = savePolicy.SiteGUID });
 
                 // if no policy exists then create one
                 if (policy == null)
@@ -202,17 +193,17 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     site.DEFAULTPOLICYGUID = savePolicy.GUID;
                     // The site is written before the policy, so a failure on the policy write can
                     // leave the site pointing at a policy GUID that was never stored.
-                    ConnectionBuilder.UpdateOrInsert(sqlQuery: "SELECT SITEGUID FROM ZENVIVIO.SITE WHERE SITEGUID = @SITEGUID",
-                    getQueryData: x => new
+                    ConnectionBuilder.UpdateOrInsert(command: "SELECT SITEGUID FROM ZENVIVIO.SITE WHERE SITEGUID = @SITEGUID",
+                    query: x => new
                     {
                         SITEGUID = x.SITEGUID
-                    }, data: site);
+                    }, entityToUpdate: site);
                 }
-                ConnectionBuilder.UpdateOrInsert(sqlQuery: "SELECT POLICYGUID FROM ZENVIVIO.POLICY WHERE POLICYGUID = @POLICYGUID",
-                     getQueryData: x => new
+                ConnectionBuilder.UpdateOrInsert(command: "SELECT POLICYGUID FROM ZENVIVIO.POLICY WHERE POLICYGUID = @POLICYGUID",
+                     query: x => new
                      {
                          POLICYGUID = x.POLICYGUID
-                     }, data: policy);
+                     }, entityToUpdate: policy);
 
                 // Xref rows are only added or refreshed here, never removed, so a template dropped
                 // from AssignedTemplates keeps its link until the policy is deleted.
@@ -227,13 +218,13 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
                     // The lookup is keyed on both GUIDs, so saving the same assignment again
                     // updates the existing row instead of adding a duplicate.
-                    ConnectionBuilder.UpdateOrInsert(sqlQuery: "SELECT POLICYGUID FROM ZENVIVIO.FIREWALL_TEMPLATE_POLICY_XREF WHERE POLICYGUID = @POLICYGUID"
+                    ConnectionBuilder.UpdateOrInsert(command: "SELECT POLICYGUID FROM ZENVIVIO.FIREWALL_TEMPLATE_POLICY_XREF WHERE POLICYGUID = @POLICYGUID"
                     + " AND FWTEMPLATEGUID = @FWTEMPLATEGUID",
-                     getQueryData: x => new
+                     query: x => new
                      {
                          POLICYGUID = x.POLICYGUID,
                          FWTEMPLATEGUID = x.FWTEMPLATEGUID
-                     }, data: dto);
+                     }, entityToUpdate: dto);
 
 
                 }
@@ -249,7 +240,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         {
             // The result of this lookup is discarded; the update below runs whether or not a
             // matching policy exists, and affects no rows if none does.
-            ConnectionBuilder.GetQuery<PolicyDTO>("ZENVIVIO.POLICY", "POLICYNAME_EN,POLICYNAME_DE,POLICYNAME_IT", "WHERE POLICYGUID = @GUID", defaultValue: new { GUID = guid });
+            ConnectionBuilder.GetQuery<PolicyDTO>("ZENVIVIO.POLICY", "POLICYNAME_EN,POLICYNAME_DE,POLICYNAME_IT", "WHERE POLICYGUID = @GUID", parameter: new { GUID = guid });
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("UPDATE ZENVIVIO.POLICY");
             // Only the upper-case codes EN, DE and IT are accepted; any other value, including
@@ -288,7 +279,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
             // A non-null result means at least one agent still references the policy, and then
             // nothing is deleted and no error is raised.
             AgentData agentReturned = ConnectionBuilder.GetQuery<AgentData>(tableName: "ZENVIVIO.AGENT", columns: "POLICYGUID", condition: "WHERE POLICYGUID = @POLICYGUID",
-                    defaultValue: new { POLICYGUID = policyGuid });
+                    parameter: new { POLICYGUID = policyGuid });
 
 
             if (agentReturned == null)
@@ -307,7 +298,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         {
             // Returns the result of DeleteFromTable, which DeletePolicy ignores.
             return ConnectionBuilder.DeleteFromTable(tableName: "ZENVIVIO.FIREWALL_TEMPLATE_POLICY_XREF", condition: "WHERE POLICYGUID = @POLICYGUID",
-                defaultValue: new { POLICYGUID = policyGuid });
+                param: new { POLICYGUID = policyGuid });
         }
 
         #endregion
@@ -326,10 +317,10 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                 // An empty condition loads every row of both tables; the xref list is then matched
                 // to templates in memory.
                 List<FirewallTemplateDTO> retuendTemplates = ConnectionBuilder.GetQueryList<FirewallTemplateDTO>(tableName: "ZENVIVIO.FIREWALL_TEMPLATE",
-                    condition: string.Empty);
+                    condition: string.Empty, parameter: null);
 
                 List<FirewallTemplatePolicyXRefDTO> templatePolicyXRefRecords = ConnectionBuilder.GetQueryList<FirewallTemplatePolicyXRefDTO>(tableName: "ZENVIVIO.FIREWALL_TEMPLATE_POLICY_XREF",
-                    condition: string.Empty);
+                    condition: string.Empty, parameter: null);
 
                 foreach (FirewallTemplateDTO crntTemplate in retuendTemplates)
                 {

@@ -8,19 +8,16 @@ using Dapper;
 using ZENVIVIO.DatabaseAccessLayer.Extensions;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.Alert;
-using Enterprise.Arsenal.Computer;
+using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.DeferredWorkQueue;
 using Enterprise.Arsenal.Policy;
-using Enterprise.Directory.Schema.Template.Detection.Scan;
 using Enterprise.Logging;
 using ZENVIVIO.Business.CommonSDK.Enums;
-using ZENVIVIO.Business.DatabaseAccessLayer.DataSchemas;
 using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Foundation.Enums;
-using ZENVIVIO.Foundation.Extensions;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
 {
@@ -91,7 +88,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 		#region Deletion
 		public void DeleteClonedAgents(int chunkSizeToPurge)
 		{
-			var isSqlServer = ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQL;
+			var isSqlServer = ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer;
 			string sqlToRetrieveAgents;
 			if (isSqlServer) //sqlserver
 			{
@@ -202,7 +199,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			{
 				// Work is queued only for protected agents, roaming agents, or agents whose VM
 				// role is Unprotected. An unknown guid queues nothing and raises no error.
-				if (agent.IsProtected || agent.ISROAMING || agent.VMROLE == (int)VmRoleEnum.Unprotected)
+				if (agent.IsProtected || agent.ISROAMING || agent.VMROLE == (int)VMRoleEnum.Unprotected)
 				{
 					AddDeferredWorkForListOfAgents(new List<string>() { agentGuid }, deferredWorkItemType, data, pingAttempted);
 				}
@@ -223,7 +220,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 					connection.Execute(sql, new
 					{
 						QUARANTINEID = dataValues[0],
-						ITEMSTATUSID = (int)QuarantineState.Restored,
+						ITEMSTATUSID = (int)QuarantineStatusEnum.UnquarantinePending,
 						UTCNOW = DateTime.UtcNow
 					}, transaction);
 				}
@@ -233,7 +230,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 					connection.Execute(sql, new
 					{
 						QUARANTINEID = dataValues[0],
-						ITEMSTATUSID = (int)QuarantineState.Deleted,
+						ITEMSTATUSID = (int)QuarantineStatusEnum.DeletePending,
 						UTCNOW = DateTime.UtcNow
 					}, transaction);
 				}

@@ -8,7 +8,6 @@ using System.Diagnostics;
 using Dapper;
 using System;
 using System.Linq;
-using ZENVIVIO.Business.Common.ComponentReport;
 using ZENVIVIO.Business.Common.Enums;
 using ZENVIVIO.DatabaseAccessLayer;
 using ZENVIVIO.Foundation.Data;
@@ -16,9 +15,7 @@ using ZENVIVIO.Foundation.Enums;
 using Enterprise.Logging;
 using Agent = Enterprise.Arsenal.Agent;
 using System.Data.SqlClient;
-using ZENVIVIO.Business.Common.ProtectionGap;
-using ZENVIVIO.Business.Common.FirewallPolicy;
-using ZENVIVIO.Foundation.Extensions;
+using ZENVIVIO.Business.CommonSDK.Enums;
 using DbConnection = System.Data.Common.DbConnection;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer
@@ -230,7 +227,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                         // needs LIMIT at the end of the statement. Only the clause that matches
                         // the configured database type is added.
                         String getTop10InfectedGroupsBySeverity = "SELECT ";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
                         {
                             getTop10InfectedGroupsBySeverity += "TOP 10 ";
                         }
@@ -250,7 +247,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 							ORDER BY Total DESC, A.AGENTNAME";
                         // LIMIT has to come after ORDER BY, so it is appended only after the rest
                         // of the statement has been built.
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
                         {
                             getTop10InfectedGroupsBySeverity += " LIMIT 10 ";
                         }
@@ -277,7 +274,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                         }
 
                         getTop10InfectedGroupsBySeverity = "SELECT ";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
                         {
                             getTop10InfectedGroupsBySeverity += "TOP 10 ";
                         }
@@ -297,7 +294,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 							AND 2=2
 							GROUP BY TD.THREATID, TD.THREATNAME
 							ORDER BY Total DESC, TD.THREATNAME";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
                         {
                             getTop10InfectedGroupsBySeverity += " LIMIT 10 ";
                         }
@@ -321,7 +318,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                         }
 
                         getTop10InfectedGroupsBySeverity = "SELECT ";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
                         {
                             getTop10InfectedGroupsBySeverity += "TOP 10 ";
                         }
@@ -343,7 +340,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 							AND 2=2
 							GROUP BY TC.THREATCATEGORYNAME_EN
 							ORDER BY Total DESC, CategoryName";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
                         {
                             getTop10InfectedGroupsBySeverity += " LIMIT 10 ";
                         }
@@ -367,7 +364,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                         }
 
                         getTop10InfectedGroupsBySeverity = "SELECT ";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
                         {
                             getTop10InfectedGroupsBySeverity += "TOP 10 ";
                         }
@@ -390,7 +387,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 							AND 2=2
 							GROUP BY TD.THREATID, TD.THREATNAME
 							ORDER BY Total DESC, TD.THREATNAME";
-                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.MySQL)
+                        if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
                         {
                             getTop10InfectedGroupsBySeverity += " LIMIT 10 ";
                         }

@@ -1,6 +1,5 @@
 using System;
 using System.ServiceModel;
-using ZENVIVIO.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Foundation.Types;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs

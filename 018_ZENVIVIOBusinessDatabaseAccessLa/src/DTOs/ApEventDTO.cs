@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
-using ZENVIVIO.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Foundation.Types;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs

@@ -1,4 +1,3 @@
-using ZENVIVIO.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Foundation.Types;
 using System;
 using System.ServiceModel;

@@ -1,4 +1,3 @@
-using ZENVIVIO.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Foundation.Types;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs

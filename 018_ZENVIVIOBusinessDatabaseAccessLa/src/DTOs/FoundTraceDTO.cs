@@ -1,5 +1,4 @@
 using System;
-using ZENVIVIO.Business.Common.Utilities;
 using ZENVIVIO.Foundation.Types;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs

@@ -1,5 +1,4 @@
 using ZENVIVIO.Business.CommonSDK;
-using ZENVIVIO.Foundation.DatabaseAccessLayer.Interfaces;
 using ZENVIVIO.Foundation.Types;
 using System;
 

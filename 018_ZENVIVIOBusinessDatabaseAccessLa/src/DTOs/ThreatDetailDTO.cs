@@ -1,7 +1,6 @@
 using System;
 
 using ZENVIVIO.Business.CommonSDK;
-using ZENVIVIO.Foundation.DatabaseAccessLayer.Interfaces;
 using ZENVIVIO.Foundation.Types;
 using Enterprise.Arsenal;
 

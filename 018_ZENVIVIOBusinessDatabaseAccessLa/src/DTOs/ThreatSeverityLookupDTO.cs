@@ -1,8 +1,6 @@
 using Enterprise.Arsenal;
 using System;
 using ZENVIVIO.Business.CommonSDK;
-using ZENVIVIO.DatabaseAccessLayer.Interfaces;
-using ZENVIVIO.Foundation.DatabaseAccessLayer.Interfaces;
 using ZENVIVIO.Foundation.Types;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs

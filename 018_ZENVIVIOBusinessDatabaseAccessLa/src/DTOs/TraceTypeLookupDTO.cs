@@ -1,7 +1,6 @@
 using Enterprise.Arsenal;
 using System;
 using ZENVIVIO.Business.CommonSDK;
-using ZENVIVIO.Foundation.DatabaseAccessLayer.Interfaces;
 using ZENVIVIO.Foundation.Types;
 
 namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs

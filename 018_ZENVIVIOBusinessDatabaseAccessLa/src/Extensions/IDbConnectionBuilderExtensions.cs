@@ -5,6 +5,7 @@ using System.Linq;
 using Dapper;
 using Enterprise.Arsenal.Data.EventInsertionDefinition;
 using ZENVIVIO.Business.Common.Cryptography;
+using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Foundation.Enums;
@@ -25,7 +26,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			{
 				AGENTEVENTGUID = Hashing.NewGuid,
 				AGENTGUID = emailAVEventEID.AgentGuid,
-				EVENTTYPEID = EventTypeEnum.EmailAV,
+				EVENTTYPEID = (int)AgentEventTypeEnum.EmailAV,
 				AGENTVERSION = emailAVEventEID.AgentVersion,
 				SCANAT = emailAVEventEID.ScanAt,
 				THREATVERSION = emailAVEventEID.ThreatDefVersion,
@@ -78,7 +79,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			};
 
 			string foundThreatSQL = string.Empty;
-			if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+			if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 			{
 				// SQL Server returns the new identity from the same batch, so the insert and the
 				// SCOPE_IDENTITY select must stay in one command on this transaction.
@@ -127,7 +128,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			{
 				AGENTGUID = urlContentFilteringEvent.AgentGUID,
 				AGENTEVENTGUID = Hashing.NewGuid,
-				EVENTTYPEID = EventTypeEnum.URLContentFiltering,
+				EVENTTYPEID = (int)AgentEventTypeEnum.URLContentFiltering,
 				AGENTVERSION = urlContentFilteringEvent.AgentVersion,
 				SCANAT = urlContentFilteringEvent.BlockedAt,
 				THREATVERSION = urlContentFilteringEvent.ThreatDefVersion,
@@ -172,7 +173,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			{
 				AGENTEVENTGUID = Hashing.NewGuid,
 				AGENTGUID = aPEventEID.AgentGuid,
-				EVENTTYPEID = EventTypeEnum.AP,
+				EVENTTYPEID = (int)AgentEventTypeEnum.AP,
 				AGENTVERSION = aPEventEID.AgentVersion,
 				SCANAT = aPEventEID.ScanAt,
 				THREATVERSION = aPEventEID.ThreatDefVersion,
@@ -220,7 +221,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 
 			#region Add Event
 			string threatTransformerSQL = string.Empty;
-			if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+			if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 			{
 				threatTransformerSQL = aPEventDTO.InsertSQL + Environment.NewLine +
 					"SELECT CAST(SCOPE_IDENTITY() AS BIGINT)";
@@ -247,7 +248,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 
 			//Update the threat relevant ids
 			string foundThreatSQL = string.Empty;
-			if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+			if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 			{
 				foundThreatSQL = foundThreatDTO.InsertSQL + Environment.NewLine + "SELECT CAST(SCOPE_IDENTITY() AS BIGINT)";
 			}
@@ -344,7 +345,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 
 			var threatDetailSQL = builder.FormatSQLString("SELECT * FROM ZENVIVIO.THREAT_DETAIL WHERE THREATID = @ID");
 			var foundThreatSQL = string.Empty;
-			if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+			if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 			{
 				// The insert text is built once outside the loop and reused for every threat, with
 				// the identity select appended for each database type.
@@ -429,7 +430,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 				{
 					// Trace types the lookup table does not contain are stored as Unknown, which
 					// keeps the lookup reference valid for agents that send newer types.
-					var traceTypeID = traceList.Any(tt => tt.TRACETYPELOOKUPID == trace.TypeID) ? trace.TypeID : TraceTypeEnum.Unknown;
+					var traceTypeID = traceList.Any(tt => tt.TRACETYPELOOKUPID == trace.TypeID) ? trace.TypeID : (int)TraceTypesEnum.Unknown;
 
 					var foundTraceDTO = new FoundTraceDTO()
 					{
@@ -460,7 +461,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 				{
 					AGENTGUID = deviceEvent.AgentGuid,
 					AGENTEVENTGUID = Hashing.NewGuid,
-					EVENTTYPEID = EventTypeEnum.HCP,//Device Control change it to this as per Arsenal ticket #7359
+					EVENTTYPEID = (int)AgentEventTypeEnum.HCP,//Device Control change it to this as per Arsenal ticket #7359
 					AGENTVERSION = deviceEvent.AgentVersion,
 					SCANAT = deviceEvent.ScanAt,
 					THREATVERSION = deviceEvent.ThreatDefVersion,
@@ -778,7 +779,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			WHERE THREATID = @THREATID");
 
 			var quarantineEventSQL = string.Empty;
-			if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+			if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
 			{
 				// Unlike the other inserts, this text is not passed through FormatSQLString on SQL
 				// Server.
@@ -871,7 +872,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 				{
 					// Types missing from the lookup table fall back to Unknown, just as in scan
 					// events.
-					var traceTypeID = traceList.Any(tt => tt.TRACETYPELOOKUPID == trace.TypeID) ? trace.TypeID : TraceTypeEnum.Unknown;
+					var traceTypeID = traceList.Any(tt => tt.TRACETYPELOOKUPID == trace.TypeID) ? trace.TypeID : (int)TraceTypesEnum.Unknown;
 
 					var quarantinedTraceDTO = new QuarantinedTraceDTO()
 					{

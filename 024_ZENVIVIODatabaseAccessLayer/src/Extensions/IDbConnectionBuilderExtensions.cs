@@ -338,7 +338,7 @@ namespace ZENVIVIO.DatabaseAccessLayer.Extensions
     /// <param name="sqlCommands">The SQL commands.</param>
     /// <param name="parameters">The parameters.</param>
     /// <returns>The number of records affected.</returns>
-    public static int UpdatesInTransaction(this IDbConnectionBuilder builder, string[] sqlCommands, object[] parameters)
+    public static int UpdatesInTransaction(this IDbConnectionBuilder builder, string[] sqlCommands, params object[] parameters)
     {
       return UpdatesInTransaction(builder, sqlCommands, parameters, IsolationLevel.ReadCommitted);
     }
@@ -563,7 +563,7 @@ namespace ZENVIVIO.DatabaseAccessLayer.Extensions
       return DeleteFrom(builder, new string[] { sqlCommandText }, new object[] { param });
     }
 
-    public static bool DeleteFrom(this IDbConnectionBuilder builder, string[] sqlCommands, object[] parameters)
+    public static bool DeleteFrom(this IDbConnectionBuilder builder, string[] sqlCommands, params object[] parameters)
     {
       bool result = false;
       try

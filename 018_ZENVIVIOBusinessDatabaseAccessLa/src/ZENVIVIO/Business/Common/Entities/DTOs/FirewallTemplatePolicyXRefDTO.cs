@@ -7,7 +7,7 @@ namespace ZENVIVIO.Business.Common.Entities.DTOs
     /// Links a policy to a firewall template by their GUIDs.
     /// </summary>
     [Serializable]
-    public class FirewallTemplatePolicyXRefDTO : BaseDatabaseType
+    public class FirewallTemplatePolicyXRefDTO : ZENVIVIO.Foundation.Types.BaseDatabaseType
     {
         #region SQL Statements
         /// <summary>
