@@ -299,7 +299,7 @@ namespace Enterprise.Arsenal
         private DateTime CalculateNextWeekdayRunTime(DateTime now)
         {
             // The "last" occurrence is searched from the end of the month going backwards.
-            if (this.DayOfWeekOrder == (int)PatchManagementOrderWeekDayBy.Last)
+            if (this.DayOfWeekOrder == (int)PatchManagement_Schedule_WeekdayOrderEnum.Last)
             {
                 var daysInMonth = System.DateTime.DaysInMonth(now.Year, now.Month);
                 // This starts at midnight on the last day of the month and steps back until the

@@ -6,9 +6,8 @@ using System.IO;
 using System.Xml.Serialization;
 using System.Reflection;
 using ZENVIVIO.Business.Common.Cryptography;
-using StringResources = Enterprise.Arsenal.Properties.Resources;
+using StringResources = Enterprise.Arsenal.StringResources;
 using ZENVIVIO.Business.CommonSDK.Enums;
-using Enterprise.Arsenal.Extensions;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Configuration;
@@ -17,7 +16,6 @@ using System.Net.Sockets;
 using ZENVIVIO.Business.Common;
 using Enterprise.Logging;
 using Enterprise.Arsenal.Policy.DeviceControl;
-using ZENVIVIO.Foundation.Extensions;
 
 namespace Enterprise.Arsenal
 {
@@ -845,17 +843,17 @@ namespace Enterprise.Arsenal
 
 		public bool IsEndpointSecurity
 		{
-			get { return ProductCode == (int)SKU.SkuCode.EndpointSecurity; }
+			get { return ProductCode == (int)ProductCodeEnum.EndpointSecurity; }
 		}
 
 		public bool IsPremium
 		{
-			get { return ProductCode == (int)SKU.SkuCode.Premium; }
+			get { return ProductCode == (int)ProductCodeEnum.Premium; }
 		}
 
 		public bool IsStandard
 		{
-			get { return ProductCode == (int)SKU.SkuCode.Standard; }
+			get { return ProductCode == (int)ProductCodeEnum.Standard; }
 		}
 
 		/// <summary>
@@ -863,7 +861,7 @@ namespace Enterprise.Arsenal
 		/// </summary>
 		public bool IsPremiumOrBetter
 		{
-			get { return ProductCode == (int)SKU.SkuCode.Premium || ProductCode == (int)SKU.SkuCode.EndpointSecurity; }
+			get { return ProductCode == (int)ProductCodeEnum.Premium || ProductCode == (int)ProductCodeEnum.EndpointSecurity; }
 		}
 
 		public string ToXmlString()

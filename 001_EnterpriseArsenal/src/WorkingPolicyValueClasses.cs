@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Linq;
-using Enterprise.Arsenal.CustomAttributes;
 using Enterprise.Arsenal.Policy.Attributes;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Audit;

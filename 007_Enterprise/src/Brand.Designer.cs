@@ -2745,6 +2745,16 @@ namespace Enterprise {
         /// <summary>
         ///   Looks up a localized resource of type System.Drawing.Bitmap.
         /// </summary>
+        public static System.Drawing.Bitmap WebTrafficProtection32 {
+            get {
+                object obj = ResourceManager.GetObject("WebTrafficProtection32", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized resource of type System.Drawing.Bitmap.
+        /// </summary>
         public static System.Drawing.Bitmap WindowsPolicyGroup16 {
             get {
                 object obj = ResourceManager.GetObject("WindowsPolicyGroup16", resourceCulture);

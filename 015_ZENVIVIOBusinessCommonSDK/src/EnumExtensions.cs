@@ -56,8 +56,14 @@ namespace ZENVIVIO.Business.CommonSDK
                 {
                     // lookup the ResourceManager in the assembly of the enum
                     // find the StringResources class in that assembly (it needs a static property called ResourceManager)
-                    var type = enumType.Assembly.GetTypes()
-                        .Where(tn => tn.Name.EndsWith("StringResources")).FirstOrDefault();
+                    // An assembly built from several parts holds several such classes, in no
+                    // set order; the one nearest the enum's namespace holds its descriptions.
+                    var candidates = enumType.Assembly.GetTypes()
+                        .Where(tn => tn.Name.EndsWith("StringResources")).ToList();
+                    var type = candidates
+                        .Where(tn => tn.Namespace != null && enumType.Namespace != null && (enumType.Namespace == tn.Namespace || enumType.Namespace.StartsWith(tn.Namespace + ".")))
+                        .OrderByDescending(tn => tn.Namespace.Length).ThenBy(tn => tn.Name != "StringResources")
+                        .FirstOrDefault() ?? candidates.FirstOrDefault();
 
                     if (type != null)
                     {

@@ -129,5 +129,23 @@ namespace ZENVIVIO.Business.CommonUI {
                 return ResourceManager.GetString("SiteWizardButton_PreviousText", resourceCulture);
             }
         }
+        
+        public static string RDAL_DB_Connection_TimedOut {
+            get {
+                return ResourceManager.GetString("RDAL_DB_Connection_TimedOut", resourceCulture);
+            }
+        }
+        
+        public static string RDAL_Failed_To_Generate_Report {
+            get {
+                return ResourceManager.GetString("RDAL_Failed_To_Generate_Report", resourceCulture);
+            }
+        }
+        
+        public static string RDAL_Unable_To_Connect_To_Database {
+            get {
+                return ResourceManager.GetString("RDAL_Unable_To_Connect_To_Database", resourceCulture);
+            }
+        }
     }
 }

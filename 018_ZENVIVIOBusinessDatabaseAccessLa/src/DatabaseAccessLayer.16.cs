@@ -49,7 +49,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // Deferred work is queued only for agents that are in a protected status or
                     // have the SBAM SKU. Other reassigned agents get the new POLICYGUID in the
                     // database but receive no UpdateAgentPolicy item.
-                    string sqlGetProtectedAgents = $"SELECT AGENTGUID FROM ZENVIVIO.AGENT WHERE AGENTGUID IN ({inClause}) AND (AGENTSTATUS IN {protectedStatuses} OR AGENTSKU = {(int)ZENVIVIO.Business.CommonSDK.Enums.Sku.SBAM})";
+                    string sqlGetProtectedAgents = $"SELECT AGENTGUID FROM ZENVIVIO.AGENT WHERE AGENTGUID IN ({inClause}) AND (AGENTSTATUS IN {protectedStatuses} OR AGENTSKU = {(int)ZENVIVIO.Business.CommonSDK.Enums.AgentProductCodeEnum.SBAM})";
                     var ags = ConnectionBuilder.GetQueryList<string>(sqlGetProtectedAgents, new { });
 
                     // Items start with empty DATA and with both PINGATTEMPTED and

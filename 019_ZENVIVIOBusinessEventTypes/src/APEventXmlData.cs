@@ -108,7 +108,7 @@ namespace ZENVIVIO.Business.EventTypes
                 }
                 catch
                 {
-                    _eventType = APEventTypeEnum.NONE;
+                    _eventType = APEventTypeEnum.Unassigned;
                 }
             }
         }
@@ -141,7 +141,7 @@ namespace ZENVIVIO.Business.EventTypes
                 }
                 catch
                 {
-                    _monitor = MonitorTypesEnum.NONE;
+                    _monitor = MonitorTypesEnum.Unassigned;
                 }
             }
         }
@@ -173,7 +173,7 @@ namespace ZENVIVIO.Business.EventTypes
                 }
                 catch
                 {
-                    _monitorType = APMonitorTypeEnum.NONE;
+                    _monitorType = APMonitorTypeEnum.Unassigned;
                 }
             }
         }
@@ -256,7 +256,7 @@ namespace ZENVIVIO.Business.EventTypes
                 }
                 catch
                 {
-                    _eventActor = APActorEnum.NONE;
+                    _eventActor = APActorEnum.Unassigned;
                 }
             }
         }
@@ -461,7 +461,7 @@ namespace ZENVIVIO.Business.EventTypes
                 }
                 catch
                 {
-                    _knownAs = APKnownAsEnum.NONE;
+                    _knownAs = APKnownAsEnum.Unknown;
                 }
             }
         }
@@ -633,7 +633,7 @@ namespace ZENVIVIO.Business.EventTypes
                 }
                 catch
                 {
-                    _knownAs = APKnownAsEnum.NONE;
+                    _knownAs = APKnownAsEnum.Unknown;
                 }
             }
         }

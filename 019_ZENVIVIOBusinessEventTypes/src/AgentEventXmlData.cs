@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Xml;
 using System.Xml.Serialization;
+using Enterprise.Arsenal;
 using ZENVIVIO.Consumer.Schemas.WebFilterEvent;
 
 namespace ZENVIVIO.Business.EventTypes

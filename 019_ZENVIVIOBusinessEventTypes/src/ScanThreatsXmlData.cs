@@ -1,6 +1,6 @@
 using System;
 using System.Xml.Serialization;
-using System.Collections;
+using System.Collections.Generic;
 
 namespace ZENVIVIO.Business.EventTypes
 {
@@ -11,14 +11,13 @@ namespace ZENVIVIO.Business.EventTypes
     [Serializable()]
     public sealed class ScanThreatsXmlData
     {
-        private ArrayList _threats = new ArrayList();
+        private List<ScanThreatXmlData> _threats = new List<ScanThreatXmlData>();
 
         /// <summary>
-        /// The ArrayList is untyped; Type tells the serializer each item is a ScanThreatXmlData, so
-        /// items of any other type cannot be written under this mapping.
+        /// Each item is written as a "threat" element holding one ScanThreatXmlData.
         /// </summary>
         [XmlElement("threat",Type=typeof(ScanThreatXmlData))]
-        public ArrayList List
+        public List<ScanThreatXmlData> List
         {
             get { return _threats; }
             // Assigning null replaces the list; the initializer only covers the freshly

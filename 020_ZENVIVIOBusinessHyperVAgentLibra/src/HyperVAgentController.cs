@@ -1,6 +1,5 @@
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.BusinessData.Computer;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using Logging = Enterprise.Arsenal.LoggingLegacy;
 using ZENVIVIO.Business.Contracts;
 using ZENVIVIO.Business.Contracts.DTOs;
 using ZENVIVIO.Business.Contracts.DTOs.HyperV;

@@ -35,12 +35,12 @@ namespace ZENVIVIO.Business.Reporting
 			{
 				return new List<SortColumnData>()
 				{
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Critical, ColumnName = "Critical", SortStyle = SortColumnData.SortStyleEnum.None, Locked = false },
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Important, ColumnName = "Important", SortStyle = SortColumnData.SortStyleEnum.None, Locked = false },
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Moderate, ColumnName = "Moderate", SortStyle = SortColumnData.SortStyleEnum.None, Locked = false },
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Low, ColumnName = "Low", SortStyle = SortColumnData.SortStyleEnum.None, Locked = false },
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Unknown, ColumnName = "Unknown", SortStyle = SortColumnData.SortStyleEnum.None, Locked = false },
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Total, ColumnName = "Total", SortStyle = SortColumnData.SortStyleEnum.None, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Critical, ColumnName = "Critical", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Important, ColumnName = "Important", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Moderate, ColumnName = "Moderate", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Low, ColumnName = "Low", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Unknown, ColumnName = "Unknown", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Total, ColumnName = "Total", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
 				};
 			}
 		}
@@ -55,8 +55,8 @@ namespace ZENVIVIO.Business.Reporting
 			{
 				return new List<SortColumnData>()
 				{
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Manufacturer, ColumnName = "ManufacturerName", SortStyle = SortColumnData.SortStyleEnum.Ascending, Locked = false },
-					new SortColumnData() { Description = StringResources.SortColumnDescription_Product, ColumnName = "ProductName", SortStyle = SortColumnData.SortStyleEnum.Ascending, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Manufacturer, ColumnName = "ManufacturerName", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+					new SortColumnData() { Description = StringResources.SortColumnDescription_Product, ColumnName = "ProductName", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
 				};
 			}
 		}
@@ -129,7 +129,7 @@ namespace ZENVIVIO.Business.Reporting
 
 			foreach (var selectedField in reportableSortFields)
 			{
-				if (selectedField.SortStyle == SortColumnData.SortStyleEnum.Ascending)
+				if (selectedField.SortStyle == SortColumnData.SortStyleEnum.ASC)
 				{
 					this.Detail.SortFields.Add(new GroupField(selectedField.ColumnName, XRColumnSortOrder.Ascending));
 				}

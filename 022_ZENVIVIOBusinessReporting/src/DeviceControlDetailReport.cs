@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DevExpress.XtraReports.UI;
 using Enterprise.Arsenal.Reporting;
 using Enterprise.Arsenal.Reporting.UI;
-using Enterprise.Arsenal.SQL;
 
 namespace ZENVIVIO.Business.Reporting
 {
@@ -30,10 +29,10 @@ namespace ZENVIVIO.Business.Reporting
             {
                 return new List<SortColumnData>
                     {
-                        new SortColumnData {Description = "Time", ColumnName = "{0}SCANAT", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
-                        new SortColumnData {Description = "Event Type", ColumnName = "EVENTTYPE", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
-                        new SortColumnData {Description = "Logged in User", ColumnName = "{0}USERNAME", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
-                        new SortColumnData {Description = "Device Type", ColumnName = "{0}DEVICETYPE", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
+                        new SortColumnData {Description = "Time", ColumnName = "{0}SCANAT", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = "Event Type", ColumnName = "EVENTTYPE", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = "Logged in User", ColumnName = "{0}USERNAME", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = "Device Type", ColumnName = "{0}DEVICETYPE", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
                     };
             }
         }
@@ -48,9 +47,9 @@ namespace ZENVIVIO.Business.Reporting
             {
                 return new List<SortColumnData>
                     {
-                        new SortColumnData {Description = "Site Name", ColumnName = "SITENAME", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
-                        new SortColumnData {Description = "Policy Name", ColumnName = "POLICYNAME", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
-                        new SortColumnData {Description = "Machine Name", ColumnName = "AGENTNAME", SortStyle = SortColumnData.SortStyleEnum.ByMachineName, Locked = false},
+                        new SortColumnData {Description = "Site Name", ColumnName = "SITENAME", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = "Policy Name", ColumnName = "POLICYNAME", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = "Machine Name", ColumnName = "AGENTNAME", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
                     };
             }
         }

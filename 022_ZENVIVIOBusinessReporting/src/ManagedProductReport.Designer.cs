@@ -47,11 +47,11 @@ namespace ZENVIVIO.Business.Reporting
         {
             get
             {
-                return new List<SortColumnData>() { new SortColumnData { Description = StringResources.SortColumnDescription_Automatic, ColumnName = "Automatic", SortStyle = SortColumnData.SortStyleEnum.NotSet, Locked = false },
-                    new SortColumnData { Description = StringResources.SortColumnDescription_Manual, ColumnName = "Manual", SortStyle = SortColumnData.SortStyleEnum.NotSet, Locked = false },
-                    new SortColumnData { Description = StringResources.SortColumnDescription_NotManaged, ColumnName = "NotManaged", SortStyle = SortColumnData.SortStyleEnum.NotSet, Locked = false },
-                    new SortColumnData { Description = StringResources.SortColumnDescription_Applied, ColumnName = "Applied", SortStyle = SortColumnData.SortStyleEnum.NotSet, Locked = false },
-                    new SortColumnData { Description = StringResources.SortColumnDescription_Missing, ColumnName = "Missing", SortStyle = SortColumnData.SortStyleEnum.NotSet, Locked = false }
+                return new List<SortColumnData>() { new SortColumnData { Description = StringResources.SortColumnDescription_Automatic, ColumnName = "Automatic", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+                    new SortColumnData { Description = StringResources.SortColumnDescription_Manual, ColumnName = "Manual", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+                    new SortColumnData { Description = StringResources.SortColumnDescription_NotManaged, ColumnName = "NotManaged", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+                    new SortColumnData { Description = StringResources.SortColumnDescription_Applied, ColumnName = "Applied", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+                    new SortColumnData { Description = StringResources.SortColumnDescription_Missing, ColumnName = "Missing", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false }
                 };
             }
         }
@@ -60,8 +60,8 @@ namespace ZENVIVIO.Business.Reporting
         {
             get
             {
-                return new List<SortColumnData>() { new SortColumnData { Description = StringResources.SortColumnDescription_Manufacturer, ColumnName = "ManufacturerName", SortStyle = SortColumnData.SortStyleEnum.Ascending, Locked = false },
-                    new SortColumnData { Description = StringResources.SortColumnDescription_Product, ColumnName = "ProductName", SortStyle = SortColumnData.SortStyleEnum.Ascending, Locked = false }
+                return new List<SortColumnData>() { new SortColumnData { Description = StringResources.SortColumnDescription_Manufacturer, ColumnName = "ManufacturerName", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false },
+                    new SortColumnData { Description = StringResources.SortColumnDescription_Product, ColumnName = "ProductName", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false }
                 };
             }
         }
@@ -107,7 +107,7 @@ namespace ZENVIVIO.Business.Reporting
         {
             foreach (SortColumnData sortCol in Criteria.SelectedColumns)
             {
-                if (sortCol.SortStyle == SortColumnData.SortStyleEnum.Ascending)
+                if (sortCol.SortStyle == SortColumnData.SortStyleEnum.ASC)
                 {
                     Detail.SortFields.Add(new GroupField(sortCol.ColumnName, XRColumnSortOrder.Ascending));
                 }

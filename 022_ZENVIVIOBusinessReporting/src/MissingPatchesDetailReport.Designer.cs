@@ -33,7 +33,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_PatchTitle,
                     ColumnName = "PATCHTITLE_EN",
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.NoSort,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = false
                 });
 
@@ -42,7 +42,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_Severity,
                     ColumnName = "PATCH_SEVERITY_EN",
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.NoSort,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = false
                 });
 
@@ -51,7 +51,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_Status,
                     ColumnName = "PATCH_STATUS_EN",
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.NoSort,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = false
                 });
 
@@ -70,7 +70,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_AgentName,
                     ColumnName = AGENTNAME_COLUMN_NAME,
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = true
                 });
 
@@ -79,7 +79,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_Manufacturer,
                     ColumnName = MANUFACTURERNAME_COLUMN_NAME,
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = true
                 });
 
@@ -88,7 +88,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_Product,
                     ColumnName = PRODUCTNAME_COLUMN_NAME,
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = true
                 });
 
@@ -97,7 +97,7 @@ namespace ZENVIVIO.Business.Reporting
                 {
                     Description = StringResources.SortColumnDescription_DateScanned,
                     ColumnName = SCANNEDAT_COLUMN_NAME,
-                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending,
+                    SortStyle = Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC,
                     Locked = false
                 });
 
@@ -140,15 +140,15 @@ namespace ZENVIVIO.Business.Reporting
             {
                 if (selectedColumn.ColumnName == AGENTNAME_COLUMN_NAME)
                 {
-                    GroupHeader3.GroupFields[0].SortOrder = (selectedColumn.SortStyle == Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending) ? DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending : DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
+                    GroupHeader3.GroupFields[0].SortOrder = (selectedColumn.SortStyle == Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC) ? DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending : DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
                 }
                 else if (selectedColumn.ColumnName == MANUFACTURERNAME_COLUMN_NAME)
                 {
-                    GroupHeader2.GroupFields[0].SortOrder = (selectedColumn.SortStyle == Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending) ? DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending : DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
+                    GroupHeader2.GroupFields[0].SortOrder = (selectedColumn.SortStyle == Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC) ? DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending : DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
                 }
                 else if (selectedColumn.ColumnName == PRODUCTNAME_COLUMN_NAME)
                 {
-                    GroupHeader1.GroupFields[0].SortOrder = (selectedColumn.SortStyle == Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.Ascending) ? DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending : DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
+                    GroupHeader1.GroupFields[0].SortOrder = (selectedColumn.SortStyle == Enterprise.Arsenal.Reporting.UI.SortColumnData.SortStyleEnum.ASC) ? DevExpress.XtraReports.UI.XRColumnSortOrder.Ascending : DevExpress.XtraReports.UI.XRColumnSortOrder.Descending;
                 }
             }
 

@@ -72,42 +72,42 @@ namespace ZENVIVIO.Business.Reporting
                                    {
                                        Description = StringResources.SortColumnDescription_Critical,
                                        ColumnName = "Critical",
-                                       SortStyle = SortColumnData.SortStyleEnum.bothAscendingFirst,
+                                       SortStyle = SortColumnData.SortStyleEnum.ASC,
                                        Locked = false
                                    },
                                new SortColumnData
                                    {
                                        Description = StringResources.SortColumnDescription_Important,
                                        ColumnName = "Important",
-                                       SortStyle = SortColumnData.SortStyleEnum.bothAscendingFirst,
+                                       SortStyle = SortColumnData.SortStyleEnum.ASC,
                                        Locked = false
                                    },
                                new SortColumnData
                                    {
                                        Description = StringResources.SortColumnDescription_Moderate,
                                        ColumnName = "Moderate",
-                                       SortStyle = SortColumnData.SortStyleEnum.bothAscendingFirst,
+                                       SortStyle = SortColumnData.SortStyleEnum.ASC,
                                        Locked = false
                                    },
                                new SortColumnData
                                    {
                                        Description = StringResources.SortColumnDescription_Low,
                                        ColumnName = "Low",
-                                       SortStyle = SortColumnData.SortStyleEnum.bothAscendingFirst,
+                                       SortStyle = SortColumnData.SortStyleEnum.ASC,
                                        Locked = false
                                    },
                                new SortColumnData
                                    {
                                        Description = StringResources.SortColumnDescription_Unknown,
                                        ColumnName = "Unknown",
-                                       SortStyle = SortColumnData.SortStyleEnum.bothAscendingFirst,
+                                       SortStyle = SortColumnData.SortStyleEnum.ASC,
                                        Locked = false
                                    },
                                new SortColumnData
                                    {
                                        Description = StringResources.SortColumnDescription_Total,
                                        ColumnName = "Total",
-                                       SortStyle = SortColumnData.SortStyleEnum.bothAscendingFirst,
+                                       SortStyle = SortColumnData.SortStyleEnum.ASC,
                                        Locked = false
                                    }
                            };
@@ -128,14 +128,14 @@ namespace ZENVIVIO.Business.Reporting
                                    {
                                        Description = StringResources.SortColumnDescription_Manufacturer,
                                        ColumnName = "ManufacturerName",
-                                       SortStyle = SortColumnData.SortStyleEnum.oneDescendingSecondAscending,
+                                       SortStyle = SortColumnData.SortStyleEnum.DESC,
                                        Locked = false
                                    },
                                new SortColumnData
                                    {
                                        Description = StringResources.SortColumnDescription_Product,
                                        ColumnName = "ProductName",
-                                       SortStyle = SortColumnData.SortStyleEnum.oneDescendingSecondAscending,
+                                       SortStyle = SortColumnData.SortStyleEnum.DESC,
                                        Locked = false
                                    }
                            };
@@ -199,7 +199,7 @@ namespace ZENVIVIO.Business.Reporting
         {
             //This part adds the sorting fields to the detail section
             foreach (var x in Criteria.SelectedColumns)
-                if (x.SortStyle == SortColumnData.SortStyleEnum.oneDescendingSecondAscending)
+                if (x.SortStyle == SortColumnData.SortStyleEnum.DESC)
                     Detail.SortFields.Add(new GroupField(x.ColumnName, XRColumnSortOrder.Ascending));
                 else
                     Detail.SortFields.Add(new GroupField(x.ColumnName, XRColumnSortOrder.Descending));

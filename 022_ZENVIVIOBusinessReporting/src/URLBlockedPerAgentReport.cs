@@ -11,8 +11,6 @@ using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Windows.Forms;
-using ZENVIVIO.Business.Reporting.BusinessObject;
-using ZENVIVIO.Business.Reporting.Extension;
 using ZENVIVIO.Business.Reporting.Reports;
 using Enterprise.Arsenal.Reporting.UI;
 
@@ -66,20 +64,20 @@ namespace ZENVIVIO.Business.Reporting
                                 {
                                     Description = "Blocked Category",
                                     ColumnName = "BLOCKEDBYCATEGORY", 
-                                    SortStyle = SortColumnData.SortStyleEnum.None, 
+                                    SortStyle = SortColumnData.SortStyleEnum.ASC, 
                                     Locked = false
                                 }, 
                             new SortColumnData
                                 {
                                     Description = "Number of Times Blocked",
                                     ColumnName = "NUMBEROFTIMESBLOCKED", 
-                                    SortStyle = SortColumnData.SortStyleEnum.None, 
+                                    SortStyle = SortColumnData.SortStyleEnum.ASC, 
                                     Locked = false
                                 }, 
                             new SortColumnData
                                 {
                                     Description = "Blocked URLs", ColumnName = "BLOCKEDURLS", 
-                                    SortStyle = SortColumnData.SortStyleEnum.None, 
+                                    SortStyle = SortColumnData.SortStyleEnum.ASC, 
                                     Locked = false
                                 }
                        };

@@ -43,8 +43,13 @@ namespace ZENVIVIO.Foundation
                 {
 
                     // try to get another type which has a StringResources suffix
-                    var stringResourcesType = type.Assembly.GetTypes().Where(tn => tn.Name.EndsWith("StringResources"))
-                        .FirstOrDefault();
+                    // An assembly built from several parts holds several such classes, in no
+                    // set order; the one nearest the enum's namespace holds its descriptions.
+                    var candidates = type.Assembly.GetTypes().Where(tn => tn.Name.EndsWith("StringResources")).ToList();
+                    var stringResourcesType = candidates
+                        .Where(tn => tn.Namespace != null && type.Namespace != null && (type.Namespace == tn.Namespace || type.Namespace.StartsWith(tn.Namespace + ".")))
+                        .OrderByDescending(tn => tn.Namespace.Length).ThenBy(tn => tn.Name != "StringResources")
+                        .FirstOrDefault() ?? candidates.FirstOrDefault();
 
                     if (stringResourcesType != null)
                     {

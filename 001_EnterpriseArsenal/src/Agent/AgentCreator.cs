@@ -9,7 +9,6 @@ using Enterprise.Arsenal.Service;
 using Enterprise.Arsenal.Email;
 using System.Xml.Schema;
 using System.Xml.Serialization;
-using Enterprise.Arsenal.Package.OutputXmlData;
 using Enterprise.Arsenal.Deployment;
 using Enterprise.Arsenal.Telemetry.Agent;
 using Enterprise.Logging;

@@ -2,7 +2,6 @@ using System;
 using System.Data.SqlClient;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Foundation;
-using ZENVIVIO.Foundation.Diagnostic;
 using ZENVIVIO.Foundation.Types;
 
 namespace Enterprise.Arsenal.Agent

@@ -1,5 +1,4 @@
 using System.ComponentModel;
-using EnterpriseResources;
 
 namespace Enterprise.Arsenal.Data
 {
@@ -36,7 +35,13 @@ namespace Enterprise.Arsenal.Data
         [Description("Enum_QuarantineStatusEnum_DeleteFailed")]
         DeleteFailed,
         [Description("Enum_QuarantineStatusEnum_Quarantined")]
-        Quarantined
+        Quarantined,
+        New,
+        QuarantinedExceptionDefInstalled,
+        [Description("Enum_QuarantineStatusEnum_UnquarantineFailed")]
+        RestorationFailed = UnquarantineFailed,
+        [Description("Enum_QuarantineStatusEnum_DeleteFailed")]
+        PermanentRemovalFailed = DeleteFailed
     }
 
     public enum RYGIndicatorEnum
@@ -58,7 +63,11 @@ namespace Enterprise.Arsenal.Data
         AgentsNotSayingHello = 0,
         AgentsNotScanning,
         AgentStatus,
-        ThreatLevelsDetected
+        ThreatLevelsDetected,
+        LastConnectedDate,
+        LastScanCompleteDate,
+        Threats,
+        ByPolicy
     }
 
     /// <summary>
@@ -90,7 +99,8 @@ namespace Enterprise.Arsenal.Data
 
         [Description("Enum_ReportExportFormatEnum_TextDocument")]
         TXT,
-
+        [Description("Enum_ReportExportFormatEnum_PNGImage")]
+        IMG = PNG
     }
 
     /// <summary>
@@ -100,14 +110,20 @@ namespace Enterprise.Arsenal.Data
     public enum ScheduledReportTypeEnum
     {
         Regular = 0,
-        HealthSummary = 1
+        HealthSummary = 1,
+        Weekly
     }
 
     public enum ScopeEnum
     {
         Site = 0,
         Policy,
-        Agent
+        Agent,
+        All,
+        SiteGuid = Site,
+        EnterprisePolicy = Policy,
+        AgentLevel = Agent,
+        AgentGuid = Agent
     }
 
     /// <summary>
@@ -149,7 +165,12 @@ namespace Enterprise.Arsenal.Data
         SV_TYPE_DCE = (uint)0x10000000,
         SV_TYPE_ALTERNATE_XPORT = (uint)0x20000000,
         SV_TYPE_LOCAL_LIST_ONLY = (uint)0x40000000,
-        SV_TYPE_DOMAIN_ENUM = (uint)0x80000000
+        SV_TYPE_DOMAIN_ENUM = (uint)0x80000000,
+        Any = 0xFFFFFFFF,
+        Domain = SV_TYPE_DOMAIN_CTRL,
+        DomainEnum = SV_TYPE_DOMAIN_ENUM,
+        NT = SV_TYPE_NT,
+        SQLServer = SV_TYPE_SQLSERVER
     }
 
     public enum SiteConnectionStateEnum
@@ -169,7 +190,8 @@ namespace Enterprise.Arsenal.Data
         [Description("Enum_SiteConnectionStateEnum_InvalidCredentials")]
         InvalidCredentials,
         [Description("Enum_SiteConnectionStateEnum_InvalidVersion")]
-        InvalidVersion
+        InvalidVersion,
+        ServiceNotRunning
     }
 
     /// <summary>
@@ -223,8 +245,11 @@ namespace Enterprise.Arsenal.Data
         [Description("F")]
         FULL,
         [Description("I")]
-        INCREMENTAL
-
+        INCREMENTAL,
+        [Description("F")]
+        Full = FULL,
+        [Description("I")]
+        Incremental = INCREMENTAL
     }
 
     
@@ -232,7 +257,14 @@ namespace Enterprise.Arsenal.Data
     {
         UnquarantineOnly = 0,
         UnquarantineAndSendForAnalysis = 1,
-        SendForAnalysisOnly = 2
+        SendForAnalysisOnly = 2,
+        FalsePositiveOverride,
+        AnalysisMode,
+        Policy,
+        Standard,
+        SendFileOnly = SendForAnalysisOnly,
+        SendFileForAnalysis = UnquarantineAndSendForAnalysis,
+        None = -1
     } ;
 
     public enum VMRoleEnum
@@ -246,9 +278,29 @@ namespace Enterprise.Arsenal.Data
         [Description("VMRoleEnum_VMWare_Host")]
         VMWare_Host,
         [Description("VMRoleEnum_VMWare_VM")]
-        VMWare_VM
-
-
+        VMWare_VM,
+        StandardAgent,
+        [Description("VMRoleEnum_None")]
+        Unknown = None,
+        [Description("VMRoleEnum_HyperV_Host")]
+        Host = HyperV_Host,
+        [Description("VMRoleEnum_HyperV_Host")]
+        HyperVHost = HyperV_Host,
+        [Description("VMRoleEnum_HyperV_Host")]
+        HostServer = HyperV_Host,
+        HostDesktop = 102,
+        [Description("VMRoleEnum_HyperV_VM")]
+        Guest = HyperV_VM,
+        [Description("VMRoleEnum_HyperV_VM")]
+        VM = HyperV_VM,
+        [Description("VMRoleEnum_HyperV_VM")]
+        VirtualMachine = HyperV_VM,
+        [Description("VMRoleEnum_HyperV_VM")]
+        GuestServer = HyperV_VM,
+        GuestDesktop = 101,
+        [Description("VMRoleEnum_HyperV_VM")]
+        HyperVClient = HyperV_VM,
+        Unprotected = 100
     }
 
     /// <summary>
@@ -266,7 +318,46 @@ namespace Enterprise.Arsenal.Data
         [Description("Enum_VssSubSystemStatus_Warning")]
         Warning = 3,
         [Description("Enum_VssSubSystemStatus_Error")]
-        Error = 4
+        Error = 4,
+        Stopped,
+        Failed,
+        ComponentUpdateRequired,
+        SubscriptionDownload,
+        Crashed,
+        HasWarning,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Executing = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Running = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Working = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Processing = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Reconciling = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Updating = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Busy = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Active = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Initializing = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Started = InProgress,
+        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
+        Pending = InProgress,
+        [Description("Enum_VssSubSystemStatus_Healthy")]
+        Normal = Idle,
+        [Description("Enum_VssSubSystemStatus_Healthy")]
+        Ready = Idle,
+        [Description("Enum_VssSubSystemStatus_Healthy")]
+        Online = Idle,
+        [Description("Enum_VssSubSystemStatus_Healthy")]
+        OK = Idle,
+        Unknown = -3,
+        [Description("Enum_VssSubSystemStatus_Error")]
+        Faulted = Error
     }
 
     /// <summary>
@@ -282,7 +373,11 @@ namespace Enterprise.Arsenal.Data
         DeploymentPusher,
         AgentEventProcessing,
         DatabasePurge,
-        ScheduledReportProcessor
+        ScheduledReportProcessor,
+        DeferredWork = DeferredWorkAgentPinger,
+        DefinitionUpdates = ThreatDefUpdateReconciler,
+        SoftwareUpdates = SoftwareUpdateReconciler,
+        ScheduledReports = ScheduledReportProcessor
     }
 
     public enum WUAStatusEnum
@@ -295,5 +390,7 @@ namespace Enterprise.Arsenal.Data
         Disabled,
         [Description("WUAStatusEnum_DisabledByGroupPolicy")]
         DisabledByGroupPolicy,
+        [Description("WUAStatusEnum_DisabledByGroupPolicy")]
+        ConfiguredDisabled = DisabledByGroupPolicy
     }
 }

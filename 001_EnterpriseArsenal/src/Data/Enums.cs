@@ -20,7 +20,27 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_AccessLevelEnum_ReadOnly")]
 		ReadOnly,
 		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		ReadWrite
+		ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadWrite")]
+		Full = ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadWrite")]
+		FullAccess = ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadWrite")]
+		Modify = ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadWrite")]
+		Change = ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadWrite")]
+		Control = ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadWrite")]
+		ReallyWrite = ReadWrite,
+		[Description("Enum_AccessLevelEnum_ReadOnly")]
+		Read = ReadOnly,
+		[Description("Enum_AccessLevelEnum_ReadOnly")]
+		View = ReadOnly,
+		[Description("Enum_AccessLevelEnum_None")]
+		NoAccess = None,
+		[Description("Enum_AccessLevelEnum_None")]
+		Undefined = None
 	}
 
 	/// <summary>
@@ -55,7 +75,8 @@ namespace Enterprise.Arsenal.Data
 		[Description("PatchManagementSchedulingBy_Weekly")]
 		Weekly = 0,
 		[Description("PatchManagementSchedulingBy_Monthly")]
-		Monthly
+		Monthly,
+		Daily
 	}
 
 	/// <summary>
@@ -66,7 +87,9 @@ namespace Enterprise.Arsenal.Data
 		[Description("PatchManagementMonthlyScheduleBy_DayOfMonth")]
 		DayOfMonth = 0,
 		[Description("PatchManagementMonthlyScheduleBy_WeekdayOfMonth")]
-		WeekdayOfMonth
+		WeekdayOfMonth,
+		[Description("PatchManagementMonthlyScheduleBy_DayOfMonth")]
+		Date = DayOfMonth
 	}
 
 	/// <summary>
@@ -105,7 +128,14 @@ namespace Enterprise.Arsenal.Data
 		AllAgentsOnPolicy = 0,
 		TenNewest,
 		Last10WithSeverityFound,
-		Last10WithThreatsFound
+		Last10WithThreatsFound,
+		AgentsWithRisks,
+		AgentsWithThreats,
+		DetectionsFound,
+		NoDetectionsFound,
+		ForPolicy = AllAgentsOnPolicy,
+		NewestAgents = TenNewest,
+		None = -1
 	}
 
 	/// <summary>
@@ -135,7 +165,24 @@ namespace Enterprise.Arsenal.Data
 		/// </summary>
 		NeedsCredentials,
 		DeviceControlManagedByLumension,
-		ExceedingLicense
+		ExceedingLicense,
+		AntivirusNotInstalled,
+		InfectedAgent,
+		AgentCommunicationFailed,
+		AgentInfoInfection,
+		IncompatibleOS,
+		Offline_Agent,
+		UntrustedCertificates,
+		LicenseExceeded = ExceedingLicense,
+		AGENT_EXCEEDED_LIC = ExceedingLicense,
+		[Description("AlertTypeEnum_InfectedMissingPatches")]
+		InfectedAgentAndMissingPatches = InfectedMissingPatches,
+		[Description("AlertTypeEnum_APAgentInstallationFailed")]
+		DeploymentFailed = APAgentInstallationFailed,
+		[Description("AlertTypeEnum_FailedPatch")]
+		PatchFailed = FailedPatch,
+		[Description("AlertTypeEnum_RebootRequired")]
+		PatchRequiresReboot = RebootRequired
 	}
 
 	/// <summary>
@@ -178,7 +225,22 @@ namespace Enterprise.Arsenal.Data
 		[Description("PatchStatusEnum_NeedsReboot")]
 		NeedsReboot,
 		[Description("PatchStatusEnum_Installed")]
-		Installed
+		Installed,
+		NotApplied,
+		Available,
+		Reviewed,
+		Scheduled,
+		Running,
+		[Description("PatchStatusEnum_Installed")]
+		Applied = Installed,
+		[Description("PatchStatusEnum_Installed")]
+		YES = Installed,
+		[Description("PatchStatusEnum_Installed")]
+		AlreadyInstalled = Installed,
+		[Description("PatchStatusEnum_Installed")]
+		AlreadyUpToDate = Installed,
+		[Description("PatchStatusEnum_NeedsReboot")]
+		InstallNeedReboot = NeedsReboot
 	}
 
 	/// <summary>
@@ -198,7 +260,17 @@ namespace Enterprise.Arsenal.Data
 		[Description("PatchSeverityEnum_Important")]
 		Important = 60,
 		[Description("PatchSeverityEnum_Critical")]
-		Critical = 100
+		Critical = 100,
+		[Description("PatchSeverityEnum_Unknown")]
+		UNKNOWN = Unknown,
+		[Description("PatchSeverityEnum_Low")]
+		LOW = Low,
+		[Description("PatchSeverityEnum_Moderate")]
+		MODERATE = Moderate,
+		[Description("PatchSeverityEnum_Important")]
+		IMPORTANT = Important,
+		[Description("PatchSeverityEnum_Critical")]
+		CRITICAL = Critical
 	}
 
 	/// <summary>
@@ -243,6 +315,23 @@ namespace Enterprise.Arsenal.Data
 		RoamingAgentInstaller = 16,
 		[Description("Enum_ObjectTypeEnum_DeviceControl")]
 		DeviceControl = 17,
+		Agent,
+		Configuration,
+		OT_COMPUTER,
+		[Description("Enum_ObjectTypeEnum_MDMRequestWipeAndroidDevice")]
+		MobileDeviceAndroid = MDMRequestWipeAndroidDevice,
+		[Description("Enum_ObjectTypeEnum_MDMAndroidSoundAlarm")]
+		MobileDeviceAndroidAlarm = MDMAndroidSoundAlarm,
+		[Description("Enum_ObjectTypeEnum_MDMRequestDeviceLocation")]
+		MobileDeviceAndroidLocation = MDMRequestDeviceLocation,
+		[Description("Enum_ObjectTypeEnum_MDMRequestLockAndroidDevice")]
+		MobileDeviceAndroidLock = MDMRequestLockAndroidDevice,
+		[Description("Enum_ObjectTypeEnum_MDMRequestClearPasscodeForDevice")]
+		MobileDeviceClearPasscode = MDMRequestClearPasscodeForDevice,
+		[Description("Enum_ObjectTypeEnum_MDMRequestWipeIOSDevice")]
+		MobileDeviceiOS = MDMRequestWipeIOSDevice,
+		[Description("Enum_ObjectTypeEnum_MDMRequestLockIOSDevice")]
+		MobileDeviceiOSLock = MDMRequestLockIOSDevice
 	}
 
 	/// <summary>
@@ -350,7 +439,8 @@ namespace Enterprise.Arsenal.Data
 		[Description("TCP")]
 		TCP = 6,
 		[Description("UDP")]
-		UDP = 17
+		UDP = 17,
+		Unknown = 0
 	}
 
 	/// <summary>
@@ -364,7 +454,11 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_FirewallAddressTypeEnum_Range")]
 		Range,
 		[Description("Enum_FirewallAddressTypeEnum_Network")]
-		Subnet
+		Subnet,
+		[Description("Enum_FirewallAddressTypeEnum_IPAddress")]
+		Specific = Host,
+		[Description("Enum_FirewallAddressTypeEnum_Network")]
+		SubnetMask = Subnet
 	}
 
 	/// <summary>
@@ -381,7 +475,11 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_APActionEnum_Quarantined")]
 		Quarantined,
 		[Description("Enum_APActionEnum_QuarantineFailed")]
-		QuarantineFailed
+		QuarantineFailed,
+		[Description("Enum_APActionEnum_Allowed")]
+		Allow = Allowed,
+		[Description("Enum_APActionEnum_Blocked")]
+		Block = Blocked
 	}
 
 	/// <summary>
@@ -424,7 +522,13 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_APMonitorTypeEnum_File")]
 		File,
 		[Description("Enum_APMonitorTypeEnum_Process")]
-		Process
+		Process,
+		[Description("Enum_APMonitorTypeEnum_Registry")]
+		RegistryMonitor = Registry,
+		[Description("Enum_APMonitorTypeEnum_File")]
+		FileMonitor = File,
+		[Description("Enum_APMonitorTypeEnum_Process")]
+		LaunchMonitor = Process
 	}
 
 	/// <summary>
@@ -474,7 +578,9 @@ namespace Enterprise.Arsenal.Data
 		HyperVHostExceededLicense,
 		HyperVHostExpiredLicense,
 		Generic,
-		Report
+		Report,
+		Hosted,
+		SRA
 	}
 
 	/// <summary>
@@ -502,7 +608,10 @@ namespace Enterprise.Arsenal.Data
 		Site = 0,
 		Policy,
 		AgentCommonData,
-		AgentUniqueData
+		AgentUniqueData,
+		MarkAgentsAsDead,
+		Individual = AgentCommonData,
+		Individual_WithData = AgentUniqueData
 	}
 
 	/// <summary>
@@ -523,7 +632,44 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_AgentDeviceTypeEnum_Android")]
 		android,
 		[Description("Enum_AgentDeviceTypeEnum_iOS")]
-		ios
+		ios,
+		Exchange,
+		HyperVGuestVM,
+		kNetworkDevice,
+		[Description("Enum_AgentDeviceTypeEnum_Android")]
+		Android = android,
+		[Description("Enum_AgentDeviceTypeEnum_Android")]
+		AndroidPhone = android,
+		[Description("Enum_AgentDeviceTypeEnum_Android")]
+		AndroidPhoneOrTablet = android,
+		[Description("Enum_AgentDeviceTypeEnum_Android")]
+		SmartPhoneAndroid = android,
+		[Description("Enum_AgentDeviceTypeEnum_Android")]
+		eTypeAndroidMobile = android,
+		[Description("Enum_AgentDeviceTypeEnum_iOS")]
+		Ios = ios,
+		[Description("Enum_AgentDeviceTypeEnum_iOS")]
+		iOS = ios,
+		[Description("Enum_AgentDeviceTypeEnum_iOS")]
+		iOSPhone = ios,
+		[Description("Enum_AgentDeviceTypeEnum_iOS")]
+		iOsPhone = ios,
+		[Description("Enum_AgentDeviceTypeEnum_iOS")]
+		eTypeAppleMobile = ios,
+		[Description("Enum_AgentDeviceTypeEnum_Android")]
+		Mobile = android,
+		[Description("Enum_AgentDeviceTypeEnum_MAC")]
+		Apple = Mac,
+		[Description("Enum_AgentDeviceTypeEnum_MAC")]
+		eTypeMacAgent = Mac,
+		[Description("Enum_AgentDeviceTypeEnum_WindowsWorkstation")]
+		EndPoint = WindowsWorkstation,
+		[Description("Enum_AgentDeviceTypeEnum_WindowsWorkstation")]
+		Workstation = WindowsWorkstation,
+		Desktop = 10,
+		Laptop = 11,
+		[Description("Enum_AgentDeviceTypeEnum_WindowsServer")]
+		Server = WindowsServer
 	}
 
 	/// <summary>
@@ -547,6 +693,66 @@ namespace Enterprise.Arsenal.Data
 
 		[Description("Enum_PolicyTypeEnum_HyperV")]
 		HyperV,
+		Server,
+		SVA,
+		HDP,
+		STAND_ALONE,
+		HyperVVirtualGuestAgentPolicy,
+		Landing,
+		TaskManagerPolicy,
+		StateBased,
+		FullScan,
+		Incremental,
+		SharedLocationPolicy,
+		ActiveDirectory,
+		Agent,
+		Endpoint,
+		Enterprise,
+		OnPremMobile,
+		VDESktop,
+		VSE,
+		VServer,
+		Standard,
+		[Description("Enum_PolicyTypeEnum_Windows")]
+		WindowsPolicy = Windows,
+		[Description("Enum_PolicyTypeEnum_Windows")]
+		Regular = Windows,
+		[Description("Enum_PolicyTypeEnum_Mac")]
+		MacPolicy = Mac,
+		[Description("Enum_PolicyTypeEnum_Mac")]
+		MAC = Mac,
+		[Description("Enum_PolicyTypeEnum_Android")]
+		AndroidPolicy = Android,
+		[Description("Enum_PolicyTypeEnum_Android")]
+		ANDROID = Android,
+		[Description("Enum_PolicyTypeEnum_Android")]
+		AndroidMobile = Android,
+		[Description("Enum_PolicyTypeEnum_Android")]
+		Mobile = Android,
+		[Description("Enum_PolicyTypeEnum_iOS")]
+		iOSPolicy = iOS,
+		[Description("Enum_PolicyTypeEnum_iOS")]
+		IOS = iOS,
+		[Description("Enum_PolicyTypeEnum_iOS")]
+		Ios = iOS,
+		[Description("Enum_PolicyTypeEnum_iOS")]
+		IPhonePolicy = iOS,
+		[Description("Enum_PolicyTypeEnum_iOS")]
+		AppleMobile = iOS,
+		[Description("Enum_PolicyTypeEnum_HyperV")]
+		HyperVPolicy = HyperV,
+		[Description("Enum_PolicyTypeEnum_HyperV")]
+		HYPERV = HyperV,
+		HyperVGuest = HyperVVirtualGuestAgentPolicy,
+		SERVER = Server,
+		NotSpecified = Undefined,
+		Unknown = Undefined,
+		Any = Undefined,
+		ANY = Undefined,
+		None = Undefined,
+		OVERRIDE = 200,
+		LOCAL,
+		PatchManagement
 	}
 
 	/// <summary>
@@ -577,6 +783,7 @@ namespace Enterprise.Arsenal.Data
 		Started = 0,
 		[Description("AutoDeploymentQueuerStatus_CheckingForAgents")]
 		Checking,
+		Deploying
 	}
 
 	/// <summary>
@@ -636,7 +843,46 @@ namespace Enterprise.Arsenal.Data
 		[Description("AgentLastDeployStatus_Ignored_ExceededMaxRoamingInstalls")]
 		Ignored_ExceededMaxRoamingInstalls,
 		[Description("AgentLastDeployStatus_Ignored_DeactivatedRoamingInstaller")]
-		Ignored_DeactivatedRoamingInstaller
+		Ignored_DeactivatedRoamingInstaller,
+		AccessFailed,
+		AgentIsIncompatible,
+		AlreadyAssignedToAnotherPolicy,
+		BadUsernamePassword,
+		Deploying,
+		DeploymentFailed,
+		DeploymentFailed_LoginFailed,
+		DeploymentFailed_UnhandledError,
+		FailedToConnect,
+		FailedToFindAgent,
+		FailedToRemoteInstall,
+		GeneralRemoteInstallerFailure,
+		InternalUnknownError,
+		LoginSuccessful,
+		NoMoreLicenseSeats,
+		NotAvailable,
+		NotFound,
+		NotPingable,
+		PUSH1_INSTALLFAILED,
+		PUSH3_INSTALLED,
+		PUSH4_ACCESSDENIED,
+		PUSH6_COMMUNICATIONERROR,
+		PingOptionIsOn,
+		Queued,
+		ReadyForInstallation,
+		WaitingForDeferredWork,
+		Win32Ignore,
+		Win32NotAttempted,
+		InvalidCredentials = BadUsernamePassword,
+		[Description("AgentLastDeployStatus_Success")]
+		DeploymentSucceeded = Success,
+		[Description("AgentLastDeployStatus_Success")]
+		DeploymentSuccessful = Success,
+		[Description("AgentLastDeployStatus_Success")]
+		Deployment_Succeeded = Success,
+		[Description("AgentLastDeployStatus_Success")]
+		InstallSucceeded = Success,
+		[Description("AgentLastDeployStatus_Success")]
+		Good = Success
 	}
 
 	/// <summary>
@@ -650,6 +896,14 @@ namespace Enterprise.Arsenal.Data
 		AutoDeployment = 2,
 		[Description("AgentLastDeployReason_ManualAgentInstallation")]
 		ManualAgentInstallation,
+		UserDeployment,
+		WindowsNotValid,
+		[Description("AgentLastDeployReason_ManualAgentInstallation")]
+		Push = ManualAgentInstallation,
+		[Description("AgentLastDeployReason_AutoDeployment")]
+		PolicyPush = AutoDeployment,
+		[Description("AgentLastDeployReason_ManualAgentInstallation")]
+		UserInitiatedInstall = ManualAgentInstallation
 	}
 
 	/// <summary>
@@ -662,7 +916,14 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_ComputerDiscoveryTypeEnum_Network")]
 		Network,
 		[Description("Enum_ComputerDiscoveryTypeEnum_ActiveDirectory")]
-		ActiveDirectory
+		ActiveDirectory,
+		ByNetBIOSResolver,
+		IP,
+		OS,
+		[Description("Enum_ComputerDiscoveryTypeEnum_ActiveDirectory")]
+		AD = ActiveDirectory,
+		[Description("Enum_ComputerDiscoveryTypeEnum_ActiveDirectory")]
+		ByAD = ActiveDirectory
 	}
 
 	/// <summary>
@@ -696,7 +957,9 @@ namespace Enterprise.Arsenal.Data
 	public enum AgentLocationType
 	{
 		Local = 0,
-		Remote
+		Remote,
+		Roaming = Remote,
+		None = -1
 	}
 
 	/// <summary>
@@ -755,6 +1018,36 @@ namespace Enterprise.Arsenal.Data
 		DBDoesNotExist,
 		/// <summary cref="">Database Schema not installed, please upgrade your product.</summary>
 		[Description("VC_AdvancedSettings_DatabaseSelector_SchemaDoesNotExist")]
-		SchemaDoesNotExist
+		SchemaDoesNotExist,
+		[Description("VC_AdvancedSettings_DatabaseSelector_DBCreated")]
+		Create_Successful = DBCreated,
+		[Description("VC_AdvancedSettings_DatabaseSelector_DBCreated")]
+		CreateSucceded = DBCreated,
+		[Description("VC_AdvancedSettings_DatabaseSelector_DBDoesNotExist")]
+		Database_Doesnt_Exist = DBDoesNotExist,
+		[Description("VC_AdvancedSettings_DatabaseSelector_TestConnectionPassed")]
+		Test_Successful = TestConnectionPassed,
+		[Description("VC_AdvancedSettings_DatabaseSelector_TestConnectionPassed")]
+		Connected = TestConnectionPassed,
+		[Description("VC_AdvancedSettings_DatabaseSelector_AuthenticationNotMixedMode")]
+		BadAuthenticationMode = AuthenticationNotMixedMode,
+		[Description("VC_AdvancedSettings_DatabaseSelector_InvalidCredentials")]
+		BadCredentials = InvalidCredentials,
+		[Description("VC_AdvancedSettings_DatabaseSelector_ServerDoesNotExist")]
+		BadDataSource = ServerDoesNotExist,
+		[Description("VC_AdvancedSettings_DatabaseSelector_DBDoesNotExist")]
+		BadDatabase = DBDoesNotExist,
+		[Description("VC_AdvancedSettings_DatabaseSelector_InvalidSQLVersion")]
+		BadSQLVersion = InvalidSQLVersion,
+		[Description("VC_AdvancedSettings_DatabaseSelector_ConnectionFailed")]
+		ConnectionFailure = ConnectionFailed,
+		[Description("VC_AdvancedSettings_DatabaseSelector_SQLException")]
+		Exception = SQLException,
+		[Description("VC_AdvancedSettings_DatabaseSelector_SchemaDoesNotExist")]
+		NoSchema = SchemaDoesNotExist,
+		[Description("VC_AdvancedSettings_DatabaseSelector_CannotReadSQLScript")]
+		ScriptNotFound = CannotReadSQLScript,
+		[Description("VC_AdvancedSettings_DatabaseSelector_VersionTooHigh")]
+		TooNewVersion = VersionTooHigh
 	} //END _ENUM
 }

@@ -8,9 +8,9 @@ using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.DeferredWorkQueue;
 using ZENVIVIO.Foundation.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Business.CommonSDK.Enums;
-using Enterprise.Arsenal.DatabaseAccessLayer.PatchManagement;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Data.EventInsertionDefinition;
 using Enterprise.Arsenal.Reporting.UI;
@@ -18,17 +18,9 @@ using Enterprise.Arsenal.Reporting;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Arsenal.Data.Reporting;
 using Enterprise.Arsenal.Data.Quarantine;
-using Enterprise.Arsenal.Agent.Data.DeployStatus;
-using Enterprise.Arsenal.DatabaseAccessLayer.ThreatDetection;
-using Enterprise.Arsenal.DatabaseAccessLayer.ThreatJumping;
-using Enterprise.Arsenal.DatabaseAccessLayer.Threats;
-using Enterprise.Arsenal.Configuration.Alerting;
-using Enterprise.Arsenal.Content;
 using Enterprise.Arsenal.Data.MobileDevices;
 using ZENVIVIO.Business.Common.Entities.DTOs;
 using Enterprise.Arsenal.Telemetry.Agent;
-using Enterprise.Arsenal.Data.Policy;
-using ZENVIVIO.Foundation.Utilities;
 
 namespace Enterprise.Arsenal.DatabaseAccessLayer
 {
@@ -41,7 +33,7 @@ namespace Enterprise.Arsenal.DatabaseAccessLayer
         Version GetDatabaseVersion();
         DatabaseTypeEnum GetDatabaseType();
 
-        IDbConnectionBuilder ConnectionBuilder { get; }
+        ZENVIVIO.Foundation.Data.IDbConnectionBuilder ConnectionBuilder { get; }
         /// <summary>
         /// Replaces the data source used for later connections, so callers holding earlier
         /// connections keep the old source.

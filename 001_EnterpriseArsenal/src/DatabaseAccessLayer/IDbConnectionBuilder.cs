@@ -7,6 +7,7 @@ namespace Enterprise.Arsenal.DatabaseAccessLayer
 
     using Enterprise.Arsenal.Configuration;
     using Enterprise.Arsenal.Data;
+    using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 
     #endregion
 

@@ -1,5 +1,4 @@
 using Enterprise.Arsenal.Data;
-using Enterprise.Arsenal.DatabaseAccessLayer.PatchManagement;
 using System;
 using System.Collections.Generic;
 

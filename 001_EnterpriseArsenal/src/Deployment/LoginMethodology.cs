@@ -25,6 +25,15 @@ namespace Enterprise.Arsenal.Deployment
         ByDiscovererForADFoundComputers = 3,
         ByChangingCredentials = 4,
         ByConfigurationChange = 5,
-        ByRegisteringNewAgent = 6
+        ByRegisteringNewAgent = 6,
+        ByAgentGuidAndInventoryUpdateRequired,
+        ByAgentGuidWithCacheStatsUpdateRequired,
+        ByUnknown,
+        QueryFailed,
+        AdSearch = ByDiscovererForADFoundComputers,
+        NetworkSearch = ByDiscovererForNetBIOSFoundComputers,
+        UserSearch = ByUser,
+        NewAgent = ByRegisteringNewAgent,
+        ByScheduler = Regular
     }
 }

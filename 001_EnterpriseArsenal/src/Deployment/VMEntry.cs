@@ -39,7 +39,7 @@ namespace Enterprise.Arsenal.Deployment
         {
             this.ForeignParentAgentGuid = foreignParentAgentGuid;
             this.ForeignAgentGuid = foreignAgentGuid;
-            this.VMRole = (int)VmTypeEnum.GuestVM;
+            this.VMRole = (int)Data.VMRoleEnum.HyperV_VM;
             this.NetworkAddressIPv4 = string.Empty;
             this.OperationSystemName = string.Empty;
             this.FullyQualifiedDomainName = string.Empty;

@@ -1,5 +1,4 @@
 using Enterprise.Arsenal.EnterpriseRegistry;
-using EnterpriseResources;
 
 namespace Enterprise.Arsenal.Email
 {

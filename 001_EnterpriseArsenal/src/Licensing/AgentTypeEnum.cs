@@ -14,6 +14,11 @@ namespace Enterprise.Arsenal.Licensing
         Android = 4,
         HyperVHost = 5,
         HyperVVM = 6,
-        Unknown = 99
+        Unknown = 99,
+        Entercept,
+        IntelliOS,
+        Standalone,
+        HyperV = HyperVHost,
+        Virtual = HyperVVM
     }
 }

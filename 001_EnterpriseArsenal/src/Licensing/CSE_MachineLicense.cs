@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 
 using Enterprise.Arsenal.Data;
-using Enterprise.Arsenal.Registration;
 using Enterprise.Arsenal.Audit;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using System.Xml.Serialization;

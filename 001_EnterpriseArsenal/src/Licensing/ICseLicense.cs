@@ -17,7 +17,13 @@ namespace Enterprise.Arsenal.Licensing
         [System.ComponentModel.Description("ZENVIVIO Business Premium License")]
         VEP,
         [System.ComponentModel.Description("ZENVIVIO Business Endpoint Security License")]
-        VES
+        VES,
+        ZenvivioBusiness,
+        ZenvivioForPartnersVsphere,
+        ZenvivioForPartnersCloud,
+        ZENVIVIO,
+        VC3,
+        Default = ZenvivioBusiness
     }
 
     /// <summary>
@@ -43,6 +49,40 @@ namespace Enterprise.Arsenal.Licensing
         Unreserved,
         [System.ComponentModel.Description("Enum_LicenseStatusEnum_DisabledKey")]
         Disabled,
+        FreeMonthly,
+        StandAlone,
+        Grace,
+        Subscription,
+        ChangedToPid,
+        DeviceActivationExceeded,
+        AntiVirusExpired,
+        AntiVirusOnlyExpired,
+        EvaluationLicensePending,
+        TrialWithLimitedAccess,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_NoKeyEvaluation")]
+        Evaluation = NoKeyEvaluation,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_NoKeyEvaluation")]
+        Trial = NoKeyEvaluation,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_ExpiredNoKeyEvaluation")]
+        TrialExpired = NoKeyEvaluationExpired,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_ExpiredNoKeyEvaluation")]
+        Trial_Expired = NoKeyEvaluationExpired,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_ExpiredKey")]
+        Expired = ValidExpired,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
+        Active = Valid,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
+        Activated = Valid,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
+        Licensed = Valid,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
+        OK = Valid,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
+        Full = Valid,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_InvalidKey")]
+        Unlicensed = Invalid,
+        [System.ComponentModel.Description("Enum_LicenseStatusEnum_InvalidKey")]
+        LicenseMissing = Invalid
     }
 
     /// <summary>

@@ -4,7 +4,9 @@ using System.Runtime.InteropServices;
 namespace Enterprise.Arsenal.Networking
 {
 	public class WinHTTP
-	{		
+	{
+		public const int ERROR_SUCCESS = (int)WinHTTPErrors.SUCCESS;
+
 		#region DllImports
 
 		[DllImport("winhttp.dll", CharSet=CharSet.Unicode, SetLastError=true)] 

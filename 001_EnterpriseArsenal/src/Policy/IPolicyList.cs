@@ -1,17 +1,8 @@
 using System.ServiceModel;
 using System.Collections.Generic;
-using Enterprise.Resources;
-using Enterprise.Components;
-using Enterprise.Utility;
 using Enterprise.Arsenal.Data;
-using Enterprise.Arsenal.UI;
-using Enterprise.Arsenal.Sites;
 using Enterprise.Logging;
-using Enterprise.Arsenal.Tasks.Scheduled;
-using Enterprise.Arsenal.RemoteDevice;
-using Enterprise.Arsenal.Endpoints;
 using Enterprise.Arsenal.Licensing;
-using ZENVIVIO.Business.ServiceProvider.Impl;
 
 namespace Enterprise.Arsenal.Policy
 {

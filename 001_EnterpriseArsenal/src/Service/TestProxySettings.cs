@@ -8,7 +8,6 @@ using System.Globalization;
 using System.Threading;
 using Enterprise.Arsenal.CARL;
 using Enterprise.Arsenal.Networking;
-using Enterprise.Resources;
 using Enterprise.Logging;
 
 namespace Enterprise.Arsenal.Service
@@ -80,7 +79,7 @@ namespace Enterprise.Arsenal.Service
                 testResults += StringResources.TestProxySettings_Test2 + Environment.NewLine;
 
                 //carl and spurs ping
-                Licensing carl = new Licensing();
+                CARL.Licensing carl = new CARL.Licensing();
                 carl.Url = config.CARLUrl;
                 carl.Proxy = webProxy;
 

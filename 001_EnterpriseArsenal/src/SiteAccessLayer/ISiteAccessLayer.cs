@@ -9,12 +9,11 @@ namespace Enterprise.Arsenal.SiteAccessLayer
     using Enterprise.Arsenal.Audit;
     using Enterprise.Arsenal.Configuration;
     using Enterprise.Arsenal.Data;
+    using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
     using Enterprise.Arsenal.Data.EventInsertionDefinition;
     using Enterprise.Arsenal.Data.MobileDevices;
     using Enterprise.Arsenal.Data.Quarantine;
     using Enterprise.Arsenal.Data.Reporting;
-    using Enterprise.Arsenal.Data.Server;
-    using Enterprise.Arsenal.Data.Server.Events;
     using Enterprise.Arsenal.DatabaseAccessLayer;
     using Enterprise.Arsenal.DeferredWorkQueue;
     using Enterprise.Arsenal.FirewallTemplate;

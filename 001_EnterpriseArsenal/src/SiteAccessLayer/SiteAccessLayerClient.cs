@@ -28,6 +28,8 @@ using ZENVIVIO.Business.Common.Entities.DTOs;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Foundation;
 using ZENVIVIO.Foundation.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 namespace Enterprise.Arsenal.SiteAccessLayer
 {
@@ -2452,17 +2454,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Agent List by Policy Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Agent List by Policy Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Agent List by Policy report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
 
@@ -2483,17 +2485,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Executive Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Executive Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get reporting data for executive summary.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
 
@@ -2513,17 +2515,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Firewall Daily Intrusion Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Firewall Daily Intrusion Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Firewall Daily Intrusion Blocked report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2542,17 +2544,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Firewall Network Activity Daily Activity Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Firewall Network Activity Daily Activity Report, uable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Firewall Network Activity Daily Activity report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2571,17 +2573,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Firewall Web Filtering Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Firewall Web Filtering Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Firewall Web Filtering Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2600,17 +2602,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Infected Machine Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Infected Machine Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Infected Machine Detail report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2629,17 +2631,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Infected Machine Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Infected Machine Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Infected Machine Detail report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2658,17 +2660,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Applied Patches Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Applied Patches Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Applied Patches Summary Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2687,17 +2689,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Missing Patches Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Missing Patches Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Missing Patches Summary Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2716,17 +2718,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Applied Patches Detail Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Applied Patches Detail Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Applied Patches Detail Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2745,17 +2747,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Missing Patches Detail Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Missing Patches Detail Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Missing Patches Detail Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2774,17 +2776,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Managed Products Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Managed Products Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Managed Products Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2803,17 +2805,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Patch Management Alerts Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Patch Management Alerts Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Patch Management Alerts Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
                 // This method returns inside both branches, so the final return is never reached
                 // after a failure.
@@ -2845,17 +2847,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Patch Management Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("PPatch Management Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Patch Management Summary Report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
 
@@ -2875,17 +2877,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Count by Machine Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Count by Machine Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Threat Count By Machine report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2904,17 +2906,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Found Detail Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Found Detail Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Threat Found Detail report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2934,17 +2936,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Severity Detail Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Severity Detail Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Threat Severity Detail report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
 
@@ -2964,17 +2966,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Severity Summary Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Threat Severity Summary Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Threat Severity Summary report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -2993,17 +2995,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Top 25 Infected Machines Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Top 25 Infected Machines Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Top 25 Infected Machines report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -3872,17 +3874,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Device Control Details Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("Device Control Details Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get Device Control details report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;
@@ -3901,17 +3903,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 if (ex.Message.StartsWith("Timeout expired"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("URLs Blocked Per Agent Report, database connection timed out.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_DB_Connection_TimedOut;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_DB_Connection_TimedOut;
                 }
                 else if (ex.Message.StartsWith("A transport-level"))
                 {
                     Enterprise.Logging.Logger.Instance.Verbose("URLs Blocked Per Agent Report, unable to connect to database.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Unable_To_Connect_To_Database;
                 }
                 else
                 {
                     Enterprise.Logging.Logger.Instance.Error(ex, "Failed to get URLs blocked per agent report data.");
-                    errorMessage = ZENVIVIO.Business.Common.PublicStringResources.RDAL_Failed_To_Generate_Report;
+                    errorMessage = ZENVIVIO.Business.CommonUI.PublicStringResources.RDAL_Failed_To_Generate_Report;
                 }
             }
             return false;

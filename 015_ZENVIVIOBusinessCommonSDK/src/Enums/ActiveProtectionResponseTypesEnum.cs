@@ -47,6 +47,17 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         /// <summary>
         /// disable this monitor
         /// </summary>
-        DisableThisMonitor
+        DisableThisMonitor,
+        Clean,
+        Disinfect,
+        Close,
+        Approve = AllowWithoutNotify,
+        Allow = AllowWithoutNotify,
+        Ignore = AllowWithoutNotify,
+        Deny = BlockWithoutNotify,
+        Block = BlockWithoutNotify,
+        Quarantine = QuarantineWithoutNotify,
+        Prompt = PromptUserForAction,
+        AskUser = PromptUserForAction
     }
 }

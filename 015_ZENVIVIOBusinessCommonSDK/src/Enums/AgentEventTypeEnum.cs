@@ -92,8 +92,37 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         /// <summary>
         /// Full Scan
         /// </summary>
-        FullScan = 51
+        FullScan = 51,
         
         #endregion
+        AgentSystemInfoReporting,
+        AntiMalwareSecuritySecurityResults,
+        InitiatedBehaviorScan,
+        InitiatedSimpleCleanup,
+        InitiatedThreatScan,
+        OnAccessQuarantineResults,
+        OnAccessScanResults,
+        OnDemandQuarantineResults,
+        OnDemandScanResults,
+        ScheduledBehaviorScan,
+        ScheduledQuarantineResults,
+        ScheduledScanResults,
+        ScheduledThreatScan,
+        ThreatDeleted,
+        ThreatIgnored,
+        CARTLogEvent = CARTResultEvent,
+        DeviceControlEvent = DeviceControl,
+        EmailProtectionEvent = EmailAV,
+        FirewallStatsLogEvent = FirewallStatistcs,
+        GuardWebFilteringEvent = WebFilteringEvent,
+        InstallationStatusEvent = InstallationStatus,
+        LumensionAgentInstallReporting = DeviceControlManagedByLumension,
+        PatchScanEvent = PatchScan,
+        PatchStatusEvent = PatchStatusUpdate,
+        ProactiveProtectionEvent = ActiveProtection,
+        ThreatQuarantined = Quarantine,
+        AP = ActiveProtection,
+        URLContentFiltering = WebFilteringEvent,
+        HCP = DeviceControl
     }
 }

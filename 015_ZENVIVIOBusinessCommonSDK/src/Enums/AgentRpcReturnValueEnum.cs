@@ -57,6 +57,13 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         /// <summary>
         /// No updates allowed
         /// </summary>
-        NoUpdatesAllowed
+        NoUpdatesAllowed,
+        ResultSequenceError,
+        ERROR_DATABASE_GENERAL,
+        ERROR_DATABASE_NOT_CONNECTED,
+        ERROR_NONE = Success,
+        ResultOk = Success,
+        ResultNotLicensed = InvalidLicense,
+        ResultSaveFailed = InternalServerError
     }
 }

@@ -11,6 +11,8 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         Path,
         MD5,
         Custom,
-        CRC8
+        CRC8,
+        Vendor,
+        FilePath = Path
     }
 }

@@ -30,5 +30,32 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
 
         //  Execution
         Execution = 3001,
+        ActiveProtection = 4001,
+        AntiExploit,
+        BrowserSettings,
+        Computer_SpecificFile,
+        CryptoGuard,
+        DriverMonitor,
+        EventLog,
+        FileAssociations,
+        Hosts,
+        HumanActivatedDetection,
+        POP3,
+        ProcessManipulationDetection,
+        ServiceMonitor,
+        Startup,
+        SystemGUARD_DriverInstall,
+        SystemGUARD_DriverIntegrity,
+        SystemGUARD_Enable,
+        SystemGUARD_FileExtAssociate,
+        SystemGUARD_ModifyHOSTS,
+        SystemGUARD_Policy,
+        SystemGUARD_RDP,
+        SystemGUARD_RNG,
+        SystemGUARD_SearchIndexer,
+        SystemGUARD_SvcDll,
+        SystemGUARD_WMI,
+        System_IFrame,
+        WindowsFirewall
     }
 }

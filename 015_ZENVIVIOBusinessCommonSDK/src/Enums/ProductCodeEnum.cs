@@ -10,6 +10,21 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         VEP = 402,
         VES = 443,
         VFN = 435,
-        MAC = 500
+        MAC = 500,
+
+        Standard = VPE,
+        Premium = VEP,
+        EndpointSecurity = VES,
+        BaseSku = Standard,
+        PremiumSku = Premium,
+        EndpointSecuritySku = EndpointSecurity,
+        SVE = Standard,
+        Enterprise = Standard,
+        eServerSecurity = VES,
+        PremiumVsphere = 460,
+        PremiumCloud = 461,
+        VCE = 405,
+        VCWIN = 410,
+        VIPREC3 = 411
     }
 }

@@ -41,5 +41,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
 
         // Zenvivio additions for AgentDB
         Attachment = 200,
+        Unknown = 0
     }
 }

@@ -58,5 +58,7 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
 
         [Description("VMEnabledState_Resuming")]
         Resuming = 32777,
+        [Description("VMEnabledState_Disabled")]
+        VMEnabledStateOffline = Disabled
     }
 }

@@ -78,7 +78,7 @@ namespace ZENVIVIO.Business.CommonUI.Configuration
                     //Filter out only PC policies and sort alphabetically by DisplayName
                     cb.Properties.Items.AddRange(
 
-                        Policies.Values.Where(a => (a != null && a.PolicyType == PolicyType.PC))
+                        Policies.Values.Where(a => (a != null && a.PolicyType == (int)Enterprise.Arsenal.Data.PolicyTypeEnum.Windows))
                                        .OrderBy(p => p.DisplayName)
                                        .ToArray()
 

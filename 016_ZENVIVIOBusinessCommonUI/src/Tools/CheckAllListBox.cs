@@ -93,7 +93,7 @@ namespace ZENVIVIO.Business.CommonUI.Tools
         /// </summary>
         /// <param name="sender">The source of the event.</param>
         /// <param name="e">The <see cref="DevExpress.XtraEditors.Controls.ItemCheckEventArgs"/> instance containing the event data.</param>
-        private void clbListBox_ItemCheck(object sender, ItemCheckEventArgs e)
+        private void clbListBox_ItemCheck(object sender, DevExpress.XtraEditors.Controls.ItemCheckEventArgs e)
         {
             //this will uncheck or check the master checkbox based on the state of the list box items
             if (processCheckChangeEvent)

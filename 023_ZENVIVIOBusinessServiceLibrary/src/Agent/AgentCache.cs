@@ -4,8 +4,6 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
     using Enterprise.Arsenal.Agent;
     using Enterprise.Arsenal.Data;
     using Enterprise.Arsenal.Licensing;
-    using Enterprise.Arsenal.Logging;
-    using Enterprise.Arsenal.Parameters;
     using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
     using System.Collections.Generic;
     using System.Data;
@@ -179,10 +177,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
             HyperVHostsAndVMsXmlData Hyperv = new HyperVHostsAndVMsXmlData();
             // Unlike the counts above, this includes inactive agents and agents at version
             // "0.0.0".
-            List<AgentData> hypervisorAgents = allAgents.Values.Where(a => a.VMROLE == (int)AgentVMRoleEnum.VMHost || a.VMROLE == (int)AgentVMRoleEnum.VM).ToList();
+            List<AgentData> hypervisorAgents = allAgents.Values.Where(a => a.VMROLE == (int)VMRoleEnum.HyperV_Host || a.VMROLE == (int)VMRoleEnum.HyperV_VM).ToList();
 
-            List<AgentData> hosts = hypervisorAgents.Where(a => a.VMROLE == (int)AgentVMRoleEnum.VMHost).ToList();
-            List<AgentData> vms = hypervisorAgents.Where(a => a.VMROLE == (int)AgentVMRoleEnum.VM).ToList();
+            List<AgentData> hosts = hypervisorAgents.Where(a => a.VMROLE == (int)VMRoleEnum.HyperV_Host).ToList();
+            List<AgentData> vms = hypervisorAgents.Where(a => a.VMROLE == (int)VMRoleEnum.HyperV_VM).ToList();
 
             Hyperv.InstalledHyperVAgents = GetCountOfInstalledHyperVAgents(hosts, vms);
             // A VM counts as protected only if it also has a parent agent, so a VM with

@@ -7,14 +7,12 @@ using Enterprise.Arsenal.Deployment;
 using Enterprise.Arsenal.Email;
 using Enterprise.Arsenal.Service;
 using Enterprise.Arsenal.Telemetry.Agent;
-using Enterprise.Arsenal.XmlDataFormat;
 using Enterprise.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.ServiceLibrary.Policy;
-using ZENVIVIO.PublicClientConfiguration;
 using ComputerTypeEnum = ZENVIVIO.Business.Common.Enums.ComputerTypeEnum;
 
 namespace ZENVIVIO.Business.ServiceLibrary.Agent

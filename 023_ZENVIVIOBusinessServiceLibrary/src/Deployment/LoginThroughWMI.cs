@@ -144,7 +144,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         GetVMInformation(hypervisorScope, ret);
                         // The VM list also excludes the host's own entry, so a count above zero
                         // means there are guest VMs.
-                        ret.VMRole = ret.VirtualMachines.Count > 0 ? VMRoleEnum.Host : VMRoleEnum.None;
+                        ret.VMRole = (int)(ret.VirtualMachines.Count > 0 ? VMRoleEnum.Host : VMRoleEnum.None);
                     }
 
                     // This point is only reached after a successful connect, either with the given

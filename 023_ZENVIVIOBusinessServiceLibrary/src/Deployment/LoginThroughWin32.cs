@@ -6,12 +6,10 @@ using System.Security;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Deployment;
-using Enterprise.Arsenal.Win32;
 using Enterprise.Logging;
 using ZENVIVIO.Business.Common.Enums;
 using ZENVIVIO.Business.ServiceLibrary.AgentInstallation;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
-using ZENVIVIO.Business.ServiceLibrary.Helpers;
 
 namespace ZENVIVIO.Business.ServiceLibrary.Deployment
 {
@@ -97,7 +95,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             int retval = -1;
             try
             {
-                retval = Connect(shareConnectionString, userName, password, domain);
+                retval = Connect(shareConnectionString, userName, password, domain, 0);
             }
             catch (Exception e)
             {
@@ -116,7 +114,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 {
                     case (int)WNetErrorsEnum.ERROR_BAD_USERNAME:	//The specified user name is invalid. 
                     case (int)WNetErrorsEnum.ERROR_INVALID_PASSWORD://The specified network password is not correct.
-                    case (int)WNetErrorsEnum.ERROR_LOGON_FAILURE:	//The attempted logon is invalid. This is either due to a bad username or authentication information.
+                    case (int)WNetErrorsEnum.ERROR_LOGIN_FAILURE:	//The attempted logon is invalid. This is either due to a bad username or authentication information.
                     case (int)WNetErrorsEnum.ERROR_ACCESS_DENIED:	//Access denied.
                         // Something wrong with the credential, do not try WMI as it will not work either
                         ret.Status = LastAgentDeployStatusEnum.AccessFailed;

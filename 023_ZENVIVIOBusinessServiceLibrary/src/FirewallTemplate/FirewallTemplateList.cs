@@ -64,11 +64,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.FirewallTemplate
                             new AuditXmlData
                                 {
                                     ChangedAt = DateTime.UtcNow, 
-                                    FieldID = (int)AuditFields.NEW_FIREWALL_TEMPLATE, 
+                                    FieldID = (int)Enterprise.Arsenal.Data.PropertyNameEnum.FirewallTemplateDataRow_Added, 
                                     NewValue = template.ToString(), 
                                     ObjectGuid = template.TemplateGuid, 
                                     ObjectTypeID =
-                                        (int)AuditObjectTypes.FirewallTemplate, 
+                                        (int)Enterprise.Arsenal.Data.ObjectTypeEnum.FirewallTemplate, 
                                     OldValue = string.Empty, 
                                     Target = string.Empty, 
                                     UserID =
@@ -102,11 +102,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.FirewallTemplate
                         new AuditXmlData
                             {
                                 ChangedAt = DateTime.UtcNow, 
-                                FieldID = (int)AuditFields.DELETE_FIREWALL_TEMPLATE, 
+                                FieldID = (int)Enterprise.Arsenal.Data.PropertyNameEnum.FirewallTemplateDataRow_Removed, 
                                 NewValue = string.Empty, 
                                 ObjectGuid = templateGuid, 
                                 ObjectTypeID =
-                                    (int)AuditObjectTypes.FirewallTemplate, 
+                                    (int)Enterprise.Arsenal.Data.ObjectTypeEnum.FirewallTemplate, 
                                 OldValue = oldValue, 
                                 Target = string.Empty, 
                                 UserID = user

@@ -394,7 +394,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 
 			try
 			{
-					var policies = DataRepository.Dbal.GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.PolicyType == (int)PolicyXmlDataTypes.Mobile).Select(y => y.Value).ToList();
+					var policies = DataRepository.Dbal.GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.PolicyType == (int)PolicyTypeEnum.iOS).Select(y => y.Value).ToList();
 
 					if (policies != null && policies.Count > 0)
 					{
@@ -956,7 +956,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 						AGENTGUID = Guid.NewGuid().ToString().ToUpper(),
 						DEVICEID = device.device_id,
 						CREATEDAT = device.CreatedAt,
-						AGENTSTATUS = device.active == true ? StatusTableStatus.Healthy : StatusTableStatus.Paused,
+						AGENTSTATUS = device.active == true ? (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Active : (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Inactive,
 						LASTCONTACTAT = device.LastContactAt,
 						POLICYGUID = policyGuid,
 						DEVICETYPE = (int)(AgentDeviceTypeEnum)Enum.Parse(typeof(AgentDeviceTypeEnum), device.os_type),

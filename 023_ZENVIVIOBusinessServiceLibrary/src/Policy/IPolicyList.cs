@@ -4,7 +4,6 @@ using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Licensing;
-using EnterpriseResources.xml.XslTemplate;
 using System;
 using System.Collections.Generic;
 using ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue;

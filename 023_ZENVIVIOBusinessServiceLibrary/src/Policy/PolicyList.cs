@@ -9,11 +9,8 @@ using Enterprise.Logging;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Licensing;
 using System.Diagnostics;
-using Enterprise.Arsenal.LicenseGeneration;
 using System.Xml.Serialization;
-using Enterprise.Arsenal.Services.Reporting;
 using Enterprise.Arsenal.Policy.DeviceControl.Enums;
-using ZENVIVIO.Business.ServiceLibrary.ThreatList;
 using ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using System.Web;
@@ -682,10 +679,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                     _audit.AddAudit(new AuditXmlData()
                     {
                         ChangedAt = DateTime.UtcNow,
-                        FieldID = (int)SupportedActions.Create,
+                        FieldID = (int)Data.PropertyNameEnum.PolicyXmlData_Added,
                         NewValue = policy.Name,
                         ObjectGuid = policy.GUID,
-                        ObjectTypeID = (int)ObjectTypes.Policy,
+                        ObjectTypeID = (int)Data.ObjectTypeEnum.Policy,
                         OldValue = string.Empty,
                         Target = string.Empty,
                         UserID = userID
@@ -967,10 +964,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                 _audit.AddAudit(new AuditXmlData()
                 {
                     ChangedAt = DateTime.UtcNow,
-                    FieldID = (int)SupportedActions.Delete,
+                    FieldID = (int)Data.PropertyNameEnum.PolicyXmlData_Deleted,
                     NewValue = string.Empty,
                     ObjectGuid = policyGUID,
-                    ObjectTypeID = (int)ObjectTypes.Policy,
+                    ObjectTypeID = (int)Data.ObjectTypeEnum.Policy,
                     OldValue = _policies[policyGUID].Name,
                     Target = string.Empty,
                     UserID = userID

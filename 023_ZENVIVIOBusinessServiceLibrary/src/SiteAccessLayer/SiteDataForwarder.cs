@@ -1,7 +1,7 @@
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.Audit;
-using Enterprise.Arsenal.EventTypes;
+using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Logging;
 using System;

@@ -1,4 +1,3 @@
-using Enterprise.Arsenal.EventTypes;
 
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
 {

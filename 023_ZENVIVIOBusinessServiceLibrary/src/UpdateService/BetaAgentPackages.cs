@@ -1,5 +1,4 @@
 using ZENVIVIO.Business.ServiceLibrary.UpdateService;
-using Enterprise.Arsenal.EventTypes;
 
 
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService

@@ -11,7 +11,6 @@ using Enterprise.Arsenal.Configuration;
 using Enterprise.Logging;
 using ZENVIVIO.Business.ServiceLibrary.Policy;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using ZENVIVIO.Foundation.DependencyInjection;
 
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
 {
@@ -421,7 +420,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
 
                 var policy = overridePolicies ? policies.Where(p => p.GUID == GUID).FirstOrDefault() : policyList.GetPolicy(GUID);
 
-                if (policy.PolicyType == (int)PolicyXmlData.Type.PatchManagement)
+                if (policy.PolicyType == (int)Enterprise.Arsenal.Data.PolicyTypeEnum.PatchManagement)
                 {
                     // A patch-management policy with no products is always filled from the
                     // database, even when the download brought no changes.

@@ -1,5 +1,4 @@
 using Enterprise;
-using Enterprise.Arsenal.EventTypes;
 using Enterprise.Logging;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;

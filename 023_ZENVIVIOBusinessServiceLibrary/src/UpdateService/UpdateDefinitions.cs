@@ -6,25 +6,14 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.DeferredWorkQueue;
 using Enterprise.Arsenal.Licensing;
-using Enterprise.Arsenal.Logging;
-using Enterprise.Arsenal.OperatingSystem;
 using Enterprise.Arsenal.Service;
-using Enterprise.Arsenal.Util;
-using Enterprise.Arsenal.VisualStudio;
 using Enterprise.Logging;
-using Enterprise.Serialization;
-using EnterpriseResources;
-using EnterpriseResources.xml.log;
-using Polipo.WrapperLib;
 using System.Net.NetworkInformation;
 using System.Security.Cryptography;
 using System.Timers;
-using ZENVIVIO.Business.CommonSDK.Utilities;
 using ZENVIVIO.Business.Contracts.DTOs.Policy;
 using ZENVIVIO.Business.ServiceLibrary.Policy;
-using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers.BackgroundTasks.HyperV;
 using ZENVIVIO.Foundation;
-using Xceed.Zip;
 
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
 {

@@ -1,5 +1,4 @@
 using Enterprise.Arsenal;
-using Enterprise.Arsenal.Configuration.Model;
 using Enterprise.Arsenal.Configuration;
 using ZENVIVIO.Business.Contracts.DTOs.Updates;
 using Enterprise.Arsenal.DatabaseAccessLayer;

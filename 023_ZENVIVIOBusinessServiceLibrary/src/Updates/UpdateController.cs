@@ -2,7 +2,6 @@ using Enterprise.Arsenal;
 using System;
 using Xceed.FileSystem;
 using Enterprise.Logging;
-using Enterprise.Logging.Util;
 using ZENVIVIO.Business.Contracts.DTOs.Updates;
 using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 using ZENVIVIO.Business.CommonSDK;

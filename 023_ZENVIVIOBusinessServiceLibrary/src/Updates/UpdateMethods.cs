@@ -1,12 +1,7 @@
 using System;
 using Enterprise.Arsenal;
-using Enterprise.Arsenal.Configuration.Model;
 using Enterprise.Logging;
-using Enterprise.Arsenal.OperatingSystem;
-using Enterprise.Arsenal.OperatingSystem.Drivers;
 using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers;
-using Enterprise.Arsenal.Util;
-using Enterprise.Arsenal.Io;
 using ZENVIVIO.Business.Contracts.DTOs.Updates;
 using Enterprise.Arsenal.Configuration;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;

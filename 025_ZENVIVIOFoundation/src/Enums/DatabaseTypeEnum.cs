@@ -1,12 +1,36 @@
+using System.ComponentModel;
+
 namespace ZENVIVIO.Foundation.Enums
 {
+    /// <summary>
+    /// Each Description is a resource key of the product's string resources.
+    /// </summary>
     public enum DatabaseTypeEnum
     {
         /// <summary>
         /// None is -1 so that zero stays a real database, SQLite.
         /// </summary>
+        [Description("Enum_DatabaseTypeEnum_None")]
         None = -1,
+        [Description("Enum_DatabaseTypeEnum_SQLite")]
         SQLite = 0,
-        MsSqlServer = 1
+        [Description("Enum_DatabaseTypeEnum_MSSQL")]
+        MsSqlServer = 1,
+        InternalMySql = 2,
+        [Description("Enum_DatabaseTypeEnum_SQLite")]
+        Builtin = SQLite,
+        [Description("Enum_DatabaseTypeEnum_MSSQL")]
+        MSSQL = MsSqlServer,
+        [Description("Enum_DatabaseTypeEnum_MSSQL")]
+        MsSql = MsSqlServer,
+        [Description("Enum_DatabaseTypeEnum_MSSQL")]
+        MSSQLServer = MsSqlServer,
+        [Description("Enum_DatabaseTypeEnum_MSSQL")]
+        SQL = MsSqlServer,
+        MySQL = InternalMySql,
+        [Description("Enum_DatabaseTypeEnum_None")]
+        UNKNOWN = None,
+        [Description("Enum_DatabaseTypeEnum_None")]
+        Invalid = None
     }
 }

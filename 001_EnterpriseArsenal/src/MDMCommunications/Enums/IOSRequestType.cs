@@ -11,6 +11,10 @@ namespace Enterprise.Arsenal.MDMCommunications.Enums
         DeviceLock = 2,
         ClearPasscode = 3,
         EraseDevice = 4,
-        RemovePolicy = 5
+        RemovePolicy = 5,
+        InstallProfile = PolicyUpdate,
+        ModifyAll = PolicyUpdate,
+        RemoveProfile = RemovePolicy,
+        WipeAll = EraseDevice
     }
 }

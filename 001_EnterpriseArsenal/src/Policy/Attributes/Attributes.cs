@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using Enterprise.Arsenal.Policy.Extensions;
-using Enterprise.Arsenal.Policy.Interfaces;
 using Enterprise.Logging;
 
 namespace Enterprise.Arsenal.Policy.Attributes
@@ -271,7 +270,7 @@ namespace Enterprise.Arsenal.Policy.Attributes
         private List<PropertyPath> _MemberProperties;
         private List<Category> _Subcategories;
 
-        public Category(SettingsCategory settingsCategory, PropertyPath memberProperty)
+        public Category(SettingsCategory settingsCategory, PropertyPath memberProperty = null)
         {
             // None is the marker for "no parent", so it cannot serve as a real category.
             if (settingsCategory == SettingsCategory.None)

@@ -423,6 +423,14 @@ namespace Enterprise.Arsenal.Reporting.UI
             ASC = 1,
             [System.ComponentModel.Description( "Sort_Order_Descend" )]
             DESC = -1,
+            NoSort = 0,
+            ByMachineName = 2,
+            bothAscendingFirst,
+            oneDescendingSecondAscending,
+            [System.ComponentModel.Description( "Sort_Order_Ascend" )]
+            Ascending = ASC,
+            NotSet = NoSort,
+            None = NoSort
         }
 
         public string Description { get; set; }

@@ -6,7 +6,6 @@ namespace Enterprise.Arsenal
     using Service;
     using CARL;
     using Configuration;
-    using Foundation.Serialization;
     using Logging;
     using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
     using ZENVIVIO.Business.ServiceLibrary.Configuration;
@@ -66,7 +65,7 @@ namespace Enterprise.Arsenal
             if (!emailHandler.CanSendEmail)
                 return;
 
-            Licensing licensing = new Licensing();
+            CARL.Licensing licensing = new CARL.Licensing();
             licensing.Url = VssConfigCache.Config.CARLUrl;
 
             string xmlDataSerialized = hostedEmailAlertsXmlData.ToXmlString();

@@ -1,6 +1,5 @@
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 {
-    using Data;
     using Enterprise.Arsenal;
     using Enterprise.Arsenal.Configuration;
     using Enterprise.Arsenal.Data;
@@ -8,13 +7,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
     using System;
     using System.Collections.Generic;
     using System.Linq;
-    using ZENVIVIO.Business.Contracts.Data;
-    using ZENVIVIO.Business.EventTypes.EventIdConstants;
     using ZENVIVIO.Business.ServiceLibrary.Configuration;
     using ZENVIVIO.Business.ServiceLibrary.Service;
-    using ZENVIVIO.Business.ServiceLibrary.UpdateService.SUNService.SUN;
-    using ZENVIVIO.Business.ServiceLibrary.Utility;
-    using ZENVIVIO.Foundation.DataResult;
 
     /// <summary>
     /// Keeps the software package manifest in the updates folder in step with the downloaded

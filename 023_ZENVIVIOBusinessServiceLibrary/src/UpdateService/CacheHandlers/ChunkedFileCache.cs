@@ -4,7 +4,6 @@ using Enterprise.Arsenal.Clone;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.UpdateService.CacheHandlers;
-using Enterprise.Arsenal.UpdateService.Data;
 using Enterprise.Logging;
 using System;
 using System.Collections.Generic;

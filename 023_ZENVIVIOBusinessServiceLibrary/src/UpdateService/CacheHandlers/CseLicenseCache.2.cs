@@ -1,22 +1,15 @@
-using Arsenal;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.Configuration.Model;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.DeferredWorkQueue;
 using Enterprise.Arsenal.Licensing;
-using Enterprise.Arsenal.Util;
 using Enterprise.Logging;
-using Enterprise.Logging.Util;
 using System.Net.Security;
 using System.ServiceModel.Description;
-using ZENVIVIO.Business.CommonSDK.Enums.CSELicensingSystem;
-using ZENVIVIO.Business.Contracts.DTOs.Sites;
 using ZENVIVIO.Business.Interfaces;
 using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 using ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue;
-using ZENVIVIO.Business.ServiceLibrary.LicenseConversion;
 using ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer;
 
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers

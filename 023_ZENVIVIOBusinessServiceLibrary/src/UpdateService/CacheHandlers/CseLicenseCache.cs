@@ -350,7 +350,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
                     try
                     {
-                        EnterpriseRegistry.RegistryCache.Reg.SetString("RegistrationCode", string.Empty);
+                        Enterprise.Arsenal.EnterpriseRegistry.RegistryCache.Reg.SetString("RegistrationCode", string.Empty);
                     }
                     catch (Exception ex)
                     {
@@ -444,7 +444,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     NewValue = e.Value,
                     OldValue = e.OldValue,
                     ObjectGuid = string.Empty,
-                    ObjectTypeID = (int)AuditObjectTypeEnum.License,
+                    ObjectTypeID = (int)ObjectTypeEnum.VssLicense,
                     UserID = isUserChange ? userID : "VSS"
                 });
 
@@ -813,7 +813,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
             return !License.LicenseKey.Equals(licenseKey);
         }
 
-        private static void MarkAsDeadInactiveAgents(IDBAL dbal, IPolicyList policyList, IDeferredWorkAgentPinger deferredWork)
+        private static void MarkAsDeadInactiveAgents(IDBAL dbal, IPolicyList policyList, ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue.IDeferredWorkAgentPinger deferredWork)
         {
             try
             {
@@ -1133,7 +1133,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 {
                     results.Add(new AgentXml()
                     {
-                        AgentType = (int)Enterprise.Arsenal.AgentTypeEnum.HyperV,
+                        AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.HyperV,
                         HostGUID = host.AGENTGUID,
                         VMs = activeAgents.Where(a => a.FOREIGNPARENTAGENTGUID == foreignHostGUID).Count()
                     });
@@ -1159,17 +1159,17 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                         int virtualAgentsCount = matchedAgents.Where(a => a.VMROLE == (int)(VMRoleEnum.Unknown)).Count();
                         if (virtualAgentsCount > 0)
                         {
-                            result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.AgentTypeEnum.Virtual, Count = virtualAgentsCount });
+                            result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.Virtual, Count = virtualAgentsCount });
                         }
                         break;
                     case PolicyTypeEnum.IOS:
-                        result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.AgentTypeEnum.IntelliOS, Count = matchedAgents.Count });
+                        result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.IntelliOS, Count = matchedAgents.Count });
                         break;
                     case PolicyTypeEnum.STAND_ALONE:
-                        result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.AgentTypeEnum.Standalone, Count = matchedAgents.Count });
+                        result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.Standalone, Count = matchedAgents.Count });
                         break;
                     case PolicyTypeEnum.SVA:
-                        result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.AgentTypeEnum.Entercept, Count = matchedAgents.Count });
+                        result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.Entercept, Count = matchedAgents.Count });
                         break;
                 }
             }

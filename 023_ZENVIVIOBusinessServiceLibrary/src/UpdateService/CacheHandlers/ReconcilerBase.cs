@@ -15,7 +15,6 @@ using Enterprise.Logging;
 using Enterprise.Arsenal.Service;
 using ZENVIVIO.Foundation.Helpers.Cryptography;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
-using ZENVIVIO.Business.CommonSDK.Common;
 
 namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 {
@@ -498,7 +497,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                                     Logger.Instance.Verbose("Generating package: {0} file as {1}", file.Name, pd.Name);
 
                                     SpursPackageXmlData packageToReplace;
-                                    if (pd.Type != InstallerTypeEnum.Executable || generatedPackage.SKU == 500 || generatedPackage.SKU == 435)
+                                    if (pd.Type != SpursPackageDefinitionType.Agent || generatedPackage.SKU == 500 || generatedPackage.SKU == 435)
                                     {
                                         packageToReplace = manifestPackages.Where(p => p.SpursPackageType.PackageType == pd.Name && (pd.IsCorrespondToOneFile || p.SKU == generatedPackage.SKU)).FirstOrDefault();
                                     }

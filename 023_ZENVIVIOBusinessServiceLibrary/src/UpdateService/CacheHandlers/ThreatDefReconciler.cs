@@ -2,21 +2,15 @@ using Enterprise.Arsenal;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Service;
-using Enterprise.Client.Configuration;
 using System;
 using System.IO;
-using Enterprise.Client.Licensing;
-using Enterprise.Client.UpdateService;
 using Enterprise.Logging;
-using Enterprise.Module;
-using Enterprise.SDK;
 using Xceed.Zip;
 using System.Data;
 using System.Collections.Generic;
 using System.Linq;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
 using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
-using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.Interfaces;
 using ZENVIVIO.Business.Common;
 using ZENVIVIO.Business.ServiceLibrary.Service;
 using ZENVIVIO.Business.Interfaces.Mirroring;
@@ -334,8 +328,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 {
                     try
                     {
-                        var serializerAction = new System.Xml.Serialization.XmlSerializer(typeof(ZENVIVIO.Business.EventTypes.Cart));
-                        var Carts = (ZENVIVIO.Business.EventTypes.Cart)serializerAction.Deserialize(sr);
+                        var serializerAction = new System.Xml.Serialization.XmlSerializer(typeof(Enterprise.Arsenal.Cart));
+                        var Carts = (Enterprise.Arsenal.Cart)serializerAction.Deserialize(sr);
                         sr.Close();
 
                         List<String> incompatibleProgramsNames = new List<String>();

@@ -4,6 +4,7 @@ using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Reporting.UI;
 using ZENVIVIO.Business.Common;
+using ZENVIVIO.Business.CommonUI;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Logging;
 

@@ -1,0 +1,127 @@
+namespace ZENVIVIO.Business.Reporting
+{
+    using System.Collections.Generic;
+    using System.Drawing;
+    using DevExpress.XtraReports.UI;
+    using Enterprise.Arsenal.Reporting;
+    using Enterprise.Arsenal.Reporting.UI;
+    using ZENVIVIO.Business.Reporting.Reports;
+
+    /// <summary>
+    /// Counts the occurrences of each threat on each machine.
+    /// </summary>
+    public partial class InfectedMachineSummary : BaseReport
+    {
+        #region Constants
+
+        public const string REPORT_IDENTIFIER = "Infected Machine Summary";
+
+        #endregion
+
+        #region Properties
+
+        public static string REPORT_NAME
+        {
+            get { return StringResources.Const_String_INFECTEDMACHINESUMMARY_REPORTNAME; }
+        }
+
+        public override List<SortColumnData> DefaultAvailableSortColumns
+        {
+            get
+            {
+                return new List<SortColumnData>
+                    {
+                        new SortColumnData {Description = StringResources.SortColumnDescription_ThreatName, ColumnName = "ThreatName", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = StringResources.SortColumnDescription_ThreatCategory, ColumnName = "CategoryName", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = StringResources.SortColumnDescription_Severity, ColumnName = "ThreatSeverityDesc", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false},
+                        new SortColumnData {Description = StringResources.SortColumnDescription_Occurrences, ColumnName = "Occurrences", SortStyle = SortColumnData.SortStyleEnum.ASC, Locked = false}
+                    };
+            }
+        }
+
+        public override List<SortColumnData> DefaultSelectedSortColumns
+        {
+            get { return new List<SortColumnData>(); }
+        }
+
+        #endregion
+
+        #region Constructor
+
+        public InfectedMachineSummary()
+        {
+            this.InitializeComponent();
+
+            this.lblTitle1.Text = this.ReportScreenLayout.ReportName = REPORT_NAME;
+            this.ReportScreenLayout.ReportIdentifier = REPORT_IDENTIFIER;
+            this.ReportScreenLayout.StartDate.IsVisible = true;
+            this.ReportScreenLayout.StartDate.Location = new Point(7, 12);
+            this.ReportScreenLayout.EndDate.IsVisible = true;
+            this.ReportScreenLayout.EndDate.Location = new Point(7, 38);
+            this.ReportScreenLayout.SitesPoliciesAgents.IsVisible = true;
+            this.ReportScreenLayout.SitesPoliciesAgents.Location = new Point(4, 61);
+            this.ReportScreenLayout.Severity.IsVisible = true;
+            this.ReportScreenLayout.Severity.Location = new Point(276, 61);
+        }
+
+        #endregion
+
+        #region Methods
+
+        public override bool Fill(ref string errorMessage, IReportQueries salc)
+        {
+            if (!base.Fill(ref errorMessage, salc)) return false;
+
+            List<InfectedMachineSummaryReportData> reportData;
+            if (!salc.GetInfectedMachineSummaryReportData(this.Criteria, out reportData, ref errorMessage)) return false;
+
+            this.DataSource = reportData;
+            return true;
+        }
+
+        #endregion
+
+        #region Designer generated code
+
+        private GroupHeaderBand GroupHeader;
+        private XRLabel lblGroupValue;
+        private GroupHeaderBand ColumnHeader;
+
+        private void InitializeComponent()
+        {
+            ((System.ComponentModel.ISupportInitialize)(this)).BeginInit();
+            this.GroupHeader = new GroupHeaderBand();
+            this.lblGroupValue = new XRLabel();
+            this.lblGroupValue.Location = new Point(0, 0);
+            this.lblGroupValue.Width = 750;
+            this.lblGroupValue.DataBindings.AddRange(new XRBinding[] { new XRBinding("Text", null, "AgentName") });
+            this.GroupHeader.Controls.AddRange(new XRControl[] { this.lblGroupValue });
+            this.GroupHeader.GroupFields.AddRange(new GroupField[] { new GroupField("AgentName", XRColumnSortOrder.Ascending) });
+            this.GroupHeader.Level = 1;
+            this.GroupHeader.Name = "GroupHeader";
+            this.ColumnHeader = new GroupHeaderBand();
+            this.ColumnHeader.Name = "ColumnHeader";
+            this.ColumnHeader.RepeatEveryPage = true;
+            this.ColumnHeader.Controls.Add(new XRLabel { Text = StringResources.SortColumnDescription_ThreatName, Location = new Point(0, 0), Width = 187 });
+            XRLabel lblThreatName = new XRLabel { Location = new Point(0, 0), Width = 187 };
+            lblThreatName.DataBindings.Add(new XRBinding("Text", null, "ThreatName"));
+            this.Detail.Controls.Add(lblThreatName);
+            this.ColumnHeader.Controls.Add(new XRLabel { Text = StringResources.SortColumnDescription_ThreatCategory, Location = new Point(187, 0), Width = 187 });
+            XRLabel lblCategoryName = new XRLabel { Location = new Point(187, 0), Width = 187 };
+            lblCategoryName.DataBindings.Add(new XRBinding("Text", null, "CategoryName"));
+            this.Detail.Controls.Add(lblCategoryName);
+            this.ColumnHeader.Controls.Add(new XRLabel { Text = StringResources.SortColumnDescription_Severity, Location = new Point(374, 0), Width = 187 });
+            XRLabel lblThreatSeverityDesc = new XRLabel { Location = new Point(374, 0), Width = 187 };
+            lblThreatSeverityDesc.DataBindings.Add(new XRBinding("Text", null, "ThreatSeverityDesc"));
+            this.Detail.Controls.Add(lblThreatSeverityDesc);
+            this.ColumnHeader.Controls.Add(new XRLabel { Text = StringResources.SortColumnDescription_Occurrences, Location = new Point(561, 0), Width = 187 });
+            XRLabel lblOccurrences = new XRLabel { Location = new Point(561, 0), Width = 187 };
+            lblOccurrences.DataBindings.Add(new XRBinding("Text", null, "Occurrences"));
+            this.Detail.Controls.Add(lblOccurrences);
+            this.Bands.AddRange(new Band[] { this.ColumnHeader, this.GroupHeader });
+            ((System.ComponentModel.ISupportInitialize)(this)).EndInit();
+        }
+
+        #endregion
+    }
+}
