@@ -129,19 +129,7 @@ namespace Enterprise.Arsenal
         /// </summary>
         public MonitorSettingsXmlData(int type, int actionType)
         {
-            if (type != (int)MonitorTypesEnum.ActiveProtection
-                && type != (int)MonitorTypesEnum.Startup
-                && type != (int)MonitorTypesEnum.FileAssociations
-                && type != (int)MonitorTypesEnum.Hosts
-                && type != (int)MonitorTypesEnum.BrowserSettings
-                && type != (int)MonitorTypesEnum.ServiceMonitor
-                && type != (int)MonitorTypesEnum.DriverMonitor
-                && type != (int)MonitorTypesEnum.EventLog
-                && type != (int)MonitorTypesEnum.WindowsFirewall
-                && type != (int)MonitorTypesEnum.AntiExploit
-                && type != (int)MonitorTypesEnum.ProcessManipulationDetection
-                && type != (int)MonitorTypesEnum.CryptoGuard
-                && type != (int)MonitorTypesEnum.HumanActivatedDetection)
+            if (!Enum.IsDefined(typeof(MonitorTypesEnum), type))
             {
                 Logger.Instance.Error(StringResources.RES_InvalidMonitorType, type,
                                             MonitorTypesEnum.ActiveProtection.ToString()                    , ((int)MonitorTypesEnum.ActiveProtection),

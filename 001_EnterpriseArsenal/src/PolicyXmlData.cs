@@ -521,11 +521,11 @@ namespace Enterprise.Arsenal
 			retVal.Servers.Add(ipAddress, (int)ServerList.VM_POLICIES, config.ServiceHttpPort);
 			retVal.SetDefaultWebFilterPorts();
 
-			// Value 0 of MonitorTypesEnum is skipped, and every other monitor is added with 0 as
-			// its second argument.
+			// Value 0 of MonitorTypesEnum is skipped, and POP3, which loads back as AntiExploit;
+			// every other monitor is added with 0 as its second argument.
 			foreach (int i in Enum.GetValues(typeof(MonitorTypesEnum)))
 			{
-				if (i != 0)
+				if (i != 0 && i != (int)MonitorTypesEnum.POP3)
 					retVal.ActiveProtectionSettings.Monitors.Add(i, 0);
 			}
 
@@ -629,10 +629,10 @@ namespace Enterprise.Arsenal
 
 			// The "default" entry uses type 0 and sits ahead of the per-type entries from the
 			// database.
-			retVal.ThreatActions.Add("default", true, (int)ThreatActionEnum.Block, 0);
+			retVal.ThreatActions.Add("default", true, (int)PolicyCategoryTypeActionsEnum.Delete, 0);
 
 
-			int threatAction = (int)ThreatActionEnum.Block;
+			int threatAction = (int)PolicyCategoryTypeActionsEnum.Delete;
 			// Only the first two characters of InstalledLanguage are used as the language key. A
 			// value shorter than two characters throws here.
 			Dictionary<int, string> threatTypes = dbal.GetThreatTypes(config.InstalledLanguage.Substring(0, 2));
@@ -640,14 +640,14 @@ namespace Enterprise.Arsenal
 			{
 				// The action is reset on each pass, so a Quarantine or Log choice for one type
 				// does not carry into the next.
-				threatAction = (int)ThreatActionEnum.Block;
+				threatAction = (int)PolicyCategoryTypeActionsEnum.Delete;
 				if (kvp.Key == (int)ThreatCategoryEnum.UnWanted)
 				{
-					threatAction = (int)ThreatActionEnum.Quarantine;
+					threatAction = (int)PolicyCategoryTypeActionsEnum.Quarantine;
 				}
 				else if (kvp.Key == (int)ThreatCategoryEnum.SecurityRisk)
 				{
-					threatAction = (int)ThreatActionEnum.Log;
+					threatAction = (int)PolicyCategoryTypeActionsEnum.ReportOnly;
 				}
 
 				retVal.ThreatActions.List.Add(new ThreatActionXmlData(kvp.Value, true, threatAction, kvp.Key));
@@ -665,7 +665,7 @@ namespace Enterprise.Arsenal
 						if (category.CategoryID == (int)ThreatCategoryEnum.HackerActivity || 
 							category.CategoryID == (int)ThreatCategoryEnum.PrivilegeUse)
 						{
-							retVal.ThreatActions.List.Add(new ThreatActionXmlData(category.CategoryName, false, (int)ThreatActionEnum.Log, category.CategoryID));
+							retVal.ThreatActions.List.Add(new ThreatActionXmlData(category.CategoryName, false, (int)PolicyCategoryTypeActionsEnum.ReportOnly, category.CategoryID));
 						}
 						else
 						{

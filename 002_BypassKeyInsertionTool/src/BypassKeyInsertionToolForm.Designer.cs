@@ -57,7 +57,7 @@ namespace BypassKeyInsertionTool
             this.licenseInfo.LicenseCount = 0;
             this.licenseInfo.LicenseExpiresAt = new System.DateTime(((long)(0)));
             this.licenseInfo.LicenseKeyName = "";
-            this.licenseInfo.LicenseStatus = Enterprise.Arsenal.Licensing.LicenseStatusEnum.InvalidLicense;
+            this.licenseInfo.LicenseStatus = Enterprise.Arsenal.Licensing.LicenseStatusEnum.Invalid;
             resources.ApplyResources(this.licenseInfo, "licenseInfo");
             this.licenseInfo.Name = "licenseInfo";
             // 

@@ -22,7 +22,7 @@ using ZENVIVIO.Business.ServiceLibrary;
 using ZENVIVIO.Business.ServiceLibrary.AccessControl;
 using ZENVIVIO.Business.ServiceLibrary.Audit;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
-using ZENVIVIO.Business.ServiceLibrary.Contracts;
+using ZENVIVIO.Business.Contracts;
 using ZENVIVIO.Business.ServiceLibrary.Deployment;
 using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 using ZENVIVIO.Business.ServiceLibrary.MDMCommunications;
@@ -249,6 +249,105 @@ namespace Enterprise.Service
         }
 
 
+        private void StartPrimaryControllerThreads()
+        {
+            Logger.Instance.Verbose("*** Starting primary controllers");
+            //
+            //Query the licensing web service
+            //
+            CseLicenseCache.StartWebQueryThread();
+            //
+            //Caching proxy the agents download their updates through
+            //
+            if (!PolipoProxyController.Instance.IsInitialized)
+            {
+                PolipoProxyController.Instance.Initialize(Utility.GetInstallPath(), Utility.GetAppDataPath(), VssConfigCache.Config.PolipoSettings.UserName, VssConfigCache.Config.PolipoSettings.Password);
+            }
+            StartPolipoProxy();
+            ThreatDefReconciler.Instance.PolipoController = PolipoProxyController.Instance;
+            //
+            //Download agent software and threat definitions; downloaded software reaches the policies, the pinger and the roaming agents
+            //
+            AgentSoftwareReconciler.Instance.UpdateDownloaded += PolicyListCache.Instance.SoftwareUpdateDownloaded;
+            AgentSoftwareReconciler.Instance.UpdateDownloaded += ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue.DeferredWorkAgentPingerCache.Instance.SoftwareUpdateDownloaded;
+            AgentSoftwareReconciler.Instance.UpdateDownloaded += Controllers.RoamingController.Instance.SoftwareUpdateDownloaded;
+            AgentSoftwareReconciler.Instance.StartReconcilerThread();
+            ThreatDefReconciler.Instance.StartReconcilerThread();
+            //
+            //Push queued deferred work to the agents
+            //
+            ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue.DeferredWorkAgentPingerCache.Instance.Startup();
+            //
+            //Exchange messages and deferred work of roaming agents with the roaming service
+            //
+            Controllers.RoamingController.Instance.Init(DBALCache.SiteGuid, DBALCache.DBAL, PolicyListCache.Instance,
+                ThreatDefReconciler.Instance.AgentUpgraderPackageInfo, AgentSoftwareReconciler.Instance.GetCurrentPackages);
+            Controllers.RoamingController.Instance.Start();
+            //
+            //Run the scheduled reports
+            //
+            processScheduledReports.Startup();
+            //
+            //Discover computers on the network and inquire them
+            //
+            ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery.ComputerDiscoveryController.Instance.Start();
+            ComputerInquirerController.Instance.Start();
+            //
+            //WCF services for Hyper-V hosts and for update requests
+            //
+            try
+            {
+                StartServiceHost(ref _hyperVAgentServiceHost, typeof(IHyperVAgentMethods), typeof(ZENVIVIO.Business.HyperVAgentLibrary.HyperVAgentMethods), "/HyperVAgentMethods");
+            }
+            catch (Exception x)
+            {
+                Logger.Instance.Error(x, "Failed to open the HyperVAgentMethods service.");
+                if (_hyperVAgentServiceHost != null)
+                {
+                    _hyperVAgentServiceHost.Abort();
+                    _hyperVAgentServiceHost = null;
+                }
+            }
+            try
+            {
+                StartServiceHost(ref _updatesServiceHost, typeof(IUpdateMethods), typeof(ZENVIVIO.Business.ServiceLibrary.Updates.UpdateMethods), "/UpdateMethods");
+            }
+            catch (Exception x)
+            {
+                Logger.Instance.Error(x, "Failed to open the UpdateMethods service.");
+                if (_updatesServiceHost != null)
+                {
+                    _updatesServiceHost.Abort();
+                    _updatesServiceHost = null;
+                }
+            }
+            _isRunning = true;
+        }
+
+        private void StopPrimaryControllerThreads()
+        {
+            if (!_isRunning)
+            {
+                return;
+            }
+            Logger.Instance.Verbose("*** Stopping primary controllers");
+            _isRunning = false;
+            StopServiceHost(ref _updatesServiceHost, typeof(ZENVIVIO.Business.ServiceLibrary.Updates.UpdateMethods));
+            StopServiceHost(ref _hyperVAgentServiceHost, typeof(ZENVIVIO.Business.HyperVAgentLibrary.HyperVAgentMethods));
+            ComputerInquirerController.Instance.Stop();
+            ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery.ComputerDiscoveryController.Instance.Stop();
+            processScheduledReports.Shutdown();
+            Controllers.RoamingController.Instance.Stop();
+            ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue.DeferredWorkAgentPingerCache.Instance.Shutdown();
+            ThreatDefReconciler.Instance.StopReconcilerThread();
+            AgentSoftwareReconciler.Instance.StopReconcilerThread();
+            AgentSoftwareReconciler.Instance.UpdateDownloaded -= Controllers.RoamingController.Instance.SoftwareUpdateDownloaded;
+            AgentSoftwareReconciler.Instance.UpdateDownloaded -= ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue.DeferredWorkAgentPingerCache.Instance.SoftwareUpdateDownloaded;
+            AgentSoftwareReconciler.Instance.UpdateDownloaded -= PolicyListCache.Instance.SoftwareUpdateDownloaded;
+            PolipoProxyController.Instance.Stop();
+            CseLicenseCache.StopWebQueryThread();
+        }
+
         private void StartSecondaryControllerThreads()
         {
             Logger.Instance.Verbose("*** Starting secondary controllers");
@@ -269,6 +368,10 @@ namespace Enterprise.Service
             //Communications with Mobile Device Management System
             //
             MobileDeviceServiceController.Instance.Start();
+            //
+            //Refresh the list of local and domain users every 15 minutes
+            //
+            AccessControlListCache.Initialize();
             //
             //On a regular basis remove chunks from repository that have not been modified in 15 minutes
             //
@@ -310,7 +413,7 @@ namespace Enterprise.Service
                         //
                         // If we have lost connection to the Database and it doesn't recover then we need to wait and try again.
                         //
-                        if (DBALCache.DBAL.GetDatabaseType() == DatabaseTypeEnum.MsSql &&
+                        if (DBALCache.DBAL.GetDatabaseType() == DatabaseTypeEnum.MsSqlServer &&
                             !DBALCache.UpdateConnectionState()) 
                         {
                             Logger.Instance.Verbose("Database connection unavailable. Sleep for 60 s.");
@@ -410,7 +513,7 @@ namespace Enterprise.Service
                         //A list of operations that should be performed only on an occasional basis so as
                         //to minimize the number of times that they are performed.
                         //
-                        if (DBALCache.DBAL.GetDatabaseType() == DatabaseTypeEnum.MsSql &&
+                        if (DBALCache.DBAL.GetDatabaseType() == DatabaseTypeEnum.MsSqlServer &&
                             !DBALCache.UpdateConnectionState())
                         {
                             throw new Exception("Lost database connection");
@@ -616,7 +719,19 @@ namespace Enterprise.Service
 
                 // Open host before the process exits to make sure that it closes the host gracefully.
                 Logger.Instance.Verbose("Opening {0} service ...", implementationType.Name);
-                host.Open();
+                try
+                {
+                    host.Open();
+                }
+                catch (System.Net.Sockets.SocketException x)
+                {
+                    // Mono cannot listen for the mex endpoint on the service's port: open the service without it.
+                    Logger.Instance.Error("Opening {0} with the mex endpoint failed ({1}); opening it without.", implementationType.Name, x.Message);
+                    host.Abort();
+                    host = new ServiceHost(implementationType, smtBaseAddress);
+                    host.AddServiceEndpoint(contractType, binding, string.Empty);
+                    host.Open();
+                }
 
                 // Display the information after a host has been opened, in order for Find URL information to be available.
                 Logger.Instance.Verbose("{0} service is opened and listen on:", implementationType.Name);

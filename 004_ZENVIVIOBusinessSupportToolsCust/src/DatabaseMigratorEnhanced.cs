@@ -16,8 +16,9 @@ using ZENVIVIO.DatabaseAccessLayer.Extensions;
 using ZENVIVIO.DatabaseAccessLayer.Types;
 using ZENVIVIO.Foundation.Data;
 using ZENVIVIO.Foundation.Enums;
-using ZENVIVIO.Foundation.Extensions;
 using ZENVIVIO.Foundation.Types;
+using DapperSqlStatement = ZENVIVIO.DatabaseAccessLayer.Types.DapperSqlStatement;
+using IDbConnectionBuilder = ZENVIVIO.Foundation.Data.IDbConnectionBuilder;
 
 namespace ZENVIVIO.Business.SupportTools.CustomerTools.DatabaseMigrationUtility
 {

@@ -23,10 +23,7 @@ using Enterprise.Arsenal.Service;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console;
 using Enterprise.Console.UI.Dialogs;
-using Enterprise.Console.UI.Support;
-using Enterprise.Console.UI.WindowsPolicyGroup.Overlay;
 using Enterprise.Logging;
-using ZENVIVIO.Business.CommonUI.Controls;
 
 namespace Enterprise.Console
 {
@@ -562,7 +559,18 @@ namespace Enterprise.Console
             EnableControls();
 
             // run the memory management cleanup after changes - start/end same as timer, but due to the blocking call, force compaction
-            WorkingSetManager.Instance.TrimNow();
+            try
+            {
+                WorkingSetManager.Instance.TrimNow();
+            }
+            catch (DllNotFoundException)
+            {
+                // kernel32 is not there off Windows (Mono); the trim is skipped.
+            }
+            catch (EntryPointNotFoundException)
+            {
+                // Mono maps kernel32 to a library without the call; the trim is skipped.
+            }
             // A full blocking generation-2 collection runs on every focus change, which adds delay
             // to each click in the tree.
             GC.Collect(2, GCCollectionMode.Forced);            

@@ -20,12 +20,11 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.Common;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Service;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Arsenal.Utility;
+using static Enterprise.Arsenal.Utility;
 using Enterprise.Console.ConsoleTab;
 using Enterprise.Console.ConsoleTab.Agents;
 using Enterprise.Console.ConsoleTab.Dashboard;
@@ -37,30 +36,14 @@ using Enterprise.Console.ConsoleTab.Settings;
 using Enterprise.Console.ConsoleTab.PatchManagment;
 using Enterprise.Console.ConsoleTab.UnprotectedComputers;
 using Enterprise.Console.ConsoleTab.DeviceControl;
-using Enterprise.Console.EndpointCommunication;
-using Enterprise.Console.Help;
-using Enterprise.Console.Properties;
-using Enterprise.Console.Service;
-using Enterprise.Console.Services;
-using Enterprise.Resources;
+using Enterprise;
 using ZENVIVIO.Business.CommonSDK;
-using ZENVIVIO.Business.CommonSDK.Entities;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI;
-using ZENVIVIO.Business.CommonUI.Dialog;
 using ZENVIVIO.Business.CommonUI.Tools;
-using ZENVIVIO.Foundation.AntiVirusEngine;
-using ZENVIVIO.Foundation.AntiVirusEngine.Settings;
-using ZENVIVIO.Foundation.Services;
-using ZENVIVIO.Foundation.SiteAccessLayer;
-using Scan = ZENVIVIO.Business.CommonSDK.Enums.Scan;
-using ZENVIVIO.Foundation.Logging;
+using Enterprise.Logging;
 using System.IO.Compression;
 using System.Security.Principal;
-using static Enterprise.Console.ConsoleTab.PatchManagment.PatchManagementGrid;
-using Enterprise.Arsenal.AgentDataOptimizer;
-using Enterprise.Arsenal.RecordDataOptimizer;
-using Enterprise.Arsenal.Diagnostics;
 
 namespace Enterprise.Console
 {
@@ -387,6 +370,13 @@ namespace Enterprise.Console
 
         }
 
+        private void tlSites_CustomDrawColumnHeader(object sender, DevExpress.XtraTreeList.CustomDrawColumnHeaderEventArgs e)
+        {
+            // The site tree's header keeps the HeaderPanel appearance set in the designer; the
+            // default painter draws it.
+            e.Handled = false;
+        }
+
         private void tlSites_GetSelectImage(object sender, GetSelectImageEventArgs e)
         {
             if (e.Node.ParentNode == null)
@@ -582,8 +572,15 @@ namespace Enterprise.Console
             }
         }
 
+        private bool _closing;
+
         private void EnterpriseConsole_FormClosing(object sender, FormClosingEventArgs e)
         {
+            // Mono's Application.Exit raises FormClosing on this form again; the second pass is
+            // skipped.
+            if (_closing) return;
+            _closing = true;
+
             // Unsubscribes from the static cache events first so they stop calling into this
             // closing form.
             SiteAccessLayerClientCache.ConnectionStateChangedGlobal -= UpdateSiteStatuses;
@@ -632,7 +629,18 @@ namespace Enterprise.Console
             {
                 // Trims the working set and forces a full collection only when minimized, when the
                 // pause is not seen.
-                WorkingSetManager.Instance.TrimNow();
+                try
+                {
+                    WorkingSetManager.Instance.TrimNow();
+                }
+                catch (DllNotFoundException)
+                {
+                    // kernel32 is not there off Windows (Mono); the trim is skipped.
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Mono maps kernel32 to a library without the call; the trim is skipped.
+                }
 
                 GC.Collect(2, GCCollectionMode.Forced);
             }

@@ -4,9 +4,7 @@ using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.FirewallTemplate;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Console.Properties;
 using Enterprise.Console.UI.Dialogs;
-using Enterprise.Console.UI.Forms;
 using Enterprise.Logging;
 using System;
 using System.Collections.Generic;
@@ -251,7 +249,7 @@ namespace Enterprise.Console
 			if (agents != null && agents.Count > 0)
 			{
                 //Process agents on hyper-V host separately because we use a different dialog control and queue commands manually.
-                if (agents.First().AGENTTYPE == (int)AgentProductCodeEnum.SERVER_HYPERV)
+                if (agents.First().AGENTTYPE == AgentProductCodeEnum.SERVER_HYPERV)
                 {
                     // The Hyper-V path queues the restart directly with no confirmation dialog,
                     // and only for protected agents.

@@ -9,7 +9,6 @@ using System.ServiceProcess;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Enterprise.Arsenal;
-using Enterprise.Arsenal.AgentConfiguration;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Data;
@@ -19,14 +18,12 @@ using Enterprise.Console;
 using Enterprise.Console.UI;
 using Enterprise.Console.UI.AgentInstallation;
 using Enterprise.Console.UI.Dialogs;
-using Enterprise.Console.UI.Reports;
 using Enterprise.Logging;
 using ZENVIVIO.Business.Common.Cryptography;
 using ZENVIVIO.Business.CommonUI;
 using ZENVIVIO.Business.CommonUI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Tools;
 using ZENVIVIO.Foundation;
-using ZENVIVIO.Foundation.Components;
 using System.Linq;
 
 namespace Enterprise.Console

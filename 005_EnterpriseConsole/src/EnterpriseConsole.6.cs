@@ -19,7 +19,6 @@ using Enterprise.Arsenal;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Arsenal.ServiceAccessLayer;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal.Xml;
 using Enterprise.Logging;
@@ -27,12 +26,10 @@ using Enterprise.Console.ConsoleTab;
 using Enterprise.Console.UI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Help;
-using ZENVIVIO.Business.CommonUI.Formatters;
 using ZENVIVIO.Business.CommonUI.Tools;
 using ZENVIVIO.Business.Common.Cryptography;
 using ActiveDirectoryAPI;
-using Enterprise.Arsenal.DBfactory;
-using EnterpriseResources;
+using Enterprise;
 using System.ServiceProcess;
 using DevExpress.XtraTreeList;
 
@@ -364,7 +361,7 @@ namespace Enterprise.Console
 
                     // Site properties open only for a connected site with at least read-only
                     // configuration access.
-                    if ((currentSite.IsConnectedToVSS && currentSite.VssConfigAccess >= VssConfigAccessEnum.ReadOnly))
+                    if ((currentSite.IsConnectedToVSS && currentSite.VssConfigAccess >= AccessLevelEnum.ReadOnly))
                     {
                         ShowSiteProperties();
                     }

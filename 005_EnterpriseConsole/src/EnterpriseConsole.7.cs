@@ -8,24 +8,15 @@ using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Arsenal.TransferObjects;
 using Enterprise.Console.AgentInstallation;
 using Enterprise.Console.ConsoleTab;
-using Enterprise.Console.ConsoleTab.Agent.ViewPanel;
 using Enterprise.Console.ConsoleTab.Dashboard;
-using Enterprise.Console.PolicyManager;
-using Enterprise.Console.PolicyManager.xml;
-using Enterprise.Console.Snapshot;
 using Enterprise.Console.UI;
 using Enterprise.Console.UI.AgentGrid;
 using Enterprise.Console.UI.AgentInstallation;
-using Enterprise.Console.UI.Commands;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.Dialogs.Installation;
-using Enterprise.Console.UI.ZENVIVIO_Business_Console;
-using Enterprise.Device;
 using Enterprise.Logging;
-using Enterprise.Policy;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -696,14 +687,14 @@ namespace Enterprise.Console
 							{
 								// A right-button drag always reassigns, and smartphones in the set
 								// change the final argument passed.
-								ReassignAgentsToPolicy( datasource, policy, agents, !( agents.Agents.Any( a => a.AGENTSKU == (int)AgentSkuEnum.SmartPhones ) ) );
+								ReassignAgentsToPolicy( datasource, policy, agents, !( agents.Agents.Any( a => a.AGENTSKU == (int)ZENVIVIO.Business.CommonSDK.Enums.AgentProductCodeEnum.MAV ) ) );
 							}
 							else
 							{
 								// For a left-button drag, unprotected non-smartphone agents are
 								// deployed. The policy type has to match those agents first, and
 								// trial licences are limited.
-								if ( agents.Agents.Any( a => a.IsUnprotected ) && !agents.Agents.Any( a => a.AGENTSKU == (int)AgentSkuEnum.SmartPhones ) )
+								if ( agents.Agents.Any( a => a.IsUnprotected ) && !agents.Agents.Any( a => a.AGENTSKU == (int)ZENVIVIO.Business.CommonSDK.Enums.AgentProductCodeEnum.MAV ) )
 								{
 									if ( Arsenal.Utility.CheckAgentListForPolicyTypeMismatch( agents.Agents.Where( x => x.IsUnprotected ).ToList(), policy.PolicyType ) )
 									{

@@ -11,25 +11,15 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Arsenal.ES;
-using Enterprise.Arsenal.ManualFanout;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Arsenal.TransferPatternAccessLayer;
 using Enterprise.Console.UI;
 using Enterprise.Console.UI.AgentGrid;
-using Enterprise.Console.UI.PolicyGrid;
-using Enterprise.Console.UI.SiteInfo;
-using Enterprise.Console.UI.StepByStepWizards;
-using Enterprise.Console.UI.TreeNodes;
-using Enterprise.Console.UI.UserGrid;
-using EnterpriseResources;
+using Enterprise;
 using ZENVIVIO.Business.Common;
 using ZENVIVIO.Business.CommonSDK;
 using ZENVIVIO.Business.CommonUI;
 using ZENVIVIO.Foundation;
-using ZENVIVIO.Foundation.Logging;
-using ZENVIVIO.Foundation.Utility;
-using ZENVIVIO.LicenseValidation;
+using Enterprise.Logging;
 
 namespace Enterprise.Console
 {
@@ -62,7 +52,7 @@ namespace Enterprise.Console
                     salc.ReassignAgentsToPolicy(agentGuids, choosenPolicy.GUID, generateUpdatePolicyDeferredWork);
                     // Only Android and iOS policies push an update, and the push uses device IDs
                     // rather than agent GUIDs.
-                    if (choosenPolicy.PolicyType == (int)PolicyTypes.Android || choosenPolicy.PolicyType == (int)PolicyTypes.iOS)
+                    if (choosenPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Android || choosenPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.iOS)
                     {
                         salc.SendPolicyUpdateToMobileAgents(choosenPolicy.GUID, agentList.Agents.Select(a => a.DEVICEID).ToList());
                     }
@@ -80,7 +70,7 @@ namespace Enterprise.Console
         {
             // A Windows target means the list held non-Windows agents; any other target means it
             // held Windows agents.
-            if (policyType == (int)PolicyTypes.Windows)
+            if (policyType == (int)Arsenal.Data.PolicyTypeEnum.Windows)
             {
                 XtraMessageBox.Show(this, StringResources.CannotMoveNonWinAgentToWinPolicy, StringResources.ErrorTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

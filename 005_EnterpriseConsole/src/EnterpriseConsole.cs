@@ -22,7 +22,6 @@ using ZENVIVIO.Business.CommonUI.Tools;
 using ZENVIVIO.Business.CommonSDK.Enums;
 
 using Enterprise.Arsenal;
-using Enterprise.Arsenal.SiteMirror;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal.Service;
@@ -30,13 +29,8 @@ using Enterprise.Logging;
 using Enterprise.Console.UI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Configuration;
 using Enterprise.Arsenal.SiteUpgrade;
-using Enterprise.Arsenal.ObjectPatchPolizer;
 using Enterprise.Arsenal.Reporting;
-using Enterprise.Console.UI.Agent;
-using Enterprise.Console.UI.Policy;
-using ZENVIVIO.Business.CommonUI.Admin;
 using Enterprise.Arsenal.Agent;
-using Enterprise.Console.UI.RoamingUsers;
 using System.Security.Permissions;
 using System.Management;
 using DevExpress.XtraGrid.Columns;
@@ -46,7 +40,6 @@ namespace Enterprise.Console
 {
     public partial class EnterpriseConsole : DevExpress.XtraEditors.XtraForm
     {
-        public delegate void TimeToRunPostInstallWizardEventHandler(object sender, TimeToRunPostInstallWizardEventArgs e);
 
         #region Imported Methods
 
@@ -389,7 +382,18 @@ namespace Enterprise.Console
                     _splashForm.Dispose();
                     _splashForm = null;
                 }
-                WorkingSetManager.Instance.TrimNow();
+                try
+                {
+                    WorkingSetManager.Instance.TrimNow();
+                }
+                catch (DllNotFoundException)
+                {
+                    // kernel32 is not there off Windows (Mono); the trim is skipped.
+                }
+                catch (EntryPointNotFoundException)
+                {
+                    // Mono maps kernel32 to a library without the call; the trim is skipped.
+                }
                 // Once the splash is gone, the main window is brought forward so it is not left
                 // behind other windows.
                 this.BringToFront();

@@ -17,7 +17,7 @@ namespace Enterprise.Console
             // Visual styles and the skin are set before any form is created, so the main form is
             // drawn with them from the start.
             Application.EnableVisualStyles();
-            SkinHelper.SkinMe();
+            Enterprise.Arsenal.Utility.SkinMe();
             // This must run before the first window is created, or Windows Forms throws.
             Application.SetCompatibleTextRenderingDefault(false);
 

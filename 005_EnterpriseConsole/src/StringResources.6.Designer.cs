@@ -761,5 +761,11 @@ namespace Enterprise.Console {
                 return ResourceManager.GetString("VC_PostInstallWizard_Finished_Push_Description", resourceCulture);
             }
         }
+
+        internal static string RES_PC_WebTrafficProtection_PageTitle {
+            get {
+                return ResourceManager.GetString("RES_PC_WebTrafficProtection_PageTitle", resourceCulture);
+            }
+        }
     }
 }

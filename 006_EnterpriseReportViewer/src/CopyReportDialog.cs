@@ -5,8 +5,6 @@ using ZENVIVIO.Business.CommonUI.Tools;
 
 namespace Enterprise.ReportViewer
 {
-	using Drawing;
-	using Framework;
 	using Logging;
 
 	using Arsenal.Clone;
@@ -14,7 +12,6 @@ namespace Enterprise.ReportViewer
 	using Arsenal.Reporting.UI;
 	using Arsenal.SiteAccessLayer;
 
-	using EnterpriseResources;
 	using System.Windows.Forms;
 	using DevExpress.Utils;
 	using DevExpress.XtraEditors;

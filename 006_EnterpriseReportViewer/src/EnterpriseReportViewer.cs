@@ -11,14 +11,11 @@ using System.Security.Principal;
 using System.Text;
 using System.Threading;
 using ZENVIVIO.Business.CommonUI.Configuration;
-using ZENVIVIO.Business.Xml.ReportDb;
-using ZENVIVIO.Business.Xml.Configuration;
 using ZENVIVIO.Business.Reporting;
 using ZENVIVIO.Business.Reporting.Reports;
 using Enterprise.Logging;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Reporting;
-using ZENVIVIO.Business.Reporting.ReportLayouts;
 using Enterprise.Arsenal;
 using ZENVIVIO.Business.CommonUI.Help;
 using DevExpress.XtraEditors;
@@ -27,7 +24,6 @@ using Enterprise.Arsenal.SiteAccessLayer;
 using DevExpress.XtraBars;
 using Enterprise.ReportViewer.Dialogs;
 using DevExpress.XtraTreeList.Nodes;
-using Enterprise.ReportViewer.Properties;
 using ZENVIVIO.Business.Common.Cryptography;
 using DevExpress.XtraTreeList;
 using ZENVIVIO.Business.CommonUI.Tools;
@@ -137,7 +133,7 @@ namespace Enterprise.ReportViewer
 
             Utility.AlterWindowsFirewallRule(Path.Combine(Utility.GetInstallPath(), "EnterpriseReportViewer.exe"), "Report Viewer");
 
-            SkinHelper.SkinMe();
+            Utility.SkinMe();
 
             Application.DoEvents();
             BrandMe();
@@ -225,8 +221,16 @@ namespace Enterprise.ReportViewer
 
     #region Shutdown Methods
 
+    private bool _shuttingDown;
+
     private void Shutdown()
     {
+      // Application.Exit raises FormClosing again on Mono, which would call back here without end.
+      if (_shuttingDown)
+      {
+        return;
+      }
+      _shuttingDown = true;
       Application.Exit();
     }
 
@@ -363,7 +367,7 @@ namespace Enterprise.ReportViewer
 
     private void BrandMe()
     {
-      SkinHelper.SkinMe();
+      Utility.SkinMe();
       Icon = Brand.BrandedIcon;
       pnlLogo.BackgroundImage = Brand.ConsoleMainPage;
       pnlBlank.BackgroundImage = Brand.ConsoleMainPage_blank;
@@ -646,7 +650,7 @@ namespace Enterprise.ReportViewer
               sr.NumberOfDays = 14;
               sr.NumberOfHours = 72;
               sr.NumberOfMonths = 3;
-              sr.OutputFormat = BaseReport.ReportOutputFormat.Excel;
+              sr.OutputFormat = (int)Enterprise.Arsenal.Data.ReportExportFormatEnum.XLS;
               sr.Recipient = string.Empty;
               sr.RunAt = DateTime.Today;
               sr.RunFriday = false;

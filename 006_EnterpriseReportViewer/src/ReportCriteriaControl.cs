@@ -176,31 +176,31 @@ namespace Enterprise.ReportViewer
 			{
 				switch (policyType)
 				{
-					case PolicyTypeEnum.Unknown:
-					case PolicyTypeEnum.SharedLocationPolicy:
+					case PolicyTypeEnum.Undefined:
+					case PolicyTypeEnum.iOS:
 						// Skip these, they should never get to here
 						break;
-					case PolicyTypeEnum.WindowsPolicy:
-						AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.WindowsPolicy, p => p.IsDefault, populateAgents);
+					case PolicyTypeEnum.Windows:
+						AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.Windows, p => p.IsDefault, populateAgents);
 						break;
-					case PolicyTypeEnum.MacPolicy:
+					case PolicyTypeEnum.Mac:
 						// Mac, Android (TaskManagerPolicy) and Hyper-V groups appear only when the
 						// criteria allow them. GetReportCriteria relies on the same flags.
 						if (_currentReportCriteria.ShowMacPolicies)
 						{
-							AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.MacPolicy, p => p.IsMacDefault, populateAgents);
+							AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.Mac, p => p.IsMacDefault, populateAgents);
 						}
 						break;
-					case PolicyTypeEnum.TaskManagerPolicy:
+					case PolicyTypeEnum.Android:
 						if (_currentReportCriteria.ShowAndroidPolicies)
 						{
-							AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.TaskManagerPolicy, p => p.IsAndroidDefault, populateAgents);
+							AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.Android, p => p.IsAndroidDefault, populateAgents);
 						}
 						break;
-					case PolicyTypeEnum.HyperVPolicy:
+					case PolicyTypeEnum.HyperV:
 						if (_currentReportCriteria.ShowHyperVPolicies)
 						{
-							AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.HyperVPolicy, p => p.IsHyperVDefault, populateAgents);
+							AddPolicyGroup(treeListControl, siteNode, policiesOfSite, sitePolicies, PolicyTypeEnum.HyperV, p => p.IsHyperVDefault, populateAgents);
 						}
 						break;
 					default:
@@ -307,7 +307,7 @@ namespace Enterprise.ReportViewer
 				if (cp.IsVisible && SALC.IsConnected)
 				{
 					DevExpress.XtraTreeList.Nodes.TreeListNode allNode = tlSiteService.AppendNode(new object[] { StringResources.RES_ReportCriteriaControl_AllNodeName }, -1);
-					foreach (SiteAccessLayer.SiteData siteData in SALC.GetAllSitesFromDB())
+					foreach (Enterprise.Arsenal.SiteAccessLayer.SiteData siteData in SALC.GetAllSitesFromDB())
 					{
 						tlSiteService.AppendNode(new object[] { siteData.SITENAME }, allNode.Id, siteData);
 					}

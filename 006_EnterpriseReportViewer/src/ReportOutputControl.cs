@@ -1,6 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
+using Enterprise.Arsenal;
 using Enterprise.Arsenal.Reporting;
 using ZENVIVIO.Business.Common.Cryptography;
 using ZENVIVIO.Business.Reporting;

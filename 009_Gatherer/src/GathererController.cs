@@ -28,7 +28,7 @@ namespace Gatherer
        
         public GathererController(bool debugging)
         {
-            string parentProcessName = ParentProcessUtilities.GetParentProcess().ProcessName;
+            string parentProcessName = ParentProcessUtilities.GetParentProcess()?.ProcessName;
 
             _legalView = new LegalView();
             _legalView.Controller = this;

@@ -696,7 +696,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                 if (uiMethod != null) uiMethod.Invoke(StringResources.GatheringAgentInfoLabel);
 
                 string siteGuid = DBALCache.GetSiteGUID(DBAL);
-                List<Agent.AgentData> agents = DBAL.GetAgents(siteGuid).Values.ToList();
+                List<Arsenal.Agent.AgentData> agents = DBAL.GetAgents(siteGuid).Values.ToList();
                 string agentFilePath = Path.Combine(tempDirectoryPath, "Agents.xls");
 
                 WriteToXlsFile(agentFilePath, agents);

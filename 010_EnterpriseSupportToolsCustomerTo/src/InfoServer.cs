@@ -10,14 +10,12 @@ using System.Net;
 using DevExpress.XtraEditors;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Configuration;
-using Enterprise.Arsenal.Security;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using ZENVIVIO.Business.DatabaseAccessLayer;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
 using System.Diagnostics;
 using System.Security.Principal;
 using System.ServiceProcess;
-using Enterprise.Arsenal.Net;
 using System.Runtime.InteropServices;
 using System.Threading;
 using System.Reflection;
@@ -193,7 +191,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                 gatherSoftwareUpdateDirectoyInfo(tempDirectory);
                 // The SQLite file is collected only when the cached configuration says storage is
                 // Local.
-                if (VssConfigCache.Config.DBConnectionData.DBTypeID == (int)SettingStorageOptionType.Local)
+                if (VssConfigCache.Config.DBConnectionData.DBTypeID == (int)Arsenal.Data.DatabaseTypeEnum.SQLite)
                     SupportGatherer.gatherSQLite(tempDirectory);
 
                 // Have to revert to user as the BL config path is user environment var based. Better done via BL interface

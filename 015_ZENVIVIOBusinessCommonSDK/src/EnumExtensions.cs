@@ -63,7 +63,7 @@ namespace ZENVIVIO.Business.CommonSDK
                     var type = candidates
                         .Where(tn => tn.Namespace != null && enumType.Namespace != null && (enumType.Namespace == tn.Namespace || enumType.Namespace.StartsWith(tn.Namespace + ".")))
                         .OrderByDescending(tn => tn.Namespace.Length).ThenBy(tn => tn.Name != "StringResources")
-                        .FirstOrDefault() ?? candidates.FirstOrDefault();
+                        .FirstOrDefault() ?? candidates.FirstOrDefault(tn => tn.Namespace == enumType.Assembly.GetName().Name) ?? candidates.FirstOrDefault();
 
                     if (type != null)
                     {
@@ -88,14 +88,16 @@ namespace ZENVIVIO.Business.CommonSDK
             {
                 // The key has the form EnumTypeName_MemberName. A combined flags value formats as
                 // "A, B", so such a key only matches if the resource has that literal name.
-                var lookupString = string.Format("{0}_{1}", enumType.Name, value.ToString());
+                // A value with several names takes its first declared name (ToString may give any).
+                var name = enumType.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Where(f => f.GetValue(null).Equals(value)).Select(f => f.Name).FirstOrDefault() ?? value.ToString();
+                var lookupString = string.Format("{0}_{1}", enumType.Name, name);
                 enumDescription = resourceManager.GetString(lookupString, ci);
 
                 if (string.IsNullOrEmpty(enumDescription))
                 {
                     // This is null for a value with no named member, and then the attribute lookup
                     // throws.
-                    var fi = enumType.GetField(value.ToString());
+                    var fi = enumType.GetField(name);
                     var desc = fi.GetCustomAttributes(typeof(DescriptionAttribute), false).FirstOrDefault() as DescriptionAttribute;
 
                     if (desc != null)

@@ -289,7 +289,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				sqlCommand = builder.ToString();
 				_commands.Add("GetAgentsFindingSeverityLevelCount" + severity.ToString(), sqlCommand);
 			}
-			return ConnectionBuilder.GetQueryList<string>(sqlCommand, new { currentDays = DateTime.UtcNow.AddDays(-7) }).Count();
+			return ConnectionBuilder.GetQueryList<string>(sqlCommand, new { SEVENDAYSAGO = DateTime.UtcNow.AddDays(-7) }).Count();
 		}
 
 		/// <summary>
@@ -340,7 +340,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			}
 			// Each returned row is one agent's policy name, so grouping by name gives the number
 			// of agents per policy. Policies that share a name are merged into one entry.
-			var policyResults = ConnectionBuilder.GetQueryList<string>(sqlCommand, new { currentDays = DateTime.UtcNow.AddDays(-7) }).GroupBy(a => a).ToDictionary(a => a.Key, a => a.Count());
+			var policyResults = ConnectionBuilder.GetQueryList<string>(sqlCommand, new { SEVENDAYSAGO = DateTime.UtcNow.AddDays(-7) }).GroupBy(a => a).ToDictionary(a => a.Key, a => a.Count());
 			// All of dashData is cleared, not only AgentsReportingThreats.
 			dashData.Clear();
 			foreach (var policy in policyResults)
@@ -367,7 +367,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				sqlCommand = builder.ToString();
 				_commands.Add("GetAgentCountByThreatDetectionSeverity", sqlCommand);
 			}
-			var dashInformation = ConnectionBuilder.GetQueryList<int>(sqlCommand, new { currentDays = DateTime.UtcNow.AddDays(-7) });
+			var dashInformation = ConnectionBuilder.GetQueryList<int>(sqlCommand, new { SEVENDAYSAGO = DateTime.UtcNow.AddDays(-7) });
 			return dashInformation.GroupBy(a => a)
 						.ToDictionary(a => a.Key,
 									  a => a.Count());

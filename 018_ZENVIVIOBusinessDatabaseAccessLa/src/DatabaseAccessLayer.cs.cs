@@ -382,7 +382,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 								connection.Execute(updateAgentTableSql, new { date = utcNow }, transaction);
 
 								ConnectionBuilder.UpdateOrInsertList(connection, transaction, updateDwTableSql, 
-									x => new { DEFERREDWORKITEMTYPEID = x.DEFERREDWORKITEMTYPEID, AGENTGUID = x.AGENTGUID, DATA = data }, list, utcNow);
+									x => new { DEFERREDTYPEID = x.DEFERREDWORKITEMTYPEID, AGUID = x.AGENTGUID, DATA = data }, list, utcNow);
 
 								// The quarantine status change runs inside the same transaction,
 								// so it is committed only together with the queued work.

@@ -49,7 +49,7 @@ namespace ZENVIVIO.Foundation
                     var stringResourcesType = candidates
                         .Where(tn => tn.Namespace != null && type.Namespace != null && (type.Namespace == tn.Namespace || type.Namespace.StartsWith(tn.Namespace + ".")))
                         .OrderByDescending(tn => tn.Namespace.Length).ThenBy(tn => tn.Name != "StringResources")
-                        .FirstOrDefault() ?? candidates.FirstOrDefault();
+                        .FirstOrDefault() ?? candidates.FirstOrDefault(tn => tn.Namespace == type.Assembly.GetName().Name) ?? candidates.FirstOrDefault();
 
                     if (stringResourcesType != null)
                     {
@@ -73,11 +73,13 @@ namespace ZENVIVIO.Foundation
             if (rm != null)
             {
                 // The key is the enum type name and value name, so Color.Red looks up "Color_Red".
-                var resourceDescription = string.Format("{0}_{1}", type.Name, value.ToString());
+                // A value with several names takes its first declared name (ToString may give any).
+                var name = type.GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static).Where(f => f.GetValue(null).Equals(value)).Select(f => f.Name).FirstOrDefault() ?? value.ToString();
+                var resourceDescription = string.Format("{0}_{1}", type.Name, name);
                 enumDescriptionCompiled = rm.GetString(resourceDescription + "", ci);
                 if (enumDescriptionCompiled == null)
                 {
-                    var fi = type.GetField(value.ToString());
+                    var fi = type.GetField(name);
 
                     if (fi != null)
                     {

@@ -262,5 +262,9 @@ namespace DevExpress.Data.Filtering
 
 namespace DevExpress.Data.Linq
 {
-	public class LinqServerModeSource : Component { }
+	public class LinqServerModeSource : Component, ISupportInitialize
+	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
+	}
 }

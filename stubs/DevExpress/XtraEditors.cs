@@ -100,8 +100,10 @@ namespace DevExpress.XtraEditors
 		public new ImageLocation ImageLocation { get; set; }
 	}
 
-	public class GroupControl : GroupBox
+	public class GroupControl : GroupBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public GroupControl() { Appearances.Bind(this, Appearance); }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
@@ -110,8 +112,10 @@ namespace DevExpress.XtraEditors
 		public BorderStyles BorderStyle { get; set; }
 	}
 
-	public class PanelControl : Panel
+	public class PanelControl : Panel, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public PanelControl() { Appearances.Bind(this, Appearance); }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -141,8 +145,10 @@ namespace DevExpress.XtraEditors
 		protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); caption.SendToBack(); }
 	}
 
-	public class SplitContainerControl : SplitContainer
+	public class SplitContainerControl : SplitContainer, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public SplitContainerControl()
 		{
 			base.Panel1.Controls.Add(Panel1);
@@ -627,8 +633,10 @@ namespace DevExpress.XtraEditors
 		}
 	}
 
-	public class ListBoxControl : ListBox
+	public class ListBoxControl : ListBox, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		public ListBoxControl() { Appearances.Bind(this, Appearance); }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
@@ -641,8 +649,10 @@ namespace DevExpress.XtraEditors
 		public new System.Windows.Forms.SortOrder SortOrder { get { return Sorted ? System.Windows.Forms.SortOrder.Ascending : System.Windows.Forms.SortOrder.None; } set { Sorted = value != System.Windows.Forms.SortOrder.None; } }
 	}
 
-	public class BaseCheckedListBoxControl : Control
+	public class BaseCheckedListBoxControl : Control, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		protected readonly CheckedListBox list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
 		readonly CheckedListBoxItemCollection items;
 		bool syncing;

@@ -735,7 +735,7 @@ namespace DevExpress.XtraGrid.Views.Base
 		internal bool IsValidRowHandle(int rowHandle) { return rowHandle >= 0 && rowHandle < RowCount; }
 		public bool IsGroupRow(int rowHandle) { return false; }
 		public bool IsFilterRow(int rowHandle) { return rowHandle == GridControl.AutoFilterRowHandle; }
-		public bool IsRowVisible(int rowHandle) { return IsValidRowHandle(rowHandle) && Grid.Rows[rowHandle].Visible; }
+		public DevExpress.XtraGrid.Views.Grid.RowVisibleState IsRowVisible(int rowHandle) { return IsValidRowHandle(rowHandle) && Grid.Rows[rowHandle].Visible && Grid.Rows[rowHandle].Displayed ? DevExpress.XtraGrid.Views.Grid.RowVisibleState.Visible : DevExpress.XtraGrid.Views.Grid.RowVisibleState.Hidden; }
 		public object GetRow(int rowHandle) { return IsValidRowHandle(rowHandle) ? Grid.Rows[rowHandle].DataBoundItem : null; }
 		public DataRow GetDataRow(int rowHandle) { return (GetRow(rowHandle) as DataRowView)?.Row; }
 		public object GetFocusedRow() { return GetRow(FocusedRowHandle); }
@@ -877,6 +877,8 @@ namespace DevExpress.XtraGrid.Views.Base
 
 namespace DevExpress.XtraGrid.Views.Grid
 {
+	public enum RowVisibleState { Hidden, Visible, Partially }
+
 	public enum DrawFocusRectStyle { None, CellFocus, RowFocus, RowFullFocus }
 
 	public class GridViewAppearances

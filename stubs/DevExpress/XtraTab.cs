@@ -63,8 +63,10 @@ namespace DevExpress.XtraTab
 		IEnumerator IEnumerable.GetEnumerator() { return GetEnumerator(); }
 	}
 
-	public class XtraTabControl : TabControl
+	public class XtraTabControl : TabControl, ISupportInitialize
 	{
+		void ISupportInitialize.BeginInit() { }
+		void ISupportInitialize.EndInit() { }
 		XtraTabPage current, pending;
 		bool syncing;
 		public XtraTabControl()

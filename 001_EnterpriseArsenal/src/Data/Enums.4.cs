@@ -40,8 +40,6 @@ namespace Enterprise.Arsenal.Data
 		InternalDrivesOnly,
 		[Description("Enum_FilesToScanTypesEnum_CommonThreatLocations")]
 		MostCommonOnly = MostCommon,
-		[Description("Enum_FilesToScanTypesEnum_CommonThreatLocations")]
-		CommonThreatLocations = MostCommon,
 		[Description("Enum_FilesToScanTypesEnum_SystemDriveOnly")]
 		SystemDrive = SystemDriveOnly,
 		[Description("Enum_FilesToScanTypesEnum_InternalDrivesOnly")]

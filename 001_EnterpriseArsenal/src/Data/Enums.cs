@@ -1021,33 +1021,9 @@ namespace Enterprise.Arsenal.Data
 		SchemaDoesNotExist,
 		[Description("VC_AdvancedSettings_DatabaseSelector_DBCreated")]
 		Create_Successful = DBCreated,
-		[Description("VC_AdvancedSettings_DatabaseSelector_DBCreated")]
-		CreateSucceded = DBCreated,
 		[Description("VC_AdvancedSettings_DatabaseSelector_DBDoesNotExist")]
 		Database_Doesnt_Exist = DBDoesNotExist,
 		[Description("VC_AdvancedSettings_DatabaseSelector_TestConnectionPassed")]
-		Test_Successful = TestConnectionPassed,
-		[Description("VC_AdvancedSettings_DatabaseSelector_TestConnectionPassed")]
-		Connected = TestConnectionPassed,
-		[Description("VC_AdvancedSettings_DatabaseSelector_AuthenticationNotMixedMode")]
-		BadAuthenticationMode = AuthenticationNotMixedMode,
-		[Description("VC_AdvancedSettings_DatabaseSelector_InvalidCredentials")]
-		BadCredentials = InvalidCredentials,
-		[Description("VC_AdvancedSettings_DatabaseSelector_ServerDoesNotExist")]
-		BadDataSource = ServerDoesNotExist,
-		[Description("VC_AdvancedSettings_DatabaseSelector_DBDoesNotExist")]
-		BadDatabase = DBDoesNotExist,
-		[Description("VC_AdvancedSettings_DatabaseSelector_InvalidSQLVersion")]
-		BadSQLVersion = InvalidSQLVersion,
-		[Description("VC_AdvancedSettings_DatabaseSelector_ConnectionFailed")]
-		ConnectionFailure = ConnectionFailed,
-		[Description("VC_AdvancedSettings_DatabaseSelector_SQLException")]
-		Exception = SQLException,
-		[Description("VC_AdvancedSettings_DatabaseSelector_SchemaDoesNotExist")]
-		NoSchema = SchemaDoesNotExist,
-		[Description("VC_AdvancedSettings_DatabaseSelector_CannotReadSQLScript")]
-		ScriptNotFound = CannotReadSQLScript,
-		[Description("VC_AdvancedSettings_DatabaseSelector_VersionTooHigh")]
-		TooNewVersion = VersionTooHigh
+		Test_Successful = TestConnectionPassed
 	} //END _ENUM
 }

@@ -18,11 +18,11 @@ namespace Enterprise.Arsenal.Licensing
         VEP,
         [System.ComponentModel.Description("ZENVIVIO Business Endpoint Security License")]
         VES,
-        ZenvivioBusiness,
         ZenvivioForPartnersVsphere,
         ZenvivioForPartnersCloud,
         ZENVIVIO,
         VC3,
+        ZenvivioBusiness = SVE,
         Default = ZenvivioBusiness
     }
 

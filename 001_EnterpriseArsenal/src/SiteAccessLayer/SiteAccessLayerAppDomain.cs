@@ -67,7 +67,16 @@ namespace Enterprise.Arsenal.SiteAccessLayer
 
             _tcpChannel = new TcpClientChannel(properties, null);
 
-            ChannelServices.RegisterChannel(_tcpChannel, true);
+            try
+            {
+                ChannelServices.RegisterChannel(_tcpChannel, true);
+            }
+            catch (System.Runtime.Remoting.RemotingException ex)
+            {
+                // Mono's tcp channel cannot be secured ("Channel tcp is not securable").
+                Logger.Instance.Trace("Registering channel {0} as secure failed ({1}); registering it unsecured.", uniqueName, ex.Message);
+                ChannelServices.RegisterChannel(_tcpChannel, false);
+            }
         }
 
         public void UnInitialize()

@@ -2292,7 +2292,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
             return _salad.RemoteInterface.GetAlerts(scope, guid, qualifiedAlertTypes, LanguageCode);
         }
 
-        public List<AlertDAO> GetAlertDAOs(ScopeEnum scope, String guid, AlertTypeEnum[] qualifiedAlertTypes)
+        public List<AlertDAO> GetAlertDAOs(ScopeEnum scope, String guid, params AlertTypeEnum[] qualifiedAlertTypes)
         {
             return _salad.RemoteInterface.GetAlertDAOs(scope, guid, qualifiedAlertTypes, LanguageCode);
         }
@@ -3362,6 +3362,15 @@ namespace Enterprise.Arsenal.SiteAccessLayer
         public void ScheduleAgentsUpgradeToSKU(List<String> agentGuids, Int32 upgradeSKU, DateTime time)
         {
             _salad.RemoteInterface.ScheduleAgentsUpgradeToSKU(agentGuids, upgradeSKU, time);
+        }
+
+        /// <summary>
+        /// Applies the scheduled upgrades now: schedules the upgrade of every agent of the site at
+        /// the current time.
+        /// </summary>
+        public void ApplyAgentUpgrades()
+        {
+            ScheduleAgentUpgrades(Agents.Keys.ToList(), DateTime.UtcNow);
         }
 
         public LastAgentDeployStatusEnum VerifyRemoteCredentials(string computerName, string userName, string domainName, string userPassword)

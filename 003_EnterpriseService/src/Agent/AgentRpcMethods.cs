@@ -15,8 +15,6 @@ using Enterprise.Arsenal.DeferredWorkQueue;
 using Enterprise.Arsenal.Deployment;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Arsenal.Service;
-using Enterprise.Arsenal.Service.AgentInitialization;
-using Enterprise.Arsenal.Service.AgentInitialization.TaskLibrary;
 using Enterprise.Arsenal.Telemetry.Agent;
 using Enterprise.Logging;
 using Enterprise.Service.Controllers;
@@ -33,6 +31,7 @@ using ZENVIVIO.Business.ServiceLibrary.UpdateService;
 using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers;
 using ZENVIVIO.Business.ServiceLibrary.Updates;
 using ZENVIVIO.Foundation;
+using AgentCreator = ZENVIVIO.Business.ServiceLibrary.Agent.AgentCreator;
 
 namespace Enterprise.Service.Agent
 {
@@ -89,7 +88,7 @@ namespace Enterprise.Service.Agent
                         POLICYGUID = defaultMacPolicyGuid,
                         AGENTSKU = (int)AgentSkuEnum.ConsumerMac,
                         LANGUAGECODE = LanguageCodeEnum.EN.ToString(),
-                        DEVICETYPE = (int)DeviceTypeEnum.macOS,
+                        DEVICETYPE = (int)AgentDeviceTypeEnum.Mac,
                         AGENTSTATUS = (int)AgentStatusEnum.ProtectionEnabled
                     };
 
@@ -108,10 +107,10 @@ namespace Enterprise.Service.Agent
                 {
                     var policies = DBALCache.DBAL.GetPolicies(DBALCache.SiteGuid).Values;
                     var policy = policies.Where(y => y.GUID == agentRow.POLICYGUID).FirstOrDefault();
-                    if (policy.PolicyType != PolicyType.Mac)
+                    if (policy.PolicyType != (int)PolicyTypeEnum.Mac)
                     {
                         agentRow.POLICYGUID = defaultMacPolicyGuid;
-                        agentRow.DEVICETYPE = (int) DeviceTypeEnum.macOS;
+                        agentRow.DEVICETYPE = (int) AgentDeviceTypeEnum.Mac;
                         agentRow.AGENTSKU = (int) AgentSkuEnum.ConsumerMac;
                         DBALCache.DBAL.SaveAgent(agentRow);
                     }
@@ -283,7 +282,7 @@ namespace Enterprise.Service.Agent
                 AgentGuid,
                 Digest,
                 new EmailController(VssConfigCache.Config),
-                CacheHandlers.CseLicenseCache.License);
+                CseLicenseCache.License);
         }
 
         private static int GetConfigForRemoteAgentTestable(
@@ -420,8 +419,8 @@ namespace Enterprise.Service.Agent
                     {
                         ads.LASTDEPLOYSTATUSID = (int)AgentDeployStatusEnum.RoamingAwaitingApproval;
                     }
-                    ads.LASTDEPLOYREASONID = (int)DeployReasonEnum.UserInitiatedInstall;
-                    ads.WIN32LASTDEPLOYSTATUSID = (int)DeployReasonEnum.UserInitiatedInstall;
+                    ads.LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.UserInitiatedInstall;
+                    ads.WIN32LASTDEPLOYSTATUSID = (int)LastAgentDeployReasonEnum.UserInitiatedInstall;
                     ads.POLICYNAME = installer.POLICYNAME;
 
                     dbal.UpdateAgentDeployStatus(ads);
@@ -835,7 +834,7 @@ namespace Enterprise.Service.Agent
                 DBALCache.SiteGuid,
                 DBALCache.DBAL,
                 VssConfigCache.Config,
-                CacheHandlers.CseLicenseCache.License,
+                CseLicenseCache.License,
                 PolicyListCache.Instance,
                 HelloDataXml,
                 AgentGuid,
@@ -1658,7 +1657,7 @@ namespace Enterprise.Service.Agent
                                         AGENTSKU = agentRow.AGENTSKU,
                                         AGENTLANGUAGE = agentRow.LANGUAGECODE,
                                         LASTDEPLOYATTEMPTEDAT = DateTime.UtcNow,
-                                        LASTDEPLOYREASONID = (int)DeployReasonEnum.UserInitiatedInstall,
+                                        LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.UserInitiatedInstall,
                                         LASTDEPLOYSTATUSID = (int)AgentDeployStatusEnum.NotStarted,
                                         WIN32LASTDEPLOYSTATUSID = (int)AgentDeployStatusEnum.NotStarted,
                                     };

@@ -115,7 +115,7 @@ namespace Enterprise.Service.Agent
                 // message is marked processed.
                 _dbal.AddDeferredWork(
                     DeferredWorkItemTypeEnum.UpdateAgentPolicy, 
-                    message.AgentGUID);
+                    message.AgentGUID, string.Empty, false);
 
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage
                 {
@@ -127,7 +127,7 @@ namespace Enterprise.Service.Agent
                 // Unlicensed agents get a hello update queued with "False" as its argument.
                 _dbal.AddDeferredWork(
                        DeferredWorkItemTypeEnum.UpdateAgentHello,
-                       message.AgentGUID, bool.FalseString);
+                       message.AgentGUID, bool.FalseString, false);
 
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage
                 {
@@ -140,11 +140,11 @@ namespace Enterprise.Service.Agent
                 // order.
                 _dbal.AddDeferredWork(
                      DeferredWorkItemTypeEnum.UpdateAgentHello,
-                     message.AgentGUID);
+                     message.AgentGUID, string.Empty, false);
 
                 _dbal.AddDeferredWork(
                      DeferredWorkItemTypeEnum.UpdateAgentPolicy,
-                     message.AgentGUID);
+                     message.AgentGUID, string.Empty, false);
 
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage
                 {

@@ -5,6 +5,7 @@ using System.Reflection;
 using System.Threading;
 using Enterprise.Arsenal.Agent;
 using Enterprise.Service.Agent;
+using Enterprise.Service.Agent.Communications;
 using Enterprise.Service.Roaming;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
@@ -54,7 +55,7 @@ namespace Enterprise.Service.Controllers
         public void Init(string siteGuid, Arsenal.DatabaseAccessLayer.IDBAL dbal,
             ZENVIVIO.Business.ServiceLibrary.Policy.IPolicyList policyList, ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers.SpursPackageXmlData agentUpgraderPackage, Action<List<ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers.SpursPackageXmlData>> GetSoftwarePackagesFunc)
         {
-            _identity = new Service.Roaming.SiteIdentity()
+            _identity = new Roaming.SiteIdentity()
             {
                 SiteGUID = siteGuid,
                 SiteName = VssConfigCache.Config.SiteName
@@ -326,7 +327,7 @@ namespace Enterprise.Service.Controllers
             var ignoredInstallationsDeferredWorks = GenerateIgnoredInstallationsDeferredWorks(_dbal);
 
             var policyForRoaming = new List<PolicyForRoamingService>();
-            var otherDeferredWorkItems = new List<Service.Roaming.RoamingMessage>();
+            var otherDeferredWorkItems = new List<Roaming.RoamingMessage>();
             if (allDeferredWorkForRoamingAgents.Count > 0)
             {
                 Logger.Instance.Verbose("Got {0} DW items for roaming agents", allDeferredWorkForRoamingAgents.Count);
@@ -755,7 +756,7 @@ namespace Enterprise.Service.Controllers
         #region Private Fields
 
         private AutoResetEvent[] _events;
-        private Service.Roaming.SiteIdentity _identity;
+        private Roaming.SiteIdentity _identity;
         private Arsenal.DatabaseAccessLayer.IDBAL _dbal;
         private const string ROAMING_SERVICE_ENDPOINT_NAME = "RoamingServiceEndpoint";
 

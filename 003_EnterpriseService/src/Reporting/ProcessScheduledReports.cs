@@ -579,7 +579,7 @@ namespace Enterprise.Service.Reporting
 
         private static void WriteReportToStream(ScheduledReport report, BaseReport br, Stream reportFile)
         {
-            switch (report.OutputFormat)
+            switch ((ReportExportFormatEnum)report.OutputFormat)
             {
                 // Any format not listed below falls through to CSV.
                 case ReportExportFormatEnum.CSV:

@@ -3,6 +3,7 @@ namespace Enterprise.Service.Roaming
     using System;
     using System.Collections.Generic;
     using System.ServiceModel;
+    using ZENVIVIO.Business.Contracts.DTOs;
 
     [ServiceContract(Namespace = "https://roaming.galderel.com/2013/10/16/Contracts", ConfigurationName = "Roaming.IRoamingService")]
     [System.CodeDom.Compiler.GeneratedCode("System.ServiceModel", "4.0.0.0")]

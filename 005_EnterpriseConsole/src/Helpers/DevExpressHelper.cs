@@ -16,7 +16,7 @@ namespace Enterprise.Console.Helpers
 {
     public static class DevExpressHelper
     {
-        public static void InitializeGrid(GridView grid, string FileName)
+        public static void InitializeGrid(this GridView grid, string FileName)
         {
             // Selected, focused and hidden-selection rows share the brand highlight colour
             int red = int.Parse(Brand.ColorLightR.ToString());

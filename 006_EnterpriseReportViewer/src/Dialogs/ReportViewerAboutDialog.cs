@@ -6,14 +6,10 @@ namespace Enterprise.ReportViewer.Dialogs
 {
 	using Arsenal.SiteAccessLayer;
 
-	using Configuration;
 	using DevExpress.Utils;
-	using Drawing;
-	using Framework;
 	using Logging;
 
 	using System.Diagnostics;
-	using EnterpriseResources;
 
 	/// <summary>
 	/// About box showing branding, the application version and a buy-now link.

@@ -53,10 +53,5 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         [Description("Cleaned")]
         Cleaned = 201,
         #endregion
-        Block = Blocked,
-        [Description("Quarantined")]
-        Quarantine = Quarantined,
-        [Description("Report")]
-        Log = Report
     }
 }

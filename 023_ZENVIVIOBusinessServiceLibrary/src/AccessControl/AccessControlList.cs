@@ -74,7 +74,15 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
         {
             // Passing true returns null when the thread is not impersonating, instead of falling
             // back to the process identity.
-            WindowsIdentity identity = WindowsIdentity.GetCurrent(true);
+            WindowsIdentity identity = null;
+            try
+            {
+                identity = WindowsIdentity.GetCurrent(true);
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no thread impersonation: no caller identity, as when not impersonating.
+            }
 
             if (identity != null)
             {

@@ -181,7 +181,15 @@ namespace ZENVIVIO.Business.ServiceLibrary.Audit
 
         public string GetCurrentUserID()
         {
-            WindowsIdentity wid = WindowsIdentity.GetCurrent(ifImpersonating: true);
+            WindowsIdentity wid = null;
+            try
+            {
+                wid = WindowsIdentity.GetCurrent(ifImpersonating: true);
+            }
+            catch (NotImplementedException)
+            {
+                // Mono has no thread impersonation: the change is the service's own.
+            }
             if (wid != null)
             {
                 var wp = new WindowsPrincipal(wid);

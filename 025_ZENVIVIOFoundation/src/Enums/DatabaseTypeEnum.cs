@@ -22,14 +22,7 @@ namespace ZENVIVIO.Foundation.Enums
         [Description("Enum_DatabaseTypeEnum_MSSQL")]
         MSSQL = MsSqlServer,
         [Description("Enum_DatabaseTypeEnum_MSSQL")]
-        MsSql = MsSqlServer,
-        [Description("Enum_DatabaseTypeEnum_MSSQL")]
         MSSQLServer = MsSqlServer,
-        [Description("Enum_DatabaseTypeEnum_MSSQL")]
-        SQL = MsSqlServer,
-        MySQL = InternalMySql,
-        [Description("Enum_DatabaseTypeEnum_None")]
-        UNKNOWN = None,
         [Description("Enum_DatabaseTypeEnum_None")]
         Invalid = None
     }

@@ -426,11 +426,7 @@ namespace Enterprise.Arsenal.Reporting.UI
             NoSort = 0,
             ByMachineName = 2,
             bothAscendingFirst,
-            oneDescendingSecondAscending,
-            [System.ComponentModel.Description( "Sort_Order_Ascend" )]
-            Ascending = ASC,
-            NotSet = NoSort,
-            None = NoSort
+            oneDescendingSecondAscending
         }
 
         public string Description { get; set; }

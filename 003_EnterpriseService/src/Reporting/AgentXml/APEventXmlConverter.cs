@@ -195,15 +195,15 @@ namespace Enterprise.Service.Reporting.AgentXml
                       return;
                     }
 
-                    string alertSubject = StringResources.APEventXmlConverter_ActiveProtection + Utility.GetEnumDescription((APDispositionEnum)XmlData.APEvent.FinalDispositionInfo.DispositionID) +
+                    string alertSubject = StringResources.APEventXmlConverter_ActiveProtection + Utility.GetEnumDescription((APActionEnum)XmlData.APEvent.FinalDispositionInfo.DispositionID) +
                                           StringResources.APEventXmlConverter_AlertFrom + XmlData.AgentIdentity.MachineName;
 
                     foreach (APEmailNotificationXmlData notice in PolicyXml.ActiveProtectionSettings.APEmailNotifications.List)
                     {
                         // A recipient is notified only when its Allow or Block flag matches the
                         // final disposition. Any other disposition sends nothing.
-                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APDispositionEnum.Allow))
-                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APDispositionEnum.Block)))
+                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Allow))
+                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Block)))
                         {
                             _smtpObjects.Add(
                                 new EmailXmlData
@@ -220,8 +220,8 @@ namespace Enterprise.Service.Reporting.AgentXml
                 {
                     foreach (APEmailNotificationXmlData notice in PolicyXml.ActiveProtectionSettings.APEmailNotifications.List)
                     {
-                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APDispositionEnum.Allow))
-                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APDispositionEnum.Block)))
+                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Allow))
+                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Block)))
                         {
                             HostedEmailAlertsXmlData objMail = new HostedEmailAlertsXmlData
                             {

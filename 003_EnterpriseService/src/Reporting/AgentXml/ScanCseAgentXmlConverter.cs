@@ -9,7 +9,7 @@ using Enterprise.Logging;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.EventTypes;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
-using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache;
+using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 using System.Text;
 using ZENVIVIO.Foundation;
 

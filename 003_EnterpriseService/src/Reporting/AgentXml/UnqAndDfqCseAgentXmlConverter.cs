@@ -1,6 +1,6 @@
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Service;
-using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache;
+using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 
 namespace Enterprise.Service.Reporting.AgentXml
 {

@@ -2,7 +2,7 @@ using System;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Data.EventInsertionDefinition;
 using Enterprise.Logging;
-using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache;
+using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 
 namespace Enterprise.Service.Reporting.AgentXml
 {

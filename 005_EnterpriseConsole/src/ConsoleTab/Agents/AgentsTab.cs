@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraBars;
 using Enterprise.Arsenal.SiteAccessLayer;
+using Enterprise.Arsenal.Data;
 using Enterprise.Console.UI;
 using Enterprise.Console.UI.AgentGrid;
 using ZENVIVIO.Business.CommonUI.Help;

@@ -1,8 +1,6 @@
 using System;
 using System.Windows.Forms;
 using Enterprise.Arsenal.Data;
-using Enterprise.Console.Language;
-using Enterprise.Console.Resources;
 using DevExpress.Utils;
 using DevExpress.XtraCharts;
 using DevExpress.XtraTreeList;
@@ -40,9 +38,9 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             // Image order is the index order, so 0 is red, 1 yellow and 2 green; the Indicator
             // field and the image editors pick bullets by these positions, and reordering the adds
             // swaps colours.
-            imgIndicators.Images.Add(Enterprise.Resources.Brand.BulletRed16);
-            imgIndicators.Images.Add(Enterprise.Resources.Brand.BulletYellow16);
-            imgIndicators.Images.Add(Enterprise.Resources.Brand.BulletGreen16);
+            imgIndicators.Images.Add(Enterprise.Brand.BulletRed16);
+            imgIndicators.Images.Add(Enterprise.Brand.BulletYellow16);
+            imgIndicators.Images.Add(Enterprise.Brand.BulletGreen16);
         }
 
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using ZENVIVIO.Foundation.Logging;
+using Enterprise.Logging;
 
 namespace Enterprise.Console.ConsoleTab.Dashboard
 {

@@ -4,7 +4,6 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
     using System.Drawing;
     using System.ComponentModel;
     using System.Windows.Forms;
-    using ZENVIVIO.Resources;
 
     /// <summary>
     ///		Summary description for MessageOfTheDayWidget.

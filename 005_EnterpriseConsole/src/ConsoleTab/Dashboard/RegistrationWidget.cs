@@ -2,13 +2,12 @@ using System;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
-using Enterprise.Console.ConsoleTab.Base;
 using Enterprise.Console.UI.VssConfiguration;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.UI;
-using EnterpriseResources;
+using Enterprise;
 
 namespace Enterprise.Console.ConsoleTab.Dashboard
 {

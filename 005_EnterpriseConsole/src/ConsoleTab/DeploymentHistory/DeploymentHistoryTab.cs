@@ -13,7 +13,6 @@ using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Data;
 using Enterprise.Console.Helpers;
 using Enterprise.Console.UI.Dialogs;
-using Enterprise.Console.UI.Dialogs.Settings;
 using Enterprise.Logging;
 using ZENVIVIO.Business.CommonUI.Help;
 

@@ -14,8 +14,6 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal.UI;
 using Enterprise.Console.ConsoleTab;
-using Enterprise.Console.ConsoleTab.PatchManagment.Data;
-using Enterprise.Console.ConsoleTab.PatchManagment.DataBinding;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.PolicyConfiguration;
 
@@ -61,10 +59,10 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
 
             CurrentPolicyXml = policyXml;
             // The palette must be in the repository before PaletteName refers to it by name.
-            chartUnpatchedToPatchedComputers.PaletteRepository.Add("UnpatchedToPatchedComputersPalette", Constants.UnpatchedToPatchedPalette);
+            chartUnpatchedToPatchedComputers.PaletteRepository.Add("UnpatchedToPatchedComputersPalette", Arsenal.UI.Constants.UnpatchedToPatchedPalette);
             chartUnpatchedToPatchedComputers.PaletteName = "UnpatchedToPatchedComputersPalette";
 
-            chartSeverityOfUnappliedPatches.PaletteRepository.Add("SeverityOfUnappliedPatchesPalette", Constants.SeverityOfUnappliedPatchesPalette);
+            chartSeverityOfUnappliedPatches.PaletteRepository.Add("SeverityOfUnappliedPatchesPalette", Arsenal.UI.Constants.SeverityOfUnappliedPatchesPalette);
             chartSeverityOfUnappliedPatches.PaletteName = "SeverityOfUnappliedPatchesPalette";
         }
 
@@ -146,7 +144,7 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
                         ProtectedComputersExist = SALC.ProtectedComputers.Count() > 0;
                         // Site scope only covers Enterprise policies, so computers under other
                         // policy types are left out of the charts.
-                        PolicyGuids = SALC.Policies.Values.Where(p => p.PolicyType == PolicyTypeEnum.Enterprise).Select(p => p.GUID).ToList();
+                        PolicyGuids = SALC.Policies.Values.Where(p => p.PolicyType == (int)PolicyTypeEnum.Enterprise).Select(p => p.GUID).ToList();
                     }
                     else
                     {

@@ -17,6 +17,7 @@ using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
 using ZENVIVIO.Business.CommonUI.Help;
+using Enterprise.Arsenal.Data;
 
 namespace Enterprise.Console.ConsoleTab.PendingDeployments
 {
@@ -94,7 +95,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
                 // The grid shows only requests awaiting approval. Rejected ones stay in the full
                 // list, so the rejected-computers link and dialog can use them without another
                 // server call.
-                grdPendingRoamingInstallations.DataSource = _pendingRoamingInstallationsDataSource.Where(a => a.LASTDEPLOYSTATUSID == (long)AgentDeployStatus.RoamingRegistrationPengingApproval).ToList();
+                grdPendingRoamingInstallations.DataSource = _pendingRoamingInstallationsDataSource.Where(a => a.LASTDEPLOYSTATUSID == (long)LastAgentDeployStatusEnum.PendingRoamingInstall).ToList();
 
                 // Update repoPolicies
                 repoPolicies.Items.Clear();
@@ -103,7 +104,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
                 repoPolicies.Items.AddRange(SALC.Policies.Values.Where(p => p.AgentSettings.RoamingAccessEnabled && !p.IsDefault).ToList());
 
                 // Display a link at the top, if 1 or more rejected computers exist.
-                pnlShowRejectedComputers.Visible = _pendingRoamingInstallationsDataSource.Any(ads => ads.LASTDEPLOYSTATUSID == (long)AgentDeployStatus.RoamingRegistrationRejected);
+                pnlShowRejectedComputers.Visible = _pendingRoamingInstallationsDataSource.Any(ads => ads.LASTDEPLOYSTATUSID == (long)LastAgentDeployStatusEnum.RejectedRoamingInstall);
 
                 grdPendingRoamingInstallations.RefreshDataSource();
                 grdPendingRoamingInstallations.Refresh();
@@ -152,7 +153,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
             SetFocusedRow(selectedRowHandles);
 
             // The dialog receives the rejected entries from the last load, not a fresh query.
-            var rejectedRoaming = _pendingRoamingInstallationsDataSource.Where(ads => ads.LASTDEPLOYSTATUSID == (long)AgentDeployStatus.RoamingRegistrationRejected).ToList();
+            var rejectedRoaming = _pendingRoamingInstallationsDataSource.Where(ads => ads.LASTDEPLOYSTATUSID == (long)LastAgentDeployStatusEnum.RejectedRoamingInstall).ToList();
 
             using (var rejectedDeployments = new RejectedComputers(SALC, rejectedRoaming))
             {
@@ -307,7 +308,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
 
                     // Rejection is a status change saved through SALC, not a deletion. The row
                     // then moves out of the grid and into the rejected list.
-                    selectedDeployStatus.LASTDEPLOYSTATUSID = (long)AgentDeployStatus.RoamingRegistrationRejected;
+                    selectedDeployStatus.LASTDEPLOYSTATUSID = (int)LastAgentDeployStatusEnum.RejectedRoamingInstall;
                     SALC.SaveAgentDeployStatus(selectedDeployStatus);
                 }
             }
@@ -326,7 +327,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
             // Verify we are connected before processing operation.
             if (!SALC.IsConnected) { return; }
 
-            bool siteAccess = SALC.AccessControlList.SiteAccess;
+            bool siteAccess = SALC.AccessControlList.SiteAccess == AccessLevelEnum.Full;
 
             if (e.Button == MouseButtons.Right)
             {

@@ -37,7 +37,6 @@ using ZENVIVIO.Business.CommonUI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Business.CommonUI.Tools;
 using ZENVIVIO.Business.Common;
-using Enterprise.Console.Properties;
 using ZENVIVIO.Business.Common.Cryptography;
 using ZENVIVIO.Foundation;
 using ZENVIVIO.Foundation.Types;

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Base;
 
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
-using Enterprise.Arsenal.Entities;
 using Enterprise.Arsenal.Policy.DeviceControl;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.Helpers;

@@ -158,7 +158,7 @@ namespace Enterprise.Console.UI.AgentGrid
 						}
 						lblOsName.Text = agent.AGENTOS;
 						lblDeviceModel.Text = agent.DEVICEMODEL;
-						lblDateAdded.Text = (agent.CREATEDAT.GetLocalDateOrNever());
+						lblDateAdded.Text = (Utility.GetLocalDateOrNever(agent.CREATEDAT));
 						lblPolicyGuid.Text = agent.POLICYGUID;
 						lblLastUser.Text = agent.LOGGEDINUSER;
 
@@ -170,13 +170,13 @@ namespace Enterprise.Console.UI.AgentGrid
 
 						lblNeedsReboot.Text = (agent.NEEDSREBOOT == true) ? StringResources.AgentDetails_True : StringResources.AgentDetails_False;
 
-						lblLastContact.Text = (agent.LASTCONTACTAT.GetLocalDateOrNever());
+						lblLastContact.Text = (Utility.GetLocalDateOrNever(agent.LASTCONTACTAT));
 
-						lblLastScan.Text = (agent.LASTSCANCOMPLETEAT.GetDateOrNever());
+						lblLastScan.Text = (Utility.GetDateOrNever(agent.LASTSCANCOMPLETEAT));
 
-						lblLastThreatDetection.Text = (agent.LASTDETECTIONAT.GetDateOrNever());
+						lblLastThreatDetection.Text = (Utility.GetDateOrNever(agent.LASTDETECTIONAT));
 
-						lblUpdatedDataLast.Text = (agent.UPDATEDAT.GetLocalDateOrNever());
+						lblUpdatedDataLast.Text = (Utility.GetLocalDateOrNever(agent.UPDATEDAT));
 						lblWiFiMacAddress.Text = (agent.MACADDRESS);
 						lblAgentSoftwareVersion.Text = agent.AGENTVERSION;
 
@@ -184,11 +184,11 @@ namespace Enterprise.Console.UI.AgentGrid
 						// 12 give "5 - 12".
 						lblThreatDatabaseVersion.Text = String.Format("{0} - {1}", agent.THREATDEFVERSION, agent.BEETLE_THREATDEFVERSION);
 
-						lblLastThreatDatabaseCheck.Text = (agent.LASTTHREATDEFVERSIONCHECKAT.GetLocalDateOrNever());
+						lblLastThreatDatabaseCheck.Text = (Utility.GetLocalDateOrNever(agent.LASTTHREATDEFVERSIONCHECKAT));
 
 						lblThreatUpdateAvailable.Text = (agent.THREATDEFAVAILABLE == true) ? StringResources.AgentDetails_True : StringResources.AgentDetails_False;
 
-						lblLastSoftwareCheck.Text = (agent.LASTAGENTVERSIONCHECKAT.GetLocalDateOrNever());
+						lblLastSoftwareCheck.Text = (Utility.GetLocalDateOrNever(agent.LASTAGENTVERSIONCHECKAT));
 
 						lblSoftwareUpdateAvailable.Text = (agent.SOFTWAREAVAILABLE == true) ? StringResources.AgentDetails_True : StringResources.AgentDetails_False;
 

@@ -16,7 +16,6 @@ using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.Helpers;
-using Enterprise.Console.UI.GridCommon;
 using Enterprise.Logging;
 
 namespace Enterprise.Console.UI.AgentGrid {

@@ -12,7 +12,6 @@ namespace Enterprise.Console.UI.AgentGrid
     using Enterprise.Arsenal.SiteAccessLayer;
     using Enterprise.Console.Helpers;
     using Enterprise.Console.UI.Dialogs;
-    using Enterprise.Foundation;
 
     using DevExpress.Data;
     using DevExpress.Utils;
@@ -28,15 +27,13 @@ namespace Enterprise.Console.UI.AgentGrid
     using DevExpress.XtraEditors.Mask;
 
     using Enterprise.Console.UI.AgentGrid;
-    using Enterprise.Console.Properties;
     using Enterprise.Arsenal.Agent;
+    using Enterprise.Arsenal.Licensing;
 
     using ZENVIVIO.Business.CommonSDK;
     using ZENVIVIO.Business.CommonSDK.Enums;
     using ZENVIVIO.Business.CommonUI.Dialogs;
-    using ZENVIVIO.Business.CommonUI.Graphics;
     using ZENVIVIO.Business.CommonUI.Help;
-    using ZENVIVIO.Business.CommonUI.Interface;
     using ZENVIVIO.Business.CommonUI.Tools;
 
     public class AgentQuarantineTab : XtraUserControl, IAgentTabPage
@@ -492,7 +489,7 @@ namespace Enterprise.Console.UI.AgentGrid
             if (e.Column.FieldName == "ItemStatus")
             {
                 int dataIndex = this.gvThreat.GetDataSourceRowIndex(e.RowHandle);
-                e.DisplayText = Enterprise.Arsenal.Utility.GetEnumDescription((QuarantineStatusEnum)this.agentQuarantinedThreats._AgentQuarantinedThreats[dataIndex].ITEMSTATUSID);
+                e.DisplayText = Enterprise.Arsenal.Utility.GetEnumDescription((QuarantineStatusEnum)this.agentQuarantinedThreats._AgentQuarantinedThreats[dataIndex].ItemStatus);
             }
         }
 

@@ -20,7 +20,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using ZENVIVIO.Business.CommonSDK.Model;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Business.CommonUI.Tools;
 using Enterprise.Console.Helpers;
@@ -342,7 +341,7 @@ namespace Enterprise.Console.UI.AgentGrid
                 {
                     threat = new ThreatHeader()
                                  {
-                                     ThreatID = tRow.Threat_ID,
+                                     ThreatID = tRow.ThreatID,
                                      ThreatName = tRow.ThreatName,
                                      CategoryName = tRow.CategoryName
                                  };

@@ -12,27 +12,18 @@ using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.Audit;
 using Enterprise.Arsenal.Data;
-using Enterprise.Arsenal.Exceptions;
-using Enterprise.Arsenal.Statistics;
 using Enterprise.Console.UI.Dialogs;
-using Enterprise.Console.UI.Helpers;
-using Enterprise.Console.UI.Helpers.UIExtensions;
 using Enterprise.Logging;
 using ZENVIVIO.Business.Common.Utilities;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Tools;
-using ZENVIVIO.Business.CommonUI.Tools.Cnd.Details;
-using ZENVIVIO.Business.CommonUI.Tools.Cnd.Grid;
 using ZENVIVIO.Foundation;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Card;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using EnterpriseResources.Persistence;
-using EnterpriseResources.Statistics;
-using ZENVIVIO.Foundation.Logging;
-using Enterprise.Console.UI.Dialogs.Reporting;
+using Enterprise.Logging;
 
 namespace Enterprise.Console.UI.AgentGrid
 {
@@ -307,7 +298,7 @@ namespace Enterprise.Console.UI.AgentGrid
                     OldValue = string.Empty,
                     NewValue = string.Empty,
                     ObjectGuid = machine.AGENTGUID,
-                    ObjectTypeID = (int)AuditObjectTypeEnum.Agents,
+                    ObjectTypeID = (int)ObjectTypeEnum.Agent,
                     FieldType = PropertyNameEnum.AgentShutdownRequested
                 });
             }
@@ -317,7 +308,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private void StartAgent(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            using (var serviceForm = new AgentServiceControl(SALC, true, gvAgents))
+            using (var serviceForm = new SiteAgentServiceControl(true, GetSelectedAgentGuids().Select(g => SALC.Agents[g]).ToList(), SALC))
             {
                 serviceForm.ShowDialog();
             }
@@ -462,7 +453,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private void AddAgent(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            mc.Invoke(this, new EventArgs());
+            AgentsControl_RightClickedToInstallWindowsAgent.Invoke(this, new EventArgs());
         }
     }
 }

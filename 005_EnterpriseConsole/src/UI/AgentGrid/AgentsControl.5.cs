@@ -18,7 +18,6 @@ namespace Enterprise.Console.UI.AgentGrid
     using Enterprise.Arsenal.Data;
     using Enterprise.Arsenal.DatabaseAccessLayer;
     using Enterprise.Console.UI.Dialogs;
-    using Enterprise.Console.UI.Sites;
 
     using ZENVIVIO.Business.CommonSDK.Enums;
     using ZENVIVIO.Business.CommonUI.Dialogs;

@@ -10,7 +10,6 @@ namespace Enterprise.Console.UI.AgentGrid {
     using Enterprise.Arsenal;
     using Enterprise.Arsenal.Agent;
     using Enterprise.Arsenal.Data;
-    using Enterprise.Arsenal.Help;
     using ZENVIVIO.Business.Common;
     using ZENVIVIO.Business.Common.Enums;
     using ZENVIVIO.Business.CommonSDK.Enums;

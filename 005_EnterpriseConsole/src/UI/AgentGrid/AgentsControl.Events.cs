@@ -380,7 +380,7 @@ namespace Enterprise.Console.UI.AgentGrid
 				AgentData aVal = gvAgents.GetRow(hitInfo.RowHandle) as AgentData;
                 
                 // Show the form if it is a HyperV host
-                if (aVal.VMROLE == (int)AgentVMRoleEnum.HyperVHost)
+                if (aVal.VMROLE == (int)VMRoleEnum.HyperVHost)
                 {
                     HyperVInstallerDialog.CreateStandAloneHyperVMSIPackage(SALC);
                 }
@@ -412,7 +412,7 @@ namespace Enterprise.Console.UI.AgentGrid
 		    this.SALC.Agents.TryGetValue(agentGUID, out aData);
 		    if (aData != null)
 		    {
-			    bReturn = (aData.VMROLE == (int)AgentVMRoleEnum.HyperVHost);
+			    bReturn = (aData.VMROLE == (int)VMRoleEnum.HyperVHost);
 		    }
 
 		    return bReturn;

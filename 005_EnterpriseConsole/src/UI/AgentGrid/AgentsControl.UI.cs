@@ -11,10 +11,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using Enterprise.Console.Base.UI;
-using Enterprise.Console.UI.DataExport;
-using Enterprise.Console.UI.Enum;
-using Enterprise.Console.UI.Events;
 
 namespace Enterprise.Console.UI.AgentGrid
 {

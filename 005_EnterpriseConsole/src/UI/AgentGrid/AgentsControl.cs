@@ -17,16 +17,10 @@ using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.Helpers;
-using Enterprise.Console.UI.Agent;
-using Enterprise.Console.UI.Catalog;
-using Enterprise.Console.UI.Deployment;
-using Enterprise.Console.UI.Options;
-using Enterprise.Console.UI.Policies;
 using Enterprise.Logging;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI;
 using ZENVIVIO.Business.CommonUI.Dialogs;
-using ZENVIVIO.Business.CommonUI.Helpers;
 
 namespace Enterprise.Console.UI.AgentGrid
 {
@@ -251,28 +245,28 @@ namespace Enterprise.Console.UI.AgentGrid
                 // The platform is decided from the first policy GUID alone, so every policy in
                 // PolicyGuids is assumed to share one platform type. An empty list makes every
                 // platform check false, and the grid is treated as a desktop grid.
-                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyType.V2AndroidPolicy;
+                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.Android;
             }
         }
         public bool IsiOSGrid
         {
             get
             {
-                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyType.V2IOsPolicy;
+                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.iOS;
             }
         }
         public bool IsMacGrid
         {
             get
             {
-                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyType.V2MacPolicy;
+                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.Mac;
             }
         }
         public bool IsHyperVGrid
         {
             get
             {
-                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyType.V2HyperV;
+                return SALC != null && PolicyGuids.FirstOrDefault() != null && SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.HyperV;
             }
         }
         [Category("Behavior"), Description("Filename prefix to use when saving grid layouts.")]

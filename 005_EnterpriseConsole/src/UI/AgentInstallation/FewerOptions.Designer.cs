@@ -1,4 +1,4 @@
-using EnterpriseResources;
+using Enterprise;
 namespace Enterprise.Console.UI.AgentInstallation
 {
   public partial class FewerOptions

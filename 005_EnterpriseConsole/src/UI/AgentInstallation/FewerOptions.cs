@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
-using EnterpriseResources;
+using Enterprise;
 using ZENVIVIO.Business.CommonUI.Tools;
 
 namespace Enterprise.Console.UI.AgentInstallation

@@ -76,23 +76,23 @@ namespace Enterprise.Console.UI.Dialogs
             {
                 case PolicyTypeEnum.SERVER:
                     sortedPolicies = policies.Where(p => p.IsDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsDefault && p.PolicyType == PolicyTypeEnum.SERVER).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsDefault && p.PolicyType == (int)PolicyTypeEnum.SERVER).OrderBy(p => p.DisplayName));
                     break;
                 case PolicyTypeEnum.MAC:
                     sortedPolicies = policies.Where(p => p.IsMacDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsMacDefault && p.PolicyType == PolicyTypeEnum.MAC).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsMacDefault && p.PolicyType == (int)PolicyTypeEnum.MAC).OrderBy(p => p.DisplayName));
                     break;
                 case PolicyTypeEnum.IOS:
                     sortedPolicies = policies.Where(p => p.IsiOSDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsiOSDefault && p.PolicyType == PolicyTypeEnum.IOS).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsiOSDefault && p.PolicyType == (int)PolicyTypeEnum.IOS).OrderBy(p => p.DisplayName));
                     break;
                 case PolicyTypeEnum.ANDROID:
                     sortedPolicies = policies.Where(p => p.IsAndroidDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsAndroidDefault && p.PolicyType == PolicyTypeEnum.ANDROID).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsAndroidDefault && p.PolicyType == (int)PolicyTypeEnum.ANDROID).OrderBy(p => p.DisplayName));
                     break;
                 case PolicyTypeEnum.HYPERV:
                     sortedPolicies = policies.Where(p => p.IsHyperVDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsHyperVDefault && p.PolicyType == PolicyTypeEnum.HYPERV).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsHyperVDefault && p.PolicyType == (int)PolicyTypeEnum.HYPERV).OrderBy(p => p.DisplayName));
                     break;
                 default:
                     sortedPolicies = policies.Where(p => p.IsDefault || p.IsMacDefault).ToList();

@@ -15,6 +15,7 @@ using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal;
 using Enterprise.Logging;
 using ZENVIVIO.Foundation.Enums;
+using DatabaseTypeEnum = ZENVIVIO.Foundation.Enums.DatabaseTypeEnum;
 
 namespace Enterprise.Console.UI.Dialogs
 {

@@ -80,7 +80,7 @@ namespace Enterprise.Console.UI.Dialogs
                     }
                 }
 
-                lblStatus.Text = string.Format(Enterprise.Console.UI.StringResources.RES_StatusText, num, _agents.Count);
+                lblStatus.Text = string.Format(Enterprise.Console.StringResources.RES_StatusText, num, _agents.Count);
                 Application.DoEvents();
 
                 if (base.DialogResult == System.Windows.Forms.DialogResult.Cancel)

@@ -15,8 +15,6 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Logging;
 using Enterprise.Console.Helpers;
 using Enterprise.Arsenal;
-using Enterprise.Console.UI.UserControls;
-using Enterprise.Console.UI.Controls;
 
 namespace Enterprise.Console.UI.Dialogs
 {
@@ -34,7 +32,7 @@ namespace Enterprise.Console.UI.Dialogs
             // A null or empty guid means all endpoint policies; the list is taken once here, so
             // policies added later are not picked up until the dialog is reopened.
             if (string.IsNullOrEmpty(policyGuid))
-                _policyGuids = (from p in _salc.Policies.Values where p.PolicyType == PolicyGroupTypeEnum.Endpoint select p.GUID).ToList();
+                _policyGuids = (from p in _salc.Policies.Values where p.PolicyType == (int)PolicyTypeEnum.Endpoint select p.GUID).ToList();
             else
                 _policyGuids.Add(policyGuid);
         }

@@ -94,7 +94,7 @@ namespace Enterprise.Console.UI.Dialogs
                     lblThreatDetails.Text = string.Format(StringResources.RES_PolicyLevelQuarantineAction_AllowPrompt, threatList);
                     break;
                 case PolicyLevelActionEnum.Unquarantine:
-                    if (UnquarantineLevel == UnquarantineLevel.Analysis)
+                    if (UnquarantineLevel == UnquarantineLevel.AnalysisMode)
                     {
                         Text = StringResources.RES_PolicyLevelQuarantineAction_AnalysisLabelText;
                         cbAllowThreat.Enabled = true;
@@ -116,8 +116,8 @@ namespace Enterprise.Console.UI.Dialogs
             }
 
             // OVERRIDE and LOCAL policies are never offered for selection.
-            _availablePolicies = SALC.Policies.Values.Where(p => p.PolicyType != PolicyXmlData.PolicyTypeEnum.OVERRIDE
-                                                              && p.PolicyType != PolicyXmlData.PolicyTypeEnum.LOCAL).ToList();
+            _availablePolicies = SALC.Policies.Values.Where(p => p.PolicyType != (int)PolicyTypeEnum.OVERRIDE
+                                                              && p.PolicyType != (int)PolicyTypeEnum.LOCAL).ToList();
 
             lbAvailablePolicies.DataSource = _availablePolicies;
             lbAvailablePolicies.DisplayMember = "Name";
@@ -330,11 +330,11 @@ namespace Enterprise.Console.UI.Dialogs
                             //less than version 3.1.2300 don't send any analysis data
                             if (version >= minversion)
                             {
-                                if (UnquarantineLevel == UnquarantineLevel.Analysis)
+                                if (UnquarantineLevel == UnquarantineLevel.AnalysisMode)
                                 {
                                     data = string.Format("{0};FPO", quarantineId);
                                 }
-                                else if (UnquarantineLevel == UnquarantineLevel.False)
+                                else if (UnquarantineLevel == UnquarantineLevel.FalsePositiveOverride)
                                 {
                                     data = string.Format("{0};FP", quarantineId);
                                 }

@@ -6,7 +6,6 @@ using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.Helpers;
-using Enterprise.Console.Resources;
 
 namespace Enterprise.Console.UI.Dialogs
 {

@@ -5,7 +5,6 @@ using DevExpress.XtraGrid.Columns;
 using Enterprise.Arsenal.Agent;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.Helpers;
-using Enterprise.Console.Resources;
 using Enterprise.Logging;
 using ZENVIVIO.Business.CommonUI.Help;
 

@@ -104,7 +104,7 @@ namespace Enterprise.Console.UI.Dialogs
             if (!this.DesignMode)
             {
                 // Brand for Child Dialog
-                Icon = ZENVIVIO.Business.Common.UISupport.Brand.BrandedIcon;
+                Icon = Enterprise.Brand.BrandedIcon;
 
                 // Setting the min max date and time limits here so that the future date will be always upto 1 yr
                 dteDeploymentDate.Properties.MinValue = DateTime.Today;

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using Enterprise.Arsenal;
 using Enterprise.Console.Helpers;
-using Enterprise.Console.UI.Dialogs.PolicyWizard;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWizard;
 using ZENVIVIO.Business.CommonUI.Help;

@@ -11,6 +11,7 @@ using System.Windows.Forms;
 using ZENVIVIO.Business.CommonUI.Help;
 using Enterprise.Arsenal.Policy;
 using Enterprise.Arsenal.Policy.MobilePolicy;
+using Enterprise.Arsenal.Data;
 
 #endregion
 
@@ -135,7 +136,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             base.EnableControls();
 
             // Android placement of controls compared to iOS (removing the Simple Passcode control and moving the other controls up)
-            if (_currentPolicy.PolicyType == (int)EnumPolicyTypes.MOBILEPASCODEANDROID)
+            if (_currentPolicy.PolicyType == (int)PolicyTypeEnum.Android)
             {
                 // On Android the simple-passcode row is hidden. Every later row takes the Y the
                 // row above it has on iOS. For example, alphanumeric moves from 107 to 82 and the
@@ -156,7 +157,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
                 cbMinNonAlphanumericCharacters.Text = StringResources.PC_DevicePasscode_MinNonAlphaNumeric_AndroidText;
                 cbMaxPasscodeAge.Text = StringResources.PC_DevicePasscode_MaxPasscodeAge_AndroidText;
             }
-            else if (_currentPolicy.PolicyType == (int)EnumPolicyTypes.MOBILEPASSCODEIOS)
+            else if (_currentPolicy.PolicyType == (int)PolicyTypeEnum.iOS)
             {
                 // Visibility and positions are set back explicitly, so a control reused after an
                 // Android policy returns to the iOS layout. Keep the two Y lists in step if a row

@@ -53,7 +53,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             if (!DesignMode)
             {
                 BringToFront();
-                SkinHelper.SkinMe(); //Default skins
+                Arsenal.Utility.SkinMe(); //Default skins
 
                 Icon = Brand.BrandedIcon;
                 wizardControl1.Image = Brand.WizardLeftPanel;
@@ -150,7 +150,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
         {
             // The default button is No, so pressing Enter keeps the wizard open rather than
             // discarding edits.
-            if (DialogResult.No == XtraMessageBox.Show(this, Enterprise.Console.UI.StringResources.RES_PC_PolicyConfigurationWizard_CancelPrompt, Enterprise.Console.UI.StringResources.RES_Cancel, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
+            if (DialogResult.No == XtraMessageBox.Show(this, Enterprise.Console.StringResources.RES_PC_PolicyConfigurationWizard_CancelPrompt, Enterprise.Console.StringResources.RES_Cancel, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button2))
             {
                 // Clearing DialogResult is needed as well as e.Cancel. Otherwise the button's
                 // result could still close the dialog.

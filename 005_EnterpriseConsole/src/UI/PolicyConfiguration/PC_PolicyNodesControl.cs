@@ -44,7 +44,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
         /// <param name="node">Node object for the node to be added.</param>
         public void AddNode(string nodeName, string imageName, TreeListNode node)
         {
-            this.imgNodes.Images.Add((Image)Properties.Brand.ResourceManager.GetObject(imageName));
+            this.imgNodes.Images.Add((Image)Enterprise.Brand.ResourceManager.GetObject(imageName));
             // Parent -1 appends the node at root level; the node is kept so callers can read it
             // via LastAddedNode.
             this._lastAddedNode = this.tlPolicyNodes.AppendNode(new object[] { nodeName }, -1);

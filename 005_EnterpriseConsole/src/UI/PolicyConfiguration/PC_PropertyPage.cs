@@ -27,8 +27,6 @@ using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Business.CommonUI.Tools;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.PolicyConfiguration.AndroidPolicySettings;
-using ZENVIVIO.Business.CommonUI.CustomControls;
-using ZENVIVIO.Business.CommonUI.CustomControls.Policy;
 using Enterprise.Console.UI.PolicyConfiguration.PatchManagement;
 using Enterprise.Console.UI.PolicyConfiguration.SiteService;
 

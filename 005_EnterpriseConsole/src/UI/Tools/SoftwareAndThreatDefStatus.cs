@@ -8,8 +8,6 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal.UI;
 using Enterprise.Arsenal.UpdateService.CacheHandlers;
-using Enterprise.Console.UI.Controls;
-using Enterprise.Console.UI.Forms;
 using Enterprise.Logging;
 using System;
 using System.Collections.Generic;

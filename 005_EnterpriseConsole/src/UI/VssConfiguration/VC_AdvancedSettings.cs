@@ -11,6 +11,7 @@ using Zenvivio.Enterprise.Service.Server;
 using Zenvivio.Enterprise.Common;
 using Enterprise.Console.Helpers;
 using ZENVIVIO.Business.CommonUI.Help;
+using Enterprise.Arsenal.Data;
 
 namespace Enterprise.Console.UI.VssConfiguration
 {
@@ -114,7 +115,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             }
 
             // Set read only permissions for controls
-            IsReadOnly = _salc.VssConfigAccess < DataAccessLevelEnum.ReadWrite;
+            IsReadOnly = _salc.VssConfigAccess < AccessLevelEnum.ReadWrite;
             // Read-only applies to any access level below ReadWrite.
             this.lblPageTitle.Text = (IsReadOnly) ? _originalPageTitle + " " + StringResources.RES_VC_AdvancedSettings_ReadOnlyMessage : _originalPageTitle;
 

@@ -3,8 +3,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
-using ZENVIVIO.Business.Common.CMS;
-using ZENVIVIO.Business.CommonUI.Extensions;
 using ZENVIVIO.Business.CommonUI.Help;
 
 namespace Enterprise.Console.UI.VssConfiguration

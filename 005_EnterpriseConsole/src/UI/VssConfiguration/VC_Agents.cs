@@ -73,7 +73,7 @@ namespace Enterprise.Console.UI.VssConfiguration
         public override void EnableControls()
         {
             base.EnableControls();
-            this.pb32x32.Image = Enterprise.Console.UI.Brand.AgentSoftware32;
+            this.pb32x32.Image = Enterprise.Brand.AgentSoftware32;
         }
 
         /// <summary>

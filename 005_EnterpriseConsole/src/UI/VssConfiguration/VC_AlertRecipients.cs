@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraWizard;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Configuration;
+using Enterprise.Arsenal.Data;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI.Configuration;
 using ZENVIVIO.Business.CommonUI.Help;

@@ -3,7 +3,6 @@ using Enterprise.Arsenal;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Arsenal.Utils;
 using Enterprise.Console.Helpers;
 using System.ComponentModel;
 using System.Drawing;

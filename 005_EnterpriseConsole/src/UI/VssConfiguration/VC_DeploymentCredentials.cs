@@ -4,7 +4,6 @@ namespace Enterprise.Console.UI.VssConfiguration
     using DevExpress.XtraEditors;
     using DevExpress.XtraWizard;
     using Enterprise.Arsenal.Configuration;
-    using Enterprise.Arsenal.Installation;
     using Enterprise.Console.UI;
     using System;
     using System.Collections.Generic;

@@ -22,6 +22,7 @@ using System.Linq.Expressions;
 
 using Logger = Enterprise.Logging.Logger;
 using Enterprise.Arsenal.Helpers;
+using Enterprise.Arsenal.Data;
 
 namespace Enterprise.Console.UI.VssConfiguration
 {
@@ -107,7 +108,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             if (! DesignMode)
             {
                 BringToFront();
-                SkinHelper.SkinMe();
+                Arsenal.Utility.SkinMe();
                 Icon = Brand.BrandedIcon;
                 
                 wizardControl.Image = Brand.WizardLeftPanel;
@@ -609,7 +610,7 @@ namespace Enterprise.Console.UI.VssConfiguration
                     if (SALC != null && SALC.IsConnected)
                     {
                         var policyList = (from p in SALC.Policies.Values
-                                         where p.PolicyType == PolicyType.Computer 
+                                         where p.PolicyType == (int)PolicyTypeEnum.Windows 
                                          select p).ToList();
 
                         foreach(PolicyXmlData p in policyList)

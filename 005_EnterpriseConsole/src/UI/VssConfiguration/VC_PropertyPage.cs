@@ -375,8 +375,8 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             // The normal image must be added before the selected one, and both before the node is
             // appended, to keep the Id*2 / Id*2+1 pairing used by GetSelectImage.
-            imgNodes.Images.Add((System.Drawing.Image)ZENVIVIO.Business.CommonUI.Tools.Brand.ResourceManager.GetObject(ctrl.ImageName));
-            imgNodes.Images.Add((System.Drawing.Image)ZENVIVIO.Business.CommonUI.Tools.Brand.ResourceManager.GetObject(ctrl.ImageNameSelected));
+            imgNodes.Images.Add((System.Drawing.Image)Enterprise.Brand.ResourceManager.GetObject(ctrl.ImageName));
+            imgNodes.Images.Add((System.Drawing.Image)Enterprise.Brand.ResourceManager.GetObject(ctrl.ImageNameSelected));
 
             TreeListNode node = tlConfigurationPages.AppendNode(new object[] { nodeName }, parentNodeID);
             node.Tag = ctrl;

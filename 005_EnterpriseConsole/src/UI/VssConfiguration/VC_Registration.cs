@@ -10,15 +10,10 @@ using System.Windows.Forms;
 using Logger = Enterprise.Logging.Logger;
 using Resource = Enterprise.Arsenal.Resource;
 using Enterprise.Arsenal;
-using Enterprise.Arsenal.Commands;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Arsenal.SiteAccessLayer;
 using DevExpress.XtraEditors;
 using Enterprise.Console.Helpers;
-using Enterprise.Arsenal.SchedulingEngine;
-using Enterprise.Arsenal.Exceptions;
-using EngineSchedulingCommand = Enterprise.Arsenal.SchedulingEngine.Command;
-using Enterprise.Arsenal.Forms;
 
 namespace Enterprise.Console.UI.VssConfiguration
 {
@@ -240,7 +235,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
             // Any access level below ReadWrite makes the page read-only. In that case it returns
             // before the buttons are re-enabled.
-            IsReadOnly = _salc.VssConfigAccess < VssConfigAccessEnum.ReadWrite;
+            IsReadOnly = _salc.VssConfigAccess < Arsenal.Data.AccessLevelEnum.ReadWrite;
             lblPageTitle.Text = IsReadOnly ? _originalPageTitle + " " + StringResources.RES_VC_Registration__ReadOnlyStatusLabel : _originalPageTitle;
 
             if (IsReadOnly)

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using System.Diagnostics;
 using System.Globalization;
 using Enterprise;
-using Enterprise.Data;
-using Enterprise.Data.Model;
 using Enterprise.Console.UI;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Audit;

@@ -1,5 +1,6 @@
 using System.Linq;
 using Enterprise.Arsenal;
+using PolicyTypeEnum = Enterprise.Arsenal.Data.PolicyTypeEnum;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Logging;
 using ZENVIVIO.Business.CommonSDK.Enums;
@@ -23,7 +24,7 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To10
             // they can downgrade to "Standard" from the UI, but might as well start them off at "Premium" since it's the primary new SKU, and most customers are coming from Endpoint/BSO/Core
             policy.ProductCode = (int)toSKU;
 
-            if (policy.PolicyType == (int)PolicyTypeEnum.ENDPOINT)
+            if (policy.PolicyType == (int)PolicyTypeEnum.Windows)
             {
                 if (policy.IsEndpointSecurity)
                 {
@@ -62,8 +63,8 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To10
         private void FixBadAPExtensions(PolicyXmlData policy)
         {
             // GROUPCONFIG is accepted here, but Convert only calls this for ENDPOINT policies.
-            if(policy.PolicyType == (int)PolicyTypeEnum.ENDPOINT
-                || policy.PolicyType == (int)PolicyTypeEnum.GROUPCONFIG)
+            if(policy.PolicyType == (int)PolicyTypeEnum.Windows
+                || policy.PolicyType == (int)PolicyTypeEnum.Server)
             {
                 // Only the first "htmle" entry is renamed; a second one stays. If "html" is
                 // already listed, the list ends up holding it twice.
@@ -125,25 +126,25 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To10
         private void RemovePromptEnumFromFWRules(PolicyXmlData policy)
         {
             //new Firewall UI removed "user prompt" options. Just switch them to corresponding "block" option.
-            FirewallExceptionActionEnum defaultFirewallExceptionAction = FirewallExceptionActionEnum.BLOCKED;
+            FirewallExceptionActionEnum defaultFirewallExceptionAction = FirewallExceptionActionEnum.Block;
 
             // Application exceptions carry four directional actions, each checked on its own.
             var audList = policy.FirewallSettings.BasicFirewallSettings.FirewallExceptions.ApplicationExceptions.List;
             for (int i = 0; i < audList.Count; i++)
             {
-                if (audList[i].NotTrustedInboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (audList[i].NotTrustedInboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     audList[i].NotTrustedInboundAction = (int)defaultFirewallExceptionAction;
                 }
-                if (audList[i].NotTrustedOutboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (audList[i].NotTrustedOutboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     audList[i].NotTrustedOutboundAction = (int)defaultFirewallExceptionAction;
                 }
-                if (audList[i].TrustedInboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (audList[i].TrustedInboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     audList[i].TrustedInboundAction = (int)defaultFirewallExceptionAction;
                 }
-                if (audList[i].TrustedOutboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (audList[i].TrustedOutboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     audList[i].TrustedOutboundAction = (int)defaultFirewallExceptionAction;
                 }
@@ -153,19 +154,19 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To10
             var aulList = policy.FirewallSettings.BasicFirewallSettings.FirewallExceptions.NetworkExceptions.List;
             for (int i = 0; i < aulList.Count; i++)
             {
-                if (aulList[i].NotTrustedInboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (aulList[i].NotTrustedInboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     aulList[i].NotTrustedInboundAction = (int)defaultFirewallExceptionAction;
                 }
-                if (aulList[i].NotTrustedOutboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (aulList[i].NotTrustedOutboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     aulList[i].NotTrustedOutboundAction = (int)defaultFirewallExceptionAction;
                 }
-                if (aulList[i].TrustedInboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (aulList[i].TrustedInboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     aulList[i].TrustedInboundAction = (int)defaultFirewallExceptionAction;
                 }
-                if (aulList[i].TrustedOutboundAction == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (aulList[i].TrustedOutboundAction == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     aulList[i].TrustedOutboundAction = (int)defaultFirewallExceptionAction;
                 }
@@ -175,7 +176,7 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To10
             var advList = policy.FirewallSettings.BasicFirewallSettings.FirewallExceptions.AdvancedExceptions.List;
             for (int i = 0; i < advList.Count; i++)
             {
-                if (advList[i].Action == (int)FirewallExceptionActionEnum.USER_PROMPT)
+                if (advList[i].Action == (int)FirewallExceptionActionEnum.Prompt)
                 {
                     advList[i].Action = (int)defaultFirewallExceptionAction;
                 }

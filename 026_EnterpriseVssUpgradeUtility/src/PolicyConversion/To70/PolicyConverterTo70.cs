@@ -67,8 +67,8 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To70
                     ProxyServerPortPolicy = iosWiFiPolicy.ProxyServerPortPolicy,
                     ProxyUsernamePolicy = iosWiFiPolicy.ProxyUsernamePolicy,
                     ServiceSetIdentifier = iosWiFiPolicy.ServiceSetIdentifier,
-                    WiFiEncryptionType = iosWiFiPolicy.WiFiEncryptionType,
-                    WiFiProxyType = iosWiFiPolicy.WiFiProxyType
+                    WiFiEncryptionType = (Enterprise.Arsenal.Policy.MobilePolicy.Enums.WiFiEncryptionType)iosWiFiPolicy.WiFiEncryptionType,
+                    WiFiProxyType = (Enterprise.Arsenal.Policy.MobilePolicy.Enums.WiFiProxyType)iosWiFiPolicy.WiFiProxyType
                 });
             }
         }

@@ -6,15 +6,13 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To75
     using System.Xml;
     using System.Xml.Linq;
     using Enterprise.Arsenal;
-    using Enterprise.Arsenal.PatchScan;
+    using Enterprise.Arsenal.Data;
     using Enterprise.Logging;
     using ZENVIVIO.Business.CommonSDK.Enums;
     using ZENVIVIO.Business.CommonSDK;
     using Enterprise.VssUpgradeUtility;
     using Enterprise.Arsenal.DatabaseAccessLayer;
     using System.Collections.Generic;
-    using Enterprise.Arsenal.Services.Utility;
-    using Enterprise.Arsenal.Managers.Policy;
     using ZENVIVIO.Business.ServiceLibrary.UpdateService;
     using Enterprise.Arsenal.Configuration;
     
@@ -60,7 +58,7 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To75
             }
 
             //Device Control V1
-            if (policy.PolicyType == (int)PolicyTypeEnum.Computer)
+            if (policy.PolicyType == (int)PolicyTypeEnum.Windows)
             {
                 // Only computer policies keep device control categories; every other policy type
                 // has them emptied.

@@ -2,6 +2,7 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To95
 {
     using System;
     using Enterprise.Arsenal;
+    using Enterprise.Arsenal.Data;
     using Enterprise.Logging;
     using ZENVIVIO.Business.CommonSDK.Enums;
     using ZENVIVIO.Business.CommonSDK;
@@ -25,7 +26,7 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To95
             // source edition was.
             policy.ProductCode = (int)toSKU;
 
-            if (policy.PolicyType == (int)PolicyTypeEnum.Computer)
+            if (policy.PolicyType == (int)PolicyTypeEnum.Windows)
             {
                 // Standard computer policies lose application exceptions and patch products and
                 // patches entirely.

@@ -30,17 +30,13 @@ using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.Licensing;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Arsenal.UpdateService.CacheHandlers;
-using Enterprise.CommonControls;
-using Enterprise.CommonControls.Text;
 using Enterprise.Console.AgentInstallation;
 using Enterprise.Logging;
 using ZENVIVIO.Business.Common;
-using ZENVIVIO.Business.Common.ConfigurationData;
 using ZENVIVIO.Business.Common.Cryptography;
 using ZENVIVIO.Business.Common.Enums;
 using ZENVIVIO.Business.CommonUI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Tools;
-using ZENVIVIO.Business.CommonUI.Text;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Foundation;
 

@@ -32,7 +32,7 @@ namespace Enterprise.Console.UI.Dialogs.Installation
             }
             else
             {
-                var mobilePolicies = SALC.Policies.Values.Where(p => p.PolicyType == (int)Enterprise.Arsenal.PolicyTypeEnum.Mobile).ToList();
+                var mobilePolicies = SALC.Policies.Values.Where(p => p.PolicyType == (int)Enterprise.Arsenal.Data.PolicyTypeEnum.Mobile).ToList();
                 var defaultPolicy = mobilePolicies.Where(p => p.IsiOSDefault).FirstOrDefault();
 
                 if (defaultPolicy != null)
@@ -114,8 +114,8 @@ namespace Enterprise.Console.UI.Dialogs.Installation
                     // Get & set the data needed to show the user
                     this.successPanel.lblAccessCode.Text = _iOSAccountData.signup_key;
                     this.successPanel.lbliOSUrl.Text = SALC.VssConfig.ZENVIVIOMobileAppleAppStoreURL;
-                    this.successPanel.lblWhatPolicyToAssign.Text = string.Format(Enterprise.Console.UI.StringResources.iOSAgentSuccessControl_AssignedToPolicyText, PolicyToAssign.Name);
-                    this.successPanel.lblCodeExpiration.Text = string.Format(Enterprise.Console.UI.StringResources.iOSAgentSuccessControl_ExpirationText,
+                    this.successPanel.lblWhatPolicyToAssign.Text = string.Format(Enterprise.Console.StringResources.iOSAgentSuccessControl_AssignedToPolicyText, PolicyToAssign.Name);
+                    this.successPanel.lblCodeExpiration.Text = string.Format(Enterprise.Console.StringResources.iOSAgentSuccessControl_ExpirationText,
                                                         (_iOSAccountData.ExpirationDate - DateTime.Now).Days, // # of days until expiration
                                                         Enterprise.Arsenal.Utility.GetLocalDateOrNever(_iOSAccountData.ExpirationDate)); // Formatted expiration date
 

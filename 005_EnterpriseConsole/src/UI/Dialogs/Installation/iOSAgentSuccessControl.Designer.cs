@@ -43,11 +43,11 @@ namespace Enterprise.Console.UI.Dialogs.Installation
             string copyText = 
                 string.Format("{1}{0}{0}{2}{0}{0}{3}{0}{0}{4}{0}{0}{5}{0}{0}{6}{0}",
                 Environment.NewLine, // 0
-                Enterprise.Console.UI.StringResources.iOSAgentSuccessControl_InstallationInstructions1, // 1
+                Enterprise.Console.StringResources.iOSAgentSuccessControl_InstallationInstructions1, // 1
                 ZENVIVIOMobileAppleAppStoreURL, // 2
-                Enterprise.Console.UI.StringResources.iOSAgentSuccessControl_InstallationInstructions2, // 3
+                Enterprise.Console.StringResources.iOSAgentSuccessControl_InstallationInstructions2, // 3
                 this.lblAccessCode.Text, // 4
-                Enterprise.Console.UI.StringResources.iOSAgentSuccessControl_InstallationInstructions3, // 5
+                Enterprise.Console.StringResources.iOSAgentSuccessControl_InstallationInstructions3, // 5
                 this.lblCodeExpiration.Text); // 6
 
             Clipboard.SetText(copyText, TextDataFormat.Text);

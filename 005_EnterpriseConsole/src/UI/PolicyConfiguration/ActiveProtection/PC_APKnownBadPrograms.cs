@@ -6,14 +6,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using ZENVIVIO.Business.CommonSDK.Enums;
-using ZENVIVIO.Business.CommonSDK.Items;
-using ZENVIVIO.Business.CommonSDK.Managers;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Foundation;
 
-using Enterprise.Console.Core.Enum;
-using Enterprise.Console.Core.Manager;
-using Enterprise.Console.Core.Objects;
 using Enterprise.Arsenal;
 
 using DevExpress.XtraTreeList.Nodes;

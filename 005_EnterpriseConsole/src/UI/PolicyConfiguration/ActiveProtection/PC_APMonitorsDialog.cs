@@ -192,55 +192,55 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
                 {
                     // ShellExecuteHooks is edited through cboShellOptions. The control name does
                     // not match the monitor type.
-                    case (int)ActiveProtectionTypesEnum.IESettings:
+                    case (int)MonitorTypesEnum.IESettings:
                         monitorItem.ActionType = SetActionType(cboIESettings);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.IESecurity:
+                    case (int)MonitorTypesEnum.IESecurity:
                         monitorItem.ActionType = SetActionType(cboIESecurity);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.IEPrograms:
+                    case (int)MonitorTypesEnum.InternetSettings:
                         monitorItem.ActionType = SetActionType(cboIEPrograms);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.SystemStartup:
+                    case (int)MonitorTypesEnum.SystemStartup:
                         monitorItem.ActionType = SetActionType(cboSystemStartup);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.SystemPolicies:
+                    case (int)MonitorTypesEnum.Policies:
                         monitorItem.ActionType = SetActionType(cboSystemPolicies);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.ShellExecuteHooks:
+                    case (int)MonitorTypesEnum.ShellOptions:
                         monitorItem.ActionType = SetActionType(cboShellOptions);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.WindowsLogon:
+                    case (int)MonitorTypesEnum.WinLogon:
                         monitorItem.ActionType = SetActionType(cboWindowsLogon);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.ActiveXInstallation:
+                    case (int)MonitorTypesEnum.Installs:
                         monitorItem.ActionType = SetActionType(cboActiveXInstallations);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.Configuration:
+                    case (int)MonitorTypesEnum.IniFileMapping:
                         monitorItem.ActionType = SetActionType(cboConfiguration);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.ContextMenuHandlers:
+                    case (int)MonitorTypesEnum.ContextMenuHandlers:
                         monitorItem.ActionType = SetActionType(cboContextMenuHandlers);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.InternetHostNames:
+                    case (int)MonitorTypesEnum.SystemFiles:
                         monitorItem.ActionType = SetActionType(cboInternetHostNames);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.InstalledTrojans:
+                    case (int)MonitorTypesEnum.Trojans:
                         monitorItem.ActionType = SetActionType(cboTrojans);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.RunningPrograms:
+                    case (int)MonitorTypesEnum.Execution:
                         monitorItem.ActionType = SetActionType(cboRunningPrograms);
                         break;
                 }
@@ -282,55 +282,55 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
             {
                 switch (monitorItem.Type)
                 {
-                    case (int)ActiveProtectionTypesEnum.IESettings:
+                    case (int)MonitorTypesEnum.IESettings:
                         SetSelectedIndex(cboIESettings, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.IESecurity:
+                    case (int)MonitorTypesEnum.IESecurity:
                         SetSelectedIndex(cboIESecurity, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.IEPrograms:
+                    case (int)MonitorTypesEnum.InternetSettings:
                         SetSelectedIndex(cboIEPrograms, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.SystemStartup:
+                    case (int)MonitorTypesEnum.SystemStartup:
                         SetSelectedIndex(cboSystemStartup, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.SystemPolicies:
+                    case (int)MonitorTypesEnum.Policies:
                         SetSelectedIndex(cboSystemPolicies, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.ShellExecuteHooks:
+                    case (int)MonitorTypesEnum.ShellOptions:
                         SetSelectedIndex(cboShellOptions, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.WindowsLogon:
+                    case (int)MonitorTypesEnum.WinLogon:
                         SetSelectedIndex(cboWindowsLogon, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.ActiveXInstallation:
+                    case (int)MonitorTypesEnum.Installs:
                         SetSelectedIndex(cboActiveXInstallations, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.Configuration:
+                    case (int)MonitorTypesEnum.IniFileMapping:
                         SetSelectedIndex(cboConfiguration, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.ContextMenuHandlers:
+                    case (int)MonitorTypesEnum.ContextMenuHandlers:
                         SetSelectedIndex(cboContextMenuHandlers, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.InternetHostNames:
+                    case (int)MonitorTypesEnum.SystemFiles:
                         SetSelectedIndex(cboInternetHostNames, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.InstalledTrojans:
+                    case (int)MonitorTypesEnum.Trojans:
                         SetSelectedIndex(cboTrojans, monitorItem.ActionType);
                         break;
 
-                    case (int)ActiveProtectionTypesEnum.RunningPrograms:
+                    case (int)MonitorTypesEnum.Execution:
                         SetSelectedIndex(cboRunningPrograms, monitorItem.ActionType);
                         break;
                 }

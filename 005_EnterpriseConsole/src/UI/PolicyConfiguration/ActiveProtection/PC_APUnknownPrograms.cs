@@ -10,12 +10,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 
-using StringResources = Enterprise.Console.Properties.Resources;
 
 using Enterprise.Arsenal;
-using Enterprise.Console.BusinessLogic;
 
-using InterfaceFilters = ZENVIVIO.Business.CommonSDK.InterfaceFilters;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
 {

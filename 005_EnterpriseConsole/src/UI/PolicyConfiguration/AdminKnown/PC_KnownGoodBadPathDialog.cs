@@ -5,6 +5,7 @@ using System.Windows.Forms;
 
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
+using ZENVIVIO.Business.CommonSDK.Enums;
 using DevExpress.XtraEditors;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown

@@ -12,7 +12,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
         {
             InitializeComponent();
 
-            lblPageTitle.Text = EnterpriseConsole.UI.PolicyConfiguration.Agent.StringResources.RES_PC_Actions_PageTitle;
+            lblPageTitle.Text = StringResources.RES_PC_Actions_PageTitle;
         }
         #endregion
 
@@ -21,7 +21,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             get
             {
                 // Mac policies get their own help topic because they show fewer options.
-                if (_localPolicy.PolicyType == PolicyType.MAC)
+                if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.MAC)
                 {
                     return HelpTopicEnum.PolicyAgentActionSettingsMAC;
                 }
@@ -48,7 +48,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
 
         void ResetOptionsForMacPolicy()
         {
-            if (_localPolicy.PolicyType == PolicyType.MAC)
+            if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.MAC)
             {
                 pnlOperatingSystem.Visible = false;
 

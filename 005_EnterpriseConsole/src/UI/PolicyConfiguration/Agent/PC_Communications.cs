@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Enterprise.Console.UI.ConfigurationObjects;
 using ZENVIVIO.Business.CommonUI;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -57,7 +56,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             get
             {
                 // Datacenter policies open a different help topic from all other policy types.
-                if (_localPolicy.PolicyType == PolicyTypes.PolicyType.DataCenter)
+                if (_localPolicy.PolicyType == (int)PolicyTypes.PolicyType.DataCenter)
                 {
                     return HelpTopicEnum.SECURESRV_P3_S6_C01;
                 }
@@ -162,8 +161,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             this.SuspendLayout();
             // Layout is suspended while several groups are hidden and moved, then resumed once at
             // the end.
-            bool isDataCenter = _localPolicy.PolicyType == PolicyTypes.PolicyType.DataCenter;
-            bool isGlobal = _localPolicy.PolicyType == PolicyTypes.PolicyType.Global;
+            bool isDataCenter = _localPolicy.PolicyType == (int)PolicyTypes.PolicyType.DataCenter;
+            bool isGlobal = _localPolicy.PolicyType == (int)PolicyTypes.PolicyType.Global;
 
             // The global policy hides the heartbeat group. The datacenter policy hides the update
             // server group and the pending-work option.

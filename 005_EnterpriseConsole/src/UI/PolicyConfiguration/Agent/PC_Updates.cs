@@ -1,7 +1,5 @@
 using System;
 using System.Windows.Forms;
-using Arsenal.ServiceInterface.Settings;
-using Enterprise.Console.UI.Common;
 using ZENVIVIO.Business.CommonUI.Help;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Agent
@@ -11,7 +9,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
         /// <summary>
         /// Mac policies get their own help topic because their page hides several options.
         /// </summary>
-        public override HelpTopicEnum HelpTopic => _localPolicy.PolicyType == PolicyTypeEnumeration.Mac ? HelpTopicEnum.TabAgent_Updates_Mac : HelpTopicEnum.TabAgent_Updates;
+        public override HelpTopicEnum HelpTopic => _localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac ? HelpTopicEnum.TabAgent_Updates_Mac : HelpTopicEnum.TabAgent_Updates;
 
         public PC_Updates()
         {
@@ -38,7 +36,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
 
         private void ResetOptionsForMacPolicy()
         {
-            if (_localPolicy.PolicyType == PolicyTypeEnumeration.Mac)
+            if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac)
             {
                 pnlSoftwareUpdates.Visible = false;
                 pnlAllUpdates.Visible = false;

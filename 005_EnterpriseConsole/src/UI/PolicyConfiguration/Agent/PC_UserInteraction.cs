@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using Arsenal;
 using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Licensing;
 using ZENVIVIO.Business.CommonUI.Help;
@@ -18,7 +17,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             {
                 // Server policies get their own help topic; every other policy type uses the agent
                 // topic.
-                if (_localPolicy.PolicyType == PolicyType.Server)
+                if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Server)
                     return HelpTopicEnum.PolicyUserInteractionServer;
                 else
                     return HelpTopicEnum.PolicyUserInteractionAgent;
@@ -190,12 +189,12 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             }
 
             // Agent Removal Password Protection.
-            txtPasswordProtectAgentUninstall.Visible = _currentPolicy.PolicyType == PolicyType.Agent;
-            cbShowPassword.Visible = _currentPolicy.PolicyType == PolicyType.Agent;
+            txtPasswordProtectAgentUninstall.Visible = _currentPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Agent;
+            cbShowPassword.Visible = _currentPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Agent;
 
             // Server policies keep only the icon box; every other permission box and both
             // license-gated controls are hidden and disabled.
-            if (_localPolicy.PolicyType == PolicyType.Server)
+            if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Server)
             {
                 this.cbShowIcon.Text = StringResources.ShowMenuBarIcon;
                 this.cbAllowUserToOpenZENVIVIO.Visible = false;

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using Enterprise.Arsenal;
-using Enterprise.Console.UI.Services;
 using System;
 using ZENVIVIO.Business.CommonUI.Help;
 

@@ -6,9 +6,8 @@ using System.IO.Compression;
 using System.Collections.Generic;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraTreeList.Columns;
-using FileUtility = ZENVIVIO.Foundation.IO.FileUtility;
 
-using Logging;
+using Enterprise.Logging;
 
 using Enterprise.Arsenal;
 

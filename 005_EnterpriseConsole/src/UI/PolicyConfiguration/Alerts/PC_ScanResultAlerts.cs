@@ -1,5 +1,5 @@
 using Enterprise.Arsenal;
-using Logging;
+using Enterprise.Logging;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;
@@ -8,7 +8,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using System.IO.Compression;
 using System.Windows.Forms;
-using FileUtility = ZENVIVIO.Foundation.IO.FileUtility;
 using ZENVIVIO.Business.CommonUI.Help;
 using System.Drawing;
 

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using Enterprise.Arsenal;
 using ZENVIVIO.Business.CommonUI.Help;
+using Enterprise.Arsenal.Data;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.AllowedThreats
 {
@@ -47,7 +48,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AllowedThreats
             allowedThreatsDataSet.Clear();
             foreach (AllowedThreatXmlData panel in _currentPolicy.AllowedThreats.List)
             {
-                DatabaseAccessLayer.AddAllowedThreatsDetailDAO threat = SALC.GetThreatInfomationWithThreatID(panel.ThreatId);
+                Arsenal.DatabaseAccessLayer.AddAllowedThreatsDetailDAO threat = SALC.GetThreatInfomationWithThreatID(panel.ThreatId);
                 // Only threats whose lookup gives a positive ID are shown, so entries with no
                 // threat information stay in the policy but do not appear in the grid.
                 if (threat.ThreatID > 0)
@@ -251,7 +252,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AllowedThreats
         {
             // Workstation policies use the generic blocking-page topic, and all other policy types
             // use the server allowed-threats topic.
-            get { return _localPolicy.PolicyType == (int)ZENVIVIO.Business.CommonSDK.DTO.Policy.PolicyType.Workstation ? HelpTopicEnum.Generic_BlockingPage_Topic : HelpTopicEnum.PolicyBuilder_Server_AllowedThreats_Topic; }
+            get { return _localPolicy.PolicyType == (int)PolicyTypeEnum.Windows ? HelpTopicEnum.Generic_BlockingPage_Topic : HelpTopicEnum.PolicyBuilder_Server_AllowedThreats_Topic; }
         }
 
         #endregion

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
-using Enterprise.Console.Common.Collections;
-using ZENVIVIO.Business.Common.MobileDevice;
 using ZENVIVIO.Business.CommonUI.Help;
-using ZENVIVIO.Business.CommonUI.Support;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.AndroidPolicySettings
 {

@@ -14,9 +14,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 
 using Enterprise.Console.Helpers;
-using Enterprise.Console.UI.UserControls;
 using Enterprise.Arsenal;
-using Enterprise.Business.Proxy;
 
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Business.CommonUI.Tools;

@@ -1,4 +1,3 @@
-using System.UI.CommonAPI;
 using ZENVIVIO.Business.CommonUI.Help;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.BrowserProtection
@@ -34,7 +33,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.BrowserProtection
         {
             if (!this.DesignMode)
             {
-                this.pb32x32.Image = Enterprise.Console.UI.CoreWorkflow.Brand.WebTrafficProtection32;
+                this.pb32x32.Image = Enterprise.Brand.WebTrafficProtection32;
             }
         }
 

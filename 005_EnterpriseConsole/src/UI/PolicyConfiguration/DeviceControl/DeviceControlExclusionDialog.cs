@@ -7,7 +7,6 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Policy.DeviceControl;
 using Enterprise.Arsenal.Policy.DeviceControl.Enums;
 using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Console.Infrastructure;
 using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using ZENVIVIO.Business.CommonUI.Tools;

@@ -5,17 +5,11 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using Enterprise.Console.BusinessLayer.Policy.DeviceControl.Validation;
-using Enterprise.Arsenal.Policy.Validation;
 using DevExpress.XtraTreeList;
-using Enterprise.Console.BusinessLayer.Policy;
-using Enterprise.Console.BusinessLayer.Entity;
 using Enterprise.Arsenal.Policy.DeviceControl;
 using Enterprise.Arsenal.Policy.DeviceControl.Enums;
 using DevExpress.XtraTreeList.Nodes;
-using Enterprise.Console.UI.Controllers;
 using ZENVIVIO.Foundation;
-using Enterprise.Console.UI.TreeList.Nodes.Operations.DeviceControl;
 using DevExpress.XtraTreeList.Nodes.Operations;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
@@ -70,7 +64,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             if (!DesignMode)
             {
-                pb32x32.Image = global::EnterpriseResources.Brand.DeviceControl32;
+                pb32x32.Image = global::Enterprise.Brand.DeviceControl32;
                 lblPageTitle.Text = StringResources.RES_PC_DeviceControlSettings_PageTitle;
 
                 // Setup the auditing level combo box

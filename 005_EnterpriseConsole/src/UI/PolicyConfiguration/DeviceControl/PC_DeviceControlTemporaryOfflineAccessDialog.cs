@@ -82,8 +82,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
             {
                 Access = (int)DeviceControlAccessEnum.Both,
                 Bus = (int)DeviceControlBusEnum.AllBusTypes,
-                DriveType = (int)DriveTypeEnum.All,
-                Encryption = (int)EncryptionEnum.EitherUnencryptedOrEncrypted,
+                DriveType = (int)DeviceControlDriveEnum.Both,
+                Encryption = (int)DeviceControlEncryptionEnum.Any,
             };
 
             // We move this group back and forth depending we need it
@@ -127,10 +127,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                     rbFireware.Checked ? (int)DeviceControlBusEnum.Firewire :
                     rbATA.Checked ? (int)DeviceControlBusEnum.ATASATA :
                     rbSCSI.Checked ? (int)DeviceControlBusEnum.SCSI : (int)DeviceControlBusEnum.PCMCIA;
-                _exclusion.DriveType = rbBoth.Checked ? (int)DriveTypeEnum.All :
-                    rbHardDrives.Checked ? (int)DriveTypeEnum.HardDrive : (int)DriveTypeEnum.NonHardDrive;
-                _exclusion.Encryption = rbEncryptedAndNot.Checked ? (int)EncryptionEnum.EitherUnencryptedOrEncrypted :
-                    rbSelfEncrypted.Checked ? (int)EncryptionEnum.EncryptedSelfContained : (int)EncryptionEnum.Unencrypted;
+                _exclusion.DriveType = rbBoth.Checked ? (int)DeviceControlDriveEnum.Both :
+                    rbHardDrives.Checked ? (int)DeviceControlDriveEnum.Hard : (int)DeviceControlDriveEnum.NonHard;
+                _exclusion.Encryption = rbEncryptedAndNot.Checked ? (int)DeviceControlEncryptionEnum.Any :
+                    rbSelfEncrypted.Checked ? (int)DeviceControlEncryptionEnum.SelfContained : (int)DeviceControlEncryptionEnum.Unencrypted;
 
                 // Generate the code, fill the textbox and enable the controls
                 txtAuthCode.Text = _salc.GenerateTemporaryAuthorizationCode((uint)category.Type, _exclusion, (uint)cboDays.SelectedIndex, (uint)cboHours.SelectedIndex, RequestCode);
@@ -334,8 +334,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                 // Grab the category from the tag
                 CategoryXmlData category = (CategoryXmlData)tlDeviceCategories.FocusedNode.Tag;
 
-                bool connections = (category.Type == DeviceTypeEnum.USBDevice);
-                bool drives = (category.Type == DeviceTypeEnum.Tape);
+                bool connections = (category.TypeAsEnum == DeviceTypeEnum.USBDevice);
+                bool drives = (category.TypeAsEnum == DeviceTypeEnum.Tape);
                 bool bothConnectionsAndDrives = (connections || drives);
 
                 grpConnections.Visible = bothConnectionsAndDrives;

@@ -1,4 +1,3 @@
-using Enterprise.Console.Model;
 using ZENVIVIO.Business.CommonUI.Help;
 using System;
 using System.Drawing;

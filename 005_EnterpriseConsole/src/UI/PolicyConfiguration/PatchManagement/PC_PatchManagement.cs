@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using Enterprise.Console;
-using Enterprise.Console.Resources;
-using Enterprise.Console.UI.Lib;
 using ZENVIVIO.Business.CommonUI.Help;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
@@ -73,7 +71,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             //Enable any disable controls
             this.EnableControls();
 
-            if (_localPolicy.PatchManagement.ManageBy == (int)PatchManagementMethodEnum.ByPatch)
+            if (_localPolicy.PatchManagement.ManageBy == (int)ManagePatchesByEnum.Patch)
             {
                 hlManageBy.Text = StringResources.PC_PatchManagement_ManageByLinkText_Patch;
                 hlManageBy.Size = hlManageBy.CalcBestSize();
@@ -146,7 +144,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
         /// </summary>
         public override bool IsDirty()
         {
-            if (_localPolicy.PatchManagement.ManageBy == (int)PatchManagementMethodEnum.ByPatch)
+            if (_localPolicy.PatchManagement.ManageBy == (int)ManagePatchesByEnum.Patch)
             {
                 return manageByPatch.IsDirty();
             }
@@ -164,12 +162,12 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
         {
             // The setting flips between the two modes; any value other than ByProduct becomes
             // ByProduct.
-            _localPolicy.PatchManagement.ManageBy = (_localPolicy.PatchManagement.ManageBy == (int)PatchManagementMethodEnum.ByProduct) ? (int)PatchManagementMethodEnum.ByPatch :
-                                                                                                                                         (int)PatchManagementMethodEnum.ByProduct;
+            _localPolicy.PatchManagement.ManageBy = (_localPolicy.PatchManagement.ManageBy == (int)ManagePatchesByEnum.Product) ? (int)ManagePatchesByEnum.Patch :
+                                                                                                                                         (int)ManagePatchesByEnum.Product;
 
             // The carry-over must run before LoadPolicyValues so manageByPatch loads the entries
             // added to the policy.
-            if (_localPolicy.PatchManagement.ManageBy == (int)PatchManagementMethodEnum.ByPatch) //Switching from 'Products' to 'Patches'
+            if (_localPolicy.PatchManagement.ManageBy == (int)ManagePatchesByEnum.Patch) //Switching from 'Products' to 'Patches'
             {
                 this.UpdatePatchApprovalFromProducts();
             }

@@ -8,7 +8,7 @@ using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.PolicyConfiguration;
 using ZENVIVIO.Business.CommonUI.Help;
 using Enterprise.Arsenal.Data;
-using EnterpriseResources;
+using Enterprise;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using DevExpress.XtraEditors;
-using Enterprise.Arsenal.Schema;
 using DevExpress.XtraEditors.Controls;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Scanning

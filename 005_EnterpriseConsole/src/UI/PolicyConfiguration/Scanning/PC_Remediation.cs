@@ -4,17 +4,12 @@ using DevExpress.XtraTreeList.Nodes;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Console.Arsenal;
-using Enterprise.Console.UI.Actions;
-using Enterprise.Console.UI.GridSupport;
-using EnterpriseConsole.Properties;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using ZENVIVIO.Business.CommonUI;
 using ZENVIVIO.Business.CommonUI.Help;
-using ZENVIVIO.Business.DomainModel;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 {

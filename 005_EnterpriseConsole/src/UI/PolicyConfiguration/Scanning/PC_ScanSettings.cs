@@ -52,7 +52,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 		{
 			if (!DesignMode)
 			{
-				this.pb32x32.Image = Enterprise.Console.UI.Branding.Brand.ScanSettings32;
+				this.pb32x32.Image = Enterprise.Brand.ScanSettings32;
 
 				// An empty ContextMenuStrip replaces the default edit menu on these spin editors,
 				// so right-click offers nothing.

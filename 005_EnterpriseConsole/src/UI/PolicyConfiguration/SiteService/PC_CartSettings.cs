@@ -4,8 +4,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.SiteService
     using System.Drawing;
     using ZENVIVIO.Business.CommonUI.Help;
     using ZENVIVIO.Business.CommonUI.Tools;
-    using ZENVIVIO.SharedComponents.Brand;
-    using ZENVIVIO.SharedComponents.Resources;
+    using Enterprise;
 
     /// <summary>
     /// Display and manage incompatible software removal policy settings.

@@ -6,7 +6,7 @@ using DevExpress.XtraEditors;
 using ZENVIVIO.Business.CommonUI.Tools;
 using Enterprise.Arsenal;
 using Enterprise.Logging;
-using Enterprise.Resources;
+using Enterprise;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.SiteService
 {

@@ -16,6 +16,7 @@ using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI.Dialogs;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Foundation;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 namespace Enterprise.Console.UI.VssConfiguration.FirewallTemplates
 {

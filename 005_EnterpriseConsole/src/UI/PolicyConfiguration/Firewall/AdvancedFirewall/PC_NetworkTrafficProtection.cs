@@ -11,7 +11,8 @@ using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Foundation;
 using ResourceManager = Enterprise.Arsenal.Resource;
-using StringResources = ZENVIVIO.Business.CommonUI.StringResources;
+using StringResources = Enterprise.Console.StringResources;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 #endregion
 

@@ -21,12 +21,12 @@ using ZENVIVIO.Foundation.Helpers.Cryptography;
 
 using Enterprise.Console.Helpers;
 using Enterprise.Console.UI.PolicyConfiguration.Firewall;
-using Enterprise.Foundation;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Data;
 using Enterprise.Logging;
 using Enterprise.Console;
 using ZENVIVIO.Business.CommonUI.Help;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.AdvancedFirewall
 {

@@ -13,6 +13,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Foundation;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 // ReSharper disable once CheckNamespace
 

@@ -17,6 +17,7 @@ using Enterprise.Arsenal.Data;
 using Enterprise.Console.Helpers;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Foundation;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 {
@@ -63,7 +64,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
         private void PC_ApplicationExceptionSettings_Load(object sender, EventArgs e)
         {
             if (!DesignMode) {
-                pb32x32.Image = Enterprise.Resources.Brand.ApplicationExceptions32;
+                pb32x32.Image = Enterprise.Brand.ApplicationExceptions32;
                 // The template-name column is removed in the template editor, and a separate grid
                 // layout key is used so the two modes do not share saved layouts.
                 if (TemplateEditor) {

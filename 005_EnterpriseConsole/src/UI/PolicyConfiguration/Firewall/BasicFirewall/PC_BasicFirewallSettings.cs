@@ -1,11 +1,8 @@
 using System;
 using System.ComponentModel;
 using System.Data;
-using Enterprise.Client.SDK;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using Enterprise.Client.Policy;
-using Enterprise.Foundation.Licensing;
 using ZENVIVIO.Business.CommonUI.Help;
 
 

@@ -12,6 +12,7 @@ using Enterprise.Console.Helpers;
 using ZENVIVIO.Business.CommonUI.Help;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Foundation;
+using FirewallExceptionActionEnum = ZENVIVIO.Business.CommonSDK.Enums.FirewallExceptionActionEnum;
 
 namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 {

@@ -63,7 +63,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         private void PC_TrustedZonesSettings_Load(object sender, EventArgs e)
         {
-            DevExpressHelper.InitializeGrid(gvTrustedZones, GridViewStateFile.FirewallTrustedZones.ToString());
+            DevExpressHelper.InitializeGrid(gvTrustedZones, "FirewallTrustedZones.xml");
             if (!DesignMode)
             {
                 pb32x32.Image = Brand.TrustedZones32;

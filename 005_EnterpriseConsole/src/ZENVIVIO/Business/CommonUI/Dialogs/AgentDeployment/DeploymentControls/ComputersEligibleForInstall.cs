@@ -1,5 +1,4 @@
 using System;
-using ZENVIVIO.Business.CommonSDK.Agent;
 
 namespace ZENVIVIO.Business.CommonUI.Dialogs.AgentDeployment.DeploymentControls
 {
