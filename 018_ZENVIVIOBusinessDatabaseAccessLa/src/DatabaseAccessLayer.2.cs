@@ -179,6 +179,11 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			return ConnectionBuilder.GetQuery<SiteData>("ZENVIVIO.SITE", "WHERE SITEGUID = @GUID", new { GUID = siteGuid });
 		}
 
+		public List<SiteData> GetAllSitesFromDB()
+		{
+			return ConnectionBuilder.GetQueryList<SiteData>("ZENVIVIO.SITE", "ORDER BY SITENAME", null);
+		}
+
 		public void SaveSite(SiteData siteData)
 		{
 			//update site at arsDB

@@ -209,5 +209,29 @@ namespace Security.Tests
                 Assert.Equal(id, db.Dbal.GetBeetleThreatByName("Trojan.X").ID);
             }
         }
+            [Fact]
+        public void ThreatDefinitionUpdatesAddCategoriesAndThreatsAndChangeThemLater()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                var category = System.Xml.Linq.XElement.Parse("<Glossary><ThreatCategoryGlossary><CategoryID>5</CategoryID><CategoryName>Adware</CategoryName>"
+                    + "<CategoryDescription>Shows ads</CategoryDescription><IsVirus>false</IsVirus><ThreatType>Spyware</ThreatType><ThreatTypeID>2</ThreatTypeID></ThreatCategoryGlossary></Glossary>");
+                db.Dbal.UpdateThreatCategories(category, "EN");
+                category.Element("ThreatCategoryGlossary").Element("CategoryName").Value = "Werbung";
+                db.Dbal.UpdateThreatCategories(category, "DE");
+                Assert.Equal("Adware", Assert.Single(db.Dbal.GetThreatCategories(2, "EN")).CategoryName);
+                Assert.Equal("Werbung", Assert.Single(db.Dbal.GetThreatCategories(2, "DE")).CategoryName);
+
+                var threats = System.Xml.Linq.XElement.Parse("<Defs><ThreatDefinitions><ThreatID>100</ThreatID><Name>Adware.X</Name><Category>Adware</Category><ThreatLevel>3</ThreatLevel></ThreatDefinitions></Defs>");
+                db.Dbal.UpdateThreatDetails(threats);
+                Assert.Equal("Adware.X", db.Dbal.GetThreatInfomationWithThreatID(100, "EN").ThreatName);
+
+                threats.Element("ThreatDefinitions").Element("Name").Value = "Adware.Y";
+                db.Dbal.UpdateThreatDetails(threats);
+                var threat = db.Dbal.GetThreatInfomationWithThreatID(100, "EN");
+                Assert.Equal("Adware.Y", threat.ThreatName);
+                Assert.Equal("Adware", threat.ThreatCategoryName);
+            }
+        }
     }
 }

@@ -57,19 +57,27 @@ namespace Security.Tests
     public class DataLayerTests
     {
         [Fact]
-        public void BuildCreatesTheDatabaseFileAndReadsItsVersion()
+        public void BuildCreatesTheDatabaseFileAndOpensItAgainWithItsData()
         {
             using (var db = new DataLayerFixture())
             {
                 Assert.True(File.Exists(Path.Combine(db.Folder, "ZENVIVIO.db")));
-                Assert.Equal(new Version(10, 1, 0), db.Dbal.GetDatabaseVersion());
+                var reopened = DatabaseAccessLayerBuilder.Build(new DBConnectionXmlData { DBTypeID = (int)DatabaseTypeEnum.SQLite }, Path.Combine(db.Folder, "ZENVIVIO.db"));
+                Assert.Equal("PC-ONE", reopened.GetAgentByGuid(db.Agent.AGENTGUID).AGENTNAME);
+                Assert.Equal(Enterprise.Arsenal.Data.DatabaseManagement.CURRENT_ZENVIVIO_VERSION, db.Dbal.GetDatabaseVersion());
                 Assert.Equal(DatabaseTypeEnum.SQLite, db.Dbal.GetDatabaseType());
             }
         }
 
         [Fact]
-        public void AnUnknownDatabaseTypeIsRefused()
+        public void BuildLoadsTheProviderOfTheConfiguredTypeAndRefusesOthers()
         {
+            var sqlServer = DatabaseAccessLayerBuilder.Build(new DBConnectionXmlData { DBTypeID = (int)DatabaseTypeEnum.MsSqlServer, DataSource = "127.0.0.1",
+                InitialCatalog = "ZENVIVIO", UserID = "sa", PasswordClearText = "secret" }, null);
+            Assert.Equal(DatabaseTypeEnum.MsSqlServer, sqlServer.GetDatabaseType());
+            Assert.Contains("ZENVIVIO", sqlServer.ConnectionBuilder.ConnectionString);
+            Assert.Equal("SELECT * FROM ZENVIVIO.AGENT", sqlServer.ConnectionBuilder.FormatSQLString("SELECT * FROM ZENVIVIO.AGENT"));
+
             Assert.Throws<Exception>(() => DatabaseAccessLayerBuilder.Build(new DBConnectionXmlData { DBTypeID = (int)DatabaseTypeEnum.InternalMySql }, null));
         }
 
@@ -121,8 +129,11 @@ namespace Security.Tests
             using (var db = new DataLayerFixture())
             {
                 var since = DateTime.UtcNow.AddMinutes(-1);
+                var groupedSince = since;
                 Assert.Contains(db.Dbal.GetChangedAgentsAfterDateTime(ref since, db.SiteGuid), a => a.AGENTGUID == db.Agent.AGENTGUID);
                 Assert.Empty(db.Dbal.GetChangedAgentsAfterDateTime(ref since, db.SiteGuid));
+                Assert.Equal(db.PolicyGuid.ToUpper(), Assert.Single(db.Dbal.GetChangedAgentsGroupedByPolicyAfterDateTime(ref groupedSince, db.SiteGuid)).Key);
+                Assert.Empty(db.Dbal.GetChangedAgentsGroupedByPolicyAfterDateTime(ref groupedSince, db.SiteGuid));
             }
         }
 
@@ -142,6 +153,12 @@ namespace Security.Tests
                 Assert.Empty(db.Dbal.GetAgentsToPing());
 
                 db.Dbal.PurgeDeferredWork(work.Select(w => w.DeferredWorkItemID).ToList());
+                Assert.Empty(db.Dbal.GetDeferredWorkByAgentGuid(db.Agent.AGENTGUID));
+
+                db.Dbal.AddDeferredWork(DeferredWorkItemTypeEnum.DeepScan, db.Agent.AGENTGUID, "data", false);
+                db.Dbal.DeferredWorkPurgeItemsOver30Days();
+                Assert.Single(db.Dbal.GetDeferredWorkByAgentGuid(db.Agent.AGENTGUID));
+                db.Dbal.DeferredWorkPurge(db.Agent.AGENTGUID, string.Empty);
                 Assert.Empty(db.Dbal.GetDeferredWorkByAgentGuid(db.Agent.AGENTGUID));
             }
         }
@@ -186,7 +203,10 @@ namespace Security.Tests
                     RunAt = DateTime.Now, RunOnceDate = DateTime.Now.AddDays(-1), ReportCriteria = new Enterprise.Arsenal.Reporting.UI.ReportCriteria() };
                 db.Dbal.SaveScheduledReport(report);
 
-                Assert.Equal(report.ScheduledReportGuid, db.Dbal.GetScheduledReportByJobName("Weekly").ScheduledReportGuid);
+                var saved = db.Dbal.GetScheduledReportByJobName("Weekly");
+                Assert.Equal(report.ScheduledReportGuid, saved.ScheduledReportGuid);
+                Assert.True(saved.RunOnce);
+                Assert.NotNull(saved.ReportCriteria);
                 Assert.Single(db.Dbal.GetScheduledReports());
                 Assert.Single(db.Dbal.GetPendingScheduledReports(DateTime.UtcNow));
                 Assert.False(db.Dbal.ScheduledReportNameInUse(report.ScheduledReportGuid, "Weekly"));
@@ -378,6 +398,70 @@ namespace Security.Tests
                 var other = Guid.NewGuid().ToString();
                 Assert.Equal(other, db.Dbal.UpdateSiteGuid("server3", other));
                 Assert.Equal("server3", db.Dbal.GetSite(other).SITENAME);
+            }
+        }
+            [Fact]
+        public void RoamingInstallersCountTheAgentsTheyInstalled()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                var installer = Guid.NewGuid().ToString();
+                db.Dbal.SaveInstaller(new InstallerDAO { INSTALLERGUID = installer, POLICYNAME = "Servers", MAX_INSTALLS_ALLOWED = 5, EXPIRES_AT = DateTime.UtcNow.AddDays(1) });
+                Assert.Equal(5, db.Dbal.GetInstallerByGUID(installer).MAX_INSTALLS_ALLOWED);
+
+                db.Agent.INSTALLERGUID = installer;
+                db.Agent.FOREIGNAGENTGUID = "F1";
+                db.Dbal.SaveAgent(db.Agent);
+                Assert.Equal(1, db.Dbal.GetInstallsCount(installer));
+                Assert.Equal(0, db.Dbal.GetInstallsCount(Guid.NewGuid().ToString()));
+                Assert.True(db.Dbal.IsForeignAgentGuidUsed("F1"));
+                Assert.False(db.Dbal.IsForeignAgentGuidUsed("F2"));
+            }
+        }
+            [Fact]
+        public void AgentsMoveToAnotherPolicyWithItsUpdateQueuedAndRetiredOnesAreFoundForRemoval()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                var other = new PolicyXmlData { GUID = Guid.NewGuid().ToString(), Name = "Laptops", SiteGUID = db.SiteGuid, UpdatedAt = DateTime.UtcNow };
+                db.Dbal.SavePolicy(other);
+
+                db.Dbal.ReassignAgentsToPolicy(new List<string> { db.Agent.AGENTGUID }, other.GUID, true);
+                Assert.Equal(other.GUID.ToUpper(), db.Dbal.GetAgentByGuid(db.Agent.AGENTGUID).POLICYGUID);
+                Assert.Equal((int)DeferredWorkItemTypeEnum.UpdatePolicy, Assert.Single(db.Dbal.GetDeferredWorkByAgentGuid(db.Agent.AGENTGUID)).DeferredWorkItemTypeID);
+
+                var retired = db.NewAgent("PC-RETIRED");
+                retired.AGENTSTATUS = (int)AgentStatusEnum.Retired;
+                retired.LASTCONTACTAT = DateTime.UtcNow.AddDays(-60);
+                db.Dbal.SaveAgent(retired);
+                Assert.Equal(new[] { retired.AGENTGUID }, db.Dbal.GetInactiveAgentsToRemove(db.PolicyGuid, DateTime.UtcNow.AddDays(-30)));
+                Assert.Empty(db.Dbal.GetInactiveAgentsToRemove(db.PolicyGuid, DateTime.UtcNow.AddDays(-90)));
+                Assert.Equal(new[] { retired.AGENTGUID }, db.Dbal.GetAgentsToRemoveByStatus(db.PolicyGuid, DateTime.UtcNow.AddDays(-30), AgentStatusEnum.Retired));
+
+                db.Dbal.ReassignUprotectedAgentsToDefaultPolicy(other.GUID, db.PolicyGuid);
+                Assert.Equal(db.PolicyGuid.ToUpper(), db.Dbal.GetAgentByGuid(db.Agent.AGENTGUID).POLICYGUID);
+            }
+        }
+            [Fact]
+        public void AndroidSignupKeysAndDeviceLocationsAreKept()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                db.Dbal.SaveAndroidSignupKeyPolicy(new Enterprise.Arsenal.Data.MobileDevices.MobileDeviceAccessCodeDAO { AccessCode = "K1", PolicyGuid = db.PolicyGuid,
+                    ExpireAt = DateTime.UtcNow.AddDays(1), CreatedAt = DateTime.UtcNow });
+                Assert.Equal(db.PolicyGuid, db.Dbal.GetAndroidPolicyGuidBySignupKey("K1").PolicyGuid);
+                Assert.Null(db.Dbal.GetAndroidPolicyGuidBySignupKey("K2"));
+
+                db.Dbal.SaveDeviceLocation(new Enterprise.Arsenal.Data.MobileDevices.AndroidLocationDAO { AgentGuid = db.Agent.AGENTGUID, location_id = 9, accuracy = 20,
+                    latitude = "47.1", longitude = "8.5", city = "Zug", located_at = "2026-12-01T10:00:00Z" });
+                db.Dbal.UpdateAndroidLocationPolling(true, db.Agent.AGENTGUID);
+                var location = db.Dbal.GetDeviceLocationByGuid(db.Agent.AGENTGUID);
+                Assert.Equal("Zug", location.city);
+                Assert.Equal(9, location.location_id);
+                Assert.True(location.LocateInProgress);
+
+                db.Dbal.ClearAllAndroidLocationPollingFlags();
+                Assert.False(db.Dbal.GetDeviceLocationByGuid(db.Agent.AGENTGUID).LocateInProgress);
             }
         }
     }

@@ -625,12 +625,8 @@ namespace ZENVIVIO.DatabaseAccessLayer.Extensions
           {
             connection.Open();
 
-            // The parameter object is never attached to this command, so it is only used for the
-            // error log; the SQL text must not rely on it.
-            IDbCommand cmd = connection.CreateCommand();
-            cmd.CommandText = builder.FormatSQLString(sqlCommandText);
-
-            result = Convert.ToInt32(cmd.ExecuteScalar());
+            // The parameter object is bound to the command, as the callers' SQL names its values.
+            result = Convert.ToInt32(connection.ExecuteScalar(builder.FormatSQLString(sqlCommandText), parameter));
           }
         }
       }
