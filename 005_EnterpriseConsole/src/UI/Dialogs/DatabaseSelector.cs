@@ -380,8 +380,13 @@ namespace Enterprise.Console.UI.Dialogs
         /// </summary>
         private static string QuoteArgument( string value )
         {
-            // Null, empty or space-free values are returned unchanged and unquoted.
-            if( string.IsNullOrEmpty( value ) || value.IndexOfAny( new[] { ' ', '\t', '"' } ) < 0 )
+            // Null or empty values become "" so the argument keeps its place; space-free values are
+            // returned unchanged and unquoted.
+            if( string.IsNullOrEmpty( value ) )
+            {
+                return "\"\"";
+            }
+            if( value.IndexOfAny( new[] { ' ', '\t', '"' } ) < 0 )
             {
                 return value;
             }

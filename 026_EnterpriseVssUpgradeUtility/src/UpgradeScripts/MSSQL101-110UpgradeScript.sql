@@ -1,0 +1,26 @@
+-- Upgrades the SQL Server schema from 10.0.1 to 10.1.0: adds the tables that version brought
+-- (kept as they are where they exist) and records the new version.
+-- MSSQLManagerTools.RunSqlScript removes the USE line below.
+
+USE [--Insert Database Name Here--]
+GO
+
+IF OBJECT_ID(N'[ZENVIVIO].[FIREWALL_TEMPLATE]', N'U') IS NULL
+CREATE TABLE [ZENVIVIO].[FIREWALL_TEMPLATE] (
+    [FWTEMPLATEGUID] NVARCHAR(50) NOT NULL PRIMARY KEY,
+    [BUILTIN] BIT NULL,
+    [FWTEMPLATEXML] NVARCHAR(MAX) NULL,
+    [CREATEDAT] DATETIME NULL,
+    [UPDATEDAT] DATETIME NULL
+)
+GO
+
+IF OBJECT_ID(N'[ZENVIVIO].[FIREWALL_TEMPLATE_POLICY_XREF]', N'U') IS NULL
+CREATE TABLE [ZENVIVIO].[FIREWALL_TEMPLATE_POLICY_XREF] (
+    [FWTEMPLATEGUID] NVARCHAR(50) NULL,
+    [POLICYGUID] NVARCHAR(50) NULL
+)
+GO
+
+UPDATE [ZENVIVIO].[VERSION] SET [VERSION] = '10.1.0'
+GO

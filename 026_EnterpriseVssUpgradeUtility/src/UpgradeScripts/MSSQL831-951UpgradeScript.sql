@@ -1,0 +1,22 @@
+-- Upgrades the SQL Server schema from 9.3.0 to 9.5.0: adds the tables that version brought
+-- (kept as they are where they exist) and records the new version.
+-- MSSQLManagerTools.RunSqlScript removes the USE line below.
+
+USE [--Insert Database Name Here--]
+GO
+
+IF OBJECT_ID(N'[ZENVIVIO].[APPLICATION_EXCEPTION]', N'U') IS NULL
+CREATE TABLE [ZENVIVIO].[APPLICATION_EXCEPTION] (
+    [APPLICATIONEXCEPTIONID] INT NOT NULL PRIMARY KEY,
+    [APPNAME] NVARCHAR(255) NULL,
+    [NOTTRUSTEDINBOUNDACTION] INT NULL,
+    [NOTTRUSTEDOUTBOUNDACTION] INT NULL,
+    [TRUSTEDINBOUNDACTION] INT NULL,
+    [TRUSTEDOUTBOUNDACTION] INT NULL,
+    [CREATEDAT] DATETIME NULL,
+    [UPDATEDAT] DATETIME NULL
+)
+GO
+
+UPDATE [ZENVIVIO].[VERSION] SET [VERSION] = '9.5.0'
+GO
