@@ -309,7 +309,7 @@ namespace Enterprise.Arsenal
 
 		public static string GetPolipoWebDirPath()
 		{
-			return GetAppDataSubFolderPath(Path.Combine("Polipo", "WebDir"));
+			return GetAppDataSubFolderPath(Path.Combine("Polipo", "Web"));
 		}
 
 		public static string GetIncomingXmlPath()
@@ -477,7 +477,8 @@ namespace Enterprise.Arsenal
 			{
 				return string.Empty;
 			}
-			FieldInfo fieldInfo = value.GetType().GetField(value.ToString());
+			// A value with several names takes its first declared name (ToString may give any).
+			FieldInfo fieldInfo = value.GetType().GetFields(BindingFlags.Public | BindingFlags.Static).FirstOrDefault(f => f.GetValue(null).Equals(value));
 			if (fieldInfo == null)
 			{
 				return value.ToString();
@@ -485,7 +486,7 @@ namespace Enterprise.Arsenal
 			DescriptionAttribute[] attributes = (DescriptionAttribute[])fieldInfo.GetCustomAttributes(typeof(DescriptionAttribute), false);
 			if (attributes.Length == 0)
 			{
-				return value.ToString();
+				return fieldInfo.Name;
 			}
 			string text = null;
 			try

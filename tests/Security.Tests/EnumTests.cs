@@ -1,5 +1,4 @@
 using System.Resources;
-using Enterprise;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Licensing;
 using ZENVIVIO.Business.Common.Enums;
@@ -20,20 +19,14 @@ namespace Security.Tests
             Assert.Equal(Library.GetString("Enum_LicenseStatusEnum_KeyedEvaluation"), LicenseStatusEnum.KeyedEvaluation.Description());
             Assert.Equal(Library.GetString("Enum_LicenseStatusEnum_KeyedEvaluation"), Utility.GetEnumDescription(LicenseStatusEnum.KeyedEvaluation));
             Assert.Equal(Library.GetString("ComputerTypeEnum_WORKSTATION"), ComputerTypeEnum.WORKSTATION.Description());
+            Assert.Equal(Library.GetString("ComputerTypeEnum_LAPTOP"), ZENVIVIO.Foundation.EnumExtensions.Description(ComputerTypeEnum.LAPTOP));
+            Assert.Equal("LAPTOP", Utility.GetEnumDescription(ComputerTypeEnum.LAPTOP));
         }
 
         [Fact]
         public void CommonSdkEnumsAreDescribedFromItsStrings()
         {
             Assert.Equal(CommonSdk.GetString("AgentStatusEnum_Inactive"), AgentStatusEnum.Inactive.Description());
-        }
-
-        [Fact]
-        public void TheEditionFollowsTheBrandsProductCode()
-        {
-            Assert.Equal(Brand.ProductCode, SKU.CodeAsIntToString);
-            Assert.Equal(CommonSdk.GetString("ProductCodeEnum_VPE"), SKU.Description);
-            Assert.Equal(SKU.Code == ProductCodeEnum.Premium || SKU.Code == ProductCodeEnum.EndpointSecurity, SKU.IsPremiumOrBetter);
         }
     }
 }

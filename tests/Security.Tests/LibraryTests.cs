@@ -1,4 +1,10 @@
+using System;
+using System.Resources;
+using Enterprise;
 using Enterprise.Arsenal;
+using ZENVIVIO.Business.CommonSDK;
+using ZENVIVIO.Business.CommonSDK.Enums;
+using ZENVIVIO.Business.EventTypes;
 using Microsoft.Win32;
 using Xunit;
 
@@ -11,6 +17,9 @@ namespace Security.Tests
         public void SecureRegistryKeepsItsValueEncryptedAndReadsItBack()
         {
             const string name = "SecurityTestsSecret";
+            bool keyExisted;
+            using (var existing = Registry.LocalMachine.OpenSubKey(Utility.BaseRegistryKey))
+                keyExisted = existing != null;
             try
             {
                 Assert.Equal("s3cret", new SecureRegistry(Registry.LocalMachine, Utility.BaseRegistryKey, name, "s3cret").Value);
@@ -25,9 +34,35 @@ namespace Security.Tests
             }
             finally
             {
-                using (var key = Registry.LocalMachine.CreateSubKey(Utility.BaseRegistryKey))
-                    key.DeleteValue(name, false);
+                ProductRegistryValue.Restore(name, null, keyExisted);
             }
+        }
+
+        [Fact]
+        public void TheEditionFollowsTheBrandsProductCode()
+        {
+            var commonSdk = new ResourceManager("ZENVIVIO.Business.CommonSDK.StringResources", typeof(EnumExtensions).Assembly);
+
+            Assert.Equal(Brand.ProductCode, SKU.CodeAsIntToString);
+            Assert.Equal(commonSdk.GetString("ProductCodeEnum_VPE"), SKU.Description);
+            Assert.Equal(SKU.Code == ProductCodeEnum.Premium || SKU.Code == ProductCodeEnum.EndpointSecurity, SKU.IsPremiumOrBetter);
+        }
+
+        [Fact]
+        public void AnAgentsScanEventIsReadWithItsThreatsAndABrokenOneIsRefused()
+        {
+            const string xml = "<AgentEvent DateTime=\"2026-12-01T10:00:00\" EventType=\"3\" Desc=\"Scan\"><GARDAZOThreatEngineResults><threats>"
+                + "<threat id=\"7\" name=\"Trojan.Test\" level=\"2\" cleanerResult=\"1\"><traces><trace type=\"1\" dispValue=\"C:\\x.exe\" /></traces></threat>"
+                + "</threats></GARDAZOThreatEngineResults></AgentEvent>";
+
+            var agentEvent = AgentEventXmlData.FromXmlString(AgentEventXmlData.FromXmlString(xml).ToXmlString());
+
+            Assert.Equal(3, agentEvent.EventType);
+            var threat = Assert.Single(agentEvent.GARDAZOThreatEngineResults.Threats.List);
+            Assert.Equal("Trojan.Test", threat.Name);
+            Assert.Equal(1, threat.CleanerResult);
+            Assert.Equal("C:\\x.exe", Assert.Single(threat.Traces.List).DispValue);
+            Assert.Contains("Unable to convert Agent Event XML", Assert.ThrowsAny<Exception>(() => AgentEventXmlData.FromXmlString("<AgentEvent><broken")).Message);
         }
     }
 }

@@ -30,6 +30,11 @@ namespace Security.Tests
             Assert.Equal(3, back.Servers.Servers.Count);
             Assert.NotEmpty(back.ActiveProtectionSettings.Monitors.List);
             Assert.Empty(back.Update(policy, "admin"));
+
+            var edited = back.Clone(false);
+            edited.AgentSettings.RebootMessage = "Reboot now";
+            Assert.NotEmpty(policy.Update(edited, "admin"));
+            Assert.Equal("Reboot now", policy.AgentSettings.RebootMessage);
         }
 
         [Fact]
