@@ -148,17 +148,17 @@ namespace Enterprise.Arsenal
                 throw new Exception("Invalid Monitor Type.");
             }
 
-            if (actionType != (int)ActiveProtectionResponseTypesEnum.Approve
-                && actionType != (int)ActiveProtectionResponseTypesEnum.Deny
-                && actionType != (int)ActiveProtectionResponseTypesEnum.Quarantine
+            if (actionType != (int)ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                && actionType != (int)ActiveProtectionResponseTypesEnum.BlockWithoutNotify
+                && actionType != (int)ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify
                 && actionType != (int)ActiveProtectionResponseTypesEnum.Clean)
             {
                 Logger.Instance.Error(StringResources.RES_InvalidActiveProtectionResponseType,
                                             actionType, 
-                                            ActiveProtectionResponseTypesEnum.Approve.ToString()   , (int)ActiveProtectionResponseTypesEnum.Approve   ,
-                                            ActiveProtectionResponseTypesEnum.Deny   .ToString()   , (int)ActiveProtectionResponseTypesEnum.Deny      ,
+                                            ActiveProtectionResponseTypesEnum.AllowWithoutNotify.ToString()   , (int)ActiveProtectionResponseTypesEnum.AllowWithoutNotify   ,
+                                            ActiveProtectionResponseTypesEnum.BlockWithoutNotify   .ToString()   , (int)ActiveProtectionResponseTypesEnum.BlockWithoutNotify      ,
                                             ActiveProtectionResponseTypesEnum.Clean  .ToString()   , (int)ActiveProtectionResponseTypesEnum.Clean     ,
-                                            ActiveProtectionResponseTypesEnum.Quarantine.ToString(), (int)ActiveProtectionResponseTypesEnum.Quarantine);
+                                            ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify.ToString(), (int)ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify);
                 throw new Exception("Invalid ActiveProtection MonitorAction Type");
             }
             _type = (MonitorTypesEnum)type;
@@ -198,7 +198,7 @@ namespace Enterprise.Arsenal
             set { }
         }
 
-        private ActiveProtectionResponseTypesEnum _actionType = ActiveProtectionResponseTypesEnum.Quarantine;
+        private ActiveProtectionResponseTypesEnum _actionType = ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify;
 
         /// <summary>
         /// Values 2 to 5 are folded into Quarantine on set, e.g. 4 is stored and read back as
@@ -214,7 +214,7 @@ namespace Enterprise.Arsenal
             set
             {
                 if (value >= 2 && value <= 5)
-                    value = (int)ActiveProtectionResponseTypesEnum.Quarantine;
+                    value = (int)ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify;
 
                 _actionType = (ActiveProtectionResponseTypesEnum)value;
             }

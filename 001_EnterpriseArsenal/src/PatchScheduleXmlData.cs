@@ -180,7 +180,7 @@ namespace Enterprise.Arsenal
                 if (ScheduleBy == (int)PatchManagementScheduleBy.Monthly)
                 {
                     if (MonthlyScheduleBy ==
-                        (int)PatchManagementMonthlyScheduleBy.Date)
+                        (int)PatchManagementMonthlyScheduleBy.DayOfMonth)
                     {
                         // A date-based monthly run is clamped to the length of the current month.
                         // For example, DayOfMonth 31 in April gives 30.

@@ -16,16 +16,6 @@ namespace Enterprise.Arsenal
 		[Description("Enum_PolicyCategoryTypeActionsEnum_Delete")]
 		Delete,
 		[Description("Enum_PolicyCategoryTypeActionsEnum_Failed")]
-		Failed,
-		[Description("Enum_PolicyCategoryTypeActionsEnum_Ignore")]
-		Allow = Ignore,
-		[Description("Enum_PolicyCategoryTypeActionsEnum_ReportOnly")]
-		Report = ReportOnly,
-		[Description("Enum_PolicyCategoryTypeActionsEnum_ReportOnly")]
-		DefaultOption = ReportOnly,
-		[Description("Enum_PolicyCategoryTypeActionsEnum_Quarantine")]
-		BlockAndAlert = Quarantine,
-		[Description("Enum_PolicyCategoryTypeActionsEnum_Delete")]
-		AutoDeny = Delete
+		Failed
 	}
 }

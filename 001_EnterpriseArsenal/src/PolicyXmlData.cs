@@ -505,7 +505,7 @@ namespace Enterprise.Arsenal
 			retVal.Name = policyName;
 			retVal.GUID = Hashing.NewGuid;
 			retVal.SiteGUID = siteGuid;
-			retVal.PolicyType = (int)PolicyTypeEnum.Server;
+			retVal.PolicyType = (int)PolicyTypeEnum.Windows;
 			retVal.AgentSettings.RebootMessage = string.Format(StringResources.AgentRebootMessage, SKU.Description);
 
 			retVal.ProductCode = SKU.CodeAsInt;
@@ -696,7 +696,7 @@ namespace Enterprise.Arsenal
 		/// </summary>
 		public static PolicyXmlData SetActiveProtectionSettingsOnPolicy(PolicyXmlData policy)
 		{
-			if (policy.PolicyType != (int)PolicyTypeEnum.Server)
+			if (policy.PolicyType != (int)PolicyTypeEnum.Windows)
 			{
 				return policy;
 			}
@@ -843,17 +843,17 @@ namespace Enterprise.Arsenal
 
 		public bool IsEndpointSecurity
 		{
-			get { return ProductCode == (int)ProductCodeEnum.EndpointSecurity; }
+			get { return ProductCode == (int)ProductCodeEnum.VES; }
 		}
 
 		public bool IsPremium
 		{
-			get { return ProductCode == (int)ProductCodeEnum.Premium; }
+			get { return ProductCode == (int)ProductCodeEnum.VEP; }
 		}
 
 		public bool IsStandard
 		{
-			get { return ProductCode == (int)ProductCodeEnum.Standard; }
+			get { return ProductCode == (int)ProductCodeEnum.VPE; }
 		}
 
 		/// <summary>
@@ -861,7 +861,7 @@ namespace Enterprise.Arsenal
 		/// </summary>
 		public bool IsPremiumOrBetter
 		{
-			get { return ProductCode == (int)ProductCodeEnum.Premium || ProductCode == (int)ProductCodeEnum.EndpointSecurity; }
+			get { return ProductCode == (int)ProductCodeEnum.VEP || ProductCode == (int)ProductCodeEnum.VES; }
 		}
 
 		public string ToXmlString()

@@ -49,7 +49,7 @@ namespace Enterprise.Arsenal
             // The type, files-to-scan and priority checks each log the allowed values and throw
             // before any field is set, so a rejected call leaves nothing half assigned.
             if (scanType != (int) ScanTypesEnum.QuickScan
-                && scanType != (int) ScanTypesEnum.FullScan
+                && scanType != (int) ScanTypesEnum.DeepScan
                 && scanType != (int) ScanTypesEnum.DeepScan)
             {
                 Logger.Instance.Error(StringResources.RES_InvalidScanTypes, scanType, ScanTypesEnum.QuickScan, (int) ScanTypesEnum.QuickScan, ScanTypesEnum.DeepScan, (int) ScanTypesEnum.DeepScan);

@@ -151,7 +151,7 @@ namespace Enterprise.Arsenal
             if (!IsEncrypted(srcStr))
             {
                 // Use the new STRONG encryption
-                Crypto tocConditionsCrypto = new Crypto(CryptoTypes.CRYPTO_STRONG);
+                Crypto tocConditionsCrypto = new Crypto(CryptoTypes.Rijndael);
 
                 // The "%%" prefix is the only marker IsEncrypted and DecryptString look for.
                 tempStr = "%%" + tocConditionsCrypto.Encrypt(srcStr);
@@ -168,7 +168,7 @@ namespace Enterprise.Arsenal
             if (IsEncrypted(srcStr))
             {
                 // Use the new STRONG encryption
-                Crypto tocConditionsCrypto = new Crypto(CryptoTypes.CRYPTO_STRONG);
+                Crypto tocConditionsCrypto = new Crypto(CryptoTypes.Rijndael);
 
                 // Skips the two-character "%%" marker before decrypting.
                 tempStr = tocConditionsCrypto.Decrypt(srcStr.Substring(2));
@@ -201,7 +201,7 @@ namespace Enterprise.Arsenal
             char[] delim = delimiters.ToCharArray();
 
             // Use the new STRONG encryption
-            Crypto tocConditionsCrypto = new Crypto(CryptoTypes.CRYPTO_STRONG);
+            Crypto tocConditionsCrypto = new Crypto(CryptoTypes.Rijndael);
 
             do
             {

@@ -53,7 +53,7 @@ namespace BypassKeyInsertionTool
             // licenseInfo
             // 
             this.licenseInfo.IsReadOnly = false;
-            this.licenseInfo.LicenseBrand = Enterprise.Arsenal.Licensing.LicenseBrandEnum.Default;
+            this.licenseInfo.LicenseBrand = Enterprise.Arsenal.Licensing.LicenseBrandEnum.SVE;
             this.licenseInfo.LicenseCount = 0;
             this.licenseInfo.LicenseExpiresAt = new System.DateTime(((long)(0)));
             this.licenseInfo.LicenseKeyName = "";

@@ -35,11 +35,15 @@ namespace Enterprise.Service
 
             using (var service = new Service())
             {
-                // With "-debug" the start logic runs directly in this process and Main then
-                // returns, disposing the service without calling OnStop.
+                // With "-debug" the start logic runs directly in this process and Ctrl+C stops
+                // it through OnStop.
                 if (args.Length > 0 && args[0].Equals("-debug"))
                 {
                     service.OnStart(args);
+                    var stopRequested = new System.Threading.ManualResetEvent(false);
+                    Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stopRequested.Set(); };
+                    stopRequested.WaitOne();
+                    service.OnStop();
                 }
                 else
                 {

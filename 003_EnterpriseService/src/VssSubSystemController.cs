@@ -674,7 +674,7 @@ namespace Enterprise.Service
                 
                 if (agentItem != null)
                 {
-                    ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache.DBAL.AddDeferredWork(DeferredWorkItemTypeEnum.ApplyPolicy, agentItem.AGENTGUID, string.Empty, true);
+                    ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache.DBAL.AddDeferredWork(DeferredWorkItemTypeEnum.UpdatePolicy, agentItem.AGENTGUID, string.Empty, true);
                 }
             }
             Logger.Instance.Verbose("Moving Volatile Repository complete : {0}", VssConfigCache.Config.NewVolatileDataRepository);

@@ -329,7 +329,7 @@ namespace ZENVIVIO.Business.SupportTools.CustomerTools.DatabaseMigrationUtility
             // SQL Server returns the new key through SCOPE_IDENTITY and SQLite through
             // last_insert_rowid. Both only see inserts made on the same connection, which is why
             // the shared connection and transaction are passed in.
-            if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+            if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
             {
                 sqlCommand = @"INSERT INTO ZENVIVIO.FOUND_THREAT
            (AGENTEVENTGUID
@@ -381,7 +381,7 @@ namespace ZENVIVIO.Business.SupportTools.CustomerTools.DatabaseMigrationUtility
         {
             int rowsMigrated = 0;
             string sqlCommand = string.Empty;
-            if (builder.GetDatabaseType == DatabaseTypeEnum.MSSQL)
+            if (builder.GetDatabaseType == DatabaseTypeEnum.MsSqlServer)
             {
                 sqlCommand = @"INSERT INTO ZENVIVIO.QUARANTINED_THREAT
            (AGENTEVENTGUID

@@ -114,7 +114,7 @@ namespace Enterprise.Console
 
         private void PopulatePolicies(SiteAccessLayerClient salc)
         {
-            PolicyTypeEnum policyType = PolicyTypeEnum.Any;
+            PolicyTypeEnum policyType = PolicyTypeEnum.Undefined;
 
             // The site must already be in _siteNodes; GetSites adds it just before this call, and
             // a missing host throws KeyNotFoundException.
@@ -139,7 +139,7 @@ namespace Enterprise.Console
                     switch (i)
                     {
                         case 0:
-                            policyType = PolicyTypeEnum.Any;
+                            policyType = PolicyTypeEnum.Undefined;
                             break;
                         case 1:
                             policyType = PolicyTypeEnum.Windows;
@@ -151,7 +151,7 @@ namespace Enterprise.Console
                             policyType = PolicyTypeEnum.Mac;
                             break;
                         case 4:
-                            policyType = PolicyTypeEnum.Ios;
+                            policyType = PolicyTypeEnum.iOS;
                             break;
                         case 5:
                             policyType = PolicyTypeEnum.Android;
@@ -160,7 +160,7 @@ namespace Enterprise.Console
 
                     // Any is only a starting value for the loop and gets no group node; every
                     // other type gets one child under the site node.
-                    if (policyType != PolicyTypeEnum.Any)
+                    if (policyType != PolicyTypeEnum.Undefined)
                     {
                         // add the policy type node
                         TreeListNode groupNode = tlSites.AppendNode(new object[] {policyType.GetEnumDescription()}, siteNode, policyType);
@@ -201,7 +201,7 @@ namespace Enterprise.Console
                     AddGroupOfPolicies(groupNode, groupPolicies, p => p.IsMacDefault);
                     break;
 
-                case PolicyTypeEnum.Ios:
+                case PolicyTypeEnum.iOS:
                     AddGroupOfPolicies(groupNode, groupPolicies, p => p.IsiOSDefault);
                     break;
 
@@ -260,7 +260,7 @@ namespace Enterprise.Console
             bool hasSiteAdminRights = false;
             if (_currentSALC != null && _currentSALC.AccessControlList != null)
             {
-                hasSiteAdminRights = _currentSALC.AccessControlList.SiteAccess == AccessLevelEnum.FullAccess;
+                hasSiteAdminRights = _currentSALC.AccessControlList.SiteAccess == AccessLevelEnum.ReadWrite;
             }
 
             // Utilities
@@ -416,7 +416,7 @@ namespace Enterprise.Console
         {
             if (listNode.Level == 0)
             {
-                return PolicyTypeEnum.Any;
+                return PolicyTypeEnum.Undefined;
             }
             // A group node with a type not listed here drops through and returns Any.
             if (listNode.Level == 1 && (PolicyTypeEnum)listNode.Tag == PolicyTypeEnum.Windows)
@@ -431,9 +431,9 @@ namespace Enterprise.Console
             {
                 return PolicyTypeEnum.Mac;
             }
-            if (listNode.Level == 1 && (PolicyTypeEnum)listNode.Tag == PolicyTypeEnum.Ios)
+            if (listNode.Level == 1 && (PolicyTypeEnum)listNode.Tag == PolicyTypeEnum.iOS)
             {
-                return PolicyTypeEnum.Ios;
+                return PolicyTypeEnum.iOS;
             }
             if (listNode.Level == 1 && (PolicyTypeEnum)listNode.Tag == PolicyTypeEnum.Android)
             {
@@ -446,7 +446,7 @@ namespace Enterprise.Console
                 return (PolicyTypeEnum)((PolicyXmlData)listNode.Tag).PolicyType;
             }
 
-            return PolicyTypeEnum.Any;
+            return PolicyTypeEnum.Undefined;
         }
 
         /// <summary>

@@ -62,16 +62,16 @@ namespace Enterprise.Console
             PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(node);
             switch (policyType)
             {
-                case PolicyTypeEnum.WindowsPolicy:
+                case PolicyTypeEnum.Windows:
                     ConsoleConfigCache.Instance.Config.CurrentWindowsPolicyTabIndex = tabIndex;
                     break;
-                case PolicyTypeEnum.MacPolicy:
+                case PolicyTypeEnum.Mac:
                     ConsoleConfigCache.Instance.Config.CurrentMacPolicyTabIndex = tabIndex;
                     break;
-                case PolicyTypeEnum.AndroidPolicy:
+                case PolicyTypeEnum.Android:
                     ConsoleConfigCache.Instance.Config.CurrentAndroidPolicyTabIndex = tabIndex;
                     break;
-                case PolicyTypeEnum.HyperVPolicy:
+                case PolicyTypeEnum.HyperV:
                     ConsoleConfigCache.Instance.Config.CurrentHyperVPolicyTabIndex = tabIndex;
                     break;
                 default:
@@ -125,7 +125,7 @@ namespace Enterprise.Console
             if (tlSites.FocusedNode.Level == 1)
             {
                 PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
-                if (policyType == PolicyTypeEnum.WindowsPolicy)
+                if (policyType == PolicyTypeEnum.Windows)
                 {
                     tabAgents.PageVisible = true;
                     tabDeploymentHistory.PageVisible = true;
@@ -138,18 +138,18 @@ namespace Enterprise.Console
                     // installation exists across all Windows policies of the site.
                     tabPendingRoamingInstallations.PageVisible = SetRoamingInstallationsTabVisibility(_currentSALC.Policies.Values.Where((PolicyXmlData p) => p.PolicyType == (int)policyType).Select((PolicyXmlData p) => p.GUID).ToList());
                 }
-                if (policyType == PolicyTypeEnum.HyperVPolicy)
+                if (policyType == PolicyTypeEnum.HyperV)
                 {
                     tabUnprotectedComputers.PageVisible = ShowUnprotectedComputersTab(policyType);
                     tabAgents.PageVisible = true;
                     tabQuarantine.PageVisible = true;
                 }
-                if (policyType == PolicyTypeEnum.MacPolicy)
+                if (policyType == PolicyTypeEnum.Mac)
                 {
                     tabAgents.PageVisible = true;
                     tabQuarantine.PageVisible = true;
                 }
-                if (policyType == PolicyTypeEnum.AndroidPolicy || policyType == PolicyTypeEnum.IPhonePolicy)
+                if (policyType == PolicyTypeEnum.Android || policyType == PolicyTypeEnum.iOS)
                 {
                     tabAgents.Text = StringResources.ConsoleTabText_ProtectedDevices;
                     tabAgents.PageVisible = true;
@@ -160,7 +160,7 @@ namespace Enterprise.Console
             if (tlSites.FocusedNode.Level == 2)
             {
                 PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
-                if (policyType == PolicyTypeEnum.WindowsPolicy)
+                if (policyType == PolicyTypeEnum.Windows)
                 {
                     tabAgents.PageVisible = true;
                     tabDeploymentHistory.PageVisible = true;
@@ -174,19 +174,19 @@ namespace Enterprise.Console
                     tabPendingRoamingInstallations.PageVisible = SetRoamingInstallationsTabVisibility(new List<string> { _currentPolicy.GUID });
                     tabDeviceControlAudit.PageVisible = _currentSALC.IsEndpointSecurity;
                 }
-                if (policyType == PolicyTypeEnum.HyperVPolicy)
+                if (policyType == PolicyTypeEnum.HyperV)
                 {
                     tabUnprotectedComputers.PageVisible = ShowUnprotectedComputersTab(policyType);
                     tabAgents.PageVisible = true;
                     tabQuarantine.PageVisible = true;
                 }
-                if (policyType == PolicyTypeEnum.MacPolicy)
+                if (policyType == PolicyTypeEnum.Mac)
                 {
                     tabAgents.PageVisible = true;
                     tabQuarantine.PageVisible = true;
                     tabSettings.PageVisible = true;
                 }
-                if (policyType == PolicyTypeEnum.AndroidPolicy || policyType == PolicyTypeEnum.IPhonePolicy)
+                if (policyType == PolicyTypeEnum.Android || policyType == PolicyTypeEnum.iOS)
                 {
                     tabAgents.Text = StringResources.ConsoleTabText_ProtectedDevices;
                     tabAgents.PageVisible = true;
@@ -210,16 +210,16 @@ namespace Enterprise.Console
                         PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
                         switch (policyType)
                         {
-                            case PolicyTypeEnum.WindowsPolicy:
+                            case PolicyTypeEnum.Windows:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentWindowsPolicyGroupTabIndex;
                                 break;
-                            case PolicyTypeEnum.MacPolicy:
+                            case PolicyTypeEnum.Mac:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentMacPolicyGroupTabIndex;
                                 break;
-                            case PolicyTypeEnum.AndroidPolicy:
+                            case PolicyTypeEnum.Android:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentAndroidPolicyGroupTabIndex;
                                 break;
-                            case PolicyTypeEnum.HyperVPolicy:
+                            case PolicyTypeEnum.HyperV:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentHyperVPolicyGroupTabIndex;
                                 break;
                         }
@@ -229,16 +229,16 @@ namespace Enterprise.Console
                         PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
                         switch (policyType)
                         {
-                            case PolicyTypeEnum.WindowsPolicy:
+                            case PolicyTypeEnum.Windows:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentWindowsPolicyTabIndex;
                                 break;
-                            case PolicyTypeEnum.MacPolicy:
+                            case PolicyTypeEnum.Mac:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentMacPolicyTabIndex;
                                 break;
-                            case PolicyTypeEnum.AndroidPolicy:
+                            case PolicyTypeEnum.Android:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentAndroidPolicyTabIndex;
                                 break;
-                            case PolicyTypeEnum.HyperVPolicy:
+                            case PolicyTypeEnum.HyperV:
                                 resultTabs.SelectedTabPageIndex = ConsoleConfigCache.Instance.Config.CurrentHyperVPolicyTabIndex;
                                 break;
                             default:
@@ -264,7 +264,7 @@ namespace Enterprise.Console
 
         private bool ShowUnprotectedComputersTab(PolicyTypeEnum policyType)
         {
-            if (policyType == PolicyTypeEnum.WindowsPolicy)
+            if (policyType == PolicyTypeEnum.Windows)
             {
                 // With endpoint discovery on, the Windows tab is always shown; with it off, it is
                 // shown only if some agent of this policy type reports unprotected. Other policy
@@ -308,17 +308,17 @@ namespace Enterprise.Console
                         PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
                         switch (policyType)
                         {
-                            case PolicyTypeEnum.WindowsPolicy:
+                            case PolicyTypeEnum.Windows:
                                 popupWinGroup.ShowPopup(MousePosition);
                                 break;
-                            case PolicyTypeEnum.MacPolicy:
+                            case PolicyTypeEnum.Mac:
                                 popupMacGroup.ShowPopup(MousePosition);
                                 break;
-                            case PolicyTypeEnum.AndroidPolicy:
-                            case PolicyTypeEnum.IPhonePolicy:
+                            case PolicyTypeEnum.Android:
+                            case PolicyTypeEnum.iOS:
                                 popupAndroidGroup.ShowPopup(MousePosition);
                                 break;
-                            case PolicyTypeEnum.HyperVPolicy:
+                            case PolicyTypeEnum.HyperV:
                                 // The shared group item caption is set just before showing the
                                 // HyperV menu.
                                 popHyperVGroupAll.Caption = "&Host Agent Commands";
@@ -333,17 +333,17 @@ namespace Enterprise.Console
                         PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
                         switch (policyType)
                         {
-                            case PolicyTypeEnum.WindowsPolicy:
+                            case PolicyTypeEnum.Windows:
                                 popupPolicy.ShowPopup(MousePosition);
                                 break;
-                            case PolicyTypeEnum.MacPolicy:
+                            case PolicyTypeEnum.Mac:
                                 popupPolicyMac.ShowPopup(MousePosition);
                                 break;
-                            case PolicyTypeEnum.AndroidPolicy:
-                            case PolicyTypeEnum.IPhonePolicy:
+                            case PolicyTypeEnum.Android:
+                            case PolicyTypeEnum.iOS:
                                 popupPolicyAndroid.ShowPopup(MousePosition);
                                 break;
-                            case PolicyTypeEnum.HyperVPolicy:
+                            case PolicyTypeEnum.HyperV:
                                 popupPolicyHyperV.ShowPopup(MousePosition);
                                 break;
                             default:
@@ -399,19 +399,19 @@ namespace Enterprise.Console
                 PolicyTypeEnum policyType = (PolicyTypeEnum)e.Node.Tag;
                 switch (policyType)
                 {
-                    case PolicyTypeEnum.WindowsPolicy:
+                    case PolicyTypeEnum.Windows:
                         e.NodeImageIndex = 5;
                         break;
-                    case PolicyTypeEnum.HyperVPolicy:
+                    case PolicyTypeEnum.HyperV:
                         e.NodeImageIndex = 8;
                         break;
-                    case PolicyTypeEnum.MacPolicy:
+                    case PolicyTypeEnum.Mac:
                         e.NodeImageIndex = 6;
                         break;
-                    case PolicyTypeEnum.AndroidPolicy:
+                    case PolicyTypeEnum.Android:
                         e.NodeImageIndex = 7;
                         break;
-                    case PolicyTypeEnum.IPhonePolicy:
+                    case PolicyTypeEnum.iOS:
                         e.NodeImageIndex = 8;
                         break;
                     default:
@@ -526,11 +526,11 @@ namespace Enterprise.Console
                 if (tabPage == null && currentPage == tabUnprotectedComputers)
                 {
                     PolicyTypeEnum policyType = GetPolicyTypeForTreeLevel(tlSites.FocusedNode);
-                    if (policyType == PolicyTypeEnum.WindowsPolicy)
+                    if (policyType == PolicyTypeEnum.Windows)
                     {
                         tabPage = new Enterprise.Console.ConsoleTab.UnprotectedComputers.UnprotectedComputersTab();
                     }
-                    else if (policyType == PolicyTypeEnum.HyperVPolicy)
+                    else if (policyType == PolicyTypeEnum.HyperV)
                     {
                         tabPage = new Enterprise.Console.ConsoleTab.UnprotectedComputers.UnprotectedVMsTab();
                     }

@@ -75,7 +75,7 @@ namespace Enterprise.Console
 		/// </summary>
 		private void popSiteAgentsThreatUpdate_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			QueueDeferredWork(DeferredWorkItemTypeEnum.AgentNonPolicyEngineDefsUpgrade, string.Empty);
+			QueueDeferredWork(DeferredWorkItemTypeEnum.ThreatUpdate, string.Empty);
 		}
 
 		/// <summary>
@@ -85,7 +85,7 @@ namespace Enterprise.Console
 		{
 			// Force full scan reuses the definitions-upgrade work item, with "ForceFull" as its
 			// argument; the plain threat update sends an empty argument.
-			QueueDeferredWork(DeferredWorkItemTypeEnum.AgentNonPolicyEngineDefsUpgrade, "ForceFull");
+			QueueDeferredWork(DeferredWorkItemTypeEnum.ThreatUpdate, "ForceFull");
 		}
 
 		/// <summary>
@@ -282,7 +282,7 @@ namespace Enterprise.Console
             // The restart is queued before any notification is shown; the notification appears
             // only for policy-group and policy nodes, and other node levels get no on-screen
             // message.
-            _currentSALC.QueueAgentCommand(DeferredWorkItemTypeEnum.AgentRestart, string.Empty, true, agentGuids);
+            _currentSALC.QueueAgentCommand(DeferredWorkItemTypeEnum.Reinitialize, string.Empty, true, agentGuids);
             if (focusedNodeLevel == NodeLevelEnum.PolicyGroupLevel)
             {
                 using (var notification = new NotificationControl(DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight, 2000))
@@ -326,7 +326,7 @@ namespace Enterprise.Console
 		/// </summary>
 		private void popPolicySoftwareUpdates_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			QueueDeferredWork(DeferredWorkItemTypeEnum.AgentNonPolicySoftwareUpgrade, string.Empty);
+			QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateSoftware, string.Empty);
 		}
 
 		/// <summary>
@@ -334,7 +334,7 @@ namespace Enterprise.Console
 		/// </summary>
 		private void popPolicyThreatUpdates_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			QueueDeferredWork(DeferredWorkItemTypeEnum.AgentNonPolicyEngineDefsUpgrade, string.Empty);
+			QueueDeferredWork(DeferredWorkItemTypeEnum.ThreatUpdate, string.Empty);
 		}
 
 		/// <summary>
@@ -342,7 +342,7 @@ namespace Enterprise.Console
 		/// </summary>
 		private void popPolicyForceFull_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			QueueDeferredWork(DeferredWorkItemTypeEnum.AgentNonPolicyEngineDefsUpgrade, "ForceFull");
+			QueueDeferredWork(DeferredWorkItemTypeEnum.ThreatUpdate, "ForceFull");
 		}
 
 		/// <summary>

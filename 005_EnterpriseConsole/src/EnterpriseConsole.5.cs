@@ -264,7 +264,7 @@ namespace Enterprise.Console
 
                                 switch ((PolicyTypeEnum)this.tlSites.FocusedNode.Tag)
                                 {
-                                    case PolicyTypeEnum.Standard:
+                                    case PolicyTypeEnum.Windows:
                                         message = StringResources.ImportPolicyDialogTextWindowsPolicy;
                                         break;
                                     case PolicyTypeEnum.Mac:

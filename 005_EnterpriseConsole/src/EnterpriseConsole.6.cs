@@ -304,7 +304,7 @@ namespace Enterprise.Console
             {
                 // The first-run path moves focus to the local site's Landing group before showing
                 // the wizard. Cancelling the wizard closes the whole console.
-                tlSites.FocusedNode = _siteNodes[_currentSALC.SiteHost].GroupNodes[PolicyTypeEnum.Landing];
+                tlSites.FocusedNode = _siteNodes[_currentSALC.SiteHost].GroupNodes[PolicyTypeEnum.Windows];
 
                 using (UI.VssConfiguration.VC_PostInstallWizard caw = new UI.VssConfiguration.VC_PostInstallWizard())
                 {
@@ -380,13 +380,13 @@ namespace Enterprise.Console
             {
                 if (_currentSALC == null)
                 {
-                    HelpManager.ShowHelp(this, HelpTopicEnum.ConsoleOverview);
+                    HelpManager.ShowHelp(this, HelpTopicEnum.HELP_INTERFACE);
                     return;                    
                 }
 
                 if (resultTabs.SelectedTabPage == null)
                 {
-                    HelpManager.ShowHelp(this, HelpTopicEnum.ConsoleOverview);
+                    HelpManager.ShowHelp(this, HelpTopicEnum.HELP_INTERFACE);
                     return;
                 }
                 // Context help follows the selected result tab when its first control is an
@@ -399,7 +399,7 @@ namespace Enterprise.Console
                 }
                 else
                 {
-                    HelpManager.ShowHelp(this, HelpTopicEnum.ConsoleOverview);
+                    HelpManager.ShowHelp(this, HelpTopicEnum.HELP_INTERFACE);
                 }
             }
         }
@@ -577,7 +577,7 @@ namespace Enterprise.Console
             {
                 Logger.Instance.Trace(@"The number of protected agents exceeds the number of licensed seats. Protected: {0}, licensed: {1}", agentCount, salc.VssLicense.NumberOfLicensedSeats);
                 
-                using (var dialog = new AgentAlertDialog(StringResources.AgentAlert_ExceededLicense_Title, GetMessageForExceededLicense(missingLicenseCount), AlertTypeEnum.AGENT_EXCEEDED_LIC))
+                using (var dialog = new AgentAlertDialog(StringResources.AgentAlert_ExceededLicense_Title, GetMessageForExceededLicense(missingLicenseCount), AlertTypeEnum.ExceedingLicense))
                 {
                     dialog.ShowDialog();
                 }

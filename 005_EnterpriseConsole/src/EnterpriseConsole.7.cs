@@ -294,8 +294,8 @@ namespace Enterprise.Console
 			// The name says VSS, but this flag checks the site connection together with the
 			// highest site access level. The next flag checks the VSS connection with any access
 			// above Read.
-			bool vssConnectedAndReallyWriteSiteRights = ( this._currentSALC.IsConnected && this._currentSALC.AccessControlList.SiteAccess == AccessLevelEnum.ReallyWrite );
-			bool siteConnectedAndReadSiteRights = ( this._currentSALC.IsConnectedToVSS && (int)this._currentSALC.AccessControlList.SiteAccess > (int)AccessLevelEnum.Read );
+			bool vssConnectedAndReallyWriteSiteRights = ( this._currentSALC.IsConnected && this._currentSALC.AccessControlList.SiteAccess == AccessLevelEnum.ReadWrite );
+			bool siteConnectedAndReadSiteRights = ( this._currentSALC.IsConnectedToVSS && (int)this._currentSALC.AccessControlList.SiteAccess > (int)AccessLevelEnum.ReadOnly );
 
 			popSiteAllAgents.Visibility = vssConnectedAndReallyWriteSiteRights ? BarItemVisibility.Always : BarItemVisibility.Never;
 			popSiteAddPolicy.Visibility = vssConnectedAndReallyWriteSiteRights ? BarItemVisibility.Always : BarItemVisibility.Never;
@@ -424,7 +424,7 @@ namespace Enterprise.Console
 
 		private void mnuHelpGettingStarted_ItemClick( object sender, ItemClickEventArgs e )
 		{
-			HelpManager.ShowHelp( this, HelpTopicEnum.Dashboard );
+			HelpManager.ShowHelp( this, HelpTopicEnum.HELP_CONSOLE_DASHBOARD );
 		}
 
 		private void mnuEnglish_ItemClick( object sender, ItemClickEventArgs e )
@@ -567,7 +567,7 @@ namespace Enterprise.Console
 		{
 			// The agent policy type is the fallback when there is no connected site or no focused
 			// node.
-			PolicyTypeEnum _policyType = PolicyTypeEnum.Agent;
+			PolicyTypeEnum _policyType = PolicyTypeEnum.Windows;
 
 			if ( this._currentSALC != null && this._currentSALC.IsConnected && tlSites.FocusedNode != null )
 			{
@@ -578,7 +578,7 @@ namespace Enterprise.Console
 					// An Android deployment is blocked here if the licence does not allow more
 					// evaluation-mode Android agents. The dialog explains why and no deployment
 					// dialog opens.
-					if ( !this._currentSALC.CanAddEvaluationModeMobileAgents( AgentDeviceTypeEnum.SmartPhoneAndroid ) )
+					if ( !this._currentSALC.CanAddEvaluationModeMobileAgents( AgentDeviceTypeEnum.android ) )
 					{
 						using ( var dlg = new AndroidExceededLicense( this._currentSALC ) )
 						{
@@ -698,7 +698,7 @@ namespace Enterprise.Console
 								{
 									if ( Arsenal.Utility.CheckAgentListForPolicyTypeMismatch( agents.Agents.Where( x => x.IsUnprotected ).ToList(), policy.PolicyType ) )
 									{
-										if ( this._currentSALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial || this._currentSALC.VssLicense.LicenseStatus == LicenseStatusEnum.ChangedToPid )
+										if ( this._currentSALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation || this._currentSALC.VssLicense.LicenseStatus == LicenseStatusEnum.ChangedToPid )
 										{
 											// The trial limit is 5 active agents in total. For
 											// example, 3 active plus 3 dropped is 6, which is
@@ -718,7 +718,7 @@ namespace Enterprise.Console
 										AlertMismatchedPolicy( policy.PolicyType );
 									}
 								}
-								else if ( policy.PolicyType == (int)PolicyTypeEnum.Agent && !agents.Agents.First().IsProtected )
+								else if ( policy.PolicyType == (int)PolicyTypeEnum.Windows && !agents.Agents.First().IsProtected )
 								{
 									var helper = new AgentInstallationHelper( this, datasource, policy );
 									helper.DeployAgents( agents.Agents.Where( a => a.IsUnprotected == true ).ToList() );

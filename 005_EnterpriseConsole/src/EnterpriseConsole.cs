@@ -471,7 +471,7 @@ namespace Enterprise.Console
                         this.Shutdown();
                         break;
                     case "mnuHelpHelp":
-                        HelpManager.ShowHelp(this, HelpTopicEnum.DashboardHelp);
+                        HelpManager.ShowHelp(this, HelpTopicEnum.HELP_CONSOLE_DASHBOARD);
                         break;
                     case "mnuHelpSupport":
                         // UseShellExecute is set so the support link opens in the default browser

@@ -194,7 +194,7 @@ namespace Enterprise.ReportViewer
             break;
 
           case "mnuHelpHelp":
-            HelpManager.ShowHelp(this, HelpTopicEnum.ReportViewer);
+            HelpManager.ShowHelp(this, HelpTopicEnum.HELP_REPORT_VIEWER);
             break;
 
           case "mnuHelpSupport":
@@ -699,7 +699,7 @@ namespace Enterprise.ReportViewer
     private void EnterpriseReportViewer_KeyDown(object sender, KeyEventArgs e)
     {
       if (e.KeyCode == Keys.F1)
-        HelpManager.ShowHelp(this, HelpTopicEnum.ReportViewer);
+        HelpManager.ShowHelp(this, HelpTopicEnum.HELP_REPORT_VIEWER);
     }
 
     private void barRunReportNow_ItemClick(object sender, ItemClickEventArgs e)

@@ -178,6 +178,7 @@ namespace Enterprise.ReportViewer
 				{
 					case PolicyTypeEnum.Undefined:
 					case PolicyTypeEnum.iOS:
+					case PolicyTypeEnum.Server: case PolicyTypeEnum.SVA: case PolicyTypeEnum.HDP: case PolicyTypeEnum.STAND_ALONE: case PolicyTypeEnum.StateBased: case PolicyTypeEnum.FullScan: case PolicyTypeEnum.Incremental: case PolicyTypeEnum.ActiveDirectory: case PolicyTypeEnum.VDESktop: case PolicyTypeEnum.OVERRIDE: case PolicyTypeEnum.LOCAL: case PolicyTypeEnum.PatchManagement:
 						// Skip these, they should never get to here
 						break;
 					case PolicyTypeEnum.Windows:

@@ -547,7 +547,7 @@ namespace Enterprise.ReportViewer
         {
             if (e.KeyCode == Keys.F1)
             {
-                HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.ScheduleReports);
+                HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_REPORT_VIEWER_SCHEDULING);
             }
         }
     }

@@ -8,7 +8,7 @@ namespace Enterprise
 		/// <summary>
 		/// The static constructor overwrites this initial value.
 		/// </summary>
-		private static readonly ProductCodeEnum code = ProductCodeEnum.Standard;
+		private static readonly ProductCodeEnum code = ProductCodeEnum.VPE;
 		
 		private static readonly string description = code.Description();
 
@@ -40,12 +40,12 @@ namespace Enterprise
 			CodeAsString = code.ToString();
 			CodeAsIntToString = CodeAsInt.ToString();
 			description = code.Description();
-			IsStandard = code == ProductCodeEnum.Standard;
-			IsPremium = code == ProductCodeEnum.Premium;
-			IsEndpointSecurity = code == ProductCodeEnum.EndpointSecurity;
+			IsStandard = code == ProductCodeEnum.VPE;
+			IsPremium = code == ProductCodeEnum.VEP;
+			IsEndpointSecurity = code == ProductCodeEnum.VES;
 			// EndpointSecurity counts as better than Premium here; Standard is the only edition
 			// where this is false.
-			IsPremiumOrBetter = code == ProductCodeEnum.Premium || code == ProductCodeEnum.EndpointSecurity;
+			IsPremiumOrBetter = code == ProductCodeEnum.VEP || code == ProductCodeEnum.VES;
 		}
 
 		private static ProductCodeEnum SetProductCodeFromString()
@@ -54,11 +54,11 @@ namespace Enterprise
 			switch (Brand.ProductCode)
 			{
 				case "402":
-					return ProductCodeEnum.Premium;
+					return ProductCodeEnum.VEP;
 				case "443":
-					return ProductCodeEnum.EndpointSecurity;
+					return ProductCodeEnum.VES;
 				default:
-					return ProductCodeEnum.Standard;
+					return ProductCodeEnum.VPE;
 			}
 		}
 	}

@@ -658,12 +658,12 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
         private void InfoServer_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyData == Keys.F1)
-                HelpManager.ShowHelp(this, HelpTopicEnum.InfoServer);
+                HelpManager.ShowHelp(this, HelpTopicEnum.HELP_DIAGNOSTIC_TOOL);
         }
 
         private void btHelp_Click(object sender, EventArgs e)
         {
-            HelpManager.ShowHelp(this, HelpTopicEnum.InfoServer);
+            HelpManager.ShowHelp(this, HelpTopicEnum.HELP_DIAGNOSTIC_TOOL);
         }
 
         private void InfoServer_FormClosing(object sender, FormClosingEventArgs e)

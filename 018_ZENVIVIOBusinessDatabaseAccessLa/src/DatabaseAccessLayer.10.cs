@@ -260,22 +260,22 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				builder.AppendLine(AgentStatusEnumExtensions.GetNotActiveAgentStatuses());
 				switch (severity)
 				{
-					case ThreatSeverityEnum.Severe:
+					case ThreatSeverityEnum.ExtremelyCritical:
 						builder.AppendLine(@"AND LASTSEVEREDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.High:
+					case ThreatSeverityEnum.HighlyCritical:
 						builder.AppendLine(@"AND LASTHIGHDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.Elevated:
+					case ThreatSeverityEnum.ModeratelyCritical:
 						builder.AppendLine(@"AND LASTELEVATEDDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.Moderate:
+					case ThreatSeverityEnum.LessCritical:
 						builder.AppendLine(@"AND LASTMODERATEDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.Low:
+					case ThreatSeverityEnum.NonCritical:
 						builder.AppendLine(@"AND LASTLOWDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.GreenStatus:
+					case ThreatSeverityEnum.NoneFound:
 						builder.AppendLine(@"AND LASTSEVEREDETECTIONAT <= @SEVENDAYSAGO AND
 								LASTHIGHDETECTIONAT <= @SEVENDAYSAGO AND
 								LASTELEVATEDDETECTIONAT <= @SEVENDAYSAGO AND
@@ -309,22 +309,22 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				builder.AppendLine(AgentStatusEnumExtensions.GetNotActiveAgentStatuses());
 				switch (severity)
 				{
-					case ThreatSeverityEnum.Severe:
+					case ThreatSeverityEnum.ExtremelyCritical:
 						builder.AppendLine(@"AND LASTSEVEREDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.High:
+					case ThreatSeverityEnum.HighlyCritical:
 						builder.AppendLine(@"AND LASTHIGHDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.Elevated:
+					case ThreatSeverityEnum.ModeratelyCritical:
 						builder.AppendLine(@"AND LASTELEVATEDDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.Moderate:
+					case ThreatSeverityEnum.LessCritical:
 						builder.AppendLine(@"AND LASTMODERATEDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.Low:
+					case ThreatSeverityEnum.NonCritical:
 						builder.AppendLine(@"AND LASTLOWDETECTIONAT >= @SEVENDAYSAGO");
 						break;
-					case ThreatSeverityEnum.GreenStatus:
+					case ThreatSeverityEnum.NoneFound:
 						builder.AppendLine(@"AND LASTSEVEREDETECTIONAT <= @SEVENDAYSAGO AND
 								LASTHIGHDETECTIONAT <= @SEVENDAYSAGO AND
 								LASTELEVATEDDETECTIONAT <= @SEVENDAYSAGO AND

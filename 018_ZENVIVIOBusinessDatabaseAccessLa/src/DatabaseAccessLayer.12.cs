@@ -29,7 +29,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 			string query = string.Format(
 					"SELECT * FROM ZENVIVIO.AGENT_DEPLOY_STATUS WHERE LASTDEPLOYSTATUSID IN ({0}, {1}) AND POLICYGUID IN @POLICYGUIDS",
-					(int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployRejected, (int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployPendingApproval);
+					(int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployRejected, (int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.RoamingAwaitingApproval);
 
             return ConnectionBuilder.GetQueryList<AgentDeployStatusDAO>(query, new { POLICYGUIDS = policyGUIDs });
 		}
@@ -44,7 +44,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 			string query = string.Format(
 					"SELECT * FROM ZENVIVIO.AGENT_DEPLOY_STATUS WHERE LASTDEPLOYSTATUSID IN ({0}, {1}) AND INSTALLERGUID = @INSTALLERGUID",
-					(int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployRejected, (int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployPendingApproval);
+					(int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployRejected, (int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.RoamingAwaitingApproval);
             return ConnectionBuilder.GetQueryList<AgentDeployStatusDAO>(query, new { INSTALLERGUID = installerGUID });
 		}
 
@@ -61,7 +61,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				queryBuilder.AppendLine("FROM ZENVIVIO.AGENT_DEPLOY_STATUS ADS");
 				queryBuilder.AppendLine("INNER JOIN ZENVIVIO.AGENT a");
 				queryBuilder.AppendLine("ON ADS.AGENTGUID = A.AGENTGUID");
-				queryBuilder.AppendLine("WHERE ADS.LASTDEPLOYSTATUSID = " + (int)(Business.CommonSDK.Enums.AgentDeployStatusEnum.DeploySuccessful));
+				queryBuilder.AppendLine("WHERE ADS.LASTDEPLOYSTATUSID = " + (int)(Business.CommonSDK.Enums.AgentDeployStatusEnum.Success));
 				queryBuilder.AppendLine("AND ADS.LASTDEPLOYATTEMPTEDAT >= @LASTDEPLOYATTEMPTEDAT");
 
 				query = queryBuilder.ToString();
@@ -186,7 +186,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 													new object[] 
 													{
 														new { DEPLOYSTATUSID = (int)AgentDeployStatusEnum.DeployPending, LASTSTATUSID = (int)AgentDeployStatusEnum.Missing },
-														new { AGENTSTATUSID = (int)AgentStatusEnum.Success, DEPLOYSTATUSID = (int)AgentDeployStatusEnum.Missing}
+														new { AGENTSTATUSID = (int)AgentStatusEnum.Installed, DEPLOYSTATUSID = (int)AgentDeployStatusEnum.Missing}
 													}
                                                     );
 		}

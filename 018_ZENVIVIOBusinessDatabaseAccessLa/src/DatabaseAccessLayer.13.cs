@@ -324,7 +324,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
             var credentialsSql = @"UPDATE ZENVIVIO.AGENT SET CREDENTIALID = 0 WHERE CREDENTIALID IN " + credentialIdsInClause;
 
             this.ConnectionBuilder.UpdatesInTransaction(new[] { agentsSql, credentialsSql }, 
-                new object[] { new { TOAGENTSTATUS = Convert.ToInt32(AgentStatusEnum.Needs_Credentials), FROMAGENTSTATUS = Convert.ToInt32(AgentStatusEnum.Pending) }, new { } });
+                new object[] { new { TOAGENTSTATUS = Convert.ToInt32(AgentStatusEnum.ComputerNeedsCredentials), FROMAGENTSTATUS = Convert.ToInt32(AgentStatusEnum.Pending) }, new { } });
         }
 
         /// <summary>

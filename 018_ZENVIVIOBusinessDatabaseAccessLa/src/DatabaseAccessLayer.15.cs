@@ -49,7 +49,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 			switch ( scope )
 			{
-				case ScopeEnum.EnterprisePolicy:
+				case ScopeEnum.Policy:
 					query.AppendFormat( " WHERE POLICYGUID = @GUID AND ALERTTYPELOOKUPID IN ({0})", alertLookupsQualified );
 					break;
 				case ScopeEnum.Agent:
@@ -187,7 +187,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 									var agentGuid = sdr[ "AGENTGUID" ].ToString();
 									// Ordinal 2 is PATCHSTATUS by its position in the SELECT list.
 									// Reordering the columns breaks this read.
-									if ( (int)PatchStatusEnum.AlreadyUpToDate != sdr.GetInt32( 2 ) )
+									if ( (int)PatchStatusEnum.Installed != sdr.GetInt32( 2 ) )
 									{
 										foundProduct.AgentGuidsOutOfDate.Add( agentGuid );
 									}
@@ -307,13 +307,13 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 			// This finds the agent's existing infection alert of either kind, so it can be reused
 			// or removed.
-			var dbAlert = ConnectionBuilder.GetQuery<AlertDAO>( "SELECT * FROM ZENVIVIO.ALERT WHERE AGENTGUID = @AGENTGUID AND ( ALERTTYPELOOKUPID = " + (int) AlertTypeEnum.InfectedAgent + " OR ALERTTYPELOOKUPID = " + (int) AlertTypeEnum.InfectedAgentAndMissingPatches + ")", new { AGENTGUID = agentGUID } );
+			var dbAlert = ConnectionBuilder.GetQuery<AlertDAO>( "SELECT * FROM ZENVIVIO.ALERT WHERE AGENTGUID = @AGENTGUID AND ( ALERTTYPELOOKUPID = " + (int) AlertTypeEnum.InfectedAgent + " OR ALERTTYPELOOKUPID = " + (int) AlertTypeEnum.InfectedMissingPatches + ")", new { AGENTGUID = agentGUID } );
 			// After this block, missingPatchCount is never -1.
 			if ( missingPatchCount == -1 ) // If we were unable to get the missing patch count from the server, query the DB for it.
 			{
 				var patchIDs = ConnectionBuilder.GetQueryList<long>( "SELECT AP.MISSINGPATCHID AS MISSINGPATCHID FROM ZENVIVIO.PATCH AS P " +
 						"JOIN ZENVIVIO.AGENT_PATCH AS AP ON P.PATCHID = AP.PATCHID " +
-						"WHERE AP.AGENTGUID = @AGENTGUID AND AP.PATCHSTATUS < " + (int) PatchStatusEnum.AlreadyUpToDate, new
+						"WHERE AP.AGENTGUID = @AGENTGUID AND AP.PATCHSTATUS < " + (int) PatchStatusEnum.Installed, new
 						{
 							AGENTGUID = agentGUID,
 						} );
@@ -333,7 +333,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				{
 					// A missing count of exactly 1 still yields InfectedAgent.
 					// InfectedAgentAndMissingPatches needs 2 or more.
-					var alertTypeEnum = missingPatchCount <= 1 ? AlertTypeEnum.InfectedAgent : AlertTypeEnum.InfectedAgentAndMissingPatches;
+					var alertTypeEnum = missingPatchCount <= 1 ? AlertTypeEnum.InfectedAgent : AlertTypeEnum.InfectedMissingPatches;
 					SaveOrUpdateAlert( dbAlert?.ALERTID ?? 0, alertTypeEnum, policyGuid, agentGUID, agentName, missingPatchCount, new PatchDAO(), string.Empty );
 					return;
 				}

@@ -49,7 +49,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // Deferred work is queued only for agents that are in a protected status or
                     // have the SBAM SKU. Other reassigned agents get the new POLICYGUID in the
                     // database but receive no UpdateAgentPolicy item.
-                    string sqlGetProtectedAgents = $"SELECT AGENTGUID FROM ZENVIVIO.AGENT WHERE AGENTGUID IN ({inClause}) AND (AGENTSTATUS IN {protectedStatuses} OR AGENTSKU = {(int)ZENVIVIO.Business.CommonSDK.Enums.AgentProductCodeEnum.SBAM})";
+                    string sqlGetProtectedAgents = $"SELECT AGENTGUID FROM ZENVIVIO.AGENT WHERE AGENTGUID IN ({inClause}) AND (AGENTSTATUS IN {protectedStatuses} OR AGENTSKU = {(int)ZENVIVIO.Business.CommonSDK.Enums.AgentProductCodeEnum.MAV})";
                     var ags = ConnectionBuilder.GetQueryList<string>(sqlGetProtectedAgents, new { });
 
                     // Items start with empty DATA and with both PINGATTEMPTED and
@@ -59,7 +59,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     {
                         foreach (var guid in ags)
                         {
-                            dwItems.Add(new DeferredWorkItemDTO() { DEFERREDWORKITEMTYPEID = (int)DeferredWorkItemTypeEnum.UpdateAgentPolicy, AGENTGUID = guid, DATA = string.Empty, PINGATTEMPTED = false, AGENTNOTIFYSUCCESS = false });
+                            dwItems.Add(new DeferredWorkItemDTO() { DEFERREDWORKITEMTYPEID = (int)DeferredWorkItemTypeEnum.UpdatePolicy, AGENTGUID = guid, DATA = string.Empty, PINGATTEMPTED = false, AGENTNOTIFYSUCCESS = false });
                         }
 
                         // Rows are matched on agent plus work item type. An agent that already has
@@ -116,7 +116,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                         AGENTNAME = agent.AGENTNAME,
                         POLICYGUID = agent.POLICYGUID,
                         AGENTOS = agent.AGENTOS,
-                        AGENTSTATUSENUM = AgentStatusEnum.DEAD,
+                        AGENTSTATUSENUM = AgentStatusEnum.ComputerDead,
                         CREATEDAT = agent.CREATEDAT,
                         FOREIGNAGENTGUID = agent.FOREIGNAGENTGUID,
                         MACADDRESS = agent.MACADDRESS

@@ -143,7 +143,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				StringBuilder query_builder = new StringBuilder();
 				// The inactive status number is written into the SQL text, while the policy and
 				// cut-off date are parameters, so the cached text can be reused for every policy.
-				query_builder.AppendLine("UPDATE ZENVIVIO.AGENT SET UPDATEDAT=@UTCNOW, AGENTSTATUS = " + ((int)AgentStatusEnum.AGENT_INACTIVE).ToString());
+				query_builder.AppendLine("UPDATE ZENVIVIO.AGENT SET UPDATEDAT=@UTCNOW, AGENTSTATUS = " + ((int)AgentStatusEnum.Inactive).ToString());
 				query_builder.AppendLine("WHERE POLICYGUID = @POLICYGUID  AND LASTCONTACTAT < @INACTIVEDATE AND ISROAMING = 0 AND AGENTSTATUS IN ");
 				query_builder.AppendLine(AgentStatusEnumExtensions.GetToBeMarkedAsInactiveStatusesForSQLQuery());
 				query = query_builder.ToString();

@@ -389,8 +389,8 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 							"AP.PATCHSTATUS, COUNT(AP.AGENTGUID) as AMOUNT " +
 							"FROM ZENVIVIO.SITE VS, ZENVIVIO.POLICY P, ZENVIVIO.PATCH_MANUFACTURER PM, " +
 							"ZENVIVIO.PATCH_PRODUCT PP, ZENVIVIO.PATCH PA, ZENVIVIO.AGENT_PATCH AP, ZENVIVIO.AGENT A " +
-							"WHERE ((AP.APPLIEDAT BETWEEN @STARTDATE AND @ENDDATE AND AP.PATCHSTATUS = " + ((int)PatchStatusEnum.Applied).ToString() + ") " +
-							"OR (AP.SCANNEDAT BETWEEN @STARTDATE AND @ENDDATE AND AP.PATCHSTATUS != " + ((int)PatchStatusEnum.Applied).ToString() + ")) " +
+							"WHERE ((AP.APPLIEDAT BETWEEN @STARTDATE AND @ENDDATE AND AP.PATCHSTATUS = " + ((int)PatchStatusEnum.Installed).ToString() + ") " +
+							"OR (AP.SCANNEDAT BETWEEN @STARTDATE AND @ENDDATE AND AP.PATCHSTATUS != " + ((int)PatchStatusEnum.Installed).ToString() + ")) " +
 							"AND PM.MANUFACTURERID = PP.MANUFACTURERID AND PP.PRODUCTID = PA.PRODUCTID AND AP.PATCHID = PA.PATCHID AND A.AGENTGUID = AP.AGENTGUID AND " +
 							"P.POLICYGUID = A.POLICYGUID AND VS.SITEGUID = P.SITEGUID AND 1=1 AND 2=2 " +
 							"GROUP BY PM.MANUFACTURERNAME, PM.MANUFACTURERID, PP.PRODUCTNAME, PP.PRODUCTID, AP.PATCHSTATUS " +
@@ -464,7 +464,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 										// we only care about patched / not patched products on this report
 										switch (status)
 										{
-											case PatchStatusEnum.Applied:
+											case PatchStatusEnum.Installed:
 												prd.Applied += int.Parse(dr["AMOUNT"].ToString());
 												break;
 											case PatchStatusEnum.NotApplied:

@@ -37,7 +37,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 								"WHERE AP.APPLIEDAT BETWEEN @STARTDATE AND @ENDDATE " +
 								"AND PM.MANUFACTURERID = PP.MANUFACTURERID AND PP.PRODUCTID = PA.PRODUCTID AND AP.PATCHID = PA.PATCHID " +
 								"AND A.AGENTGUID = AP.AGENTGUID AND P.POLICYGUID = A.POLICYGUID AND VS.SITEGUID = P.SITEGUID " +
-								"AND AP.PATCHSTATUS = " + ((int)(PatchStatusEnum.YES)).ToString() + " " +
+								"AND AP.PATCHSTATUS = " + ((int)(PatchStatusEnum.Installed)).ToString() + " " +
 								"AND 1=1 AND 2=2 AND 3=3 " +
 								"GROUP BY PM.MANUFACTURERNAME, PM.MANUFACTURERID, PP.PRODUCTNAME, PP.PRODUCTID, PA.PATCHSEVERITY " +
 								"ORDER BY PM.MANUFACTURERNAME, PP.PRODUCTNAME";
@@ -136,19 +136,19 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 									switch (patchseverity)
 									{
-										case PatchSeverityEnum.UNKNOWN:
+										case PatchSeverityEnum.Unknown:
 											appliedPatchesSummaryReportData.Unknown += amount;
 											break;
-										case PatchSeverityEnum.LOW:
+										case PatchSeverityEnum.Low:
 											appliedPatchesSummaryReportData.Low += amount;
 											break;
-										case PatchSeverityEnum.MODERATE:
+										case PatchSeverityEnum.Moderate:
 											appliedPatchesSummaryReportData.Moderate += amount;
 											break;
-										case PatchSeverityEnum.IMPORTANT:
+										case PatchSeverityEnum.Important:
 											appliedPatchesSummaryReportData.Important += amount;
 											break;
-										case PatchSeverityEnum.CRITICAL:
+										case PatchSeverityEnum.Critical:
 											appliedPatchesSummaryReportData.Critical += amount;
 											break;
 										// A severity value outside the known enum members is
@@ -195,7 +195,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 								"WHERE AP.UPDATEDAT BETWEEN @STARTDATE AND @ENDDATE " +
 								"AND PM.MANUFACTURERID = PP.MANUFACTURERID AND PP.PRODUCTID = PA.PRODUCTID AND AP.PATCHID = PA.PATCHID " +
 								"AND A.AGENTGUID = AP.AGENTGUID AND P.POLICYGUID = A.POLICYGUID AND VS.SITEGUID = P.SITEGUID " +
-								"AND AP.PATCHSTATUS != " + ((int)(PatchStatusEnum.YES)).ToString() + " " +
+								"AND AP.PATCHSTATUS != " + ((int)(PatchStatusEnum.Installed)).ToString() + " " +
 								"AND 1=1 AND 2=2 AND 3=3 " +
 								"GROUP BY PM.MANUFACTURERNAME, PM.MANUFACTURERID, PP.PRODUCTNAME, PP.PRODUCTID, PA.PATCHSEVERITY " +
 								"ORDER BY PM.MANUFACTURERNAME, PP.PRODUCTNAME";
@@ -278,19 +278,19 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 									switch (patchseverity)
 									{
-										case PatchSeverityEnum.UNKNOWN:
+										case PatchSeverityEnum.Unknown:
 											appliedPatchesSummaryReportData.Unknown += amount;
 											break;
-										case PatchSeverityEnum.LOW:
+										case PatchSeverityEnum.Low:
 											appliedPatchesSummaryReportData.Low += amount;
 											break;
-										case PatchSeverityEnum.MODERATE:
+										case PatchSeverityEnum.Moderate:
 											appliedPatchesSummaryReportData.Moderate += amount;
 											break;
-										case PatchSeverityEnum.IMPORTANT:
+										case PatchSeverityEnum.Important:
 											appliedPatchesSummaryReportData.Important += amount;
 											break;
-										case PatchSeverityEnum.CRITICAL:
+										case PatchSeverityEnum.Critical:
 											appliedPatchesSummaryReportData.Critical += amount;
 											break;
 										default:
@@ -335,7 +335,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 								"WHERE AP.SCANNEDAT BETWEEN @STARTDATE AND @ENDDATE " +
 								"AND PM.MANUFACTURERID = PP.MANUFACTURERID AND PP.PRODUCTID = PA.PRODUCTID AND AP.PATCHID = PA.PATCHID " +
 								"AND A.AGENTGUID = AP.AGENTGUID AND P.POLICYGUID = A.POLICYGUID AND VS.SITEGUID = P.SITEGUID " +
-								"AND AP.PATCHSTATUS = " + ((int)(PatchStatusEnum.YES)).ToString() + " " +
+								"AND AP.PATCHSTATUS = " + ((int)(PatchStatusEnum.Installed)).ToString() + " " +
 								"AND PSEVL.PATCH_SEVERITYID = PA.PATCHSEVERITY " +
 								"AND 1=1 AND 2=2 AND 3=3 " +
 								"GROUP BY A.AGENTNAME, PM.MANUFACTURERNAME, PM.MANUFACTURERID, PP.PRODUCTNAME, PP.PRODUCTID, PA.PATCHTITLE_EN, PA.PATCHSEVERITY, " +
@@ -456,7 +456,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 								"WHERE AP.SCANNEDAT BETWEEN @STARTDATE AND @ENDDATE " +
 								"AND PM.MANUFACTURERID = PP.MANUFACTURERID AND PP.PRODUCTID = PA.PRODUCTID AND AP.PATCHID = PA.PATCHID " +
 								"AND A.AGENTGUID = AP.AGENTGUID AND P.POLICYGUID = A.POLICYGUID AND VS.SITEGUID = P.SITEGUID " +
-								"AND AP.PATCHSTATUS != " + ((int)(PatchStatusEnum.YES)).ToString() + " " +
+								"AND AP.PATCHSTATUS != " + ((int)(PatchStatusEnum.Installed)).ToString() + " " +
 								"AND PSEVL.PATCH_SEVERITYID = PA.PATCHSEVERITY " +
 								"AND PSTAL.PATCH_STATUSID = AP.PATCHSTATUS " +
 								"AND 1=1 AND 2=2 AND 3=3 " +

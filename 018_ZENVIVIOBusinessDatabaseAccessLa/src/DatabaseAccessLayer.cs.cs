@@ -215,7 +215,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 				var sql = ConnectionBuilder.FormatSQLString("UPDATE ZENVIVIO.QUARANTINED_THREAT SET UPDATEDAT=@UTCNOW, ITEMSTATUSID = @ITEMSTATUSID WHERE QUARANTINEID = @QUARANTINEID");
 
 				//restore quarantined threat
-				if (deferredWorkTypeID == DeferredWorkItemTypeEnum.QuarantineStatus_Restore)
+				if (deferredWorkTypeID == DeferredWorkItemTypeEnum.UNQ)
 				{
 					connection.Execute(sql, new
 					{
@@ -386,8 +386,8 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 								// The quarantine status change runs inside the same transaction,
 								// so it is committed only together with the queued work.
-								if (type == DeferredWorkItemTypeEnum.QuarantineStatus_Delete ||
-									type == DeferredWorkItemTypeEnum.QuarantineStatus_Restore)
+								if (type == DeferredWorkItemTypeEnum.DFQ ||
+									type == DeferredWorkItemTypeEnum.UNQ)
 								{
 									UpdateQuarantineStatusItems(connection, transaction, type, data);
 								}

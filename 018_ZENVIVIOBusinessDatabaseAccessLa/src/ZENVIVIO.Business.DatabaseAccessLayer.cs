@@ -157,13 +157,13 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                                 int count = int.Parse(reader["COMPUTERCOUNT"].ToString());
                                 switch (computerType)
                                 {
-                                    case ComputerTypeEnum.Workstation:
+                                    case ComputerTypeEnum.WORKSTATION:
                                         erdata.ProtectedWorkstationsCount = count;
                                         break;
-                                    case ComputerTypeEnum.Server:
+                                    case ComputerTypeEnum.SERVER:
                                         erdata.ProtectedServersCount = count;
                                         break;
-                                    case ComputerTypeEnum.Laptop:
+                                    case ComputerTypeEnum.LAPTOP:
                                         erdata.ProtectedLaptopsCount = count;
                                         break;
                                     default:

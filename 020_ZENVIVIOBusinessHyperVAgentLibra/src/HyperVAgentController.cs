@@ -349,13 +349,13 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 				agent.FOREIGNPARENTAGENTGUID = hostInfo.GUID;
 				agent.AGENTOS = vmi.OSName ?? string.Empty;
 				if (agent.IsUnprotected // UNPROTECTED VMs are orphan VMs which were unprotected and removed from a Hyper-V host.
-					&& policyList.GetPolicyType(agent.POLICYGUID) != PolicyTypeEnum.HyperVVirtualGuestAgentPolicy
+					&& policyList.GetPolicyType(agent.POLICYGUID) != PolicyTypeEnum.HyperV
 					&& !agent.IsInstalling)
 				{
 					Logger.Instance.Verbose("Reassign VM: <{0}> from non-Hyper-V policy to default Hyper-V: {1}.", agent.AGENTGUID, policyList.DefaultHyperVPolicyGUID);
 					agent.POLICYGUID = policyList.DefaultHyperVPolicyGUID;
 				}
-				if (policyList.GetPolicyType(agent.POLICYGUID) == PolicyTypeEnum.HyperVVirtualGuestAgentPolicy)
+				if (policyList.GetPolicyType(agent.POLICYGUID) == PolicyTypeEnum.HyperV)
 				{
 					agent.THREATDEFVERSION = Convert.ToInt32(hostInfo.AVEngineThreatDefVersion);
 					agent.AGENTVERSION = hostInfo.Version ?? string.Empty;
@@ -471,7 +471,7 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 					case AgentEventTypeEnum.AntiMalwareSecuritySecurityResults:
 						converted.APEvent = APEventXmlData.FromXmlString(agentEventDTO.APEventResults);
 						break;
-					case AgentEventTypeEnum.InstallationStatusEvent:
+					case AgentEventTypeEnum.InstallationStatus:
 						converted.InstallationResults = ConvertInstallationResults(agentEventDTO);
 						break;
 					default:

@@ -322,7 +322,8 @@ namespace DevExpress.XtraBars
 			}
 			foreach (var d in DockControls)
 			{
-				int extent = d.Controls.Cast<Control>().Where(c => c.Visible).Sum(c => d.Dock == DockStyle.Left || d.Dock == DockStyle.Right ? c.Width : c.Height);
+				// Bar.Visible, not Control.Visible: the strips count before the form is shown.
+				int extent = Bars.Where(b => b.Strip != null && b.Strip.Parent == d && b.Visible).Sum(b => d.Dock == DockStyle.Left || d.Dock == DockStyle.Right ? b.Strip.Width : b.Strip.Height);
 				if (d.Dock == DockStyle.Left || d.Dock == DockStyle.Right) d.Width = extent; else d.Height = extent;
 			}
 		}

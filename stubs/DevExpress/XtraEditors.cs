@@ -149,10 +149,17 @@ namespace DevExpress.XtraEditors
 	{
 		void ISupportInitialize.BeginInit() { }
 		void ISupportInitialize.EndInit() { }
+		int pendingPosition = -1;
 		public SplitContainerControl()
 		{
 			base.Panel1.Controls.Add(Panel1);
 			base.Panel2.Controls.Add(Panel2);
+			base.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
+		}
+		protected override void OnSizeChanged(EventArgs e)
+		{
+			base.OnSizeChanged(e);
+			if (pendingPosition >= 0) SplitterPosition = pendingPosition;
 		}
 		public new SplitGroupPanel Panel1 { get; } = new SplitGroupPanel();
 		public new SplitGroupPanel Panel2 { get; } = new SplitGroupPanel();
@@ -161,7 +168,7 @@ namespace DevExpress.XtraEditors
 			get { return Orientation == Orientation.Vertical; }
 			set { Orientation = value ? Orientation.Vertical : Orientation.Horizontal; }
 		}
-		public int SplitterPosition { get { return SplitterDistance; } set { try { SplitterDistance = value; } catch (Exception) { } } }
+		public int SplitterPosition { get { return SplitterDistance; } set { pendingPosition = value; try { if (value < (Orientation == Orientation.Vertical ? Width : Height)) { SplitterDistance = value; pendingPosition = -1; } } catch (Exception) { } } }
 		public new SplitFixedPanel FixedPanel
 		{
 			get { return (SplitFixedPanel)(int)base.FixedPanel; }
@@ -179,6 +186,7 @@ namespace DevExpress.XtraEditors
 
 	public class BaseControl : Control
 	{
+		public BaseControl() { SetStyle(ControlStyles.SupportsTransparentBackColor, true); }
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 		public string ToolTip { get; set; }
 		public BorderStyles BorderStyle { get; set; }
@@ -260,7 +268,7 @@ namespace DevExpress.XtraEditors
 		}
 		public new bool Focus() { return inner.Focus(); }
 		public override bool Focused { get { return inner != null && inner.Focused || base.Focused; } }
-		protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (inner != null) inner.BackColor = BackColor; }
+		protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (inner != null) inner.BackColor = BackColor.A == 255 ? BackColor : SystemColors.Window; }
 		protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (inner != null) inner.ForeColor = ForeColor; }
 		public override ContextMenuStrip ContextMenuStrip { get { return inner == null ? base.ContextMenuStrip : inner.ContextMenuStrip; } set { if (inner == null) base.ContextMenuStrip = value; else inner.ContextMenuStrip = value; } }
 		public override ContextMenu ContextMenu { get { return inner == null ? base.ContextMenu : inner.ContextMenu; } set { if (inner == null) base.ContextMenu = value; else inner.ContextMenu = value; } }
@@ -688,7 +696,7 @@ namespace DevExpress.XtraEditors
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public List<object> CheckedItems
 		{
-			get { var result = new List<object>(); foreach (CheckedListBoxItem item in items) if (item.CheckState == CheckState.Checked) result.Add(item.Value); return result; }
+			get { var result = new List<object>(); foreach (CheckedListBoxItem item in items) if (item.CheckState == CheckState.Checked) result.Add(item); return result; }
 		}
 		public List<int> CheckedIndices
 		{
@@ -833,12 +841,13 @@ namespace DevExpress.XtraEditors.Controls
 
 	public class ListBoxItem
 	{
+		public ListBoxItem() { }
 		public ListBoxItem(object value) { Value = value; }
 		public object Value { get; set; }
 		public override string ToString() { return Convert.ToString(Value); }
 	}
 
-	public class CheckedListBoxItem
+	public class CheckedListBoxItem : ListBoxItem
 	{
 		CheckState state;
 		internal BaseCheckedListBoxControl Owner;
@@ -847,7 +856,6 @@ namespace DevExpress.XtraEditors.Controls
 		public CheckedListBoxItem(object value, bool isChecked) { Value = value; state = isChecked ? CheckState.Checked : CheckState.Unchecked; }
 		public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
 		public CheckedListBoxItem(object value, string description, CheckState checkState) { Value = value; Description = description; state = checkState; }
-		public object Value { get; set; }
 		public string Description { get; set; }
 		public bool Enabled { get; set; } = true;
 		public CheckState CheckState { get { return state; } set { state = value; Owner?.SyncState(this); } }

@@ -337,6 +337,7 @@ namespace DevExpress.XtraWaitForm
 		readonly ProgressBar bar = new ProgressBar { Dock = DockStyle.Bottom, Height = 10, Style = ProgressBarStyle.Marquee };
 		public ProgressPanel()
 		{
+			SetStyle(ControlStyles.SupportsTransparentBackColor, true);
 			Controls.Add(bar);
 			Controls.Add(description);
 			Controls.Add(caption);

@@ -171,15 +171,15 @@ namespace Security.Tests
             {
                 db.Agent.LASTHIGHDETECTIONAT = DateTime.UtcNow.AddDays(-1);
                 db.Agent.LASTDETECTIONAT = DateTime.UtcNow.AddDays(-1);
-                db.Agent.MOSTSEVERELEVELFOUND = (int)ThreatSeverityEnum.High;
+                db.Agent.MOSTSEVERELEVELFOUND = (int)ThreatSeverityEnum.HighlyCritical;
                 db.Dbal.SaveAgent(db.Agent);
 
-                Assert.Equal(1, db.Dbal.GetAgentsFindingSeverityLevelCount(ThreatSeverityEnum.High));
-                Assert.Equal(0, db.Dbal.GetAgentsFindingSeverityLevelCount(ThreatSeverityEnum.Severe));
-                Assert.Equal(1, db.Dbal.GetAgentCountByThreatDetectionSeverity()[(int)ThreatSeverityEnum.High]);
+                Assert.Equal(1, db.Dbal.GetAgentsFindingSeverityLevelCount(ThreatSeverityEnum.HighlyCritical));
+                Assert.Equal(0, db.Dbal.GetAgentsFindingSeverityLevelCount(ThreatSeverityEnum.ExtremelyCritical));
+                Assert.Equal(1, db.Dbal.GetAgentCountByThreatDetectionSeverity()[(int)ThreatSeverityEnum.HighlyCritical]);
 
                 var dashboard = new DashboardData();
-                db.Dbal.GetAgentCountByPolicyForSeverityLevel(ref dashboard, ThreatSeverityEnum.High, "EN");
+                db.Dbal.GetAgentCountByPolicyForSeverityLevel(ref dashboard, ThreatSeverityEnum.HighlyCritical, "EN");
                 Assert.Equal("Servers", Assert.Single(dashboard.AgentsReportingThreats.Rows.Cast<System.Data.DataRow>())[0]);
 
                 db.Dbal.GetRedYellowGreenResults(RYGQueryType.Threats, ref dashboard, "EN");

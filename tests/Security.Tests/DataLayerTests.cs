@@ -296,7 +296,7 @@ namespace Security.Tests
                     URL = "http://localhost/bad", BlockedAt = DateTime.UtcNow, RemoteClientAddress = string.Empty });
 
                 db.Dbal.PurgeAgentDataAndMarkAsDead(db.Agent, 10);
-                Assert.Equal((int)AgentStatusEnum.DEAD, db.Dbal.GetAgentByGuid(db.Agent.AGENTGUID).AGENTSTATUS);
+                Assert.Equal((int)AgentStatusEnum.ComputerDead, db.Dbal.GetAgentByGuid(db.Agent.AGENTGUID).AGENTSTATUS);
                 Assert.Empty(db.Dbal.GetDeferredWorkByAgentGuid(db.Agent.AGENTGUID));
                 Assert.Empty(db.Dbal.GetURLContentFilteringAgentHistory(db.Agent.AGENTGUID));
 
@@ -321,7 +321,7 @@ namespace Security.Tests
 
                 db.Dbal.UpdateAgentStatus(new Dictionary<string, DateTime> { { db.PolicyGuid, DateTime.UtcNow.AddDays(-5) } });
 
-                Assert.Equal((int)AgentStatusEnum.AGENT_INACTIVE, db.Dbal.GetAgentByGuid(silent.AGENTGUID).AGENTSTATUS);
+                Assert.Equal((int)AgentStatusEnum.Inactive, db.Dbal.GetAgentByGuid(silent.AGENTGUID).AGENTSTATUS);
                 Assert.Equal((int)AgentStatusEnum.ScanComplete, db.Dbal.GetAgentByGuid(db.Agent.AGENTGUID).AGENTSTATUS);
             }
         }

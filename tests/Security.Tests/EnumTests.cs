@@ -1,3 +1,5 @@
+using System;
+using System.Linq;
 using System.Resources;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Licensing;
@@ -27,6 +29,23 @@ namespace Security.Tests
         public void CommonSdkEnumsAreDescribedFromItsStrings()
         {
             Assert.Equal(CommonSdk.GetString("AgentStatusEnum_Inactive"), AgentStatusEnum.Inactive.Description());
+        }
+
+        /// <summary>
+        /// The licence usage count (one entry per policy type), the policy trees and the choice
+        /// lists walk Enum.GetValues: a value under a second name is walked, counted and listed
+        /// twice. The policy type walks end at HyperV, the last type the console and reports show.
+        /// </summary>
+        [Fact]
+        public void EachValueIsWalkedOnce()
+        {
+            foreach (Type type in new[] { typeof(Enterprise.Arsenal.Data.PolicyTypeEnum), typeof(Enterprise.Arsenal.Data.ScanThreadPriorityTypesEnum),
+                typeof(Enterprise.Arsenal.Data.ScanTypesEnum), typeof(Enterprise.Arsenal.Data.ReportExportFormatEnum), typeof(ThreatSeverityEnum),
+                typeof(ActiveProtectionResponseTypesEnum), typeof(LicenseStatusEnum), typeof(LicenseBrandEnum), typeof(Enterprise.Arsenal.Data.AgentDeviceTypeEnum) })
+            {
+                Assert.Equal(Enum.GetNames(type).Length, Enum.GetValues(type).Cast<object>().Distinct().Count());
+            }
+            Assert.Equal(Enterprise.Arsenal.Data.PolicyTypeEnum.HyperV, Enum.GetValues(typeof(Enterprise.Arsenal.Data.PolicyTypeEnum)).Cast<Enterprise.Arsenal.Data.PolicyTypeEnum>().Max());
         }
     }
 }

@@ -45,7 +45,7 @@ namespace Security.Tests
 
             Assert.Equal(Brand.ProductCode, SKU.CodeAsIntToString);
             Assert.Equal(commonSdk.GetString("ProductCodeEnum_VPE"), SKU.Description);
-            Assert.Equal(SKU.Code == ProductCodeEnum.Premium || SKU.Code == ProductCodeEnum.EndpointSecurity, SKU.IsPremiumOrBetter);
+            Assert.Equal(SKU.Code == ProductCodeEnum.VEP || SKU.Code == ProductCodeEnum.VES, SKU.IsPremiumOrBetter);
         }
 
         [Fact]

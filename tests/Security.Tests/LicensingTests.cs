@@ -13,7 +13,7 @@ namespace Security.Tests
             {
                 LicenseStatus = LicenseStatusEnum.NoKeyEvaluation,
                 LicenseBrand = LicenseBrandEnum.SVE,
-                SiteProductCode = ProductCodeEnum.SVE,
+                SiteProductCode = ProductCodeEnum.VPE,
                 InstallDate = DateTime.Now.AddDays(-daysSinceInstall),
             };
         }

@@ -469,7 +469,7 @@ namespace Enterprise.Arsenal.Agent
         /// </summary>
         public static int ConvertToComputerType(string computerTypeAsString)
         {
-            ComputerTypeEnum computerType = ComputerTypeEnum.NONE;
+            ComputerTypeEnum computerType = ComputerTypeEnum.UNKNOWN;
 
             if (!string.IsNullOrEmpty(computerTypeAsString))
             {

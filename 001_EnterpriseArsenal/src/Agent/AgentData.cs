@@ -373,7 +373,7 @@ namespace Enterprise.Arsenal.Agent
 			VMROLE = 0;
 			FOREIGNAGENTGUID = string.Empty;
 			FOREIGNPARENTAGENTGUID = string.Empty;
-			VMENABLEDSTATEENUM = VMEnabledStateEnum.VMEnabledStateOffline;
+			VMENABLEDSTATEENUM = VMEnabledStateEnum.Disabled;
 			COMPUTERTYPE = 0;
 			CRITICAL_ALERT = false;
 			INSTALLERGUID = string.Empty;
@@ -672,7 +672,7 @@ namespace Enterprise.Arsenal.Agent
 					(AGENTSTATUSENUM != AgentStatusEnum.UninstallRequestInProgress) &&
 					(Array.IndexOf(AgentStatusEnumExtensions.UnprotectedAgentStatuses, AGENTSTATUSENUM) >= 0))
 				{
-					if (AGENTSTATUSENUM == AgentStatusEnum.NotFound)
+					if (AGENTSTATUSENUM == AgentStatusEnum.ComputerNotFound)
 					{
 						// NOTFOUNDAT is compared with UtcNow, so it must be stored in UTC. The
 						// default NEVER value fails this test.

@@ -8,13 +8,6 @@ namespace ZENVIVIO.Business.Common.Enums
 		UNKNOWN = 0,
 		WORKSTATION,
 		LAPTOP,
-		SERVER,
-		NONE = UNKNOWN,
-		Workstation = WORKSTATION,
-		WorkStation = WORKSTATION,
-		Physical = WORKSTATION,
-		Laptop = LAPTOP,
-		NoteBook = LAPTOP,
-		Server = SERVER
+		SERVER
 	}
 }

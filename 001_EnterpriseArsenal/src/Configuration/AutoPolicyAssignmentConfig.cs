@@ -37,7 +37,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_enabledAutoPolicyAssignment != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_EnabledAutoPolicyAssignment, OldValue = Convert.ToString(_enabledAutoPolicyAssignment), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_EnabledAutoPolicyAssignment, OldValue = Convert.ToString(_enabledAutoPolicyAssignment), Value = Convert.ToString(value) };
                     _enabledAutoPolicyAssignment = value;
                     OnPropertyChanged(e);
                 }
@@ -52,7 +52,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_workstationsPolicyGuid != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_WorkstationsPolicyGuid, OldValue = Convert.ToString(_workstationsPolicyGuid), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_WorkstationsPolicy, OldValue = Convert.ToString(_workstationsPolicyGuid), Value = Convert.ToString(value) };
                     _workstationsPolicyGuid = value;
                     OnPropertyChanged(e);
                 }
@@ -67,7 +67,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_workstationsPolicyName != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_WorkstationsPolicyName, OldValue = Convert.ToString(_workstationsPolicyName), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_WorkstationsPolicy, OldValue = Convert.ToString(_workstationsPolicyName), Value = Convert.ToString(value) };
                     _workstationsPolicyName = value;
                     OnPropertyChanged(e);
                 }
@@ -82,7 +82,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_laptopsPolicyGuid != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_LaptopsPolicyGuid, OldValue = Convert.ToString(_laptopsPolicyGuid), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_LaptopsPolicy, OldValue = Convert.ToString(_laptopsPolicyGuid), Value = Convert.ToString(value) };
                     _laptopsPolicyGuid = value;
                     OnPropertyChanged(e);
                 }
@@ -97,7 +97,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_laptopsPolicyName != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_LaptopsPolicyName, OldValue = Convert.ToString(_laptopsPolicyName), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_LaptopsPolicy, OldValue = Convert.ToString(_laptopsPolicyName), Value = Convert.ToString(value) };
                     _laptopsPolicyName = value;
                     OnPropertyChanged(e);
                 }
@@ -112,7 +112,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_serversPolicyGuid != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_ServersPolicyGuid, OldValue = Convert.ToString(_serversPolicyGuid), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_ServersPolicy, OldValue = Convert.ToString(_serversPolicyGuid), Value = Convert.ToString(value) };
                     _serversPolicyGuid = value;
                     OnPropertyChanged(e);
                 }
@@ -127,7 +127,7 @@ namespace Enterprise.Arsenal.Configuration
             {
                 if (_serversPolicyName != value)
                 {
-                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.AutoPolicyAssignmentConfig_ServersPolicyName, OldValue = Convert.ToString(_serversPolicyName), Value = Convert.ToString(value) };
+                    PropertyChangedEventArgs e = new PropertyChangedEventArgs { PropertyNameEnum = PropertyNameEnum.PolicyAssignmentConfig_ServersPolicy, OldValue = Convert.ToString(_serversPolicyName), Value = Convert.ToString(value) };
                     _serversPolicyName = value;
                     OnPropertyChanged(e);
                 }

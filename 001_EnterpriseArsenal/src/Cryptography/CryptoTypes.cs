@@ -12,11 +12,6 @@ namespace ZENVIVIO.Business.Common.Enums
 		TripleDES = 3,
 
 		/// <summary>
-		/// The strongest cipher available (Rijndael/AES, 256-bit key).
-		/// </summary>
-		CRYPTO_STRONG = Rijndael,
-
-		/// <summary>
 		/// The cipher of the licensing data sent to the licensing server.
 		/// </summary>
 		Licensing = 4

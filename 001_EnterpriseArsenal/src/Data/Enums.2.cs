@@ -37,11 +37,7 @@ namespace Enterprise.Arsenal.Data
         [Description("Enum_QuarantineStatusEnum_Quarantined")]
         Quarantined,
         New,
-        QuarantinedExceptionDefInstalled,
-        [Description("Enum_QuarantineStatusEnum_UnquarantineFailed")]
-        RestorationFailed = UnquarantineFailed,
-        [Description("Enum_QuarantineStatusEnum_DeleteFailed")]
-        PermanentRemovalFailed = DeleteFailed
+        QuarantinedExceptionDefInstalled
     }
 
     public enum RYGIndicatorEnum
@@ -98,9 +94,7 @@ namespace Enterprise.Arsenal.Data
         RTF,
 
         [Description("Enum_ReportExportFormatEnum_TextDocument")]
-        TXT,
-        [Description("Enum_ReportExportFormatEnum_PNGImage")]
-        IMG = PNG
+        TXT
     }
 
     /// <summary>
@@ -119,11 +113,7 @@ namespace Enterprise.Arsenal.Data
         Site = 0,
         Policy,
         Agent,
-        All,
-        SiteGuid = Site,
-        EnterprisePolicy = Policy,
-        AgentLevel = Agent,
-        AgentGuid = Agent
+        All
     }
 
     /// <summary>
@@ -166,11 +156,7 @@ namespace Enterprise.Arsenal.Data
         SV_TYPE_ALTERNATE_XPORT = (uint)0x20000000,
         SV_TYPE_LOCAL_LIST_ONLY = (uint)0x40000000,
         SV_TYPE_DOMAIN_ENUM = (uint)0x80000000,
-        Any = 0xFFFFFFFF,
-        Domain = SV_TYPE_DOMAIN_CTRL,
-        DomainEnum = SV_TYPE_DOMAIN_ENUM,
-        NT = SV_TYPE_NT,
-        SQLServer = SV_TYPE_SQLSERVER
+        Any = 0xFFFFFFFF
     }
 
     public enum SiteConnectionStateEnum
@@ -245,11 +231,7 @@ namespace Enterprise.Arsenal.Data
         [Description("F")]
         FULL,
         [Description("I")]
-        INCREMENTAL,
-        [Description("F")]
-        Full = FULL,
-        [Description("I")]
-        Incremental = INCREMENTAL
+        INCREMENTAL
     }
 
     
@@ -262,8 +244,6 @@ namespace Enterprise.Arsenal.Data
         AnalysisMode,
         Policy,
         Standard,
-        SendFileOnly = SendForAnalysisOnly,
-        SendFileForAnalysis = UnquarantineAndSendForAnalysis,
         None = -1
     } ;
 
@@ -280,26 +260,8 @@ namespace Enterprise.Arsenal.Data
         [Description("VMRoleEnum_VMWare_VM")]
         VMWare_VM,
         StandardAgent,
-        [Description("VMRoleEnum_None")]
-        Unknown = None,
-        [Description("VMRoleEnum_HyperV_Host")]
-        Host = HyperV_Host,
-        [Description("VMRoleEnum_HyperV_Host")]
-        HyperVHost = HyperV_Host,
-        [Description("VMRoleEnum_HyperV_Host")]
-        HostServer = HyperV_Host,
         HostDesktop = 102,
-        [Description("VMRoleEnum_HyperV_VM")]
-        Guest = HyperV_VM,
-        [Description("VMRoleEnum_HyperV_VM")]
-        VM = HyperV_VM,
-        [Description("VMRoleEnum_HyperV_VM")]
-        VirtualMachine = HyperV_VM,
-        [Description("VMRoleEnum_HyperV_VM")]
-        GuestServer = HyperV_VM,
         GuestDesktop = 101,
-        [Description("VMRoleEnum_HyperV_VM")]
-        HyperVClient = HyperV_VM,
         Unprotected = 100
     }
 
@@ -325,39 +287,7 @@ namespace Enterprise.Arsenal.Data
         SubscriptionDownload,
         Crashed,
         HasWarning,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Executing = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Running = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Working = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Processing = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Reconciling = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Updating = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Busy = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Active = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Initializing = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Started = InProgress,
-        [Description("Enum_VssSubSystemStatus_WorkInProgress")]
-        Pending = InProgress,
-        [Description("Enum_VssSubSystemStatus_Healthy")]
-        Normal = Idle,
-        [Description("Enum_VssSubSystemStatus_Healthy")]
-        Ready = Idle,
-        [Description("Enum_VssSubSystemStatus_Healthy")]
-        Online = Idle,
-        [Description("Enum_VssSubSystemStatus_Healthy")]
-        OK = Idle,
-        Unknown = -3,
-        [Description("Enum_VssSubSystemStatus_Error")]
-        Faulted = Error
+        Unknown = -3
     }
 
     /// <summary>
@@ -373,11 +303,7 @@ namespace Enterprise.Arsenal.Data
         DeploymentPusher,
         AgentEventProcessing,
         DatabasePurge,
-        ScheduledReportProcessor,
-        DeferredWork = DeferredWorkAgentPinger,
-        DefinitionUpdates = ThreatDefUpdateReconciler,
-        SoftwareUpdates = SoftwareUpdateReconciler,
-        ScheduledReports = ScheduledReportProcessor
+        ScheduledReportProcessor
     }
 
     public enum WUAStatusEnum
@@ -389,8 +315,6 @@ namespace Enterprise.Arsenal.Data
         [Description("WUAStatusEnum_Disabled")]
         Disabled,
         [Description("WUAStatusEnum_DisabledByGroupPolicy")]
-        DisabledByGroupPolicy,
-        [Description("WUAStatusEnum_DisabledByGroupPolicy")]
-        ConfiguredDisabled = DisabledByGroupPolicy
+        DisabledByGroupPolicy
     }
 }

@@ -12,15 +12,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_ScanTypesEnum_DeepScan")]
 		DeepScan,
 		[Description("Enum_ScanTypesEnum_CustomScan")]
-		CustomScan,
-		[Description("Enum_ScanTypesEnum_QuickScan")]
-		Quick = QuickScan,
-		[Description("Enum_ScanTypesEnum_DeepScan")]
-		Deep = DeepScan,
-		[Description("Enum_ScanTypesEnum_DeepScan")]
-		FullScan = DeepScan,
-		[Description("Enum_ScanTypesEnum_CustomScan")]
-		Custom = CustomScan
+		CustomScan
 	}
 
 	/// <summary>
@@ -37,13 +29,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_FilesToScanTypesEnum_AllLocalDrives")]
 		AllLocalDrives,
 		[Description("Enum_FilesToScanTypesEnum_InternalDrivesOnly")]
-		InternalDrivesOnly,
-		[Description("Enum_FilesToScanTypesEnum_CommonThreatLocations")]
-		MostCommonOnly = MostCommon,
-		[Description("Enum_FilesToScanTypesEnum_SystemDriveOnly")]
-		SystemDrive = SystemDriveOnly,
-		[Description("Enum_FilesToScanTypesEnum_InternalDrivesOnly")]
-		InternalDrives = InternalDrivesOnly
+		InternalDrivesOnly
 	}
 
 	/// <summary>
@@ -56,9 +42,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_ScanThreadPriorityTypesEnum_Normal")]
 		Normal,
 		[Description("Enum_ScanThreadPriorityTypesEnum_Highest")]
-		Highest,
-		[Description("Enum_ScanThreadPriorityTypesEnum_Lowest")]
-		Low = Lowest
+		Highest
 	}
 
 	/// <summary>

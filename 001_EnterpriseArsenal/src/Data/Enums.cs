@@ -20,27 +20,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_AccessLevelEnum_ReadOnly")]
 		ReadOnly,
 		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		Full = ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		FullAccess = ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		Modify = ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		Change = ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		Control = ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadWrite")]
-		ReallyWrite = ReadWrite,
-		[Description("Enum_AccessLevelEnum_ReadOnly")]
-		Read = ReadOnly,
-		[Description("Enum_AccessLevelEnum_ReadOnly")]
-		View = ReadOnly,
-		[Description("Enum_AccessLevelEnum_None")]
-		NoAccess = None,
-		[Description("Enum_AccessLevelEnum_None")]
-		Undefined = None
+		ReadWrite
 	}
 
 	/// <summary>
@@ -87,9 +67,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("PatchManagementMonthlyScheduleBy_DayOfMonth")]
 		DayOfMonth = 0,
 		[Description("PatchManagementMonthlyScheduleBy_WeekdayOfMonth")]
-		WeekdayOfMonth,
-		[Description("PatchManagementMonthlyScheduleBy_DayOfMonth")]
-		Date = DayOfMonth
+		WeekdayOfMonth
 	}
 
 	/// <summary>
@@ -133,8 +111,6 @@ namespace Enterprise.Arsenal.Data
 		AgentsWithThreats,
 		DetectionsFound,
 		NoDetectionsFound,
-		ForPolicy = AllAgentsOnPolicy,
-		NewestAgents = TenNewest,
 		None = -1
 	}
 
@@ -172,17 +148,7 @@ namespace Enterprise.Arsenal.Data
 		AgentInfoInfection,
 		IncompatibleOS,
 		Offline_Agent,
-		UntrustedCertificates,
-		LicenseExceeded = ExceedingLicense,
-		AGENT_EXCEEDED_LIC = ExceedingLicense,
-		[Description("AlertTypeEnum_InfectedMissingPatches")]
-		InfectedAgentAndMissingPatches = InfectedMissingPatches,
-		[Description("AlertTypeEnum_APAgentInstallationFailed")]
-		DeploymentFailed = APAgentInstallationFailed,
-		[Description("AlertTypeEnum_FailedPatch")]
-		PatchFailed = FailedPatch,
-		[Description("AlertTypeEnum_RebootRequired")]
-		PatchRequiresReboot = RebootRequired
+		UntrustedCertificates
 	}
 
 	/// <summary>
@@ -230,17 +196,7 @@ namespace Enterprise.Arsenal.Data
 		Available,
 		Reviewed,
 		Scheduled,
-		Running,
-		[Description("PatchStatusEnum_Installed")]
-		Applied = Installed,
-		[Description("PatchStatusEnum_Installed")]
-		YES = Installed,
-		[Description("PatchStatusEnum_Installed")]
-		AlreadyInstalled = Installed,
-		[Description("PatchStatusEnum_Installed")]
-		AlreadyUpToDate = Installed,
-		[Description("PatchStatusEnum_NeedsReboot")]
-		InstallNeedReboot = NeedsReboot
+		Running
 	}
 
 	/// <summary>
@@ -260,17 +216,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("PatchSeverityEnum_Important")]
 		Important = 60,
 		[Description("PatchSeverityEnum_Critical")]
-		Critical = 100,
-		[Description("PatchSeverityEnum_Unknown")]
-		UNKNOWN = Unknown,
-		[Description("PatchSeverityEnum_Low")]
-		LOW = Low,
-		[Description("PatchSeverityEnum_Moderate")]
-		MODERATE = Moderate,
-		[Description("PatchSeverityEnum_Important")]
-		IMPORTANT = Important,
-		[Description("PatchSeverityEnum_Critical")]
-		CRITICAL = Critical
+		Critical = 100
 	}
 
 	/// <summary>
@@ -317,21 +263,7 @@ namespace Enterprise.Arsenal.Data
 		DeviceControl = 17,
 		Agent,
 		Configuration,
-		OT_COMPUTER,
-		[Description("Enum_ObjectTypeEnum_MDMRequestWipeAndroidDevice")]
-		MobileDeviceAndroid = MDMRequestWipeAndroidDevice,
-		[Description("Enum_ObjectTypeEnum_MDMAndroidSoundAlarm")]
-		MobileDeviceAndroidAlarm = MDMAndroidSoundAlarm,
-		[Description("Enum_ObjectTypeEnum_MDMRequestDeviceLocation")]
-		MobileDeviceAndroidLocation = MDMRequestDeviceLocation,
-		[Description("Enum_ObjectTypeEnum_MDMRequestLockAndroidDevice")]
-		MobileDeviceAndroidLock = MDMRequestLockAndroidDevice,
-		[Description("Enum_ObjectTypeEnum_MDMRequestClearPasscodeForDevice")]
-		MobileDeviceClearPasscode = MDMRequestClearPasscodeForDevice,
-		[Description("Enum_ObjectTypeEnum_MDMRequestWipeIOSDevice")]
-		MobileDeviceiOS = MDMRequestWipeIOSDevice,
-		[Description("Enum_ObjectTypeEnum_MDMRequestLockIOSDevice")]
-		MobileDeviceiOSLock = MDMRequestLockIOSDevice
+		OT_COMPUTER
 	}
 
 	/// <summary>
@@ -454,11 +386,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_FirewallAddressTypeEnum_Range")]
 		Range,
 		[Description("Enum_FirewallAddressTypeEnum_Network")]
-		Subnet,
-		[Description("Enum_FirewallAddressTypeEnum_IPAddress")]
-		Specific = Host,
-		[Description("Enum_FirewallAddressTypeEnum_Network")]
-		SubnetMask = Subnet
+		Subnet
 	}
 
 	/// <summary>
@@ -475,11 +403,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_APActionEnum_Quarantined")]
 		Quarantined,
 		[Description("Enum_APActionEnum_QuarantineFailed")]
-		QuarantineFailed,
-		[Description("Enum_APActionEnum_Allowed")]
-		Allow = Allowed,
-		[Description("Enum_APActionEnum_Blocked")]
-		Block = Blocked
+		QuarantineFailed
 	}
 
 	/// <summary>
@@ -522,13 +446,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("Enum_APMonitorTypeEnum_File")]
 		File,
 		[Description("Enum_APMonitorTypeEnum_Process")]
-		Process,
-		[Description("Enum_APMonitorTypeEnum_Registry")]
-		RegistryMonitor = Registry,
-		[Description("Enum_APMonitorTypeEnum_File")]
-		FileMonitor = File,
-		[Description("Enum_APMonitorTypeEnum_Process")]
-		LaunchMonitor = Process
+		Process
 	}
 
 	/// <summary>
@@ -609,9 +527,7 @@ namespace Enterprise.Arsenal.Data
 		Policy,
 		AgentCommonData,
 		AgentUniqueData,
-		MarkAgentsAsDead,
-		Individual = AgentCommonData,
-		Individual_WithData = AgentUniqueData
+		MarkAgentsAsDead
 	}
 
 	/// <summary>
@@ -636,40 +552,8 @@ namespace Enterprise.Arsenal.Data
 		Exchange,
 		HyperVGuestVM,
 		kNetworkDevice,
-		[Description("Enum_AgentDeviceTypeEnum_Android")]
-		Android = android,
-		[Description("Enum_AgentDeviceTypeEnum_Android")]
-		AndroidPhone = android,
-		[Description("Enum_AgentDeviceTypeEnum_Android")]
-		AndroidPhoneOrTablet = android,
-		[Description("Enum_AgentDeviceTypeEnum_Android")]
-		SmartPhoneAndroid = android,
-		[Description("Enum_AgentDeviceTypeEnum_Android")]
-		eTypeAndroidMobile = android,
-		[Description("Enum_AgentDeviceTypeEnum_iOS")]
-		Ios = ios,
-		[Description("Enum_AgentDeviceTypeEnum_iOS")]
-		iOS = ios,
-		[Description("Enum_AgentDeviceTypeEnum_iOS")]
-		iOSPhone = ios,
-		[Description("Enum_AgentDeviceTypeEnum_iOS")]
-		iOsPhone = ios,
-		[Description("Enum_AgentDeviceTypeEnum_iOS")]
-		eTypeAppleMobile = ios,
-		[Description("Enum_AgentDeviceTypeEnum_Android")]
-		Mobile = android,
-		[Description("Enum_AgentDeviceTypeEnum_MAC")]
-		Apple = Mac,
-		[Description("Enum_AgentDeviceTypeEnum_MAC")]
-		eTypeMacAgent = Mac,
-		[Description("Enum_AgentDeviceTypeEnum_WindowsWorkstation")]
-		EndPoint = WindowsWorkstation,
-		[Description("Enum_AgentDeviceTypeEnum_WindowsWorkstation")]
-		Workstation = WindowsWorkstation,
 		Desktop = 10,
-		Laptop = 11,
-		[Description("Enum_AgentDeviceTypeEnum_WindowsServer")]
-		Server = WindowsServer
+		Laptop = 11
 	}
 
 	/// <summary>
@@ -693,66 +577,22 @@ namespace Enterprise.Arsenal.Data
 
 		[Description("Enum_PolicyTypeEnum_HyperV")]
 		HyperV,
-		Server,
-		SVA,
-		HDP,
-		STAND_ALONE,
-		HyperVVirtualGuestAgentPolicy,
-		Landing,
-		TaskManagerPolicy,
-		StateBased,
-		FullScan,
-		Incremental,
-		SharedLocationPolicy,
-		ActiveDirectory,
-		Agent,
-		Endpoint,
-		Enterprise,
-		OnPremMobile,
-		VDESktop,
-		VSE,
-		VServer,
-		Standard,
-		[Description("Enum_PolicyTypeEnum_Windows")]
-		WindowsPolicy = Windows,
-		[Description("Enum_PolicyTypeEnum_Windows")]
-		Regular = Windows,
-		[Description("Enum_PolicyTypeEnum_Mac")]
-		MacPolicy = Mac,
-		[Description("Enum_PolicyTypeEnum_Mac")]
-		MAC = Mac,
-		[Description("Enum_PolicyTypeEnum_Android")]
-		AndroidPolicy = Android,
-		[Description("Enum_PolicyTypeEnum_Android")]
-		ANDROID = Android,
-		[Description("Enum_PolicyTypeEnum_Android")]
-		AndroidMobile = Android,
-		[Description("Enum_PolicyTypeEnum_Android")]
-		Mobile = Android,
-		[Description("Enum_PolicyTypeEnum_iOS")]
-		iOSPolicy = iOS,
-		[Description("Enum_PolicyTypeEnum_iOS")]
-		IOS = iOS,
-		[Description("Enum_PolicyTypeEnum_iOS")]
-		Ios = iOS,
-		[Description("Enum_PolicyTypeEnum_iOS")]
-		IPhonePolicy = iOS,
-		[Description("Enum_PolicyTypeEnum_iOS")]
-		AppleMobile = iOS,
-		[Description("Enum_PolicyTypeEnum_HyperV")]
-		HyperVPolicy = HyperV,
-		[Description("Enum_PolicyTypeEnum_HyperV")]
-		HYPERV = HyperV,
-		HyperVGuest = HyperVVirtualGuestAgentPolicy,
-		SERVER = Server,
-		NotSpecified = Undefined,
-		Unknown = Undefined,
-		Any = Undefined,
-		ANY = Undefined,
-		None = Undefined,
-		OVERRIDE = 200,
-		LOCAL,
-		PatchManagement
+
+		// Kinds the callers name that the first commit lacks. They are below zero so that the
+		// loops over the values (console tree, report criteria) still end at HyperV.
+		Server = -2,
+		SVA = -3,
+		HDP = -4,
+		STAND_ALONE = -5,
+		StateBased = -6,
+		FullScan = -7,
+		Incremental = -8,
+		ActiveDirectory = -9,
+		VDESktop = -10,
+		OVERRIDE = -11,
+		LOCAL = -12,
+		// 005's PolicyTypes.Global and ZENVIVIO_POLICY_TYPE take the two values above it.
+		PatchManagement = -15
 	}
 
 	/// <summary>
@@ -871,18 +711,7 @@ namespace Enterprise.Arsenal.Data
 		ReadyForInstallation,
 		WaitingForDeferredWork,
 		Win32Ignore,
-		Win32NotAttempted,
-		InvalidCredentials = BadUsernamePassword,
-		[Description("AgentLastDeployStatus_Success")]
-		DeploymentSucceeded = Success,
-		[Description("AgentLastDeployStatus_Success")]
-		DeploymentSuccessful = Success,
-		[Description("AgentLastDeployStatus_Success")]
-		Deployment_Succeeded = Success,
-		[Description("AgentLastDeployStatus_Success")]
-		InstallSucceeded = Success,
-		[Description("AgentLastDeployStatus_Success")]
-		Good = Success
+		Win32NotAttempted
 	}
 
 	/// <summary>
@@ -897,13 +726,7 @@ namespace Enterprise.Arsenal.Data
 		[Description("AgentLastDeployReason_ManualAgentInstallation")]
 		ManualAgentInstallation,
 		UserDeployment,
-		WindowsNotValid,
-		[Description("AgentLastDeployReason_ManualAgentInstallation")]
-		Push = ManualAgentInstallation,
-		[Description("AgentLastDeployReason_AutoDeployment")]
-		PolicyPush = AutoDeployment,
-		[Description("AgentLastDeployReason_ManualAgentInstallation")]
-		UserInitiatedInstall = ManualAgentInstallation
+		WindowsNotValid
 	}
 
 	/// <summary>
@@ -919,11 +742,7 @@ namespace Enterprise.Arsenal.Data
 		ActiveDirectory,
 		ByNetBIOSResolver,
 		IP,
-		OS,
-		[Description("Enum_ComputerDiscoveryTypeEnum_ActiveDirectory")]
-		AD = ActiveDirectory,
-		[Description("Enum_ComputerDiscoveryTypeEnum_ActiveDirectory")]
-		ByAD = ActiveDirectory
+		OS
 	}
 
 	/// <summary>
@@ -958,7 +777,6 @@ namespace Enterprise.Arsenal.Data
 	{
 		Local = 0,
 		Remote,
-		Roaming = Remote,
 		None = -1
 	}
 

@@ -2323,7 +2323,6 @@ namespace Enterprise.Arsenal.Data
 
 		[Description("Enum_PropertyNameEnum_HealthReportSchedule_RunTime")]
 		HealthReportSchedule_RunTime,
-		AdminDefinedUpdateTimes,
 		AgentCommandSent,
 		AgentDeleted,
 		AgentShutdownRequested,
@@ -2333,8 +2332,6 @@ namespace Enterprise.Arsenal.Data
 		CustomKnownSettingsXmlData_GoodItemAdded,
 		CustomKnownSettingsXmlData_GoodItemDescription,
 		CustomKnownSettingsXmlData_GoodItemRemoved,
-		LicenseStatus,
-		NumberOfLicensedSeats,
 		OnAccessExtensionsXmlData_ItemAdded,
 		OnAccessExtensionsXmlData_ItemEnabled,
 		OnAccessExtensionsXmlData_ItemRemoved,
@@ -2355,13 +2352,6 @@ namespace Enterprise.Arsenal.Data
 		Reboot,
 		DeploymentSettingsXmlData_EnableScheduledDeployment,
 		DeploymentSettingsXmlData_DailySchedule,
-		DeploymentSettingsXmlData_AllowRoamingAgentInstallation,
-		AutoPolicyAssignmentConfig_EnabledAutoPolicyAssignment,
-		AutoPolicyAssignmentConfig_WorkstationsPolicyGuid,
-		AutoPolicyAssignmentConfig_WorkstationsPolicyName,
-		AutoPolicyAssignmentConfig_LaptopsPolicyGuid,
-		AutoPolicyAssignmentConfig_LaptopsPolicyName,
-		AutoPolicyAssignmentConfig_ServersPolicyGuid,
-		AutoPolicyAssignmentConfig_ServersPolicyName
+		DeploymentSettingsXmlData_AllowRoamingAgentInstallation
 	}
 }

@@ -59,6 +59,7 @@ namespace Enterprise.Arsenal.DatabaseAccessLayer
 
         string UpdateSiteGuid(string siteHost, string siteGuid);
         SiteData GetSite(string siteGuid);
+        List<SiteData> GetAllSitesFromDB();
         void SaveSite(SiteData siteData);
         void UpdateAdvertisingSitesRules(string[] adsRules);
         void UpdateIDSRules(string[] idsRules);

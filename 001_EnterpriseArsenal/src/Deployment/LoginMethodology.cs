@@ -29,11 +29,6 @@ namespace Enterprise.Arsenal.Deployment
         ByAgentGuidAndInventoryUpdateRequired,
         ByAgentGuidWithCacheStatsUpdateRequired,
         ByUnknown,
-        QueryFailed,
-        AdSearch = ByDiscovererForADFoundComputers,
-        NetworkSearch = ByDiscovererForNetBIOSFoundComputers,
-        UserSearch = ByUser,
-        NewAgent = ByRegisteringNewAgent,
-        ByScheduler = Regular
+        QueryFailed
     }
 }

@@ -74,7 +74,7 @@ namespace Enterprise.Arsenal.Deployment
             Status = status;
             IsAdditionalInformationAvailable = false;
             DeviceType = AgentDeviceTypeEnum.WindowsWorkstation;
-            ComputerType = ComputerTypeEnum.Physical;
+            ComputerType = ComputerTypeEnum.WORKSTATION;
             LoggedInUser = string.Empty;
             OperationSystemName = string.Empty;
             Domain = string.Empty;

@@ -17,8 +17,6 @@ namespace Enterprise.Arsenal.Licensing
         Unknown = 99,
         Entercept,
         IntelliOS,
-        Standalone,
-        HyperV = HyperVHost,
-        Virtual = HyperVVM
+        Standalone
     }
 }

@@ -44,7 +44,7 @@ namespace Enterprise.Arsenal.Licensing
 		string					_skmsString					= "";
 		LicenseBrandEnum		_licenseBrand				= LicenseBrandEnum.VEP;
         int                     _numberOfSeatsInUse         = 0;
-        ProductCodeEnum         _siteProductCode            = ProductCodeEnum.SVE;
+        ProductCodeEnum         _siteProductCode            = ProductCodeEnum.VPE;
         int			            _numberOfLicensedHyperVSeats    = 0;
         int                     _numberOfHyperVSeatsInUse       = 0;
         List<string>            _sentEmailForHyperVHostGUIDs    = new List<string>();
@@ -78,7 +78,7 @@ namespace Enterprise.Arsenal.Licensing
 			{
 				if (LicenseStatusEnum.Valid == LicenseStatus)
 				{
-					if ((_siteProductCode == ProductCodeEnum.SVE && LicenseBrandEnum.SVE != _licenseBrand && LicenseBrandEnum.VEP != _licenseBrand)
+					if ((_siteProductCode == ProductCodeEnum.VPE && LicenseBrandEnum.SVE != _licenseBrand && LicenseBrandEnum.VEP != _licenseBrand)
 						|| (_siteProductCode == ProductCodeEnum.VEP && LicenseBrandEnum.VEP != _licenseBrand))
 						return false;
 				}
@@ -198,7 +198,7 @@ namespace Enterprise.Arsenal.Licensing
 					return LicenseStatusEnum.KeyedEvaluation;
 				}
 
-				if (_siteProductCode == ProductCodeEnum.SVE && _licenseBrand != LicenseBrandEnum.SVE)
+				if (_siteProductCode == ProductCodeEnum.VPE && _licenseBrand != LicenseBrandEnum.SVE)
 				{
 					return LicenseStatusEnum.Invalid;
 				}
@@ -692,7 +692,7 @@ namespace Enterprise.Arsenal.Licensing
 
 							// A VEP-brand key on an SVE site gets the mixed-license prompt placed
 							// before the normal text.
-							if (_siteProductCode == ProductCodeEnum.SVE && LicenseBrandEnum.VEP == _licenseBrand)
+							if (_siteProductCode == ProductCodeEnum.VPE && LicenseBrandEnum.VEP == _licenseBrand)
 							{
 								strDescription = StringResources.RES_CseLicense_MixLicensePromptIII + Environment.NewLine + Environment.NewLine + strDescription;
 							}
@@ -713,7 +713,7 @@ namespace Enterprise.Arsenal.Licensing
 				{
                     strDescription = StringResources.RES_CseLicense_ConsumerLiscensePartI + " " + Brand.ProductName + " " + StringResources.RES_CseLicense_ConsumerLiscensePartI; 
 				}
-				else if(_siteProductCode == ProductCodeEnum.SVE && _licenseKey.StartsWith("400"))
+				else if(_siteProductCode == ProductCodeEnum.VPE && _licenseKey.StartsWith("400"))
 				{
 					strDescription = StringResources.RES_CseLicense_UpgradeLicensePromptI; 
 				}

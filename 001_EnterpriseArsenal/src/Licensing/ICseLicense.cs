@@ -21,9 +21,7 @@ namespace Enterprise.Arsenal.Licensing
         ZenvivioForPartnersVsphere,
         ZenvivioForPartnersCloud,
         ZENVIVIO,
-        VC3,
-        ZenvivioBusiness = SVE,
-        Default = ZenvivioBusiness
+        VC3
     }
 
     /// <summary>
@@ -58,31 +56,7 @@ namespace Enterprise.Arsenal.Licensing
         AntiVirusExpired,
         AntiVirusOnlyExpired,
         EvaluationLicensePending,
-        TrialWithLimitedAccess,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_NoKeyEvaluation")]
-        Evaluation = NoKeyEvaluation,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_NoKeyEvaluation")]
-        Trial = NoKeyEvaluation,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_ExpiredNoKeyEvaluation")]
-        TrialExpired = NoKeyEvaluationExpired,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_ExpiredNoKeyEvaluation")]
-        Trial_Expired = NoKeyEvaluationExpired,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_ExpiredKey")]
-        Expired = ValidExpired,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
-        Active = Valid,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
-        Activated = Valid,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
-        Licensed = Valid,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
-        OK = Valid,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_Valid")]
-        Full = Valid,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_InvalidKey")]
-        Unlicensed = Invalid,
-        [System.ComponentModel.Description("Enum_LicenseStatusEnum_InvalidKey")]
-        LicenseMissing = Invalid
+        TrialWithLimitedAccess
     }
 
     /// <summary>

@@ -39,7 +39,7 @@ namespace Enterprise.Arsenal.Service
         {
             // The heartbeat defaults to a workstation; the enum name is written as text so the
             // attribute stays a plain string.
-            ComputerType = ZENVIVIO.Business.Common.Enums.ComputerTypeEnum.Workstation.ToString();
+            ComputerType = ZENVIVIO.Business.Common.Enums.ComputerTypeEnum.WORKSTATION.ToString();
             // Auto-properties start as null and XmlSerializer leaves out null attributes, so these
             // two are set to empty to always appear in the output.
             PolicyGuid = string.Empty;

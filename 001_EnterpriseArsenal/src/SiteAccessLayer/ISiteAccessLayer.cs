@@ -95,6 +95,8 @@ namespace Enterprise.Arsenal.SiteAccessLayer
         /// </summary>
         SiteData GetSite(string siteGUID);
 
+        List<SiteData> GetAllSitesFromDB();
+
         void SaveSite(SiteData siteData);
 
         void DeploymentPusher_DeployNow();

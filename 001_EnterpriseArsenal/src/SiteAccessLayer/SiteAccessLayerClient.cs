@@ -243,7 +243,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
         {
             // This reads Agents directly, so it requires a cached agent list. A null or empty
             // policy GUID means all policies, and results are sorted by agent name.
-            return Agents.Values.Where(a => a.AGENTSTATUSENUM == AgentStatusEnum.ProtectedByAnotherVisProtectectSite
+            return Agents.Values.Where(a => a.AGENTSTATUSENUM == AgentStatusEnum.ProtectedByOtherVSS
                 && (String.IsNullOrEmpty(policyGuid) || a.POLICYGUID == policyGuid)).OrderBy(a => a.AGENTNAME).ToList();
         }
 
@@ -371,17 +371,17 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 // If the server cannot report a product code, the locally built SKU is used
                 // instead, with EndpointSecuritySku downgraded to PremiumSku. All the Is* flags
                 // below follow from whichever code was chosen.
-                productCode = (SKU.Code == ProductCodeEnum.EndpointSecuritySku ? ProductCodeEnum.PremiumSku : SKU.Code);
+                productCode = (SKU.Code == ProductCodeEnum.VES ? ProductCodeEnum.VEP : SKU.Code);
             }
 
             Logger.Instance.Trace("Received product code '{0}' from the VSS.", productCode);
 
             // Exactly one of IsStandard, IsPremium and IsEndpointSecurity is true for the three
             // known codes. IsPremiumOrBetter covers both Premium and EndpointSecurity.
-            IsStandard = productCode == ProductCodeEnum.BaseSku;
-            IsPremium = productCode == ProductCodeEnum.PremiumSku;
-            IsPremiumOrBetter = productCode == ProductCodeEnum.PremiumSku || productCode == ProductCodeEnum.EndpointSecuritySku;
-            IsEndpointSecurity = productCode == ProductCodeEnum.EndpointSecuritySku;
+            IsStandard = productCode == ProductCodeEnum.VPE;
+            IsPremium = productCode == ProductCodeEnum.VEP;
+            IsPremiumOrBetter = productCode == ProductCodeEnum.VEP || productCode == ProductCodeEnum.VES;
+            IsEndpointSecurity = productCode == ProductCodeEnum.VES;
             ProductCodeAsInt = (Int32)productCode;
             ProductCodeAsString = productCode.ToString();
             ProductCodeAsIntToString = ProductCodeAsInt.ToString();
@@ -525,7 +525,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
 
         private VssConnectionData _currentConnectionData;
 
-        private ProductCodeEnum productCode = ProductCodeEnum.BaseSku;
+        private ProductCodeEnum productCode = ProductCodeEnum.VPE;
 
         private String localIpAddress;
 
@@ -1738,7 +1738,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 {
                     // test internal MySql database
                     DatabaseTypeEnum internalConnectionState = _salad.RemoteInterface.GetCurrentDatabaseType();
-                    if (internalConnectionState == DatabaseTypeEnum.Invalid)
+                    if (internalConnectionState == DatabaseTypeEnum.None)
                         connectionState = SiteConnectionStateEnum.DatabaseDown;
                 }
             }
@@ -2219,7 +2219,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                         // An existing deploy record is requeued as a Push regardless of the
                         // deployReason passed in. Only a new record keeps the given reason, SKU,
                         // language and beta flag.
-                        daoData.LASTDEPLOYREASONID = (Int32)LastAgentDeployReasonEnum.Push;
+                        daoData.LASTDEPLOYREASONID = (Int32)LastAgentDeployReasonEnum.ManualAgentInstallation;
                         daoData.LASTDEPLOYSTATUSID = (Int32)LastAgentDeployStatusEnum.Queued;
                         daoData.WIN32LASTDEPLOYSTATUSID = (Int32)LastAgentDeployStatusEnum.Queued;
                         daoData.DEPLOYAT = DateTime.Now.ToUniversalTime();
@@ -3152,7 +3152,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
 
                     String status;
 
-                    if (severity == ThreatSeverityEnum.NoThreats)
+                    if (severity == ThreatSeverityEnum.NoneFound)
                     {
                         status = StringResources.RES_ThreatFound;
                         String status2 = StringResources.RES_NoThreatsFound;
@@ -3596,6 +3596,11 @@ namespace Enterprise.Arsenal.SiteAccessLayer
             return _salad.RemoteInterface.GetSite(siteGUID);
         }
 
+        public List<SiteData> GetAllSitesFromDB()
+        {
+            return _salad.RemoteInterface.GetAllSitesFromDB();
+        }
+
         public void SaveSite(SiteData siteData)
         {
             _salad.RemoteInterface.SaveSite(siteData);
@@ -3942,7 +3947,7 @@ namespace Enterprise.Arsenal.SiteAccessLayer
             // A Standard site only ever deploys VPAgent.
             if (IsStandard)//Base SKU, should never push VPE Agent
             {
-                agentTypes.Add(AgentProductCodeEnum.VPAgent);
+                agentTypes.Add(AgentProductCodeEnum.VPE);
             }
             else
             {
@@ -3952,25 +3957,25 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 AgentProductCodeEnum highestSelectedSku = uniqueSelectedAgentSKUs.Last();
                 if (IsPremium)//Premium SKU, can push VPE and VPR Agent
                 {
-                    if (VssConfig.DownloadVPEAgent && highestSelectedSku == AgentProductCodeEnum.VPAgent)
+                    if (VssConfig.DownloadVPEAgent && highestSelectedSku == AgentProductCodeEnum.VPE)
                     {
-                        agentTypes.Add(AgentProductCodeEnum.VPAgent);
+                        agentTypes.Add(AgentProductCodeEnum.VPE);
                     }
-                    agentTypes.Add(AgentProductCodeEnum.VPRAgent);
+                    agentTypes.Add(AgentProductCodeEnum.VEP);
                 }
                 else if (IsEndpointSecurity)//Endpoint Security SKU, can push VPE, VPR, and TSAT Agent
                 {
-                    if (VssConfig.DownloadVPEAgent && highestSelectedSku == AgentProductCodeEnum.VPAgent)
+                    if (VssConfig.DownloadVPEAgent && highestSelectedSku == AgentProductCodeEnum.VPE)
                     {
-                        agentTypes.Add(AgentProductCodeEnum.VPAgent);
+                        agentTypes.Add(AgentProductCodeEnum.VPE);
                     }
                     // Endpoint Security always adds TSAT. VPRAgent is added only when VEP
                     // downloads are enabled and TSAT was not the highest selection.
-                    if (VssConfig.DownloadVEPAgent && highestSelectedSku != AgentProductCodeEnum.TSAT)
+                    if (VssConfig.DownloadVEPAgent && highestSelectedSku != AgentProductCodeEnum.VES)
                     {
-                        agentTypes.Add(AgentProductCodeEnum.VPRAgent);
+                        agentTypes.Add(AgentProductCodeEnum.VEP);
                     }
-                    agentTypes.Add(AgentProductCodeEnum.TSAT);
+                    agentTypes.Add(AgentProductCodeEnum.VES);
                 }
             }
             return agentTypes;

@@ -109,10 +109,11 @@ namespace Enterprise.Arsenal.SiteUpgrade
         {
             get
             {
+                // Without the key (no product registry yet, as on Mono) no previous version is recorded.
                 bool retStatus = false;
                 using (RegistryKey ZENVIVIOKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\ZENVIVIO Business", false))
                 {
-                    retStatus = (ZENVIVIOKey.GetValueNames().Any((valueName) => { return valueName == "PreviousVersionMajor"; }));
+                    retStatus = (ZENVIVIOKey != null && ZENVIVIOKey.GetValueNames().Any((valueName) => { return valueName == "PreviousVersionMajor"; }));
                 }
                 return !retStatus;
             }

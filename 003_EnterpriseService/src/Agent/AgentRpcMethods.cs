@@ -121,7 +121,7 @@ namespace Enterprise.Service.Agent
                 var axXmlFinal = axXml.Replace("xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" ", "");
                 axXmlFinal = axXmlFinal.Replace("xmlns=\"AgentConfig\"", ""); 
                 AgentConfigXml = axXmlFinal.Replace("<?xml version=\"1.0\" encoding=\"utf-16\"?>", "");
-                DBALCache.DBAL.AddDeferredWork(DeferredWorkItemTypeEnum.AgentConfig, agentRow.AGENTGUID, string.Empty, false);
+                DBALCache.DBAL.AddDeferredWork(DeferredWorkItemTypeEnum.AgentConfiguration, agentRow.AGENTGUID, string.Empty, false);
                 Logger.Instance.Trace("GetMacAgentConfig(): AgentConfig.xml created. AgentName: {0} AgentIP: {1} AgentGuid: {2}",
                     ComputerName,
                     IPV4,
@@ -419,8 +419,8 @@ namespace Enterprise.Service.Agent
                     {
                         ads.LASTDEPLOYSTATUSID = (int)AgentDeployStatusEnum.RoamingAwaitingApproval;
                     }
-                    ads.LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.UserInitiatedInstall;
-                    ads.WIN32LASTDEPLOYSTATUSID = (int)LastAgentDeployReasonEnum.UserInitiatedInstall;
+                    ads.LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.ManualAgentInstallation;
+                    ads.WIN32LASTDEPLOYSTATUSID = (int)LastAgentDeployReasonEnum.ManualAgentInstallation;
                     ads.POLICYNAME = installer.POLICYNAME;
 
                     dbal.UpdateAgentDeployStatus(ads);
@@ -568,7 +568,7 @@ namespace Enterprise.Service.Agent
                                       };
 
                 AgentConfigXml = agentConfig.ToXmlString().Replace("xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\" ", "").Replace("xmlns=\"AgentConfig\"", "");
-                DBALCache.DBAL.AddDeferredWork(DeferredWorkItemTypeEnum.AgentConfig, agentRow.AGENTGUID, string.Empty, false);
+                DBALCache.DBAL.AddDeferredWork(DeferredWorkItemTypeEnum.AgentConfiguration, agentRow.AGENTGUID, string.Empty, false);
                 Logger.Instance.Trace("AgentConfig.xml created. AgentName: {0} AgentIP: {1} AgentGuid: {2}", AgentName, AgentIP, AgentGuid);
                 return (int)ReturnCodeEnum.Success;
             }
@@ -731,15 +731,15 @@ namespace Enterprise.Service.Agent
                     }
 
                     //Allow Roaming agent VMID UUID change
-                    if (agent.VMROLE == (int)HyperVAgentLibrary.Role.ENTSERVER)
+                    if (agent.VMROLE == (int)VMRoleEnum.HyperV_Host)
                     {
                         //generate DW to Server Roaming Agent on what VMID to use
                         additionalDWs.Add(new DeferredWork
                         {
                             AgentGUID = agent.AGENTGUID,
                             Data = agent.FOREIGNAGENTGUID,
-                            DeferredWorkItemTypeID = (int)DeferredWorkItemTypeEnum.RoamingServerAgentUID,
-                            Description = DeferredWorkItemTypeEnum.RoamingServerAgentUID.Description()
+                            DeferredWorkItemTypeID = (int)DeferredWorkItemTypeEnum.SetAgentUUID,
+                            Description = DeferredWorkItemTypeEnum.SetAgentUUID.Description()
                         });
 
                         Logger.Instance.Verbose("Generate SetAgentUUID deferred work for agent to use existing VMID {0} as UUID", agent.FOREIGNAGENTGUID);
@@ -954,12 +954,12 @@ namespace Enterprise.Service.Agent
                     agentRow.UPDATEDAT = DateTime.UtcNow; // LASTCONTACTAT isn't enough, for it stays the same
                     // as long as it is updating definitions.
 
-                    if (hxd.Status == (int)AgentStatusEnum.ThreatDefUpdate)
+                    if (hxd.Status == (int)AgentStatusEnum.UpdatingDefs)
                     {
                         agentRow.LASTTHREATDEFVERSIONCHECKAT = DateTime.UtcNow;
                     }
 
-                    if (hxd.Status == (int)AgentStatusEnum.AgentUpdate)
+                    if (hxd.Status == (int)AgentStatusEnum.UpdatingSoftware)
                     {
                         agentRow.LASTAGENTVERSIONCHECKAT = DateTime.UtcNow;
                     }
@@ -984,8 +984,8 @@ namespace Enterprise.Service.Agent
                     // Update VSS configuration database with information from hello.
                     Version agentVersion = new Version(string.IsNullOrEmpty(agentRow.AGENTVERSION) ? string.Empty : agentRow.AGENTVERSION);
 
-                    if ((agentRow.AGENTTYPE == (int)AgentSkuEnum.Consumer) ||
-                         agentRow.AGENTTYPE == (int)AgentSkuEnum.ConsumerClone)
+                    if (((int)agentRow.AGENTTYPE == (int)AgentSkuEnum.Consumer) ||
+                         (int)agentRow.AGENTTYPE == (int)AgentSkuEnum.ConsumerClone)
                     {
                         //check the ability to operate with WUA
                         Logger.Instance.Trace("Agent version {0}", agentVersion);
@@ -1067,7 +1067,7 @@ namespace Enterprise.Service.Agent
                     bool AllowAgentUpdates = IsAgentAllowedToUpdateDefinitions(dbal, agentRow, alertJustCreated, currentUtc, config.GracePeriodForRestrictedModeInMinutes);
                     if (!agentRow.ISROAMING &&
                         hxd.Status != (int)AgentStatusEnum.Indexing &&
-                        hxd.Status != (int)AgentStatusEnum.InstallFailed &&
+                        hxd.Status != (int)AgentStatusEnum.DeploymentFailed &&
                         hxd.Status != (int)AgentStatusEnum.PendingInstallerUpdate &&
                         hxd.Status != (int) AgentStatusEnum.LicensedSeatsExceeded &&
                         hxd.Status != (int)AgentStatusEnum.PendingInstallAgent &&
@@ -1101,7 +1101,7 @@ namespace Enterprise.Service.Agent
                                 {
                                     // Get agent policy and set the AgentConfiguration DW to this:
                                     string data = dw.Data;
-                                    if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.AgentConfig)
+                                    if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.AgentConfiguration)
                                     {
                                         // If the agent is not on the VSS machine, send it its policy unchanged:
                                         if (IsAgentNotInstalledOnMachineWithVSS(config, agentRow))
@@ -1115,10 +1115,10 @@ namespace Enterprise.Service.Agent
                                     }
 
                                     // Get updates manifest xml
-                                    if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.SoftwareUpdate ||
+                                    if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.UpdateSoftware ||
                                         dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.DatabaseUpdate)
                                     {
-                                        if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.SoftwareUpdate)
+                                        if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.UpdateSoftware)
                                         {
                                             if (ServiceStatusCache.Status.ThreatDefUpdateReconciler == VssSubSystemStatusEnum.SubscriptionDownload || ServiceStatusCache.Status.SoftwareUpdateReconciler == VssSubSystemStatusEnum.SubscriptionDownload)
                                             {
@@ -1164,8 +1164,8 @@ namespace Enterprise.Service.Agent
                                                                        AgentSKU = agentRow.AGENTSKU,
                                                                        AgentVersion = agentRow.AGENTVERSION,
                                                                        Data = agentRow.AGENTSKU.ToString(),
-                                                                       DeferredWorkItemTypeID = (int)DeferredWorkItemTypeEnum.SoftwareUpdate,
-                                                                       Description = DeferredWorkItemTypeEnum.SoftwareUpdate.Description(),
+                                                                       DeferredWorkItemTypeID = (int)DeferredWorkItemTypeEnum.UpdateSoftware,
+                                                                       Description = DeferredWorkItemTypeEnum.UpdateSoftware.Description(),
                                                                        PolicyGUID = agentRow.POLICYGUID,
                                                                        AgentOS = agentRow.AGENTOS,
                                                                        AgentOSCode = agentRow.AGENTOSCODE
@@ -1217,7 +1217,7 @@ namespace Enterprise.Service.Agent
             var result = true;
             if (!alertJustCreated && agentRow.INFORMATIONAL_ALERT)
             {
-                var alerts = dbal.GetAlertDAOs(ScopeEnum.AgentGuid, agentRow.AGENTGUID, new[] {AlertTypeEnum.LicenseExceeded}, LanguageCodeEnum.EN.ToString());
+                var alerts = dbal.GetAlertDAOs(ScopeEnum.Agent, agentRow.AGENTGUID, new[] {AlertTypeEnum.ExceedingLicense}, LanguageCodeEnum.EN.ToString());
                 if (alerts.Count > 0)
                 {
                     var minutesPassed = (currentDT - alerts.First().CREATEDAT).TotalMinutes;
@@ -1247,13 +1247,13 @@ namespace Enterprise.Service.Agent
                 var agentsCount = dbal.GetActiveAgentsCount(siteGuid);
                 if (numberOfLicensedSeats < agentsCount)
                 {
-                    var alertsCount = dbal.GetAlertDAOs(ScopeEnum.SiteGuid, siteGuid, new[] {AlertTypeEnum.LicenseExceeded}, LanguageCodeEnum.EN.ToString());
+                    var alertsCount = dbal.GetAlertDAOs(ScopeEnum.Site, siteGuid, new[] {AlertTypeEnum.ExceedingLicense}, LanguageCodeEnum.EN.ToString());
                     if (numberOfLicensedSeats < agentsCount - alertsCount.Count)
                     {
                         var existingLEA = alertsCount.Where(a => a.AgentGuid == agentData.AGENTGUID).ToList();
                         if (existingLEA.Count == 0)
                         {
-                            dbal.SaveAlert(AlertTypeEnum.LicenseExceeded, agentData.POLICYGUID, agentData.AGENTGUID, agentData.AGENTNAME, string.Empty);
+                            dbal.SaveAlert(AlertTypeEnum.ExceedingLicense, agentData.POLICYGUID, agentData.AGENTGUID, agentData.AGENTNAME, string.Empty);
                             Logger.Instance.Trace("Created ExceedingLicense alert for agent {0}.", agentData.AGENTGUID);
                             result = true;
                             //alert about how many agents are there over the license, which there is no point mail every time extra agent reports for duty
@@ -1351,7 +1351,7 @@ namespace Enterprise.Service.Agent
                 }
             }
 
-            agentRow.WUASTATUS = wuaStatusFromHelloXml == WUAStatusEnum.Disabled && GPOWUAMatch != false ? (int)WUAStatusEnum.ConfiguredDisabled : (int)wuaStatusFromHelloXml;
+            agentRow.WUASTATUS = wuaStatusFromHelloXml == WUAStatusEnum.Disabled && GPOWUAMatch != false ? (int)WUAStatusEnum.DisabledByGroupPolicy : (int)wuaStatusFromHelloXml;
         }
 
         [System.Runtime.Remoting.Metadata.SoapMethod]
@@ -1657,7 +1657,7 @@ namespace Enterprise.Service.Agent
                                         AGENTSKU = agentRow.AGENTSKU,
                                         AGENTLANGUAGE = agentRow.LANGUAGECODE,
                                         LASTDEPLOYATTEMPTEDAT = DateTime.UtcNow,
-                                        LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.UserInitiatedInstall,
+                                        LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.ManualAgentInstallation,
                                         LASTDEPLOYSTATUSID = (int)AgentDeployStatusEnum.NotStarted,
                                         WIN32LASTDEPLOYSTATUSID = (int)AgentDeployStatusEnum.NotStarted,
                                     };

@@ -42,7 +42,7 @@ namespace Enterprise.Service.Agent
 
             try
             {
-                AgentRpcReturnValueEnum result = AgentRpcReturnValueEnum.ResultOk;
+                AgentRpcReturnValueEnum result = AgentRpcReturnValueEnum.Success;
 
                 // The message type is compared as an int against the constants above; any other
                 // value is only logged.
@@ -101,7 +101,7 @@ namespace Enterprise.Service.Agent
         /// </summary>
         private void ProcessResult(AgentRpcReturnValueEnum result, RoamingMessage message)
         {
-            if (result == AgentRpcReturnValueEnum.ResultOk)
+            if (result == AgentRpcReturnValueEnum.Success)
             {
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage
                 {
@@ -109,12 +109,12 @@ namespace Enterprise.Service.Agent
                 });
 
             }
-            else if (result == AgentRpcReturnValueEnum.ResultSaveFailed)
+            else if (result == AgentRpcReturnValueEnum.InternalServerError)
             {
                 // Policy save failed, so a policy update for the agent is queued before the
                 // message is marked processed.
                 _dbal.AddDeferredWork(
-                    DeferredWorkItemTypeEnum.UpdateAgentPolicy, 
+                    DeferredWorkItemTypeEnum.UpdatePolicy, 
                     message.AgentGUID, string.Empty, false);
 
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage
@@ -122,11 +122,11 @@ namespace Enterprise.Service.Agent
                     MessageID = message.RowId
                 });
             }
-            else if (result == AgentRpcReturnValueEnum.ResultNotLicensed)
+            else if (result == AgentRpcReturnValueEnum.InvalidLicense)
             {
                 // Unlicensed agents get a hello update queued with "False" as its argument.
                 _dbal.AddDeferredWork(
-                       DeferredWorkItemTypeEnum.UpdateAgentHello,
+                       DeferredWorkItemTypeEnum.Hello,
                        message.AgentGUID, bool.FalseString, false);
 
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage
@@ -139,11 +139,11 @@ namespace Enterprise.Service.Agent
                 // On a sequence error both the hello and the policy are queued for update, in that
                 // order.
                 _dbal.AddDeferredWork(
-                     DeferredWorkItemTypeEnum.UpdateAgentHello,
+                     DeferredWorkItemTypeEnum.Hello,
                      message.AgentGUID, string.Empty, false);
 
                 _dbal.AddDeferredWork(
-                     DeferredWorkItemTypeEnum.UpdateAgentPolicy,
+                     DeferredWorkItemTypeEnum.UpdatePolicy,
                      message.AgentGUID, string.Empty, false);
 
                 ProcessedRoamingMessagesXmlData.SaveProcessedRoamingMessageToXmlFile(new ProcessedRoamingMessage

@@ -71,13 +71,13 @@ namespace Enterprise.Service.Reporting
                 {
                     // The status stays Running for the whole run and becomes OK only after a run
                     // that did not throw.
-                    ServiceStatusCache.Status.ScheduledReportProcessor = VssSubSystemStatusEnum.Running;
+                    ServiceStatusCache.Status.ScheduledReportProcessor = VssSubSystemStatusEnum.InProgress;
 
                     EmailController ec = new EmailController(VssConfigCache.Config);
                     string templatesFolderPath = Path.Combine(Utility.GetAppDataPath(), xslTemplates);
                     RunScheduledReports(DBALCache.SiteGuid, DBALCache.DBAL, VssConfigCache.Config, CseLicenseCache.License, ec, client, templatesFolderPath);
 
-                    ServiceStatusCache.Status.ScheduledReportProcessor = VssSubSystemStatusEnum.OK;
+                    ServiceStatusCache.Status.ScheduledReportProcessor = VssSubSystemStatusEnum.Idle;
                 }
                 catch (Exception ex)
                 {
@@ -94,7 +94,7 @@ namespace Enterprise.Service.Reporting
                         }
                         else
                         {
-                            ServiceStatusCache.Status.ScheduledReportProcessor = VssSubSystemStatusEnum.OK;
+                            ServiceStatusCache.Status.ScheduledReportProcessor = VssSubSystemStatusEnum.Idle;
                         }
                     }
                     catch (Exception ex2)
@@ -236,7 +236,7 @@ namespace Enterprise.Service.Reporting
                                                              "Health Summary",
                                                              reportEngine.Criteria.StartDate.ToString("d"),
                                                              reportEngine.Criteria.EndDate.ToString("d"),
-                                                             report.OutputFormat.ToString().ToLower());
+                                                             ((ReportExportFormatEnum)report.OutputFormat).ToString().ToLower());
 
                         string subject = string.Format("{0} for {1} {2}-{3}", "Health Summary",
                             reportData.SiteName,
@@ -410,7 +410,7 @@ namespace Enterprise.Service.Reporting
                 {
                     // The "s" format contains colons, which Windows does not allow in file names,
                     // so they become dashes.
-                    string fileName = report.ReportName + " " + DateTime.Now.ToString("s").Replace(':', '-') + "." + report.OutputFormat.ToString().ToLower();
+                    string fileName = report.ReportName + " " + DateTime.Now.ToString("s").Replace(':', '-') + "." + ((ReportExportFormatEnum)report.OutputFormat).ToString().ToLower();
 
                     //Save
                     if (report.SaveToDisk)
@@ -598,7 +598,7 @@ namespace Enterprise.Service.Reporting
                 case ReportExportFormatEnum.PDF:
                     br.ExportToPdf(reportFile);
                     break;
-                case ReportExportFormatEnum.IMG:
+                case ReportExportFormatEnum.PNG:
                     br.ExportToImage(reportFile, System.Drawing.Imaging.ImageFormat.Png);
                     break;
                 case ReportExportFormatEnum.RTF:

@@ -92,7 +92,7 @@ namespace Enterprise.Console.AgentInstallation
 
         private bool IsWritablePermissionsAreGrantedForPolicy(string policyGuid)
         {
-            bool isGranted = (this._SALC.AccessControlList.GetPolicyAccess(policyGuid) == AccessLevelEnum.Change);
+            bool isGranted = (this._SALC.AccessControlList.GetPolicyAccess(policyGuid) == AccessLevelEnum.ReadWrite);
             if (!isGranted)
             {
                 XtraMessageBox.Show(StringResources.AgentInstallation_NoPermissionsGranted_Text, StringResources.AgentInstallation_NoPermissionsGranted_Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -139,7 +139,7 @@ namespace Enterprise.Console.AgentInstallation
         {
             foreach (AgentData data in agentsToInstall)
             {
-                data.AGENTSTATUSENUM = AgentStatusEnum.Deploying;
+                data.AGENTSTATUSENUM = AgentStatusEnum.DeployingInstaller;
                 data.POLICYGUID = selectedPolicy.GUID;
                 data.AGENTSKU = installAgentSku;
                 data.LANGUAGECODE = installAgentLanguageCode;

@@ -50,14 +50,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         DisableThisMonitor,
         Clean,
         Disinfect,
-        Close,
-        Approve = AllowWithoutNotify,
-        Allow = AllowWithoutNotify,
-        Ignore = AllowWithoutNotify,
-        Deny = BlockWithoutNotify,
-        Block = BlockWithoutNotify,
-        Quarantine = QuarantineWithoutNotify,
-        Prompt = PromptUserForAction,
-        AskUser = PromptUserForAction
+        Close
     }
 }

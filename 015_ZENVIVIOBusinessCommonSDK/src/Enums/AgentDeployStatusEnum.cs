@@ -19,8 +19,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         PendingInstallAgent,
         PendingRemove,
         PendingScheduledUpdate,
-        StopDeployment,
-        DeploySuccessful = Success,
-        DeployPendingApproval = RoamingAwaitingApproval
+        StopDeployment
     }
 }

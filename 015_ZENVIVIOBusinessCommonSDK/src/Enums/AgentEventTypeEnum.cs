@@ -109,20 +109,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         ScheduledScanResults,
         ScheduledThreatScan,
         ThreatDeleted,
-        ThreatIgnored,
-        CARTLogEvent = CARTResultEvent,
-        DeviceControlEvent = DeviceControl,
-        EmailProtectionEvent = EmailAV,
-        FirewallStatsLogEvent = FirewallStatistcs,
-        GuardWebFilteringEvent = WebFilteringEvent,
-        InstallationStatusEvent = InstallationStatus,
-        LumensionAgentInstallReporting = DeviceControlManagedByLumension,
-        PatchScanEvent = PatchScan,
-        PatchStatusEvent = PatchStatusUpdate,
-        ProactiveProtectionEvent = ActiveProtection,
-        ThreatQuarantined = Quarantine,
-        AP = ActiveProtection,
-        URLContentFiltering = WebFilteringEvent,
-        HCP = DeviceControl
+        ThreatIgnored
     }
 }

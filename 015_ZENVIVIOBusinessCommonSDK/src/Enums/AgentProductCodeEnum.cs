@@ -59,16 +59,12 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         /// matching.
         /// </summary>
         VFN = 435, //ZENVIVIO Firewall and Network Application Control
-        VPAgent = VPE,
-        TSAT = VES,
-        VPRAgent = VEP,
         SERVERSTANDARD = 444,
         SERVERADVANCED = 445,
         SERVER_HYPERV = 446,
         VESP = 447,
         ANDROIDADVANCED = 486,
         IOSADVANCED = 487,
-        SolidShieldAgent = 600,
-        SBAM = MAV
+        SolidShieldAgent = 600
     }
 }

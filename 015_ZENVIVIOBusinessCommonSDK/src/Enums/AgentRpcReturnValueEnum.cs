@@ -60,10 +60,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         NoUpdatesAllowed,
         ResultSequenceError,
         ERROR_DATABASE_GENERAL,
-        ERROR_DATABASE_NOT_CONNECTED,
-        ERROR_NONE = Success,
-        ResultOk = Success,
-        ResultNotLicensed = InvalidLicense,
-        ResultSaveFailed = InternalServerError
+        ERROR_DATABASE_NOT_CONNECTED
     }
 }

@@ -12,7 +12,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         MD5,
         Custom,
         CRC8,
-        Vendor,
-        FilePath = Path
+        Vendor
     }
 }

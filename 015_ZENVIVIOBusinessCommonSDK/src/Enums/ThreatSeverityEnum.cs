@@ -27,24 +27,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         NonCritical,
         NotSet = -1,
         All = 100,
-        Potential = 6,
-        [Description("ExtremelyCritical")]
-        Severe = ExtremelyCritical,
-        [Description("HighlyCritical")]
-        High = HighlyCritical,
-        [Description("ModeratelyCritical")]
-        Elevated = ModeratelyCritical,
-        [Description("LessCritical")]
-        Moderate = LessCritical,
-        [Description("NonCritical")]
-        Low = NonCritical,
-        [Description("NoneFound")]
-        NoThreats = NoneFound,
-        [Description("NoneFound")]
-        Clean = NoneFound,
-        [Description("NoneFound")]
-        GreenStatus = NoneFound,
-        [Description("NoneFound")]
-        None = NoneFound
+        Potential = 6
     }
 }

@@ -57,8 +57,6 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         Pausing = 32776,
 
         [Description("VMEnabledState_Resuming")]
-        Resuming = 32777,
-        [Description("VMEnabledState_Disabled")]
-        VMEnabledStateOffline = Disabled
+        Resuming = 32777
     }
 }

@@ -19,7 +19,7 @@ namespace ZENVIVIO.Business.CommonUI.BypassKey
             {
                 cboStatus.Properties.Items.Add(lse);
             }
-            cboStatus.SelectedItem = LicenseStatusEnum.Active;
+            cboStatus.SelectedItem = LicenseStatusEnum.Valid;
 
             cboProductCode.Properties.Items.Clear();
             foreach (LicenseBrandEnum lbe in Enum.GetValues(typeof(LicenseBrandEnum)))

@@ -128,7 +128,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			{
 				AGENTGUID = urlContentFilteringEvent.AgentGUID,
 				AGENTEVENTGUID = Hashing.NewGuid,
-				EVENTTYPEID = (int)AgentEventTypeEnum.URLContentFiltering,
+				EVENTTYPEID = (int)AgentEventTypeEnum.WebFilteringEvent,
 				AGENTVERSION = urlContentFilteringEvent.AgentVersion,
 				SCANAT = urlContentFilteringEvent.BlockedAt,
 				THREATVERSION = urlContentFilteringEvent.ThreatDefVersion,
@@ -173,7 +173,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 			{
 				AGENTEVENTGUID = Hashing.NewGuid,
 				AGENTGUID = aPEventEID.AgentGuid,
-				EVENTTYPEID = (int)AgentEventTypeEnum.AP,
+				EVENTTYPEID = (int)AgentEventTypeEnum.ActiveProtection,
 				AGENTVERSION = aPEventEID.AgentVersion,
 				SCANAT = aPEventEID.ScanAt,
 				THREATVERSION = aPEventEID.ThreatDefVersion,
@@ -461,7 +461,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 				{
 					AGENTGUID = deviceEvent.AgentGuid,
 					AGENTEVENTGUID = Hashing.NewGuid,
-					EVENTTYPEID = (int)AgentEventTypeEnum.HCP,//Device Control change it to this as per Arsenal ticket #7359
+					EVENTTYPEID = (int)AgentEventTypeEnum.DeviceControl,//Device Control change it to this as per Arsenal ticket #7359
 					AGENTVERSION = deviceEvent.AgentVersion,
 					SCANAT = deviceEvent.ScanAt,
 					THREATVERSION = deviceEvent.ThreatDefVersion,

@@ -81,7 +81,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
             }
             catch (NotImplementedException)
             {
-                // Mono has no thread impersonation: no caller identity, as when not impersonating.
+                // Mono has no thread impersonation (nor a securable tcp channel): the caller is
+                // served under the service's own identity.
+                identity = WindowsIdentity.GetCurrent();
             }
 
             if (identity != null)
@@ -101,18 +103,18 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
 
                         // A user with no stored settings gets Read at site level and an empty
                         // policy map.
-                        AccessLevelEnum siteLevelPermission = AccessLevelEnum.Read;
+                        AccessLevelEnum siteLevelPermission = AccessLevelEnum.ReadOnly;
                         Dictionary<string, AccessLevelEnum> policyLevelPermissions = new Dictionary<string, AccessLevelEnum>();
                         if (principalo.IsInRole(WindowsBuiltInRole.Administrator))
                         {
                             // Users with local admin have full access to all policies
-                            siteLevelPermission = AccessLevelEnum.Full;
+                            siteLevelPermission = AccessLevelEnum.ReadWrite;
                             isAdmin = true;
                             // The policy list is read once here, so policies added later are
                             // missing from a cached admin entry until it is removed.
                             foreach (string policyGuid in ZENVIVIO.Business.ServiceLibrary.Policy.PolicyListCache.Instance.GUIDs)
                             {
-                                policyLevelPermissions.Add(policyGuid, AccessLevelEnum.Full);
+                                policyLevelPermissions.Add(policyGuid, AccessLevelEnum.ReadWrite);
                             }
                         }
                         else
@@ -132,9 +134,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
                                     // Undefined at policy level means each policy uses its own
                                     // stored level, and Read where none is stored; any other value
                                     // applies to every policy.
-                                    if (policyLevelPermission == AccessLevelEnum.Undefined)
+                                    if (policyLevelPermission == AccessLevelEnum.None)
                                     {
-                                        AccessLevelEnum individualPolicyPermission = AccessLevelEnum.Read; // Default to read access
+                                        AccessLevelEnum individualPolicyPermission = AccessLevelEnum.ReadOnly; // Default to read access
                                         var policyPermission = consoleUser.Policies.Where(p => p.PolicyGuid == policyGuid).FirstOrDefault();
                                         if (policyPermission != null)
                                         {

@@ -81,8 +81,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
         /// <returns>list of license usage by SKU</returns>
         public static LicenseUsageBySKUList GetLicenseCountBySKU(Dictionary<string, AgentData> allAgents)
         {
-            AgentDeviceTypeEnum androidDeviceType = AgentDeviceTypeEnum.Android;
-            AgentDeviceTypeEnum iosDeviceType = AgentDeviceTypeEnum.iOS;
+            AgentDeviceTypeEnum androidDeviceType = AgentDeviceTypeEnum.android;
+            AgentDeviceTypeEnum iosDeviceType = AgentDeviceTypeEnum.ios;
 
             LicenseUsageBySKUList list = new LicenseUsageBySKUList();
             List<AgentData> agents =

@@ -45,7 +45,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
                 string newAgentGuid = CreateAgentConfig(dbal, config, policyList, null,
                     hxd.PolicyGuid, AgentGuid, hxd.AgentName, hxd.AgentDomain, 
                     hxd.AgentIp, hxd.AgentSoftwareVersion, hxd.MACAddress, hxd.ComputerType, hxd.UUID, 0,
-                    AgentLocationType.Roaming,
+                    AgentLocationType.Remote,
                     hxd.InstallerGuid, ref agentConfigXml, out agentCreated);
                 AgentDeployStatusDAO DeployStatus = dbal.GetAgentDeployStatusDataByAgentGuid(AgentGuid);
                 // The returned GUID differs when an existing record was matched or a new one got a
@@ -57,7 +57,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
                     dbal.DeleteAgentDeployStatus(AgentGuid);
                     DeployStatus.AGENTGUID = newAgentGuid;
                 }
-                DeployStatus.LASTDEPLOYSTATUSID = (int)LastAgentDeployStatusEnum.Deployment_Succeeded;
+                DeployStatus.LASTDEPLOYSTATUSID = (int)LastAgentDeployStatusEnum.Success;
                 DeployStatus.POLICYNAME = installer.POLICYNAME;
                 dbal.UpdateAgentDeployStatus(DeployStatus);
 
@@ -122,7 +122,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
 
             //handle ROAMING agent -> need to set status for roaming agents 
             //and save AgentConfigXml in roaming deferred work as we will need it to give t agent in HELLO response in RoamingAgentHelloServiceHandler
-            if (agentLocationType == AgentLocationType.Roaming)
+            if (agentLocationType == AgentLocationType.Remote)
             {
                 agent.ISROAMING = true;
                 agent.AGENTSTATUS = (int)AgentStatusEnum.PendingRoaming;
@@ -132,7 +132,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
             }
 
             // Policy deferred work is queued for every agent, roaming or not.
-            dbal.AddDeferredWork(DeferredWorkItemTypeEnum.AgentPolicy, agent.AGENTGUID, string.Empty, false);
+            dbal.AddDeferredWork(DeferredWorkItemTypeEnum.UpdatePolicy, agent.AGENTGUID, string.Empty, false);
 
             Logger.Instance.Trace("CreateAgentConfig(): AgentConfig.xml created. AgentName: {0} AgentIP: {1} AgentGuid: {2} Agent Config:{3}{4}{3}",
                 AgentName,
@@ -406,7 +406,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Agent
 
             if (agentCreated && inquirer != null)
             {
-                inquirer.InquireNow(InquiryTriggerEnum.NewAgent, new List<string> { agent.AGENTGUID });
+                inquirer.InquireNow(InquiryTriggerEnum.ByRegisteringNewAgent, new List<string> { agent.AGENTGUID });
                 Logger.Instance.Verbose("New agent with GUID: {0} created. Name: {1} Domain: {2} IP: {3} MAC(s): {4} Policy: {5}",
                     agent.AGENTGUID, agent.AGENTNAME, agent.AGENTDOMAIN, agent.AGENTIP, agent.MACADDRESS, agent.POLICYGUID);
             }

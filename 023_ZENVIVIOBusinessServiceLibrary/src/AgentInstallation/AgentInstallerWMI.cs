@@ -147,8 +147,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.AgentInstallation
                                 if (returnValue == 0 || // ERROR_SUCCESS
                                     returnValue == 1641) // ERROR_SUCCESS_REBOOT_INITIATED
                                 {
-                                    deployResultsText = ((int)LastAgentDeployStatusEnum.InstallSucceeded).ToString();
-                                    return LastAgentDeployStatusEnum.DeploymentSucceeded;
+                                    deployResultsText = ((int)LastAgentDeployStatusEnum.Success).ToString();
+                                    return LastAgentDeployStatusEnum.Success;
                                 }
 
                                 if (returnValue == 2) // ERROR_FILE_NOT_FOUND

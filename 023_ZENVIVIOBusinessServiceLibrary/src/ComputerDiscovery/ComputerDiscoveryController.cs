@@ -238,11 +238,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                     // enabled, but triggeredByUser does not.
                     if (forceSearch || elapsedSinseLastSearch.TotalMinutes > VssConfigCache.Config.ComputerDiscoveryTimeoutInMinutes || triggeredByUser)
                     {
-                        ServiceStatusCache.Status.ComputerDiscoverer = VssSubSystemStatusEnum.Executing;
+                        ServiceStatusCache.Status.ComputerDiscoverer = VssSubSystemStatusEnum.InProgress;
 
                         SearchForComputers(DBALCache.DBAL, ComputerInquirerController.Instance, DBALCache.SiteGuid, triggeredByUser, HasRunPostInstallWizard());
 
-                        ServiceStatusCache.Status.ComputerDiscoverer = VssSubSystemStatusEnum.Ready;
+                        ServiceStatusCache.Status.ComputerDiscoverer = VssSubSystemStatusEnum.Idle;
 
                         // The run time is stamped after the search finishes, so the next interval
                         // is measured from the end of a search, not its start.
@@ -327,7 +327,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                     _discoveryTimeoutInMinutes = VssConfigCache.Config.ComputerDiscoveryTimeoutInMinutes;
                     // The config-changed wake is sent only when the loop is waiting, not during a
                     // search. The new interval is then read on the next pass.
-                    if (ServiceStatusCache.Status.ComputerDiscoverer == VssSubSystemStatusEnum.Ready)
+                    if (ServiceStatusCache.Status.ComputerDiscoverer == VssSubSystemStatusEnum.Idle)
                     {
                         _events[CONFIG_CHANGED_EVENT_ID].Set();
                     }
@@ -391,7 +391,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                 }
                 // The AD search always ends with an inquiry call using an empty list, even when no
                 // computers were found.
-                inquirer.InquireNow(InquiryTriggerEnum.AdSearch, new List<string>());
+                inquirer.InquireNow(InquiryTriggerEnum.ByDiscovererForADFoundComputers, new List<string>());
             }
             catch (Exception ex)
             {
@@ -437,7 +437,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                         {
                             if (EnabledEndpointInquiry)
                             {
-                                InquiryTriggerEnum trigger = triggeredByUser ? InquiryTriggerEnum.UserSearch : InquiryTriggerEnum.NetworkSearch;
+                                InquiryTriggerEnum trigger = triggeredByUser ? InquiryTriggerEnum.ByUser : InquiryTriggerEnum.ByDiscovererForNetBIOSFoundComputers;
                                 inquirer.InquireNow(trigger, computersToBeInquired);
                             }
                             else
@@ -528,7 +528,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                                         statusNew = 42;
                                     }
                                     break;
-                                case ComputerDiscoveryTypeEnum.AD:
+                                case ComputerDiscoveryTypeEnum.ActiveDirectory:
                                     statusNew = 40;
                                     // An AD computer whose OS name and version are both empty, or
                                     // whose OS name lacks "WINDOWS", is recorded with status 42.
@@ -599,7 +599,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                             else
                             {
                                 //computer is in dead status, but we found it 
-                                if (existent.AGENTSTATUSENUM == AgentStatusEnum.Dead)
+                                if (existent.AGENTSTATUSENUM == AgentStatusEnum.ComputerDead)
                                 {
                                     // A Dead agent is revived only when its reported major version
                                     // is 5 or 6. It then skips the info-update branch.
@@ -721,7 +721,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
         public void SearchNow()
         {
             // A request made while a search is running is dropped rather than queued.
-            if (_isRunning && ServiceStatusCache.Status.ComputerDiscoverer == VssSubSystemStatusEnum.Ready)
+            if (_isRunning && ServiceStatusCache.Status.ComputerDiscoverer == VssSubSystemStatusEnum.Idle)
             {
                 _events[SEARCHNOW_EVENT_ID].Set();
                 Logger.Instance.Verbose("ComputerInquirer started on request");

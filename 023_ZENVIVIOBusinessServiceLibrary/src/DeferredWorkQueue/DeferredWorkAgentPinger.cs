@@ -87,7 +87,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
         {
             try
             {
-                ServiceStatusCache.Status.DeferredWorkAgentPinger = VssSubSystemStatusEnum.Running;
+                ServiceStatusCache.Status.DeferredWorkAgentPinger = VssSubSystemStatusEnum.InProgress;
                 // The outer loop repeats whenever new commands arrive during the ping pass, so
                 // commands are always queued before agents are pinged again.
                 while (_pendingAgentCommands.Count > 0)
@@ -166,7 +166,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                 ProcessSoftwareUpdateEvents(DBALCache.SiteGuid, DBALCache.DBAL, PolicyListCache.Instance, _updatedPackages, () => _isShuttingDown);
 
                 // Started means idle and waiting; Running is set for the duration of a pass.
-                ServiceStatusCache.Status.DeferredWorkAgentPinger = VssSubSystemStatusEnum.Started;
+                ServiceStatusCache.Status.DeferredWorkAgentPinger = VssSubSystemStatusEnum.InProgress;
             }
             catch (Exception ex)
             {
@@ -216,7 +216,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
 
                         var policy = policyList.GetPolicy(policyGUID);
 
-                        if (policy.PolicyType == (int)PolicyTypeEnum.Regular && policy.AgentSettings.RoamingAccessEnabled && policy.AgentSettings.UpdateSoftware)
+                        if (policy.PolicyType == (int)PolicyTypeEnum.Windows && policy.AgentSettings.RoamingAccessEnabled && policy.AgentSettings.UpdateSoftware)
                         {
                             var roamingAgentsForPolicy = roamingAgents.Where(a => a.POLICYGUID == policyGUID);
                             Logger.Instance.Verbose("Generate DW for roaming agents to update software for policy {0}", policy.Name);
@@ -319,7 +319,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
         /// </summary>
         private void ProcessDeferredWorkForAgents(PendingAgentCommand pac)
         {
-            if (pac.CommandType == PendingAgentCommandTypeEnum.Individual)
+            if (pac.CommandType == PendingAgentCommandTypeEnum.AgentCommonData)
             {
                 bool reconcileAgentCount = false;
 
@@ -327,7 +327,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                 {
                     switch (pac.DeferredWorkType)
                     {
-                        case DeferredWorkItemTypeEnum.uDWI_VIRTUAL_DISPOSITIONING:
+                        case DeferredWorkItemTypeEnum.DispositionAgent:
                             var agent = DBALCache.DBAL.GetAgentByGuid(agentGuid);
                             if (agent.DISPOSITIONING_NEEDED)
                             {
@@ -340,16 +340,16 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                             agent = DBALCache.DBAL.GetAgentByGuid(agentGuid);
                             switch ((AgentDeviceTypeEnum)agent.DEVICETYPE)
                             {
-                                case AgentDeviceTypeEnum.eTypeMacAgent:
+                                case AgentDeviceTypeEnum.Mac:
                                     // The agent is moved to the default policy for its platform
                                     // before purging, so the record left behind points at a policy
                                     // that exists.
                                     agent.POLICYGUID = PolicyListCache.Instance.DefaultMacPolicyGUID;
                                     break;
-                                case AgentDeviceTypeEnum.eTypeAndroidMobile:
+                                case AgentDeviceTypeEnum.android:
                                     agent.POLICYGUID = PolicyListCache.Instance.DefaultAndroidPolicyGUID;
                                     break;
-                                case AgentDeviceTypeEnum.eTypeAppleMobile:
+                                case AgentDeviceTypeEnum.ios:
                                     agent.POLICYGUID = PolicyListCache.Instance.DefaultiOSPolicyGUID;
                                     break;
                                 default:
@@ -410,13 +410,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                 case PendingAgentCommandTypeEnum.Policy:
                     DBALCache.DBAL.AddDeferredWorkForPolicy(pac.DeferredWorkType, pac.CommonData, pac.PolicyGuid, !pac.PingAgents);
                     break;
-                case PendingAgentCommandTypeEnum.Individual:
+                case PendingAgentCommandTypeEnum.AgentCommonData:
                     foreach (var agent in pac.AgentGuids)
                     {
                         DBALCache.DBAL.AddDeferredWork(pac.DeferredWorkType, agent, pac.CommonData, !pac.PingAgents);
                     }
                     break;
-                case PendingAgentCommandTypeEnum.Individual_WithData:
+                case PendingAgentCommandTypeEnum.AgentUniqueData:
                     foreach (var agentDWDataPair in pac.AgentDWDataPairs)
                     {
                         DBALCache.DBAL.AddDeferredWork(pac.DeferredWorkType, agentDWDataPair.AgentGuid, agentDWDataPair.Data, !pac.PingAgents);

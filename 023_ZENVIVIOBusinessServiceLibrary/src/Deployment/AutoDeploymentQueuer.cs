@@ -153,7 +153,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 {
                     if (signaledEventId == WaitHandle.WaitTimeout || signaledEventId == QUEUENOW_EVENT_ID)
                     {
-                        ServiceStatusCache.Status.AutoDeploymentQueuer = VssSubSystemStatusEnum.Running;
+                        ServiceStatusCache.Status.AutoDeploymentQueuer = VssSubSystemStatusEnum.InProgress;
 
                         if (VssConfigCache.Config.DeploymentSettings.Credentials.Where(c => c.Checked).Count() <= 0)
                         {
@@ -194,7 +194,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                     ICseLicense license,
                     IPolicyList policyList)
         {
-            var ret = VssSubSystemStatusEnum.Running;
+            var ret = VssSubSystemStatusEnum.InProgress;
             try
             {
                 _currentlyDeploying = true;
@@ -293,7 +293,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 POLICYNAME = policy.Name,
                 AGENTNAMEORIP = machine,
                 MANUALPUSH = false,
-                LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.PolicyPush,
+                LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.AutoDeployment,
                 POLICYGUID = policy.GUID,
                 AGENTSKU = policy.AgentSettings.AgentType,
                 AGENTLANGUAGE = policy.AgentSettings.LanguageCode,
@@ -317,8 +317,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 deployStatusObj.AGENTGUID = agent.AGENTGUID;
 
                 // If we are at the limit of our licensed agents
-                if (license.LicenseStatus == LicenseStatusEnum.OK ||
-                    license.LicenseStatus == LicenseStatusEnum.Unlicensed)
+                if (license.LicenseStatus == LicenseStatusEnum.Valid ||
+                    license.LicenseStatus == LicenseStatusEnum.Invalid)
                 {
                     if (dbal.GetActiveAgentsCount(siteGuid) > license.NumberOfLicensedSeats)
                     {
@@ -349,8 +349,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 return;
             }
 
-            if ((license.LicenseStatus == LicenseStatusEnum.OK ||
-                 license.LicenseStatus == LicenseStatusEnum.Unlicensed) &&
+            if ((license.LicenseStatus == LicenseStatusEnum.Valid ||
+                 license.LicenseStatus == LicenseStatusEnum.Invalid) &&
                 dbal.GetActiveAgentsCount(siteGuid) >= license.NumberOfLicensedSeats)
             {
                 deployStatusObj.LASTDEPLOYSTATUSID = (int)LastAgentDeployStatusEnum.NoMoreLicenseSeats;

@@ -466,7 +466,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 return;
             }
 
-            if (agent.AGENTSTATUSENUM == AgentStatusEnum.DifferentSiteProtected)
+            if (agent.AGENTSTATUSENUM == AgentStatusEnum.ProtectedByOtherVSS)
             {
                 Logger.Instance.Debug("Check if computer {0} still protected by other site", agent.AGENTNAME);
 
@@ -499,7 +499,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 // cannot have any dependencies from the Business.Common\Policy DLLs
                 ComputerDiscoveryController.Instance.CheckIfAgentProtectedFunc.Invoke(agent);    // modifies the agent status based on policy
 
-                if (agent.AGENTSTATUSENUM == AgentStatusEnum.DifferentSiteProtected)
+                if (agent.AGENTSTATUSENUM == AgentStatusEnum.ProtectedByOtherVSS)
                 {
                     Logger.Instance.Debug("Computer {0} still {1}.", agent.AGENTNAME, agent.AGENTSTATUSENUM);
                     return;
@@ -531,7 +531,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
 
                 Logger.Instance.Debug("Using following credentials: user <{0}> domain <{1}>", deployCred.Username, deployCred.Domain);
 
-                // Login for all credentials should return StatusEnum.Good or LastAgentDeployStatusEnum.InvalidCredentials
+                // Login for all credentials should return StatusEnum.Good or LastAgentDeployStatusEnum.BadUsernamePassword
 
                 resultWin32.Status = LastAgentDeployStatusEnum.InternalUnknownError;
 
@@ -539,7 +539,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 resultWMI = LoginWMI.Login(agent.AGENTNAME, deployCred.Username, deployCred.PasswordClearText, deployCred.Domain);
 
                 // try win32 login for inquiry
-                if (resultWMI.Status != LastAgentDeployStatusEnum.Good && resultWMI.Status != LastAgentDeployStatusEnum.InternalUnknownError)
+                if (resultWMI.Status != LastAgentDeployStatusEnum.Success && resultWMI.Status != LastAgentDeployStatusEnum.InternalUnknownError)
                 {
                     if (!_isRunning)
                     {
@@ -549,7 +549,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                     resultWin32 = LoginWin32.Login(agent.AGENTNAME, deployCred.Username, deployCred.PasswordClearText, deployCred.Domain);
                 }
 
-                if (resultWMI.Status == LastAgentDeployStatusEnum.Good || resultWin32.Status == LastAgentDeployStatusEnum.Good)
+                if (resultWMI.Status == LastAgentDeployStatusEnum.Success || resultWin32.Status == LastAgentDeployStatusEnum.Success)
                 {
                     // NOTE: Never RESET AGENTSTATUS to INCOMPLETE if customer decided to turn Off AgentBasedDeployment
                     //       OR Computer is protected already.
@@ -596,7 +596,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                     agent.CREDENTIALID = deployCred.ID;
                     agent.NOTFOUNDAT = Utility.NEVER;
 
-                    Logger.Instance.Verbose("{0} Login success.", resultWMI.Status == LastAgentDeployStatusEnum.Good ? "WMI" : "Win32");
+                    Logger.Instance.Verbose("{0} Login success.", resultWMI.Status == LastAgentDeployStatusEnum.Success ? "WMI" : "Win32");
                     dbal.SaveAgent(agent);
 
                     if (resultWMI.IsAdditionalInformationAvailable && resultWMI.VirtualMachines.Count > 0)
@@ -617,7 +617,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 // the loop goes on to the next credential.
                 if (!isManualRequest)
                 {
-                    if (resultWMI.Status == LastAgentDeployStatusEnum.InvalidCredentials || resultWin32.Status == LastAgentDeployStatusEnum.InvalidCredentials)
+                    if (resultWMI.Status == LastAgentDeployStatusEnum.BadUsernamePassword || resultWin32.Status == LastAgentDeployStatusEnum.BadUsernamePassword)
                     {
                         if (resultWMI.Status == LastAgentDeployStatusEnum.InternalUnknownError
                             || resultWin32.Status == LastAgentDeployStatusEnum.InternalUnknownError
@@ -633,7 +633,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                             // not-found earlier (NOTFOUNDAT is not NEVER), and either it was found
                             // by AD or it was first missed more than DAYS_TO_MARK_AS_DEAD (3) days
                             // ago. Otherwise it becomes ComputerNotFound.
-                            if ((lastFoundAt.Year != Utility.NEVER.Year) && ((agent.DISCOVERYTYPE == (int)ComputerDiscoveryTypeEnum.ByAD) || ((DateTime.UtcNow.AddDays(-DAYS_TO_MARK_AS_DEAD)) > agent.NOTFOUNDAT)))
+                            if ((lastFoundAt.Year != Utility.NEVER.Year) && ((agent.DISCOVERYTYPE == (int)ComputerDiscoveryTypeEnum.ActiveDirectory) || ((DateTime.UtcNow.AddDays(-DAYS_TO_MARK_AS_DEAD)) > agent.NOTFOUNDAT)))
                             {
                                 Logger.Instance.Verbose("Marked computer {0} as unreachable, discovered by {1} previous status {2}", agent.AGENTNAME, (ComputerDiscoveryTypeEnum)agent.DISCOVERYTYPE, agent.AGENTSTATUSENUM);
                                 agent.AGENTSTATUS = (int)AgentStatusEnum.NotAccessible;
@@ -663,7 +663,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             /*
             At this point the machine either has been accessed or needs credentials
              */
-            if (!isManualRequest && (resultWMI.Status != LastAgentDeployStatusEnum.Good && resultWin32.Status != LastAgentDeployStatusEnum.Good))
+            if (!isManualRequest && (resultWMI.Status != LastAgentDeployStatusEnum.Success && resultWin32.Status != LastAgentDeployStatusEnum.Success))
             {
                 // A result of InternalUnknownError from either login path turns the computer to
                 // NeedsCredentials, unless it is already NotAccessible.
@@ -684,7 +684,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                             // not lost when the credentials are cleared.
                             if (agent.AGENTSTATUSENUM != AgentStatusEnum.AuthorizationFailUpgradeRequired)
                             {
-                                agent.AGENTSTATUS = (int)AgentStatusEnum.NeedsCredentials;
+                                agent.AGENTSTATUS = (int)AgentStatusEnum.ComputerNeedsCredentials;
                             }
                             agent.NOTFOUNDAT = Utility.NEVER;
                             // A credential ID of 0 records that no stored credential worked, and
@@ -818,7 +818,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 // Higher status values are inquired first. NotAccessible and
                 // DifferentSiteProtected are left out, although they count as unprotected.
                 var unprotectedAgents = allAgents
-                    .Where(a => AgentStatusEnumExtensions.UnprotectedAgentStatuses.Contains(a.AGENTSTATUSENUM) && a.AGENTSTATUSENUM != AgentStatusEnum.NotAccessible && a.AGENTSTATUSENUM != AgentStatusEnum.DifferentSiteProtected)
+                    .Where(a => AgentStatusEnumExtensions.UnprotectedAgentStatuses.Contains(a.AGENTSTATUSENUM) && a.AGENTSTATUSENUM != AgentStatusEnum.NotAccessible && a.AGENTSTATUSENUM != AgentStatusEnum.ProtectedByOtherVSS)
                     .OrderByDescending(a => a.AGENTSTATUS) // highest priority first
                     .ToList();
 
@@ -851,7 +851,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 Logger.Instance.Debug("Checking computers that do not have credentials");
 
                 var needsCredentialsAgents = allAgents
-                    .Where(a => a.AGENTSTATUSENUM == AgentStatusEnum.NeedsCredentials || a.AGENTSTATUSENUM == AgentStatusEnum.AuthorizationFailUpgradeRequired)
+                    .Where(a => a.AGENTSTATUSENUM == AgentStatusEnum.ComputerNeedsCredentials || a.AGENTSTATUSENUM == AgentStatusEnum.AuthorizationFailUpgradeRequired)
                     .ToList();
 
                 InquireComputers(dbal, deploymentSettings, needsCredentialsAgents, NetworkSniffer.GetHostIPAddressOrEmptyString, defaultPolicyGuid);
@@ -872,7 +872,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 switch (trigger)
                 {
                     case InquiryTriggerEnum.ByUnknown:
-                    case InquiryTriggerEnum.ByScheduler:
+                    case InquiryTriggerEnum.Regular:
                         Logger.Instance.Verbose("ComputerInquirer started - trigger {0}", trigger);
                         InquireUnprotectedNotDeadComputers(dbal, deploymentSettings, allAgents, defaultPolicyGuid);
                         break;
@@ -953,7 +953,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
         {
             try
             {
-                var result = dbal.GetAgents(DBALCache.SiteGuid).Values.Where(a => a.AGENTSTATUSENUM == AgentStatusEnum.NeedsCredentials
+                var result = dbal.GetAgents(DBALCache.SiteGuid).Values.Where(a => a.AGENTSTATUSENUM == AgentStatusEnum.ComputerNeedsCredentials
                     || a.AGENTSTATUSENUM == AgentStatusEnum.AuthorizationFailUpgradeRequired).Select(a => a.AGENTGUID).ToList();
 
                 if (!string.IsNullOrEmpty(agentGuid))
@@ -1024,28 +1024,28 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
 
             LoginResult resultWin32 = new LoginResult(LastAgentDeployStatusEnum.InternalUnknownError);
             LoginResult resultWMI = new LoginResult(LastAgentDeployStatusEnum.InternalUnknownError);
-            // Login for all credentials should return StatusEnum.Good or LastAgentDeployStatusEnum.InvalidCredentials
+            // Login for all credentials should return StatusEnum.Good or LastAgentDeployStatusEnum.BadUsernamePassword
             Logger.Instance.Debug("Using following credentials: user <{0}> domain <{1}>", userName, domainName);
 
             resultWMI = LoginWMI.Login(computerName, userName, userPassword, domainName);
             // try win32 login for inquiry
-            if (resultWMI.Status != LastAgentDeployStatusEnum.Good && resultWMI.Status != LastAgentDeployStatusEnum.InternalUnknownError)
+            if (resultWMI.Status != LastAgentDeployStatusEnum.Success && resultWMI.Status != LastAgentDeployStatusEnum.InternalUnknownError)
             {
                 // This Win32 call passes an extra true argument that the inquiry path does not
                 // pass.
                 resultWin32 = LoginWin32.Login(computerName, userName, userPassword, domainName, true);
             }
 
-            if (resultWMI.Status == LastAgentDeployStatusEnum.Good || resultWin32.Status == LastAgentDeployStatusEnum.Good)
+            if (resultWMI.Status == LastAgentDeployStatusEnum.Success || resultWin32.Status == LastAgentDeployStatusEnum.Success)
             {
-                return LastAgentDeployStatusEnum.Good;
+                return LastAgentDeployStatusEnum.Success;
             }
 
             // InvalidCredentials from either path is reported even when the other path gave
             // InternalUnknownError.
-            if (resultWMI.Status == LastAgentDeployStatusEnum.InvalidCredentials || resultWin32.Status == LastAgentDeployStatusEnum.InvalidCredentials)
+            if (resultWMI.Status == LastAgentDeployStatusEnum.BadUsernamePassword || resultWin32.Status == LastAgentDeployStatusEnum.BadUsernamePassword)
             {
-                return LastAgentDeployStatusEnum.InvalidCredentials;
+                return LastAgentDeployStatusEnum.BadUsernamePassword;
             }
             return LastAgentDeployStatusEnum.InternalUnknownError;
         }

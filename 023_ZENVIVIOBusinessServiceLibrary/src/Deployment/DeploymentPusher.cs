@@ -216,7 +216,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             {
                 Logger.Instance.Verbose("Starting Deployment Pusher Process Loop");
 
-                ServiceStatusCache.Status.DeploymentPusher = VssSubSystemStatusEnum.Working;
+                ServiceStatusCache.Status.DeploymentPusher = VssSubSystemStatusEnum.InProgress;
 
                 _currentlyDeploying = true;
 
@@ -277,10 +277,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                     {
                         if (agentData != null)
                         {
-                            agentData.AGENTSTATUS = (int)AgentStatusEnum.DeployInProgress;
+                            agentData.AGENTSTATUS = (int)AgentStatusEnum.DeployingInstaller;
                             DBALCache.DBAL.SaveAgent(agentData);
                             if (agentData.CRITICAL_ALERT)
-                                DBALCache.DBAL.RemoveAlert(AlertTypeEnum.DeploymentFailed, agentData.AGENTGUID);
+                                DBALCache.DBAL.RemoveAlert(AlertTypeEnum.APAgentInstallationFailed, agentData.AGENTGUID);
                             
                         }
 
@@ -296,7 +296,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                             {
                                 DBALCache.DBAL.UpdateAgentDeployStatus_MissingCredentials();
 
-                                ServiceStatusCache.Status.DeploymentPusher = VssSubSystemStatusEnum.Started;
+                                ServiceStatusCache.Status.DeploymentPusher = VssSubSystemStatusEnum.InProgress;
 
                                 lastDeployStatus = LastAgentDeployStatusEnum.DeploymentFailed_LoginFailed;
                             }
@@ -319,7 +319,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         // written to it since it was read.
                         if (agentData != null)
                         {
-                            if (lastDeployStatus != LastAgentDeployStatusEnum.DeploymentSuccessful)
+                            if (lastDeployStatus != LastAgentDeployStatusEnum.Success)
                             {
                                 //reload the agent
                                 agentData = DBALCache.DBAL.GetAgentByGuid(agentData.AGENTGUID);
@@ -332,12 +332,12 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                                     agentData.NOTFOUNDAT = Utility.NEVER;
                                     agentData.CREDENTIALID = 0;
                                     agentData.CRITICAL_ALERT = true;
-                                    DBALCache.DBAL.SaveAlert(AlertTypeEnum.DeploymentFailed, agentData.POLICYGUID, agentData.AGENTGUID, agentData.AGENTNAME, string.Empty);
+                                    DBALCache.DBAL.SaveAlert(AlertTypeEnum.APAgentInstallationFailed, agentData.POLICYGUID, agentData.AGENTGUID, agentData.AGENTNAME, string.Empty);
                                 }
                                 else if (lastDeployStatus == LastAgentDeployStatusEnum.NotFound)
                                 {
                                     Logger.Instance.Verbose("DeploymentPusher.Process set agent {0} status as Not Found.", agentData.AGENTNAME);
-                                    agentData.AGENTSTATUS = (int)AgentStatusEnum.NotFound;
+                                    agentData.AGENTSTATUS = (int)AgentStatusEnum.ComputerNotFound;
                                     // NOTFOUNDAT keeps the time of the first miss. Later misses do
                                     // not move it.
                                     if (agentData.NOTFOUNDAT == Utility.NEVER)
@@ -362,7 +362,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             finally
             {
                 StopHostingMsi();
-                ServiceStatusCache.Status.DeploymentPusher = VssSubSystemStatusEnum.Started;
+                ServiceStatusCache.Status.DeploymentPusher = VssSubSystemStatusEnum.InProgress;
             }
         }
 
@@ -932,8 +932,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             mstParameters["POLICYSVCNAME"] = policyXmlData.Servers.PolicyServiceName;
             mstParameters["POLICYSVCPORT"] = policyXmlData.Servers.PolicyServicePort.ToString();
             // VB-6447 - fix ARP entry (hide it) for all scenarios except when it's not needed or the license is trial (should be hidden until real key entered)
-            if (policyXmlData.AgentSettings.HideARP && (CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.Full ||
-                CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.FreeMonthly || CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.TrialExpired))
+            if (policyXmlData.AgentSettings.HideARP && (CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.Valid ||
+                CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.FreeMonthly || CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.NoKeyEvaluationExpired))
             {
                 mstParameters["ARPNOREMOVE"] = "1";
                 mstParameters["ARPSYSTEMCOMPONENT"] = "1";
@@ -1015,8 +1015,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             mstParameters["SOAPTIMEOUTINSECONDS"] = "45";
             // VB-6447 - fix ARP entry (hide it) for all scenarios except when it's not needed or the license is trial (should be hidden until real key entered)
             if  (policyXmlData.AgentSettings.HideARP 
-                && (CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.Full ||
-                CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.FreeMonthly || CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.TrialExpired))
+                && (CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.Valid ||
+                CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.FreeMonthly || CseLicenseCache.License.LicenseStatus == LicenseStatusEnum.NoKeyEvaluationExpired))
                 mstParameters["HIDEAGENTFROMARP"] = "true";
             else mstParameters["HIDEAGENTFROMARP"] = "false";
             mstParameters["USEBETAAGENT"] = agentdeploystatus.ISBETA.ToString(CultureInfo.InvariantCulture);
@@ -1095,7 +1095,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 agentDeployStatus.PACKAGERUNTIMELOG = agentInstallerWin32.RunTimeLog;
             }
 
-            if (Win32LastDeployStatus != LastAgentDeployStatusEnum.DeploymentSuccessful)
+            if (Win32LastDeployStatus != LastAgentDeployStatusEnum.Success)
             {
                 IntPtr token = IntPtr.Zero;
 
@@ -1158,7 +1158,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
 
                     wmiLastDeployStatus = AgentInstallerWMI.Push(agentDeployStatus, credential, policy, out wmiDeployStatus);
 
-                    if (wmiLastDeployStatus != LastAgentDeployStatusEnum.DeploymentSuccessful)
+                    if (wmiLastDeployStatus != LastAgentDeployStatusEnum.Success)
                     {
                         // The Win32 package is built at most once per agent and reused for every
                         // later credential. If the build fails, packageFilePath stays empty and
@@ -1191,9 +1191,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         win32LastDeployStatus = LastAgentDeployStatusEnum.Win32Ignore;
                     }
 
-                    if (wmiLastDeployStatus == LastAgentDeployStatusEnum.DeploymentSuccessful || win32LastDeployStatus == LastAgentDeployStatusEnum.DeploymentSuccessful)
+                    if (wmiLastDeployStatus == LastAgentDeployStatusEnum.Success || win32LastDeployStatus == LastAgentDeployStatusEnum.Success)
                     {
-                        lastDeployStatus = LastAgentDeployStatusEnum.DeploymentSuccessful;
+                        lastDeployStatus = LastAgentDeployStatusEnum.Success;
                         // The credential that succeeded is remembered so that it is tried first
                         // next time.
                         if (agentData != null && agentData.CREDENTIALID != credential.ID)
@@ -1202,7 +1202,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                             DBALCache.DBAL.SaveAgent(agentData);
                         }
 
-                        Logger.Instance.Verbose("{0} Deployment success.", wmiLastDeployStatus == LastAgentDeployStatusEnum.DeploymentSuccessful ? "WMI" : "Win32");
+                        Logger.Instance.Verbose("{0} Deployment success.", wmiLastDeployStatus == LastAgentDeployStatusEnum.Success ? "WMI" : "Win32");
 
                         break;
                     }
@@ -1217,7 +1217,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             // last credential tried. A login failure is reported only when both ended as plain
             // DeploymentFailed, and NotFound only when both ended as NotFound. Any other mix stays
             // DeploymentFailed.
-            if (lastDeployStatus != LastAgentDeployStatusEnum.DeploymentSuccessful)
+            if (lastDeployStatus != LastAgentDeployStatusEnum.Success)
             {
                 Logger.Instance.Verbose("WMI Deployment error {0} - {1}{2}"
                             + "WIN32 Deployment error {3} - {4}",

@@ -144,7 +144,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         GetVMInformation(hypervisorScope, ret);
                         // The VM list also excludes the host's own entry, so a count above zero
                         // means there are guest VMs.
-                        ret.VMRole = (int)(ret.VirtualMachines.Count > 0 ? VMRoleEnum.Host : VMRoleEnum.None);
+                        ret.VMRole = (int)(ret.VirtualMachines.Count > 0 ? VMRoleEnum.HyperV_Host : VMRoleEnum.None);
                     }
 
                     // This point is only reached after a successful connect, either with the given
@@ -206,7 +206,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         if (ChassisTypes.Any(ct => ct == 9 || ct == 10))
                         {
                             //Laptops chassis type will return as 9 or 10
-                            result.ComputerType = ComputerTypeEnum.NoteBook;
+                            result.ComputerType = ComputerTypeEnum.LAPTOP;
                             break;
                         }
                         else
@@ -241,11 +241,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                     // classed as EndPoint. 0 and 1 leave DeviceType unchanged.
                     if (domainRole > 3) // PDC or BDC
                     {
-                        result.DeviceType = AgentDeviceTypeEnum.Server;
+                        result.DeviceType = AgentDeviceTypeEnum.WindowsServer;
                     }
                     else if (domainRole > 1) // Member Server
                     {
-                        result.DeviceType = AgentDeviceTypeEnum.EndPoint;
+                        result.DeviceType = AgentDeviceTypeEnum.WindowsWorkstation;
                     }
 
                     result.DNSHostName = mo["DNSHostName"] == null ? string.Empty : mo["DNSHostName"].ToString();
@@ -274,19 +274,19 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                     // Caption is read before the notebook check, so the OS name is always filled
                     // even for notebooks.
                     result.OperationSystemName = mo["Caption"].ToString();
-                    if (result.ComputerType == ComputerTypeEnum.NoteBook || mo["ProductType"] == null)
+                    if (result.ComputerType == ComputerTypeEnum.LAPTOP || mo["ProductType"] == null)
                         break;
                     productType = mo["ProductType"].ToString();
                     // ProductType 1 is a workstation. Any other value is treated as a server.
                     if (productType == "1")
                     {
-                        result.ComputerType = ComputerTypeEnum.WorkStation;
+                        result.ComputerType = ComputerTypeEnum.WORKSTATION;
                         break;
                     }
                     else
                     {
                         // 2 or 3
-                        result.ComputerType = ComputerTypeEnum.Server;
+                        result.ComputerType = ComputerTypeEnum.SERVER;
                         break;
                     }
                 }

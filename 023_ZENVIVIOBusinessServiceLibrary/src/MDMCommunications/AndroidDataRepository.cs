@@ -82,7 +82,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 
                 agent.UPDATEDAT = DateTime.UtcNow;
                 // Status is only Active or Inactive here, driven solely by device.active.
-                agent.AGENTSTATUS = device.active ? (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Active : (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Inactive;
+                agent.AGENTSTATUS = device.active ? (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Installed : (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Inactive;
                 agent.LASTCONTACTAT = device.LastContactAt;
                 agent.AGENTVERSION = device.app_version;
                 agent.MACADDRESS = device.mac_address;

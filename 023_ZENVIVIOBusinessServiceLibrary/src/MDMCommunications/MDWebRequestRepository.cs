@@ -399,7 +399,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 
             switch (requestType)
             {
-                case IOSRequestType.InstallProfile:
+                case IOSRequestType.PolicyUpdate:
                     // InstallProfile dereferences policy, so policy must be non-null for this
                     // request type. Returning null tells ProcessIOSJsonWebRequest that there is
                     // nothing to send.
@@ -433,7 +433,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
                     // Closes the array, the payload object and the outer object.
                     formattedString.Append("]}}");
                     break;
-                case IOSRequestType.RemoveProfile:
+                case IOSRequestType.RemovePolicy:
                     formattedString.Append("\"RemoveProfile\",\"cmd_payload\":\"com.landetro.zenvivio.business\"}}");
                     break;
                 case IOSRequestType.DeviceLock:

@@ -373,7 +373,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Get current location was requsted for Android device {0} by {1}", agent.AGENTNAME, userId),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceAndroidLocation,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMRequestDeviceLocation,
 					UserID = userId
 				};
 				AuditCache.Instance.AddAudit(auditData);
@@ -440,7 +440,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 				{
 					// WipeAll here removes policy data only, not the device contents; the policy
 					// argument is null because nothing is being set.
-					result = WebRequestCreator.UpdateiOSPolicy(null, deviceId, ZenvivioMobileServiceOAT, IOSRequestType.WipeAll);
+					result = WebRequestCreator.UpdateiOSPolicy(null, deviceId, ZenvivioMobileServiceOAT, IOSRequestType.EraseDevice);
 					Logger.Instance.Verbose("Removing iOS policy for iOS device ID: {0}", deviceId);
 					if (!result.SuccessfulRequest)
 					{
@@ -457,7 +457,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 			// Push new profile to iOS device.
 			try
 			{
-				result = WebRequestCreator.UpdateiOSPolicy(policyData, deviceId, ZenvivioMobileServiceOAT, IOSRequestType.ModifyAll);
+				result = WebRequestCreator.UpdateiOSPolicy(policyData, deviceId, ZenvivioMobileServiceOAT, IOSRequestType.PolicyUpdate);
 				Logger.Instance.Verbose("Pushing new policy out to iOS device ID {0}", deviceId);
 				if (!result.SuccessfulRequest)
 				{
@@ -511,7 +511,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Device Wipe was requsted for iOS device {0} by {1}", agent.AGENTNAME, userId),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceiOS,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMRequestWipeIOSDevice,
 					UserID = userId
 				};
 				AuditCache.Instance.AddAudit(auditData);
@@ -542,7 +542,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Device Wipe was requsted for Android device {0} by {1}", agent.AGENTNAME, userId),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceAndroid,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMRequestWipeAndroidDevice,
 					UserID = userId
 				};
 				AuditCache.Instance.AddAudit(auditData);
@@ -574,7 +574,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Alarm activation was requsted for Android device {0} by {1}", agent.AGENTNAME, userId),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceAndroidAlarm,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMAndroidSoundAlarm,
 					UserID = userId
 				};
 				AuditCache.Instance.AddAudit(auditData);
@@ -663,7 +663,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Device Lock was requsted for iOS device {0} by {1}", agent.AGENTNAME, userID),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceiOSLock,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMRequestLockIOSDevice,
 					UserID = userID
 				};
 				AuditCache.Instance.AddAudit(auditData);
@@ -692,7 +692,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Device Lock was requsted for Android device {0} by {1}", agent.AGENTNAME, userID),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceAndroidLock,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMRequestLockAndroidDevice,
 					UserID = userID
 				};
 				AuditCache.Instance.AddAudit(auditData);
@@ -723,15 +723,15 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 					NewValue = string.Format("Clear passcode was requsted for device {0} by {1}", agent.AGENTNAME, userID),
 					ObjectGuid = agent.AGENTGUID,
 					FieldType = propertyName,
-					ObjectTypeID = (int)ObjectTypeEnum.MobileDeviceClearPasscode,
+					ObjectTypeID = (int)ObjectTypeEnum.MDMRequestClearPasscodeForDevice,
 					UserID = userID
 				};
 				AuditCache.Instance.AddAudit(auditData);
-				if (deviceType == AgentDeviceTypeEnum.Android)
+				if (deviceType == AgentDeviceTypeEnum.android)
 				{
 					result = WebRequestCreator.ClearPasscodeForAndroidDevice(ZenvivioMobileServiceOAT, agent.DEVICEID);
 				}
-				else if (deviceType == AgentDeviceTypeEnum.Ios)
+				else if (deviceType == AgentDeviceTypeEnum.ios)
 				{
 					result = WebRequestCreator.ClearPasscodeForiOSDevice(ZenvivioMobileServiceOAT, agent.DEVICEID);
 				}
@@ -751,7 +751,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 			{
 				switch (mobileAgent.DEVICETYPE)
 				{
-					case (int)AgentDeviceTypeEnum.Android:
+					case (int)AgentDeviceTypeEnum.android:
 						// Retrieve current policy for device
 						var policy = DataRepository.GetPolicies(DBALCache.SiteGuid).Where(x => x.Key == mobileAgent.POLICYGUID).Select(y => y.Value).FirstOrDefault();
 
@@ -762,7 +762,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 						var deviceIds = new List<int>() { mobileAgent.DEVICEID };
 						data = WebRequestCreator.UpdateAndroidDeviceConfiguration(deviceIds, data, ZenvivioMobileServiceOAT);
 						break;
-					case (int)AgentDeviceTypeEnum.Ios:
+					case (int)AgentDeviceTypeEnum.ios:
 						var iOSpolicy = DataRepository.GetPolicies(DBALCache.SiteGuid).Where(x => x.Key == mobileAgent.POLICYGUID).Select(y => y.Value).FirstOrDefault();
 						HandleiOSPolicyUpdate(iOSpolicy.MobileDeviceManagement, mobileAgent.DEVICEID, true);
 						break;
@@ -956,7 +956,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 						AGENTGUID = Guid.NewGuid().ToString().ToUpper(),
 						DEVICEID = device.device_id,
 						CREATEDAT = device.CreatedAt,
-						AGENTSTATUS = device.active == true ? (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Active : (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Inactive,
+						AGENTSTATUS = device.active == true ? (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Installed : (int)ZENVIVIO.Business.CommonSDK.Enums.AgentStatusEnum.Inactive,
 						LASTCONTACTAT = device.LastContactAt,
 						POLICYGUID = policyGuid,
 						DEVICETYPE = (int)(AgentDeviceTypeEnum)Enum.Parse(typeof(AgentDeviceTypeEnum), device.os_type),

@@ -165,7 +165,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                         if (!allPolicies.Keys.Contains(policyXml.GUID))
                         {
                             policyXml.IsMacDefault = false; //prevent template policies from being the Mac default policy
-                            policyXml.PolicyType = (int)Data.PolicyTypeEnum.WindowsPolicy;  //prevent Mac Template policies from mac policies
+                            policyXml.PolicyType = (int)Data.PolicyTypeEnum.Windows;  //prevent Mac Template policies from mac policies
 
                             // Templates carry no site data of their own; they inherit server
                             // settings and site from the site's Windows default.
@@ -194,7 +194,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
 
                             // load the threat actions for the policy
                             policyXml.ThreatActions.List.Clear();
-                            policyXml.ThreatActions.Add("default", true, (int)PolicyCategoryTypeActionsEnum.DefaultOption, (int)Data.ThreatTypeEnum.Default);
+                            policyXml.ThreatActions.Add("default", true, (int)PolicyCategoryTypeActionsEnum.ReportOnly, (int)Data.ThreatTypeEnum.Default);
                             policyXml.AgentSettings.RebootMessage = String.Format(StringResources.AgentRebootMessage, SKU.Description);
 
                             // Threat types are read once and reused for every file in the same
@@ -208,11 +208,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                             {
                                 // Each threat type has one action, and its categories inherit it,
                                 // except the two categories below, which are always AutoDeny.
-                                int action = (int)PolicyCategoryTypeActionsEnum.DefaultOption;
+                                int action = (int)PolicyCategoryTypeActionsEnum.ReportOnly;
                                 if(threatType.Key == (int)Data.ThreatTypeEnum.PUP_PushPackage)
-                                    action = (int)PolicyCategoryTypeActionsEnum.BlockAndAlert;
+                                    action = (int)PolicyCategoryTypeActionsEnum.Quarantine;
                                 else if(threatType.Key == (int)Data.ThreatTypeEnum.CRYPT4_TROJAN)
-                                    action = (int)PolicyCategoryTypeActionsEnum.AutoDeny;
+                                    action = (int)PolicyCategoryTypeActionsEnum.Delete;
                                 
                                 policyXml.ThreatActions.List.Add(new ThreatActionXmlData(threatType.Value, true, action, threatType.Key));
                                 List<ThreatCategoryDAO> categories = dbal.GetThreatCategories(threatType.Key, config.InstalledLanguage);
@@ -222,7 +222,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                                     foreach (ThreatCategoryDAO category in categories)
                                     {
                                         if(category.CategoryID == (int)Data.ThreatCategoryEnum.ActiveSetup || category.CategoryID == (int)Data.ThreatCategoryEnum.SpyShell)
-                                            policyXml.ThreatActions.List.Add(new ThreatActionXmlData(category.CategoryName, false, (int)PolicyCategoryTypeActionsEnum.AutoDeny, category.CategoryID));
+                                            policyXml.ThreatActions.List.Add(new ThreatActionXmlData(category.CategoryName, false, (int)PolicyCategoryTypeActionsEnum.Delete, category.CategoryID));
                                         else
                                             policyXml.ThreatActions.List.Add(new ThreatActionXmlData(category.CategoryName, false, action, category.CategoryID));
                                     }
@@ -266,9 +266,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                 macPolicyX = PolicyXmlData.CreateDefaultMacPolicyXml(_config, _siteGuid, _dbal);
 
                 _dbal.SavePolicy(macPolicyX);
-                _dbal.SavePolicyNameForLanguageCode(macPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.MacPolicy), "EN");
-                _dbal.SavePolicyNameForLanguageCode(macPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.MacPolicy), "DE");
-                _dbal.SavePolicyNameForLanguageCode(macPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.MacPolicy), "IT");  
+                _dbal.SavePolicyNameForLanguageCode(macPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.Mac), "EN");
+                _dbal.SavePolicyNameForLanguageCode(macPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.Mac), "DE");
+                _dbal.SavePolicyNameForLanguageCode(macPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.Mac), "IT");  
                 _policies = _dbal.GetPolicies(_siteGuid); // policies have been changed and need to be re-fetched.
             }
 
@@ -286,11 +286,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
             var culture = new System.Globalization.CultureInfo(languageCode);
             switch(policyType)
             {
-                case Data.PolicyTypeEnum.WindowsPolicy:
+                case Data.PolicyTypeEnum.Windows:
                     return Resource.ResourceManager.GetStringForCulture("DefaultPolicyLabel", culture);
-                case Data.PolicyTypeEnum.MacPolicy:
+                case Data.PolicyTypeEnum.Mac:
                     return Resource.ResourceManager.GetStringForCulture("DefaultMacPolicyName", culture);
-                case Data.PolicyTypeEnum.AndroidPolicy:
+                case Data.PolicyTypeEnum.Android:
                     return Resource.ResourceManager.GetStringForCulture("DefaultAndroidPolicyName", culture);
                 default:
                     return String.Empty;
@@ -315,15 +315,15 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
             PolicyXmlData policyX = _policies.Values.Where(x => x.IsDefault).FirstOrDefault();
             if (policyX == null)
             {
-                string policyName = GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.WindowsPolicy);
+                string policyName = GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.Windows);
 
                 policyX = PolicyXmlData.CreateDefaultPolicyXml(_config, policyName, _siteGuid, _dbal);
                 policyX.DeviceControl.InitializeCategories();
 
                 _dbal.SavePolicy(policyX);
-                _dbal.SavePolicyNameForLanguageCode(policyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.WindowsPolicy), "EN");
-                _dbal.SavePolicyNameForLanguageCode(policyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.WindowsPolicy), "DE");
-                _dbal.SavePolicyNameForLanguageCode(policyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.WindowsPolicy), "IT");  
+                _dbal.SavePolicyNameForLanguageCode(policyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.Windows), "EN");
+                _dbal.SavePolicyNameForLanguageCode(policyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.Windows), "DE");
+                _dbal.SavePolicyNameForLanguageCode(policyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.Windows), "IT");  
                 _policies = _dbal.GetPolicies(_siteGuid); // policies have been changed and need to be re-fetched.
             }
             return policyX;
@@ -393,7 +393,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                         {
                             // Only Windows policies with an empty category list are filled, so
                             // categories set by a user are never overwritten.
-                            if (policy.PolicyType == (int)Data.PolicyTypeEnum.WindowsPolicy &&
+                            if (policy.PolicyType == (int)Data.PolicyTypeEnum.Windows &&
                                 policy.FirewallSettings.WebFilterSettings.URLContentFiltering.List.Count == 0)
                             { 
                                 // The category list is read once and the same list instance is
@@ -429,36 +429,39 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                     {
                         // A policy whose first category is already Keyboard counts as reordered
                         // and is left alone; this keeps the fix to one pass per policy.
-                        if ((policy.PolicyType == (int)Data.PolicyTypeEnum.WindowsPolicy) &&
+                        if ((policy.PolicyType == (int)Data.PolicyTypeEnum.Windows) &&
                             (policy.DeviceControl.Categories != null) &&
                             (policy.DeviceControl.Categories.Count > 0) &&
-                            (policy.DeviceControl.Categories[0].TypeAsEnum != DeviceTypeEnum.Keyboard))
+                            (policy.DeviceControl.Categories[0].TypeAsEnum != DeviceTypeEnum.SXS_DEV_CAT_PS2))
                         {
                             List<Enterprise.Arsenal.Policy.DeviceControl.CategoryXmlData> newOrder = new List<Enterprise.Arsenal.Policy.DeviceControl.CategoryXmlData>();
                             // FirstOrDefault adds null for any device type the policy lacks, so
                             // the rebuilt list can hold null entries.
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Keyboard).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.CDDVD).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.FloppyDrive).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_PS2).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_CD).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_FLOPPY).FirstOrDefault());
                             newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.ZipDrive).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SpecificUSBDevice).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_USB).FirstOrDefault());
                             newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.PersistentMemoryDisk).FirstOrDefault());
                             newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.ITunesDevice).FirstOrDefault());
                             newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.AutorunDevice).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.PrinterDevice).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Parallel).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Serial).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Firewire).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_USB_PRINTER).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_LPT).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_COM).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_1394).FirstOrDefault());
                             newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SCSI).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.BlueTooth).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.WiFi).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Modem).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.WiaDevice).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Infrared).FirstOrDefault());
-                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.Scanner).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_BLUETOOTH).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_WIRELESS).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_MODEM).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_SCANNER_PDO).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_IRDA).FirstOrDefault());
+                            newOrder.Add(policy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_SCANNER).FirstOrDefault());
 
+                            // Categories the order does not name follow the named ones, and the
+                            // null entries are left out: a null category breaks every Clone.
+                            newOrder.AddRange(policy.DeviceControl.Categories.Except(newOrder));
                             policy.DeviceControl.Categories.Clear();
-                            policy.DeviceControl.Categories.AddRange(newOrder);
+                            policy.DeviceControl.Categories.AddRange(newOrder.Where(c => c != null));
 
                             // Saved as "VSS" so that, on the update path, the change is audited
                             // and pushed to agents under the service name.
@@ -483,9 +486,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                 iOSPolicyX = PolicyXmlData.CreateDefaultiOSPolicyXml(_config, _siteGuid, _dbal);
 
 				_dbal.SavePolicy(iOSPolicyX);
-                _dbal.SavePolicyNameForLanguageCode(iOSPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.iOSPolicy), "EN");
-                _dbal.SavePolicyNameForLanguageCode(iOSPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.iOSPolicy), "DE");
-                _dbal.SavePolicyNameForLanguageCode(iOSPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.iOSPolicy), "IT");  
+                _dbal.SavePolicyNameForLanguageCode(iOSPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.iOS), "EN");
+                _dbal.SavePolicyNameForLanguageCode(iOSPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.iOS), "DE");
+                _dbal.SavePolicyNameForLanguageCode(iOSPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.iOS), "IT");  
                 _policies = _dbal.GetPolicies(_siteGuid); // policies have been changed and need to be re-fetched.
             }
 
@@ -501,9 +504,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                 androidPolicyX = PolicyXmlData.CreateDefaultAndroidPolicyXml(_config, _siteGuid, _dbal);
 
                 _dbal.SavePolicy(androidPolicyX);
-                _dbal.SavePolicyNameForLanguageCode(androidPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.AndroidPolicy), "EN");
-                _dbal.SavePolicyNameForLanguageCode(androidPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.AndroidPolicy), "DE");
-                _dbal.SavePolicyNameForLanguageCode(androidPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.AndroidPolicy), "IT");  
+                _dbal.SavePolicyNameForLanguageCode(androidPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.Android), "EN");
+                _dbal.SavePolicyNameForLanguageCode(androidPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.Android), "DE");
+                _dbal.SavePolicyNameForLanguageCode(androidPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.Android), "IT");  
                 _policies = _dbal.GetPolicies(_siteGuid); // policies have been changed and need to be re-fetched.
             }
 
@@ -519,9 +522,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                 hyperVPolicyX = PolicyXmlData.CreateDefaultHyperVPolicyXml(_config, _siteGuid, _dbal);
 
 				_dbal.SavePolicy(hyperVPolicyX);
-                _dbal.SavePolicyNameForLanguageCode(hyperVPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.HyperVPolicy), "EN");
-                _dbal.SavePolicyNameForLanguageCode(hyperVPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.HyperVPolicy), "DE");
-                _dbal.SavePolicyNameForLanguageCode(hyperVPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.HyperVPolicy), "IT");  
+                _dbal.SavePolicyNameForLanguageCode(hyperVPolicyX.GUID, GetDefaultPolicyNameForLanguage("EN", Data.PolicyTypeEnum.HyperV), "EN");
+                _dbal.SavePolicyNameForLanguageCode(hyperVPolicyX.GUID, GetDefaultPolicyNameForLanguage("DE", Data.PolicyTypeEnum.HyperV), "DE");
+                _dbal.SavePolicyNameForLanguageCode(hyperVPolicyX.GUID, GetDefaultPolicyNameForLanguage("IT", Data.PolicyTypeEnum.HyperV), "IT");  
                 _policies = _dbal.GetPolicies(_siteGuid); // policies have been changed and need to be re-fetched.
             }
 
@@ -587,7 +590,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
                 }
             }
             // An unknown GUID gives NotSpecified rather than an exception.
-            return Data.PolicyTypeEnum.NotSpecified;
+            return Data.PolicyTypeEnum.Undefined;
         }
         /// <summary>
         /// Saves <see cref="PolicyXmlData"/> in storage.
@@ -824,7 +827,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
             {
                 PolicyXmlData policyXml = GetPolicy(guid);
                 if (policyXml != null &&
-                    policyXml.PolicyType == (int)Data.PolicyTypeEnum.WindowsPolicy)
+                    policyXml.PolicyType == (int)Data.PolicyTypeEnum.Windows)
                 {
                     bool updated = false;
 
@@ -846,7 +849,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
         {
             foreach (PolicyXmlData policyXml in _policies.Values)
             {
-                int defaultAction = (int)PolicyCategoryTypeActionsEnum.DefaultOption;
+                int defaultAction = (int)PolicyCategoryTypeActionsEnum.ReportOnly;
                 // A threat type's entry has IsThreatType set and its ID in ThreatCategoryID; ID 0
                 // is the policy-wide default. New types take the default's action, and new
                 // categories take the action of their type.
@@ -975,7 +978,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Policy
 
                 // Agents on a deleted Windows policy move to the Windows default. Deleting the
                 // default itself is not prevented here.
-                if (_policies[policyGUID].PolicyType == (int)Data.PolicyTypeEnum.WindowsPolicy)
+                if (_policies[policyGUID].PolicyType == (int)Data.PolicyTypeEnum.Windows)
                 {
                     _dbal.ReassignUprotectedAgentsToDefaultPolicy(_policies[policyGUID].GUID, DefaultPolicyGUID);
                 }

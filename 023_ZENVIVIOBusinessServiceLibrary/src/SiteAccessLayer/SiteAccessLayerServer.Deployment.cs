@@ -239,7 +239,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         {
             DeferredWorkAgentPingerCache.Instance.AddPendingAgentCommand(new PendingAgentCommand
             {
-                CommandType = PendingAgentCommandTypeEnum.Individual,
+                CommandType = PendingAgentCommandTypeEnum.AgentCommonData,
                 DeferredWorkType = type,
                 CommonData = data,
                 PingAgents = pingAgents,
@@ -251,7 +251,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         {
             DeferredWorkAgentPingerCache.Instance.AddPendingAgentCommand(new PendingAgentCommand
             {
-                CommandType = PendingAgentCommandTypeEnum.Individual_WithData,
+                CommandType = PendingAgentCommandTypeEnum.AgentUniqueData,
                 DeferredWorkType = type,
                 PingAgents = pingAgents,
                 AgentDWDataPairs = agentDWDataPairs

@@ -121,6 +121,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
             return DBAL.GetSite(siteGUID);
         }
 
+        public List<SiteData> GetAllSitesFromDB()
+        {
+            return DBAL.GetAllSitesFromDB();
+        }
+
         public void SaveSite(SiteData siteData)
         {
             DBAL.SaveSite(siteData);

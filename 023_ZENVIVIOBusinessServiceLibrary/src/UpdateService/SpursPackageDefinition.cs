@@ -270,7 +270,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
                     }
                 }
 
-                packageTypeData = sku == ((int)ProductCodeEnum.eServerSecurity) ? String.Format("version={0}", (new Version(version)).ToString(2)) : packageTypeData;
+                packageTypeData = sku == ((int)ProductCodeEnum.VES) ? String.Format("version={0}", (new Version(version)).ToString(2)) : packageTypeData;
                 SpursPackageXmlData manContentData = new SpursPackageXmlData()
                 {
                     FileSize = Convert.ToInt32(fi.Length),

@@ -40,7 +40,6 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
     /// </summary>
     public enum PackageKindEnum
     {
-        Software, Definitions,
-        SecuritySoftware = Software
+        Software, Definitions
     }
 }

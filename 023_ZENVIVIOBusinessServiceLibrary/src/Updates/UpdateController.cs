@@ -26,7 +26,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Updates
         /// </summary>
         public int GetThreatDefsIndex(IVssConfig vssConfig, IDBAL dbal, string AgentGuid, int ProductCode, int ThreatDefsVersion, string LanguageCode, out string PackageIndex)
         {         
-            AgentRpcReturnValueEnum functionResult = AgentRpcReturnValueEnum.ERROR_NONE;          
+            AgentRpcReturnValueEnum functionResult = AgentRpcReturnValueEnum.Success;          
             PackageIndex = null;
 
             // Without a database connection no lookup is tried and the agent gets
@@ -63,7 +63,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Updates
         /// </summary>
         public int GetPackageNext(IVssConfig vssConfig, string AgentGuid, string PackageIndex, ref int ChunkIndex, out string Chunk)
         {
-            AgentRpcReturnValueEnum functionResult = AgentRpcReturnValueEnum.ERROR_NONE;      
+            AgentRpcReturnValueEnum functionResult = AgentRpcReturnValueEnum.Success;      
             Chunk = null;
 
             if (DBALCache.IsConnected)

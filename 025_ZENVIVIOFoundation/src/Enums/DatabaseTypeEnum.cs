@@ -16,14 +16,6 @@ namespace ZENVIVIO.Foundation.Enums
         SQLite = 0,
         [Description("Enum_DatabaseTypeEnum_MSSQL")]
         MsSqlServer = 1,
-        InternalMySql = 2,
-        [Description("Enum_DatabaseTypeEnum_SQLite")]
-        Builtin = SQLite,
-        [Description("Enum_DatabaseTypeEnum_MSSQL")]
-        MSSQL = MsSqlServer,
-        [Description("Enum_DatabaseTypeEnum_MSSQL")]
-        MSSQLServer = MsSqlServer,
-        [Description("Enum_DatabaseTypeEnum_None")]
-        Invalid = None
+        InternalMySql = 2
     }
 }

@@ -11,10 +11,6 @@ namespace Enterprise.Arsenal.MDMCommunications.Enums
         DeviceLock = 2,
         ClearPasscode = 3,
         EraseDevice = 4,
-        RemovePolicy = 5,
-        InstallProfile = PolicyUpdate,
-        ModifyAll = PolicyUpdate,
-        RemoveProfile = RemovePolicy,
-        WipeAll = EraseDevice
+        RemovePolicy = 5
     }
 }

@@ -422,11 +422,7 @@ namespace Enterprise.Arsenal.Reporting.UI
             [System.ComponentModel.Description( "Sort_Order_Ascend" )]
             ASC = 1,
             [System.ComponentModel.Description( "Sort_Order_Descend" )]
-            DESC = -1,
-            NoSort = 0,
-            ByMachineName = 2,
-            bothAscendingFirst,
-            oneDescendingSecondAscending
+            DESC = -1
         }
 
         public string Description { get; set; }

@@ -53,7 +53,7 @@ namespace Enterprise.Service.Reporting.AgentXml
         {
             switch (XmlData.APEvent.MonitorType)
             {
-                case APMonitorTypeEnum.LaunchMonitor:
+                case APMonitorTypeEnum.Process:
                     _traceTypeID = 4;   // Built-in TraceTypeLookupID
                     _traceData = XmlData.APEvent.LaunchMonitor.FilePath;
                     _knownAsID = XmlData.APEvent.LaunchMonitor.KnownAsID;
@@ -63,7 +63,7 @@ namespace Enterprise.Service.Reporting.AgentXml
                     _categoryID = XmlData.APEvent.LaunchMonitor.CategoryID;
                     break;
 
-                case APMonitorTypeEnum.RegistryMonitor:
+                case APMonitorTypeEnum.Registry:
                     _traceTypeID = 3;   // Built-in TraceTypeLookupID
                     _knownAsID = XmlData.APEvent.RegistryMonitor.KnownAsID;
                     _traceData = XmlData.APEvent.RegistryMonitor.RegKey;
@@ -100,7 +100,7 @@ namespace Enterprise.Service.Reporting.AgentXml
                     }
                     break;
 
-                case APMonitorTypeEnum.FileMonitor:
+                case APMonitorTypeEnum.File:
                     _traceTypeID = 4;   // Built-in TraceTypeLookupID
                     _knownAsID = (int)XmlData.APEvent.FileMonitor.KnownAsID;
                     _traceData = XmlData.APEvent.FileMonitor.FilePath;
@@ -202,8 +202,8 @@ namespace Enterprise.Service.Reporting.AgentXml
                     {
                         // A recipient is notified only when its Allow or Block flag matches the
                         // final disposition. Any other disposition sends nothing.
-                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Allow))
-                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Block)))
+                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Allowed))
+                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Blocked)))
                         {
                             _smtpObjects.Add(
                                 new EmailXmlData
@@ -220,8 +220,8 @@ namespace Enterprise.Service.Reporting.AgentXml
                 {
                     foreach (APEmailNotificationXmlData notice in PolicyXml.ActiveProtectionSettings.APEmailNotifications.List)
                     {
-                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Allow))
-                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Block)))
+                        if (((notice.SendAllow == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Allowed))
+                            || ((notice.SendBlock == true) && (XmlData.APEvent.FinalDispositionInfo.Disposition == APActionEnum.Blocked)))
                         {
                             HostedEmailAlertsXmlData objMail = new HostedEmailAlertsXmlData
                             {

@@ -29,13 +29,13 @@ namespace Enterprise.Service.Reporting.AgentXml
             {
                 DBALCache.DBAL.UpdateAgentPatchStatus(AgentGuid, patchId, (int) patchStatus, XmlData.ScanDate);
                 Logger.Instance.Verbose("Updated status of patch {0} on {1} to {2}", patchId, AgentGuid, patchStatus);
-                if (patchStatus == PatchStatusEnum.InstallNeedReboot)
+                if (patchStatus == PatchStatusEnum.NeedsReboot)
                 {
-                    DBALCache.DBAL.SaveNeedsRebootOrFailedPatchAlert(AlertTypeEnum.PatchRequiresReboot, PolicyXml.GUID, AgentGuid, XmlData.AgentIdentity.MachineName, patchId);
+                    DBALCache.DBAL.SaveNeedsRebootOrFailedPatchAlert(AlertTypeEnum.RebootRequired, PolicyXml.GUID, AgentGuid, XmlData.AgentIdentity.MachineName, patchId);
                 }
                 else if (patchStatus == PatchStatusEnum.Failed)
                 {
-                    DBALCache.DBAL.SaveNeedsRebootOrFailedPatchAlert(AlertTypeEnum.PatchFailed, PolicyXml.GUID, AgentGuid, XmlData.AgentIdentity.MachineName, patchId);
+                    DBALCache.DBAL.SaveNeedsRebootOrFailedPatchAlert(AlertTypeEnum.FailedPatch, PolicyXml.GUID, AgentGuid, XmlData.AgentIdentity.MachineName, patchId);
                 }
                 else
                 {

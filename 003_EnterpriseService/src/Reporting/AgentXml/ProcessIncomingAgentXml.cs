@@ -101,7 +101,7 @@ namespace Enterprise.Service.Reporting.AgentXml
                         // files stay in the incoming folder.
                         if (VssConfigCache.Config.LastLookupVersionApplied != 0)
                         {
-                            ServiceStatusCache.Status.AgentEventProcessing = VssSubSystemStatusEnum.Processing;
+                            ServiceStatusCache.Status.AgentEventProcessing = VssSubSystemStatusEnum.InProgress;
                             LoadAgentXmlData();
                             ServiceStatusCache.Status.AgentEventProcessing = VssSubSystemStatusEnum.Idle;
                             // The purge runs at most once a day from here, because PurgeOldData
@@ -148,7 +148,7 @@ namespace Enterprise.Service.Reporting.AgentXml
 
         private void PurgeOldData()
         {
-            ServiceStatusCache.Status.DatabasePurge = VssSubSystemStatusEnum.Processing;
+            ServiceStatusCache.Status.DatabasePurge = VssSubSystemStatusEnum.InProgress;
 
             try
             {
@@ -242,7 +242,7 @@ namespace Enterprise.Service.Reporting.AgentXml
                                 File.Delete(incomingFile.FullName);
                                 continue;
                             }
-                            if (agentEventXmlData.EventType == (int)AgentEventTypeEnum.GuardWebFilteringEvent)
+                            if (agentEventXmlData.EventType == (int)AgentEventTypeEnum.WebFilteringEvent)
                             {
                                 File.Delete(incomingFile.FullName);
                                 continue;
@@ -389,37 +389,37 @@ namespace Enterprise.Service.Reporting.AgentXml
                 case AgentEventTypeEnum.ThreatDeleted:
                     converter = new UnqAndDfqCseAgentXmlConverter();
                     break;
-                case AgentEventTypeEnum.ThreatQuarantined:
+                case AgentEventTypeEnum.Quarantine:
                     converter = new QuarantinedEventAgentXmlConverter();
                     break;
-                case AgentEventTypeEnum.ProactiveProtectionEvent:
+                case AgentEventTypeEnum.ActiveProtection:
                     converter = new APEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.EmailProtectionEvent:
+                case AgentEventTypeEnum.EmailAV:
                     converter = new EmailAVEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.FirewallStatsLogEvent:
+                case AgentEventTypeEnum.FirewallStatistcs:
                     converter = new FirewallStatsEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.CARTLogEvent:
+                case AgentEventTypeEnum.CARTResultEvent:
                     converter = new CARTEventXMLConverter();
                     break;
-                case AgentEventTypeEnum.PatchScanEvent:
+                case AgentEventTypeEnum.PatchScan:
                     converter = new PatchScanEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.PatchStatusEvent:
+                case AgentEventTypeEnum.PatchStatusUpdate:
                     converter = new PatchStatusEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.InstallationStatusEvent:
+                case AgentEventTypeEnum.InstallationStatus:
                     converter = new InstallationStatusEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.DeviceControlEvent:
+                case AgentEventTypeEnum.DeviceControl:
                     converter = new DeviceControlEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.LumensionAgentInstallReporting:
+                case AgentEventTypeEnum.DeviceControlManagedByLumension:
                     converter = new LumensionInstallStatusEventXmlConverter();
                     break;
-                case AgentEventTypeEnum.GuardWebFilteringEvent:
+                case AgentEventTypeEnum.WebFilteringEvent:
                     converter = new WebFilterEventXmlConverter();
                     break;
                 default:

@@ -125,49 +125,49 @@ namespace Enterprise.Service.Reporting.AgentXml
             // the last detection date below.
             switch (level)
             {
-                case (int) ThreatSeverityEnum.Severe:
+                case (int) ThreatSeverityEnum.ExtremelyCritical:
                     _severeDate = scanDate;
                     _severeCnt++;
                     // A lower number means a more severe threat and 0 means nothing has been found
                     // yet, so the level is only replaced by a more severe one; for example
                     // Moderate then High leaves High.
-                    if ((_mostSevere > (int) ThreatSeverityEnum.Severe) || _mostSevere == 0)
+                    if ((_mostSevere > (int) ThreatSeverityEnum.ExtremelyCritical) || _mostSevere == 0)
                     {
-                        _mostSevere = (int)ThreatSeverityEnum.Severe;
+                        _mostSevere = (int)ThreatSeverityEnum.ExtremelyCritical;
                     }
                     break;
-                case (int) ThreatSeverityEnum.High:
+                case (int) ThreatSeverityEnum.HighlyCritical:
                     _highDate = scanDate;
                     _highCnt++;
-                    if ((_mostSevere > (int)ThreatSeverityEnum.High) || _mostSevere == 0)
+                    if ((_mostSevere > (int)ThreatSeverityEnum.HighlyCritical) || _mostSevere == 0)
                     {
-                        _mostSevere = (int)ThreatSeverityEnum.High;
+                        _mostSevere = (int)ThreatSeverityEnum.HighlyCritical;
                     }
                     break;
-                case (int) ThreatSeverityEnum.Elevated:
+                case (int) ThreatSeverityEnum.ModeratelyCritical:
                     _elevatedDate = scanDate;
                     _elevatedCnt++;
-                    if (_mostSevere > (int)ThreatSeverityEnum.Elevated || _mostSevere == 0)
+                    if (_mostSevere > (int)ThreatSeverityEnum.ModeratelyCritical || _mostSevere == 0)
                     {
-                        _mostSevere = (int)ThreatSeverityEnum.Elevated;
+                        _mostSevere = (int)ThreatSeverityEnum.ModeratelyCritical;
                     }
                     break;
-                case (int) ThreatSeverityEnum.Moderate:
+                case (int) ThreatSeverityEnum.LessCritical:
                     _moderateDate = scanDate;
                     _moderateCnt++;
-                    if (_mostSevere > (int)ThreatSeverityEnum.Moderate || _mostSevere == 0)
+                    if (_mostSevere > (int)ThreatSeverityEnum.LessCritical || _mostSevere == 0)
                     {
-                        _mostSevere = (int)ThreatSeverityEnum.Moderate;
+                        _mostSevere = (int)ThreatSeverityEnum.LessCritical;
                     }
                     break;
-                case (int) ThreatSeverityEnum.Low:
+                case (int) ThreatSeverityEnum.NonCritical:
                     _lowDate = scanDate;
                     _lowCnt++;
                     // Low is the least severe level, so it can only fill an empty slot and never
                     // replaces another level.
                     if (_mostSevere == 0)
                     {
-                        _mostSevere = (int)ThreatSeverityEnum.Low;
+                        _mostSevere = (int)ThreatSeverityEnum.NonCritical;
                     }
                     break;
             }

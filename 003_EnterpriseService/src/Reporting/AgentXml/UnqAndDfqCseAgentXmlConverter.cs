@@ -34,12 +34,12 @@ namespace Enterprise.Service.Reporting.AgentXml
             {
                 //failed restore from Exception or Permanent Removal
                 //just update its status.
-                var status = QuarantineStatusEnum.RestorationFailed;
+                var status = QuarantineStatusEnum.UnquarantineFailed;
                 // The event type decides which failure status is kept, and RestorationFailed is
                 // used when the event is of any other type.
                 if ((int)AgtEnumEventType.QuarantinedRestorationFailed == XmlData.EventType)
                 {
-                    status = QuarantineStatusEnum.PermanentRemovalFailed;
+                    status = QuarantineStatusEnum.DeleteFailed;
                 }
                 // On failure the quarantine row is kept and only its status changes, so the threat
                 // still shows as quarantined.

@@ -20,7 +20,7 @@ namespace Enterprise.Console.ConsoleTab.Agents
     
     public HelpTopicEnum HelpTopic
     {
-      get { return HelpTopicEnum.EndpointsAgents26X; }
+      get { return HelpTopicEnum.HELP_CONSOLE_AGENTS; }
     }
     
     public AgentsTab()
@@ -44,7 +44,7 @@ namespace Enterprise.Console.ConsoleTab.Agents
         agentsControl1.LayoutFileName = "AndroidAgentsGridLayout.xml";
       else if (policyType == (int)PolicyTypeEnum.iOS)
         agentsControl1.LayoutFileName = "iOSAgentsGridLayout.xml";
-      else if (policyType == (int)PolicyTypeEnum.MAC)
+      else if (policyType == (int)PolicyTypeEnum.Mac)
         agentsControl1.LayoutFileName = "MacAgentsGridLayout.xml";
       else if (policyType == (int)PolicyTypeEnum.HyperV)
         agentsControl1.LayoutFileName = "HyperVAgentsGridLayout.xml";

@@ -49,7 +49,7 @@ namespace Enterprise.Console.ConsoleTab.Audit
         {
             get
             {
-                return HelpTopicEnum.EG_ViewAudits;
+                return HelpTopicEnum.HELP_CONSOLE_AUDIT_TRAIL;
             }
         }
 

@@ -16,7 +16,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
 
         protected override void FillData(ref DashboardData dashData)
         {
-            SALC.GetPercentAgentsFindingSeverityLevel(ref dashData, ThreatSeverityEnum.High);
+            SALC.GetPercentAgentsFindingSeverityLevel(ref dashData, ThreatSeverityEnum.HighlyCritical);
         }
     }
 }

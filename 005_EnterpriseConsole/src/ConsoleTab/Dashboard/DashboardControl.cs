@@ -23,7 +23,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
         public TreeList SiteTreeList { get; set; }
         public ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Dashboard; }
+            get { return HelpTopicEnum.HELP_CONSOLE_DASHBOARD; }
         }
         public PopupMenu PopupGrid { get; set; }
         public SiteAccessLayerClient SALC { get; set; }

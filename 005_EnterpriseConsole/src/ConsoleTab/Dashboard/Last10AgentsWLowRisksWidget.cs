@@ -21,7 +21,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
       // The connection and query settings must all be set before InitializeAgentGrid, which runs
       // last.
       agentsControl1.SALC = SALC;
-      agentsControl1.QuerySeverity = ThreatSeverityEnum.Low;
+      agentsControl1.QuerySeverity = ThreatSeverityEnum.NonCritical;
       agentsControl1.Query = AgentControlQueryEnum.AgentsWithRisks;
       agentsControl1.InitializeAgentGrid();
     }

@@ -21,7 +21,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             agentsControl1.SALC = SALC;
             // This widget differs from its siblings only in this severity and its layout file; set
             // both before InitializeAgentGrid.
-            agentsControl1.QuerySeverity = ThreatSeverityEnum.Moderate;
+            agentsControl1.QuerySeverity = ThreatSeverityEnum.LessCritical;
             agentsControl1.Query = AgentControlQueryEnum.AgentsWithRisks;
             agentsControl1.InitializeAgentGrid();
         }

@@ -30,8 +30,8 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             try
             {
                 messageOfTheDayUri = Brand.MessageOfTheDayUri;
-                if ((SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.Trial) ||
-                    (SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.TrialExpired) ||
+                if ((SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.NoKeyEvaluation) ||
+                    (SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.NoKeyEvaluationExpired) ||
                      (SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.AntiVirusExpired ||
                      (SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.AntiVirusOnlyExpired))) //Messy, but license objects keep changing.
                 {

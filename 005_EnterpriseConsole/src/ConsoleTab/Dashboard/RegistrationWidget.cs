@@ -58,7 +58,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
       lblLicenseKey.Visible = SALC.VssLicense.LicenseKey.Length > 0;
       txtLicenseKey.Text = SALC.VssLicense.LicenseKey;
       switch (SALC.VssLicense.LicenseStatus) {
-        case LicenseStatusEnum.LicenseMissing:
+        case LicenseStatusEnum.Invalid:
         case LicenseStatusEnum.EvaluationLicensePending:
           pbStatusIndicator.Image = Brand.BulletYellow16;
           break;

@@ -16,7 +16,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
 
         protected override void FillData(ref DashboardData dashData)
         {
-            SALC.GetAgentCountByPolicyForSeverityLevel(ref dashData, ThreatSeverityEnum.Severe);
+            SALC.GetAgentCountByPolicyForSeverityLevel(ref dashData, ThreatSeverityEnum.ExtremelyCritical);
         }
     }
 }

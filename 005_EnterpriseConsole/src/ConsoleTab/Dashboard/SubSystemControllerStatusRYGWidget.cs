@@ -72,7 +72,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     StringResources.SubSystemController_DeferredWork,
                     serviceStatus.DeferredWorkAgentPinger,
                     serviceStatus.DeferredWorkAgentPingerAt.ToLocalTime(),
-                    VssSubSystemTypeEnum.DeferredWork));
+                    VssSubSystemTypeEnum.DeferredWorkAgentPinger));
                 subSystemCtrlStatus.Add(this.GetSubSystemRYGStatus(
                     StringResources.SubSystemController_Licensing,
                     serviceStatus.Licensing,
@@ -82,12 +82,12 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     StringResources.SubSystemController_SoftwareUpdates,
                     serviceStatus.SoftwareUpdateReconciler,
                     serviceStatus.SoftwareUpdateReconcilerAt.ToLocalTime(),
-                    VssSubSystemTypeEnum.SoftwareUpdates));
+                    VssSubSystemTypeEnum.SoftwareUpdateReconciler));
                 subSystemCtrlStatus.Add(this.GetSubSystemRYGStatus(
                     StringResources.SubSystemController_DefinitionUpdates,
                     serviceStatus.ThreatDefUpdateReconciler,
                     serviceStatus.ThreatDefUpdateReconcilerAt.ToLocalTime(),
-                    VssSubSystemTypeEnum.DefinitionUpdates));
+                    VssSubSystemTypeEnum.ThreatDefUpdateReconciler));
                 subSystemCtrlStatus.Add(this.GetSubSystemRYGStatus(
                     StringResources.SubSystemController_AutoDeploymentQueuer,
                      serviceStatus.AutoDeploymentQueuer,
@@ -112,7 +112,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     StringResources.SubSystemController_ScheduledReports,
                     serviceStatus.ScheduledReportProcessor,
                     serviceStatus.ScheduledReportProcessorAt.ToLocalTime(),
-                    VssSubSystemTypeEnum.ScheduledReports));
+                    VssSubSystemTypeEnum.ScheduledReportProcessor));
 
                 // Sort properly.
                 this.dashboardData1.SubSystemRYG.Rows.Clear();
@@ -172,7 +172,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                 case VssSubSystemTypeEnum.Licensing:
                     switch (subSystemStatus)
                     {
-                        case VssSubSystemStatusEnum.OK:
+                        case VssSubSystemStatusEnum.Idle:
                             // For licensing, an OK status that has not changed for more than 36
                             // hours turns yellow, and red after 48. For example, OK last changed
                             // 40 hours ago gives yellow, and 50 hours ago gives red.
@@ -190,7 +190,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                 }
                             }
                             break;
-                        case VssSubSystemStatusEnum.Pending:
+                        case VssSubSystemStatusEnum.InProgress:
                             // A licensing status still pending after 15 minutes is treated as
                             // stuck and shown red. Below that it stays green.
                             if (lastChangedAt.AddMinutes(15) < currentTime)
@@ -225,7 +225,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                         }
                         switch (subSystemStatus)
                         {
-                            case VssSubSystemStatusEnum.OK:
+                            case VssSubSystemStatusEnum.Idle:
                                 // For the queuer, OK turns yellow after 24 hours without a change
                                 // and red after 48. For example, 30 hours gives yellow.
                                 if (lastChangedAt.AddHours(24) < currentTime)
@@ -240,7 +240,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                     }
                                 }
                                 break;
-                            case VssSubSystemStatusEnum.Pending:
+                            case VssSubSystemStatusEnum.InProgress:
                                 // A queuer that is still pending after one hour is shown red.
                                 if (lastChangedAt.AddMinutes(60) < currentTime)
                                 {
@@ -259,7 +259,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                 case VssSubSystemTypeEnum.DatabasePurge:
                     switch (subSystemStatus)
                     {
-                        case VssSubSystemStatusEnum.OK:
+                        case VssSubSystemStatusEnum.Idle:
                             // For database purge, OK turns yellow after 48 hours and red after 72.
                             // For example, 60 hours gives yellow.
                             if (lastChangedAt.AddHours(48) < currentTime)
@@ -273,7 +273,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                     row.Indicator = 1;
                                 }
                             } break;
-                        case VssSubSystemStatusEnum.Pending:
+                        case VssSubSystemStatusEnum.InProgress:
                             // A purge that is still pending after two hours is shown red.
                             if (lastChangedAt.AddMinutes(120) < currentTime)
                             {
@@ -293,7 +293,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     {
                         // The deployment pusher has no OK case, so OK stays green however old it
                         // is. Pending turns red after only 5 minutes.
-                        case VssSubSystemStatusEnum.Pending:
+                        case VssSubSystemStatusEnum.InProgress:
                             if (lastChangedAt.AddMinutes(5) < currentTime)
                             {
                                 row.Indicator = 0;
@@ -307,14 +307,14 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                             break;
                     }
                     break;
-                case VssSubSystemTypeEnum.ScheduledReports:
+                case VssSubSystemTypeEnum.ScheduledReportProcessor:
                     switch (subSystemStatus)
                     {
                         // For scheduled reports, OK and Pending share the same rules. Over 120
                         // minutes gives red, and over 60 gives yellow. For example, 90 minutes
                         // gives yellow.
-                        case VssSubSystemStatusEnum.OK:
-                        case VssSubSystemStatusEnum.Pending:
+                        case VssSubSystemStatusEnum.Idle:
+                        case VssSubSystemStatusEnum.InProgress:
                             // The red test must come before the yellow one, because any age over
                             // 120 minutes also passes the 60-minute test.
                             if (lastChangedAt.AddMinutes(120) < currentTime)
@@ -339,7 +339,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     // pending status older than one hour turns red.
                     switch (subSystemStatus)
                     {
-                        case VssSubSystemStatusEnum.Pending:
+                        case VssSubSystemStatusEnum.InProgress:
                             {
                                 if (lastChangedAt.AddMinutes(60) < currentTime)
                                 {
@@ -421,7 +421,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                         rygLegend.ShowDialog();
                                     }
                                     break;
-                                case VssSubSystemTypeEnum.DefinitionUpdates:
+                                case VssSubSystemTypeEnum.ThreatDefUpdateReconciler:
                                     using (var rygLegend = new RYGLegend())
                                     {
                                         rygLegend.DialogCaption = caption + StringResources.SubsystemLegend;
@@ -433,7 +433,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                         rygLegend.ShowDialog();
                                     }
                                     break;
-                                case VssSubSystemTypeEnum.DeferredWork:
+                                case VssSubSystemTypeEnum.DeferredWorkAgentPinger:
                                     using (var rygLegend = new RYGLegend())
                                     {
                                         rygLegend.DialogCaption = caption + StringResources.SubsystemLegend;
@@ -457,7 +457,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                         rygLegend.ShowDialog();
                                     }
                                     break;
-                                case VssSubSystemTypeEnum.SoftwareUpdates:
+                                case VssSubSystemTypeEnum.SoftwareUpdateReconciler:
                                     using (var rygLegend = new RYGLegend())
                                     {
                                         rygLegend.DialogCaption = caption + StringResources.SubsystemLegend;
@@ -493,7 +493,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                                         rygLegend.ShowDialog();
                                     }
                                     break;
-                                case VssSubSystemTypeEnum.ScheduledReports:
+                                case VssSubSystemTypeEnum.ScheduledReportProcessor:
                                     using (var rygLegend = new RYGLegend())
                                     {
                                         rygLegend.DialogCaption = caption + StringResources.SubsystemLegend;

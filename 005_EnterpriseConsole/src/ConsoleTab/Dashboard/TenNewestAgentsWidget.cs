@@ -20,7 +20,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
       agentsControl1.SALC = SALC;
       // No severity is set for this query; SALC and the query must be set before
       // InitializeAgentGrid.
-      agentsControl1.Query = AgentControlQueryEnum.NewestAgents;
+      agentsControl1.Query = AgentControlQueryEnum.TenNewest;
       agentsControl1.InitializeAgentGrid();
     }
   }

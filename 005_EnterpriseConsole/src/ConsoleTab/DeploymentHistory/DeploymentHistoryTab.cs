@@ -39,7 +39,7 @@ namespace Enterprise.Console.ConsoleTab.DeploymentHistory
 
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.AgentDeployment_History; }
+            get { return HelpTopicEnum.HELP_CONSOLE_DEPLOYMENT_HISTORY; }
         }
 
         #endregion
@@ -285,7 +285,7 @@ namespace Enterprise.Console.ConsoleTab.DeploymentHistory
             {
                 return;
             }
-            bool showDeleteAll = SALC.AccessControlList.SiteAccess == AccessLevelEnum.Full;
+            bool showDeleteAll = SALC.AccessControlList.SiteAccess == AccessLevelEnum.ReadWrite;
             //popup the menu on right click
             if (e.Button == MouseButtons.Right && _menu != null)
             {

@@ -45,7 +45,7 @@ namespace Enterprise.Console.ConsoleTab.DeviceControl
         private GridColumn colAgentName;
         public PopupMenu PopupGrid { get; set; }
         public SiteAccessLayerClient SALC { get; set; }
-        public HelpTopicEnum HelpTopic => HelpTopicEnum.PC_DeviceControl;
+        public HelpTopicEnum HelpTopic => HelpTopicEnum.HELP_DEVICE_CONTROL_SETTINGS;
 
         public DeviceControlTab()
         {

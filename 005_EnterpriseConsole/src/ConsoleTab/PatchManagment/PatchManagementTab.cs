@@ -25,7 +25,7 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
 
         public ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Console_Patch_Management; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_CONSOLE_PATCH_MANAGEMENT; }
         }
 
         public PopupMenu PopupGrid { get; set; }
@@ -144,7 +144,7 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
                         ProtectedComputersExist = SALC.ProtectedComputers.Count() > 0;
                         // Site scope only covers Enterprise policies, so computers under other
                         // policy types are left out of the charts.
-                        PolicyGuids = SALC.Policies.Values.Where(p => p.PolicyType == (int)PolicyTypeEnum.Enterprise).Select(p => p.GUID).ToList();
+                        PolicyGuids = SALC.Policies.Values.Where(p => p.PolicyType == (int)PolicyTypeEnum.Windows).Select(p => p.GUID).ToList();
                     }
                     else
                     {

@@ -41,7 +41,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
 
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PendingDeployments; }
+            get { return HelpTopicEnum.HELP_CONSOLE_PENDING_DEPLOYMENTS; }
         }
 
         #endregion
@@ -281,7 +281,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
             }
 
             // Only full site access shows Reschedule and Cancel.
-            bool isSiteAdmin = SALC.AccessControlList.SiteAccess == AccessLevelEnum.Full;
+            bool isSiteAdmin = SALC.AccessControlList.SiteAccess == AccessLevelEnum.ReadWrite;
 
             if (e.Button == MouseButtons.Right && _menu != null)
             {

@@ -327,7 +327,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
             // Verify we are connected before processing operation.
             if (!SALC.IsConnected) { return; }
 
-            bool siteAccess = SALC.AccessControlList.SiteAccess == AccessLevelEnum.Full;
+            bool siteAccess = SALC.AccessControlList.SiteAccess == AccessLevelEnum.ReadWrite;
 
             if (e.Button == MouseButtons.Right)
             {

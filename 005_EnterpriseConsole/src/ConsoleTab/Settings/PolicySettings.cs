@@ -27,7 +27,7 @@ namespace Enterprise.Console.ConsoleTab.Settings
         /// </summary>
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PoliciesSettings; }
+            get { return HelpTopicEnum.HELP_CONSOLE_POLICY_SETTINGS; }
         }
 
         public DevExpress.XtraBars.PopupMenu PopupGrid { get; set; }
@@ -227,7 +227,7 @@ namespace Enterprise.Console.ConsoleTab.Settings
             catch (Exception)
             {
                 Logger.Instance.Verbose("Threat Actions collection has zero members, default remediation = Report Only");
-                lblDefaultRemediation.Text = ((PolicyCategoryTypeActionsEnum)PolicyCategoryTypeActionsEnum.Report).GetEnumDescription();
+                lblDefaultRemediation.Text = ((PolicyCategoryTypeActionsEnum)PolicyCategoryTypeActionsEnum.ReportOnly).GetEnumDescription();
             }
 
             if (CurrentPolicyXml.ActiveProtectionSettings.CustomKnownBad.List.Count > 0)

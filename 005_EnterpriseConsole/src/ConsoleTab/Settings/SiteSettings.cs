@@ -60,7 +60,7 @@ namespace Enterprise.Console.ConsoleTab.Settings
 
 		public HelpTopicEnum HelpTopic
 		{
-			get { return HelpTopicEnum.ConsoleLandingPage; }
+			get { return HelpTopicEnum.HELP_CONSOLE_SETTINGS; }
 		}
 
 		public PopupMenu PopupGrid { get; set; }
@@ -152,7 +152,7 @@ namespace Enterprise.Console.ConsoleTab.Settings
 				lblLicenseStatus.Text = Utility.GetEnumDescription(SALC.VssLicense.LicenseStatus);
 				switch (SALC.VssLicense.LicenseStatus)
 				{
-					case LicenseStatusEnum.Licensed:
+					case LicenseStatusEnum.Valid:
 						// Check autorenew
 						if (SALC.VssLicense.IsAutoRenew == true)
 						{
@@ -173,7 +173,7 @@ namespace Enterprise.Console.ConsoleTab.Settings
 						break;
 					// Trial and subscription licences are always yellow; every status not listed
 					// falls to red.
-					case LicenseStatusEnum.Trial:
+					case LicenseStatusEnum.NoKeyEvaluation:
 					case LicenseStatusEnum.Subscription:
 						pbStatusIndicator.Image = Brand.BulletYellow16;
 						break;

@@ -82,7 +82,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
 
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.UnprotectedComputersTab; }
+            get { return HelpTopicEnum.HELP_CONSOLE_UNPROTECTED_COMPUTERS; }
         }
 
         public UnprotectedComputersTab()
@@ -131,7 +131,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                     {
                         // While discovery is active the search button is disabled, which prevents
                         // a second search from starting on top of the running one.
-                        if (SALC.ServiceStatus.ComputerDiscoverer == VssSubSystemStatusEnum.Active)
+                        if (SALC.ServiceStatus.ComputerDiscoverer == VssSubSystemStatusEnum.InProgress)
                         {
                             btnSearchComputers.Enabled = false;
                             btnSearchComputers.Text = StringResources.UnprotectedComputersTab_ComputerDiscoverer_Searching;
@@ -417,7 +417,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
 
                         if (policyGuid != null)
                         {
-                            validAccess = SALC.AccessControlList.GetPolicyAccess(policyGuid) == AccessLevelEnum.Control;
+                            validAccess = SALC.AccessControlList.GetPolicyAccess(policyGuid) == AccessLevelEnum.ReadWrite;
 
                             if (!validAccess)
                             {
@@ -557,7 +557,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                             DeploymentFailed_Error1606 certFailedDialog = new DeploymentFailed_Error1606();
                             certFailedDialog.ShowDialog();
                         }
-                        else if (agent.AGENTSTATUSENUM == AgentStatusEnum.LoginFailed)
+                        else if (agent.AGENTSTATUSENUM == AgentStatusEnum.DeploymentFailed_LoginFailed)
                         {
                             DeploymentFailed_LoginFailed loginFailedDialog = new DeploymentFailed_LoginFailed();
                             if (loginFailedDialog.ShowDialog() == DialogResult.Retry)
@@ -606,7 +606,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                         {
                             ShowAlertsForAgent(agent);
                         }
-                        else if (agent.VMROLE == (int)VMRoleEnum.Host)
+                        else if (agent.VMROLE == (int)VMRoleEnum.HyperV_Host)
                         {
                             ZENVIVIO.Business.CommonUI.Dialogs.HyperVInstallerDialog.CreateStandAloneHyperVMSIPackage(SALC);
                         }
@@ -640,7 +640,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
 
                 if (sqlAgent != null)
                 {
-                    isHost = (VMRoleEnum)sqlAgent.VMROLE == VMRoleEnum.Host;
+                    isHost = (VMRoleEnum)sqlAgent.VMROLE == VMRoleEnum.HyperV_Host;
                 }
             }
 
@@ -831,7 +831,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
             {
                 // Removal is queued for the selected agents. The string data argument is unused
                 // for this command type and is passed empty.
-                QueueDeferredWork(DeferredWorkItemTypeEnum.RemoveAgent, string.Empty);
+                QueueDeferredWork(DeferredWorkItemTypeEnum.RemoveAgentFromCatalog, string.Empty);
             }
         }
 
@@ -1145,7 +1145,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                         string cellDisplayText = e.CellValue.ToString();
 
                         if (agent.AGENTSTATUSENUM == AgentStatusEnum.ComputerUnreachable ||
-                            agent.AGENTSTATUSENUM == AgentStatusEnum.LoginFailed ||
+                            agent.AGENTSTATUSENUM == AgentStatusEnum.DeploymentFailed_LoginFailed ||
                             agent.AGENTSTATUSENUM == AgentStatusEnum.FileNotFound ||
                             agent.AGENTSTATUSENUM == AgentStatusEnum.CertificateFailed ||
                             agent.AGENTSTATUSENUM == AgentStatusEnum.SkuNotCompatibleWithOS ||
@@ -1184,11 +1184,11 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                     {
                         var role = (VMRoleEnum)agent2.VMROLE;
 
-                        if (role == VMRoleEnum.Host)
+                        if (role == VMRoleEnum.HyperV_Host)
                         {
                             e.RepositoryItem = repositoryItemHyperLinkEdit1;
                         }
-                        else if (role == VMRoleEnum.VM)
+                        else if (role == VMRoleEnum.HyperV_VM)
                         {
                             e.RepositoryItem = repositoryItemTextEdit3;
                         }
@@ -1196,15 +1196,15 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                         {
                             var type = (ComputerTypeEnum)agent2.COMPUTERTYPE;
 
-                            if (type == ComputerTypeEnum.Workstation)
+                            if (type == ComputerTypeEnum.WORKSTATION)
                             {
                                 e.RepositoryItem = repositoryItemWorkstation;
                             }
-                            else if (type == ComputerTypeEnum.Server)
+                            else if (type == ComputerTypeEnum.SERVER)
                             {
                                 e.RepositoryItem = repositoryItemServer;
                             }
-                            else if (type == ComputerTypeEnum.Laptop)
+                            else if (type == ComputerTypeEnum.LAPTOP)
                             {
                                 e.RepositoryItem = repositoryItemLaptop;
                             }
@@ -1291,7 +1291,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // Trial and expired-trial licences stop installs once active agents reach the seat
                 // count. For example, 5 seats with 5 active agents blocks the sixth. Paid licences
                 // skip this check.
-                if ((SALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial || SALC.VssLicense.LicenseStatus == LicenseStatusEnum.TrialExpired) && SALC.GetActiveAgentsCount() >= SALC.VssLicense.NumberOfLicensedSeats)
+                if ((SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation || SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluationExpired) && SALC.GetActiveAgentsCount() >= SALC.VssLicense.NumberOfLicensedSeats)
                 {
                     XtraMessageBox.Show(this, String.Format(StringResources.UnprotectedComputersTab_InstallAgent_TrialErrorDialogTooMany, Environment.NewLine), StringResources.UnprotectedComputersTab_InstallAgent_TrialErrorDialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -1435,7 +1435,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
         {
             // This is the same trial seat limit as in InstallAgentByNameOrIP, checked before any
             // selected row is read.
-            if ((SALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial || SALC.VssLicense.LicenseStatus == LicenseStatusEnum.TrialExpired) && SALC.GetActiveAgentsCount() >= SALC.VssLicense.NumberOfLicensedSeats)
+            if ((SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation || SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluationExpired) && SALC.GetActiveAgentsCount() >= SALC.VssLicense.NumberOfLicensedSeats)
             {
                 XtraMessageBox.Show(this, String.Format(StringResources.UnprotectedComputersTab_InstallAgent_TrialErrorDialogTooMany, Environment.NewLine), StringResources.UnprotectedComputersTab_InstallAgent_TrialErrorDialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
@@ -1597,11 +1597,11 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 AgentData agent = (AgentData)gvComputers.GetRow(e.RowHandle);
 
                 VMRoleEnum role = (VMRoleEnum)agent.VMROLE;
-                if (role == VMRoleEnum.Host)
+                if (role == VMRoleEnum.HyperV_Host)
                 {
                     e.DisplayText = "H";
                 }
-                else if (role == VMRoleEnum.VM)
+                else if (role == VMRoleEnum.HyperV_VM)
                 {
                     e.DisplayText = "VM";
                 }
@@ -1609,15 +1609,15 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 {
                     ComputerTypeEnum type = (ComputerTypeEnum)agent.COMPUTERTYPE;
 
-                    if (type == ComputerTypeEnum.Workstation)
+                    if (type == ComputerTypeEnum.WORKSTATION)
                     {
                         e.DisplayText = "W";
                     }
-                    else if (type == ComputerTypeEnum.Server)
+                    else if (type == ComputerTypeEnum.SERVER)
                     {
                         e.DisplayText = "S";
                     }
-                    else if (type == ComputerTypeEnum.Laptop)
+                    else if (type == ComputerTypeEnum.LAPTOP)
                     {
                         e.DisplayText = "L";
                     }

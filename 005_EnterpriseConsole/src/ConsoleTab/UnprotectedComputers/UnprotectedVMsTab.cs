@@ -88,7 +88,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
 
         public ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.UnprotectedVMs; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_CONSOLE_UNPROTECTED_COMPUTERS; }
         }
         #endregion
     
@@ -145,7 +145,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                         // A changed agent is admitted when either test holds. The initial load
                         // filters on AGENTSKU alone, so the two filters do not select the same
                         // set.
-                        if (changedAgent.AGENTSKU == 435 || changedAgent.VMROLE == (int)VMRoleEnum.VirtualMachine)
+                        if (changedAgent.AGENTSKU == 435 || changedAgent.VMROLE == (int)VMRoleEnum.HyperV_VM)
                         {
                             // With no single policy selected, every policy is accepted. Otherwise
                             // an agent that moved to another policy is taken off this view.
@@ -287,7 +287,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                     var policyGuid = (string) gvVMs.GetRowCellValue(i, "POLICYGUID");
                     if (policyGuid != null)
                     {
-                        policyRightsSelected = SALC.AccessControlList.GetPolicyAccess(policyGuid) == AccessLevelEnum.FullAccess;
+                        policyRightsSelected = SALC.AccessControlList.GetPolicyAccess(policyGuid) == AccessLevelEnum.ReadWrite;
                         if (!policyRightsSelected)
                             break;
                     }
@@ -398,7 +398,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                         }
                     }
                     //did we click the H under the Host column?
-                    else if(hitInfo.Column == colHostOrVM && selectedAgent.VMROLE == (int)VMRoleEnum.Host)
+                    else if(hitInfo.Column == colHostOrVM && selectedAgent.VMROLE == (int)VMRoleEnum.HyperV_Host)
                     {
                         HyperVInstallerDialog.CreateStandAloneHyperVMSIPackage(SALC);
                     }
@@ -563,7 +563,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
             var agentGuids = agents.Select(a => a.AGENTGUID).ToList();
             // With one agent the message names it, and with several a general message is used.
             var message = agentGuids.Count == 1 ? string.Format(StringResources.AgentsControl_RebootRequested, agents.First().AGENTNAME) : StringResources.AgentsControl_RebootRequestedMultipleComputers;
-            SALC.QueueAgentCommand(DeferredWorkItemTypeEnum.RestartAgent, string.Empty, true, agentGuids);
+            SALC.QueueAgentCommand(DeferredWorkItemTypeEnum.Reinitialize, string.Empty, true, agentGuids);
     
             // The notification is shown for 2000 ms.
             using (var notificationControl = new NotificationControl(AlertFormLocation.BottomRight, 2000))
@@ -751,11 +751,11 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // VMROLE holds the integer of VMRoleEnum; Host rows get a hyperlink for the
                 // installer and VM rows plain text.
                 VMRoleEnum vmRole = (VMRoleEnum) e.CellValue;
-                if (vmRole == VMRoleEnum.Host)
+                if (vmRole == VMRoleEnum.HyperV_Host)
                 {
                     e.RepositoryItem = repositoryItemHyperLinkEdit1;
                 }
-                else if (vmRole == VMRoleEnum.VirtualMachine)
+                else if (vmRole == VMRoleEnum.HyperV_VM)
                 {
                     e.RepositoryItem = repositoryItemTextEdit3;
                 }
@@ -917,9 +917,9 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
             {
                 // VMROLE is shown as "H" or "VM"; any other role keeps its default text.
                 var vmRole = (VMRoleEnum)e.Value;
-                if (vmRole == VMRoleEnum.Host)
+                if (vmRole == VMRoleEnum.HyperV_Host)
                     e.DisplayText = "H";
-                else if (vmRole == VMRoleEnum.VirtualMachine)
+                else if (vmRole == VMRoleEnum.HyperV_VM)
                     e.DisplayText = "VM";
             }
             else if (e.Column == colHostName)

@@ -54,7 +54,7 @@ namespace Enterprise.Console.UI.AgentGrid
         /// </value>
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.AgentGridActivityHistory; }
+            get { return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_AP_HISTORY; }
         }
 
         /// <summary>

@@ -37,11 +37,11 @@ namespace Enterprise.Console.UI.AgentGrid
       this.agentsTabs.Add(this.tabScanHistory.Name, typeof(AgentScanHistoryTab));
       // Add throws on a duplicate key, so the lost-device page is mapped at most once: Android or
       // iOS, never both.
-      if (agent.DEVICETYPE == (int)AgentDeviceTypeEnum.AndroidPhone)
+      if (agent.DEVICETYPE == (int)AgentDeviceTypeEnum.android)
       {
         this.agentsTabs.Add(this.tabLostDevice.Name, typeof(LostDeviceTab));
       }
-      else if (agent.DEVICETYPE == (int)AgentDeviceTypeEnum.iOsPhone)
+      else if (agent.DEVICETYPE == (int)AgentDeviceTypeEnum.ios)
       {
         this.agentsTabs.Add(this.tabLostDevice.Name, typeof(iOSLostDeviceTab));
       }
@@ -105,7 +105,7 @@ namespace Enterprise.Console.UI.AgentGrid
         // lost devices jump to the lost device tab
         if (_showLostDeviceTab)
           this.AgentTabs.SelectedTabPage = this.tabLostDevice;
-        else if ((AgentDeviceTypeEnum)_agent.DEVICETYPE == AgentDeviceTypeEnum.AndroidPhone)
+        else if ((AgentDeviceTypeEnum)_agent.DEVICETYPE == AgentDeviceTypeEnum.android)
           this.AgentTabs.SelectedTabPage = this.tabAgentDetails;
         else
           this.AgentTabs.SelectedTabPage = this.tabAgentEnvironment;
@@ -128,8 +128,8 @@ namespace Enterprise.Console.UI.AgentGrid
             tabMissingPatches.PageVisible = true;
             switch (vmRole)
             {
-                case VMRoleEnum.HyperVClient:
-                case VMRoleEnum.HyperVHost:
+                case VMRoleEnum.HyperV_VM:
+                case VMRoleEnum.HyperV_Host:
                     tabEmailAvHistory.PageVisible = false;
                     tabMissingPatches.PageVisible = false;
                     tabInstalledPatches.PageVisible = false;
@@ -156,7 +156,7 @@ namespace Enterprise.Console.UI.AgentGrid
           this.tabMissingPatches.PageVisible = false;
           this.tabInstalledPatches.PageVisible = false;
           break;
-        case AgentDeviceTypeEnum.AndroidPhone:
+        case AgentDeviceTypeEnum.android:
           this.tabAgentDetails.PageVisible = false;
           this.tabQuarantine.PageVisible = false;
           this.tabApHistory.PageVisible = false;
@@ -164,7 +164,7 @@ namespace Enterprise.Console.UI.AgentGrid
           this.tabMissingPatches.PageVisible = false;
           this.tabInstalledPatches.PageVisible = false;
           break;
-        case AgentDeviceTypeEnum.iOsPhone:
+        case AgentDeviceTypeEnum.ios:
           this.tabAgentDetails.PageVisible = false;
           this.tabQuarantine.PageVisible = false;
           this.tabApHistory.PageVisible = false;

@@ -15,7 +15,7 @@ namespace Enterprise.Console.UI.AgentGrid
         /// <summary>
         /// F1 in AgentDetails opens this topic while this page is active.
         /// </summary>
-        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.agentsView_AgentDetails; } }
+        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_TAB; } }
 
         #region Constructor
 

@@ -30,7 +30,7 @@ namespace Enterprise.Console.UI.AgentGrid
         public PopupMenu GridPopupMenu { get; set; }
         #region IAgentTabPage Members
 
-        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HISTORY_DEVICE_CONTROL; } }
+        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_DEVICE_CONTROL_AUDIT; } }
 
         #endregion
 

@@ -21,7 +21,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.AgentDetailsEmailAVHistory; }
+            get { return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_EMAIL_AV_HISTORY; }
         }
 
         public PopupMenu GridPopupMenu { get; set; }

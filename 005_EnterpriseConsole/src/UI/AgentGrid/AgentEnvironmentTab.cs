@@ -112,7 +112,7 @@ namespace Enterprise.Console.UI.AgentGrid
 		/// </summary>
 		public HelpTopicEnum HelpTopic
 		{
-			get { return HelpTopicEnum.AgentDetailsEnvironmentTab; }
+			get { return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS; }
 		}
 
     public AgentEnvironmentTab()
@@ -194,7 +194,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
             // The parent's name is looked up only for host roles. For other roles, lblHostName
             // keeps the text it had before.
-            if ((VMRoleEnum)agent.VMROLE == VMRoleEnum.HostServer || (VMRoleEnum)agent.VMROLE == VMRoleEnum.HostDesktop)
+            if ((VMRoleEnum)agent.VMROLE == VMRoleEnum.HyperV_Host || (VMRoleEnum)agent.VMROLE == VMRoleEnum.HostDesktop)
             {
               lblHostName.Text = SALC.Agents.Values.Where(x => x.AGENTGUID == agent.PARENTAGENTGUID).FirstOrDefault().AGENTNAME ?? string.Empty;
             }
@@ -225,10 +225,10 @@ namespace Enterprise.Console.UI.AgentGrid
 		{
       switch ((AgentDeviceTypeEnum)agent.DEVICETYPE)
 			{
-        case AgentDeviceTypeEnum.Workstation:
+        case AgentDeviceTypeEnum.WindowsWorkstation:
 				case AgentDeviceTypeEnum.Desktop:
 				case AgentDeviceTypeEnum.Laptop:
-				case AgentDeviceTypeEnum.Server:
+				case AgentDeviceTypeEnum.WindowsServer:
 				// Unknown device types get the same layout as the standard desktop and server
 				// types.
 				default:
@@ -241,7 +241,7 @@ namespace Enterprise.Console.UI.AgentGrid
           lblWiFiMacAddress.Visible = false;
 					break;
 
-        case AgentDeviceTypeEnum.Android:
+        case AgentDeviceTypeEnum.android:
           {
             lblProductNameTitle.Visible = false;
             lblProductName.Visible = false;
@@ -270,7 +270,7 @@ namespace Enterprise.Console.UI.AgentGrid
           }
           break;
 
-        case AgentDeviceTypeEnum.Apple:
+        case AgentDeviceTypeEnum.Mac:
           {
             lblProductNameTitle.Visible = false;
             lblProductName.Visible = false;
@@ -474,7 +474,7 @@ namespace Enterprise.Console.UI.AgentGrid
 				case VMRoleEnum.StandardAgent:
 					break;
 
-				case VMRoleEnum.GuestServer:
+				case VMRoleEnum.HyperV_VM:
 				case VMRoleEnum.GuestDesktop:
 					lblLastThreatDatabaseCheckTitle.Visible = false;
 					lblLastThreatDatabaseCheck.Visible = false;
@@ -492,7 +492,7 @@ namespace Enterprise.Console.UI.AgentGrid
 					grpNote.Height += heightToRemove;
 					break;
 
-				case VMRoleEnum.HostServer:
+				case VMRoleEnum.HyperV_Host:
 				case VMRoleEnum.HostDesktop:
 					SetVMLableFormatting();
 					break;

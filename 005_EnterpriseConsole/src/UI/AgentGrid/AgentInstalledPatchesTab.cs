@@ -26,7 +26,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         public SiteAccessLayerClient SALC { get; set; }
 
-        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.Endpoints_Details_Installed__Patches; } }
+        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_INSTALLED_PATCHES; } }
 
         public AgentInstalledPatchesTab()
         {

@@ -36,7 +36,7 @@ namespace Enterprise.Console.UI.AgentGrid {
         /// </summary>
         public ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic {
             get {
-                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.SYSTEM_PATCHES;
+                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_MISSING_PATCHES;
             }
         }
 
@@ -59,7 +59,7 @@ namespace Enterprise.Console.UI.AgentGrid {
                     // Where runs lazily, so the filter is applied each time the binding source
                     // enumerates the list. Patches already installed are left out, so the grid
                     // lists only what the agent still lacks.
-                    patchDataBindingSource.DataSource = SALC.GetPatchesForAgent(AgentGuid).Where(a => a.PatchStatus != PatchStatusEnum.AlreadyInstalled);
+                    patchDataBindingSource.DataSource = SALC.GetPatchesForAgent(AgentGuid).Where(a => a.PatchStatus != PatchStatusEnum.Installed);
                     // Focus is restored by row handle, not by patch. If the refreshed list has
                     // changed, focus lands on whatever row now holds that position.
                     gvPatch.FocusedRowHandle = selectedAgentPatch;
@@ -273,7 +273,7 @@ namespace Enterprise.Console.UI.AgentGrid {
                 // The PatchDeploy command is queued for this one agent only; the install itself
                 // happens later. On failure the error is logged and no confirmation message is
                 // shown.
-                SALC.QueueAgentCommand(ZENVIVIO.Business.CommonSDK.Enums.DeferredWorkItemTypeEnum.PatchDeploy, string.Empty, true, new List<string>() { AgentGuid });
+                SALC.QueueAgentCommand(ZENVIVIO.Business.CommonSDK.Enums.DeferredWorkItemTypeEnum.PatchInstallation, string.Empty, true, new List<string>() { AgentGuid });
                 DevExpress.XtraEditors.XtraMessageBox.Show(StringResources.PatchInstallButtonFeedback, StringResources.RES_PC_PatchManagement_PageTitle);
             }
             catch(Exception ex) {

@@ -47,7 +47,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         public HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.S1210; }
+            get { return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_QUARANTINE; }
         }
 
         public AgentQuarantineTab()
@@ -179,7 +179,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private bool IsNotHyperVAgent(AgentData agentEntry)
         {
-            return agentEntry != null && (int)agentEntry.AGENTTYPE != (int)AgentTypeEnum.HyperV;
+            return agentEntry != null && (int)agentEntry.AGENTTYPE != (int)AgentTypeEnum.HyperVHost;
         }
 
         private void DetailsPopupMenu_CloseUp(object sender, EventArgs e)
@@ -338,22 +338,22 @@ namespace Enterprise.Console.UI.AgentGrid
 
         public void DeleteFromQuarantine(object sender, ItemClickEventArgs e)
         {
-            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.ThreatDelete, UnquarantineLevel.None);
+            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.DFQ, UnquarantineLevel.None);
         }
 
         public void UnquarantineThreat(object sender, ItemClickEventArgs e)
         {
-            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.ThreatUnquarantine, UnquarantineLevel.None);
+            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UNQ, UnquarantineLevel.None);
         }
 
         public void UnquarantineAndSendAnalysis(object sender, ItemClickEventArgs e)
         {
-            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.ThreatUnquarantine, UnquarantineLevel.SendFileForAnalysis);
+            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UNQ, UnquarantineLevel.UnquarantineAndSendForAnalysis);
         }
 
         public void SendForAnalysis(object sender, ItemClickEventArgs e)
         {
-            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.ThreatUnquarantine, UnquarantineLevel.SendFileOnly);
+            this.DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UNQ, UnquarantineLevel.SendForAnalysisOnly);
         }
 
         public void AllowThreat(object sender, ItemClickEventArgs e)
@@ -394,7 +394,7 @@ namespace Enterprise.Console.UI.AgentGrid
                     // Get the list that will need to be cleared
                     List<ThreatHeader> cleanThreatNameDataList = this.GetThreatList();
 
-                    if (UnquarantineLevel.SendFileOnly != unquarantineLevel)
+                    if (UnquarantineLevel.SendForAnalysisOnly != unquarantineLevel)
                     {
                         using (var confirmationDialog = new QuarantinedThreatAction(cleanThreatNameDataList, deferredWorkItemType, unquarantineLevel)
                             {
@@ -427,11 +427,11 @@ namespace Enterprise.Console.UI.AgentGrid
                         //This is the new format
                         if (label == null)
                         {
-                            if (unquarantineLevel == UnquarantineLevel.SendFileOnly)
+                            if (unquarantineLevel == UnquarantineLevel.SendForAnalysisOnly)
                             {
                                label = String.Format("{0};FPO", threatName.QuarantineID);
                             }
-                            else if (unquarantineLevel == UnquarantineLevel.SendFileForAnalysis)
+                            else if (unquarantineLevel == UnquarantineLevel.UnquarantineAndSendForAnalysis)
                             {
                                label = String.Format("{0};FP", threatName.QuarantineID);
 
@@ -445,7 +445,7 @@ namespace Enterprise.Console.UI.AgentGrid
                         SALC.QueueAgentCommand(deferredWorkItemType, label, true, new List<string> { AgentGuid });
                     }
 
-                    if (UnquarantineLevel.SendFileOnly == unquarantineLevel)
+                    if (UnquarantineLevel.SendForAnalysisOnly == unquarantineLevel)
                     {
                         NotificationControl notificationControl = new NotificationControl();
                         notificationControl.Show(this.FindForm(), "Send for Analysis", String.Format("Agent: {0} has been notified to send file for analysis.", agentEntry.AGENTNAME), false);

@@ -58,7 +58,7 @@ namespace Enterprise.Console.UI.AgentGrid
         {
             get
             {
-                return HelpTopicEnum.Agent_ConsoleConfiguration_ScanHistoryTab;
+                return HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_SCAN_HISTORY;
             }
         }
 

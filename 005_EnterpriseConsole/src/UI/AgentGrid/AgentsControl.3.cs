@@ -42,7 +42,7 @@ namespace Enterprise.Console.UI.AgentGrid
             // below.
             if (distinctSelectedAgents.Count == 1 && (int)distinctSelectedAgents.First() == 443)
             {
-                QueueDeferredWork(DeferredWorkItemTypeEnum.SoftwareUpgrade, string.Empty);
+                QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateSoftware, string.Empty);
                 return;
             }
 
@@ -67,7 +67,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
             // Yes sends 443 as the work item argument; No, or no prompt at all, sends an empty
             // string.
-            QueueDeferredWork(DeferredWorkItemTypeEnum.SoftwareUpgrade, retrieveLegacyEndpointOption == DialogResult.Yes ? 443.ToString() : string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateSoftware, retrieveLegacyEndpointOption == DialogResult.Yes ? 443.ToString() : string.Empty);
         }
 
         /// <summary>
@@ -178,7 +178,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private void SayHello(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            QueueDeferredWork(DeferredWorkItemTypeEnum.SayHello, string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.Hello, string.Empty);
         }
 
         private void CheckPolicyUpdate(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -352,7 +352,7 @@ namespace Enterprise.Console.UI.AgentGrid
                     ? string.Format(StringResources.AgentsControl_RebootRequested, selectedAgents.First().AGENTNAME)
                     : StringResources.AgentsControl_RebootRequestedMultipleComputers;
 
-                SALC.QueueAgentCommand(DeferredWorkItemTypeEnum.AgentReboot, string.Empty, true, guidList);
+                SALC.QueueAgentCommand(DeferredWorkItemTypeEnum.RebootAgentComputer, string.Empty, true, guidList);
                 using (var notify = new NotificationControl(DevExpress.XtraBars.Alerter.AlertFormLocation.BottomRight, 2000))
                     notify.Show(this, string.Empty, message);
 
@@ -397,17 +397,17 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private void InstallApprovedPatches(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateOSAndProductPatches, string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.PatchInstallation, string.Empty);
         }
 
         private void ScanForMissingPatches(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            QueueDeferredWork(DeferredWorkItemTypeEnum.CheckForSuggestedPatches, string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.PatchScanNow, string.Empty);
         }
 
         private void AbortScan(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            QueueDeferredWork(DeferredWorkItemTypeEnum.AbortScan, string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.CancelScan, string.Empty);
         }
 
         private void PauseScan(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -446,7 +446,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private void Disposition(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            QueueDeferredWork(DeferredWorkItemTypeEnum.GetDispositionOnAgent, string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.DispositionAgent, string.Empty);
             // The poll follows queuing so the disposition request is dispatched straight away.
             SALC.WakeupAndPollSite();
         }

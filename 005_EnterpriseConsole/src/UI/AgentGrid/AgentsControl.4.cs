@@ -165,7 +165,7 @@ namespace Enterprise.Console.UI.AgentGrid
       {
         // The empty data string is passed through to the queued UnInstall command; the GUIDs come
         // from the current selection.
-        QueueDeferredWork(DeferredWorkItemTypeEnum.UnInstall, string.Empty);
+        QueueDeferredWork(DeferredWorkItemTypeEnum.UninstallAgent, string.Empty);
       }
     }
 
@@ -201,7 +201,7 @@ namespace Enterprise.Console.UI.AgentGrid
       if (DialogResult.Yes == XtraMessageBox.Show(ParentForm, StringResources.RES_AgentsControl_RemoveFromCatalogQuestion,
         StringResources.RES_AgentsControl_RemoveAgents, MessageBoxButtons.YesNo, MessageBoxIcon.Question, MessageBoxDefaultButton.Button1))
       {
-        QueueDeferredWork(DeferredWorkItemTypeEnum.RemoveAgent, string.Empty);
+        QueueDeferredWork(DeferredWorkItemTypeEnum.RemoveAgentFromCatalog, string.Empty);
       }
     }
 

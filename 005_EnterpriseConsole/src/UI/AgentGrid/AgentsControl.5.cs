@@ -86,22 +86,22 @@ namespace Enterprise.Console.UI.AgentGrid
                         e.DisplayText = ((ThreatSeverityEnum)e.CellValue).Description();
                         switch ((ThreatSeverityEnum)e.CellValue)
                         {
-                            case ThreatSeverityEnum.Clean:
+                            case ThreatSeverityEnum.NoneFound:
                                 e.Appearance.BackColor = Color.White;
                                 break;
                             case ThreatSeverityEnum.Potential:
                                 e.Appearance.BackColor = Color.LightYellow;
                                 break;
-                            case ThreatSeverityEnum.Moderate:
+                            case ThreatSeverityEnum.LessCritical:
                                 e.Appearance.BackColor = Color.Gold;
                                 break;
-                            case ThreatSeverityEnum.Elevated:
+                            case ThreatSeverityEnum.ModeratelyCritical:
                                 e.Appearance.BackColor = Color.Orange;
                                 break;
-                            case ThreatSeverityEnum.High:
+                            case ThreatSeverityEnum.HighlyCritical:
                                 e.Appearance.BackColor = Color.OrangeRed;
                                 break;
-                            case ThreatSeverityEnum.Severe:
+                            case ThreatSeverityEnum.ExtremelyCritical:
                                 e.Appearance.BackColor = Color.Red;
                                 break;
                         }
@@ -119,10 +119,10 @@ namespace Enterprise.Console.UI.AgentGrid
                             case AgentStatusEnum.AgentUpdateHasCompleted:
                             case AgentStatusEnum.ConnectCompleteUnknownResult:
                             case AgentStatusEnum.VirusScanStarted:
-                            case AgentStatusEnum.Scanning:
+                            case AgentStatusEnum.BeginScanning:
                             case AgentStatusEnum.DisconnecitngFromSite:
                             case AgentStatusEnum.AssetsUploadedSuccessfully:
-                            case AgentStatusEnum.PatchScanCompleted:
+                            case AgentStatusEnum.InstallationComplete:
                             case AgentStatusEnum.WaitingForDispositioningResult:
                                 e.Appearance.BackColor = this._clrScanningBackground;
                                 e.Appearance.ForeColor = this._clrScanningForeground;
@@ -141,7 +141,7 @@ namespace Enterprise.Console.UI.AgentGrid
                                 e.Appearance.ForeColor = this._clrNormalOperationForeground;
                                 break;
 
-                            case AgentStatusEnum.LoginFailed:
+                            case AgentStatusEnum.DeploymentFailed_LoginFailed:
                                 e.Appearance.BackColor = this._clrInactiveBackground;
                                 e.Appearance.ForeColor = this._clrInactiveForeground;
                                 break;
@@ -155,12 +155,12 @@ namespace Enterprise.Console.UI.AgentGrid
                                 e.Appearance.ForeColor = this._clrProblemForeground;
                                 break;
 
-                            case AgentStatusEnum.AgentIsShuttingDown:
+                            case AgentStatusEnum.AgentShutdown:
                                 e.Appearance.BackColor = this._clrAgentShutdownBackground;
                                 e.Appearance.ForeColor = this._clrAgentShutdownForeground;
                                 break;
 
-                            case AgentStatusEnum.DefinitionUpdated:
+                            case AgentStatusEnum.DefsUpdateComplete:
                                 e.Appearance.BackColor = this._clrUpdatingDefsBackground;
                                 e.Appearance.ForeColor = this._clrUpdatingDefsForeground;
                                 break;
@@ -182,10 +182,10 @@ namespace Enterprise.Console.UI.AgentGrid
 
                             case AgentStatusEnum.DeploymentScheduled:
                             case AgentStatusEnum.DeploymentCancelled:
-                            case AgentStatusEnum.DeploymentInProgress:
+                            case AgentStatusEnum.DeployingInstaller:
                             case AgentStatusEnum.DeploymentPending:
                             case AgentStatusEnum.UnableToStartDeployment:
-                            case AgentStatusEnum.DownloadingInstaller:
+                            case AgentStatusEnum.DownloadingMSI:
                             case AgentStatusEnum.UpgradeAvailable:
                                 e.Appearance.BackColor = this._clrDeployingBackground;
                                 e.Appearance.ForeColor = this._clrDeployingForeground;
@@ -291,16 +291,16 @@ namespace Enterprise.Console.UI.AgentGrid
         {
             using (new WaitCursorChanger(this))
             {
-                if (agent.DEVICETYPE == (int)AgentDeviceTypeEnum.AndroidPhoneOrTablet ||
-                    agent.DEVICETYPE == (int)AgentDeviceTypeEnum.iOSPhone)
+                if (agent.DEVICETYPE == (int)AgentDeviceTypeEnum.android ||
+                    agent.DEVICETYPE == (int)AgentDeviceTypeEnum.ios)
                 {
                     if (this.SALC.GetAgentByGuid(agent.AGENTGUID) == null)
                     {
                         this._notify.NotifyImage = SystemIcons.Information.ToBitmap();
                         this._notify.Show(
                             this,
-                            agent.DEVICETYPE == (int)AgentDeviceTypeEnum.AndroidPhoneOrTablet ? StringResources.RES_PC_AndroidPolicySettings_PageTitle : StringResources.RES_PC_iOSPolicySettings_PageTitle,
-                            agent.DEVICETYPE == (int)AgentDeviceTypeEnum.AndroidPhoneOrTablet ? StringResources.RES_AndroidDeviceIsNoLongerAvailable : StringResources.RES_iOSDeviceIsNoLongerAvailable,
+                            agent.DEVICETYPE == (int)AgentDeviceTypeEnum.android ? StringResources.RES_PC_AndroidPolicySettings_PageTitle : StringResources.RES_PC_iOSPolicySettings_PageTitle,
+                            agent.DEVICETYPE == (int)AgentDeviceTypeEnum.android ? StringResources.RES_AndroidDeviceIsNoLongerAvailable : StringResources.RES_iOSDeviceIsNoLongerAvailable,
                             false);
                         return;
                     }

@@ -64,9 +64,9 @@ namespace Enterprise.Console.UI.AgentGrid {
                     // Hosts and guests take their role editor before roaming or device type is
                     // looked at, so a roaming guest still shows as a guest.
                     VMRoleEnum role = (VMRoleEnum)row.VMROLE;
-                    if (role == VMRoleEnum.HyperVHost) {
+                    if (role == VMRoleEnum.HyperV_Host) {
                         e.RepositoryItem = repositoryItemHyperLinkEdit1;
-                    } else if (role == VMRoleEnum.Guest) {
+                    } else if (role == VMRoleEnum.HyperV_VM) {
                         e.RepositoryItem = repositoryItemTextEdit2;
                     } else {
                         if (row.ISROAMING) {
@@ -75,11 +75,11 @@ namespace Enterprise.Console.UI.AgentGrid {
                             // A device type other than workstation, server or laptop leaves the
                             // default editor for this cell.
                             ComputerTypeEnum computerType = (ComputerTypeEnum)row.COMPUTERTYPE;
-                            if (computerType == ComputerTypeEnum.Workstation) {
+                            if (computerType == ComputerTypeEnum.WORKSTATION) {
                                 e.RepositoryItem = repositoryItemWorkstation;
-                            } else if (computerType == ComputerTypeEnum.Server) {
+                            } else if (computerType == ComputerTypeEnum.SERVER) {
                                 e.RepositoryItem = repositoryItemServer;
-                            } else if (computerType == ComputerTypeEnum.Laptop) {
+                            } else if (computerType == ComputerTypeEnum.LAPTOP) {
                                 e.RepositoryItem = repositoryItemLaptop;
                             }
                         }
@@ -89,7 +89,7 @@ namespace Enterprise.Console.UI.AgentGrid {
                 AgentData row = (AgentData)gvAgents.GetRow(e.RowHandle);
 
                 // Only show hyperlink when in deployFailed status.
-                if (row.AGENTSTATUSENUM == AgentStatusEnum.DeployFailed) {
+                if (row.AGENTSTATUSENUM == AgentStatusEnum.DeploymentFailed) {
                     e.RepositoryItem = repositoryItemHyperLinkEdit1;
                 }
             }
@@ -101,17 +101,17 @@ namespace Enterprise.Console.UI.AgentGrid {
                 // This text follows the same role-first order as the cell editor, but alerts and
                 // roaming are not reflected in it.
                 VMRoleEnum role = (VMRoleEnum)row.VMROLE;
-                if (role == VMRoleEnum.HyperVHost) {
+                if (role == VMRoleEnum.HyperV_Host) {
                     e.DisplayText = "H";
-                } else if (role == VMRoleEnum.Guest) {
+                } else if (role == VMRoleEnum.HyperV_VM) {
                     e.DisplayText = "VM";
                 } else {
                     ComputerTypeEnum computerType = (ComputerTypeEnum)row.COMPUTERTYPE;
-                    if (computerType == ComputerTypeEnum.Workstation) {
+                    if (computerType == ComputerTypeEnum.WORKSTATION) {
                         e.DisplayText = "W";
-                    } else if (computerType == ComputerTypeEnum.Server) {
+                    } else if (computerType == ComputerTypeEnum.SERVER) {
                         e.DisplayText = "S";
-                    } else if (computerType == ComputerTypeEnum.Laptop) {
+                    } else if (computerType == ComputerTypeEnum.LAPTOP) {
                         e.DisplayText = "L";
                     } else {
                         e.DisplayText = string.Empty;

@@ -380,7 +380,7 @@ namespace Enterprise.Console.UI.AgentGrid
 				AgentData aVal = gvAgents.GetRow(hitInfo.RowHandle) as AgentData;
                 
                 // Show the form if it is a HyperV host
-                if (aVal.VMROLE == (int)VMRoleEnum.HyperVHost)
+                if (aVal.VMROLE == (int)VMRoleEnum.HyperV_Host)
                 {
                     HyperVInstallerDialog.CreateStandAloneHyperVMSIPackage(SALC);
                 }
@@ -394,7 +394,7 @@ namespace Enterprise.Console.UI.AgentGrid
 				AgentData aVal = gvAgents.GetRow(hitInfo.RowHandle) as AgentData;
 				// A status cell click only acts when the agent is pending restart. Any other
 				// status is ignored.
-				if (aVal.AGENTSTATUSENUM == AgentStatusEnum.PendingRestart)
+				if (aVal.AGENTSTATUSENUM == AgentStatusEnum.RebootRequired)
 				{
 					IssueRestart(true);
 				}
@@ -412,7 +412,7 @@ namespace Enterprise.Console.UI.AgentGrid
 		    this.SALC.Agents.TryGetValue(agentGUID, out aData);
 		    if (aData != null)
 		    {
-			    bReturn = (aData.VMROLE == (int)VMRoleEnum.HyperVHost);
+			    bReturn = (aData.VMROLE == (int)VMRoleEnum.HyperV_Host);
 		    }
 
 		    return bReturn;
@@ -426,8 +426,8 @@ namespace Enterprise.Console.UI.AgentGrid
 				// scope. The site is woken and polled in every case.
 				if(PolicyGuids.FirstOrDefault() != null)
 				{
-					if(SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.Mobile ||
-					   SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.OnPremMobile)
+					if(SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.Android ||
+					   SALC.Policies[PolicyGuids.FirstOrDefault()].PolicyType == (int)PolicyTypeEnum.iOS)
 					{
 						SALC.RefreshMobileData();
 					}

@@ -295,7 +295,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
             // Defaults to the per-policy view. The top-ten views must set Query before
             // InitializeAgentGrid is called.
-            Query = AgentControlQueryEnum.ForPolicy;
+            Query = AgentControlQueryEnum.AllAgentsOnPolicy;
         }
 
         /// <summary>
@@ -420,12 +420,12 @@ namespace Enterprise.Console.UI.AgentGrid
                 // ten computers rank first.
                 switch (Query)
                 {
-                    case AgentControlQueryEnum.ForPolicy:
+                    case AgentControlQueryEnum.AllAgentsOnPolicy:
                         // Invoke blocks the raising thread until the UI thread has applied the
                         // update, so notifications are handled one at a time and in order.
                         Invoke(new UpdateAgentGridDelegate(UpdateAgentGridData), e);
                         break;
-                    case AgentControlQueryEnum.NewestAgents:
+                    case AgentControlQueryEnum.TenNewest:
                     case AgentControlQueryEnum.DetectionsFound:
                     case AgentControlQueryEnum.NoDetectionsFound:
                     default:
@@ -447,7 +447,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
                 switch (Query)
                 {
-                    case AgentControlQueryEnum.ForPolicy:
+                    case AgentControlQueryEnum.AllAgentsOnPolicy:
                         {
                             // The embedded navigator is shown only for the full per-policy list.
                             // The fixed top-ten lists have nothing to page through.
@@ -462,7 +462,7 @@ namespace Enterprise.Console.UI.AgentGrid
                             agentDataBindingSource.DataSource = queryResults;
                         }
                         break;
-                    case AgentControlQueryEnum.NewestAgents:
+                    case AgentControlQueryEnum.TenNewest:
                         // Newest by creation time. For example, with 25 protected computers, the
                         // 10 with the latest CREATEDAT are listed, and fewer than 10 computers
                         // list them all.
@@ -485,7 +485,7 @@ namespace Enterprise.Console.UI.AgentGrid
                         // newest scan first.
                         agentDataBindingSource.DataSource =
                             SALC.ProtectedComputers.Values.Where(a => a.LASTDETECTIONAT == a.LASTSCANCOMPLETEAT &&
-                                                                      a.MOSTSEVERELEVELFOUNDENUM != ThreatSeverityEnum.None).
+                                                                      a.MOSTSEVERELEVELFOUNDENUM != ThreatSeverityEnum.NoneFound).
                                                                       OrderByDescending(a => a.LASTSCANCOMPLETEAT).Take(10).ToList();
                         grdAgents.UseEmbeddedNavigator = false;
                         break;

@@ -147,7 +147,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
         #region IAgentTabPage Members
 
-        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HISTORY_URL_FILTERING; } }
+        public HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_FILTERED_CONTENT_HISTORY; } }
 
         #endregion
     }

@@ -152,7 +152,7 @@ namespace Enterprise.Console.UI.AgentGrid
 		{
 			get
 			{
-				return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.LastScanSummaryTab;
+				return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_AGENT_DETAILS_LAST_SCAN_SUMMARY;
 			}
 		}
 

@@ -86,8 +86,8 @@ namespace Enterprise.Console.UI.AgentInstallation
 		private void btnInstall_Click(object sender, System.EventArgs e)
 		{
 			//check if trial license and if trial, that app did not add more than the 5 licenses
-            if (SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.Evaluation 
-                        || SALC.VssLicense.LicenseStatus ==  Arsenal.Licensing.LicenseStatusEnum.Expired)
+            if (SALC.VssLicense.LicenseStatus == Arsenal.Licensing.LicenseStatusEnum.NoKeyEvaluation 
+                        || SALC.VssLicense.LicenseStatus ==  Arsenal.Licensing.LicenseStatusEnum.ValidExpired)
 			{
 				
 				// Only evaluation or expired licences are capped; the new selection plus agents

@@ -385,7 +385,7 @@ namespace Enterprise.Console.UI.AgentInstallation
                 {
                     // Non-directory mode lists each domain or workgroup found on the network as a
                     // flat top-level node.
-                    NetworkSniffer networks = new NetworkSniffer(ServerType.DomainEnum, null);
+                    NetworkSniffer networks = new NetworkSniffer(ServerType.SV_TYPE_DOMAIN_ENUM, null);
 
                     for (int i = 0; i < networks.Length; i++)
                     {
@@ -736,7 +736,7 @@ namespace Enterprise.Console.UI.AgentInstallation
             // The trial cap counts the active agents, plus one when a typed name is waiting, plus
             // the selected rows. For example, 3 active + 1 typed + 2 selected = 6, which is over 5
             // and is refused.
-            if (SALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial)
+            if (SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation)
             {
                 if (SALC.GetActiveAgentsCount() + (this.txtComputerNameOrIP.Text.Length > 0 ? 1 : 0) + this.gvComputers.SelectedRowsCount > 5)
                 {
@@ -767,7 +767,7 @@ namespace Enterprise.Console.UI.AgentInstallation
         private void btnInstall_Click(object sender, EventArgs e)
         {
             // This check also covers expired trials, but it does not count any typed name.
-            if (SALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial || SALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial_Expired)
+            if (SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation || SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluationExpired)
             {
                 if (SALC.GetActiveAgentsCount() + this.gvComputers.SelectedRowsCount > 5)
                 {
@@ -797,7 +797,7 @@ namespace Enterprise.Console.UI.AgentInstallation
         {
             // A single typed install is refused once 5 agents are active, and only on an active
             // trial.
-            if (SALC.VssLicense.LicenseStatus == LicenseStatusEnum.Trial && SALC.GetActiveAgentsCount() >= 5)
+            if (SALC.VssLicense.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation && SALC.GetActiveAgentsCount() >= 5)
             {
                 XtraMessageBox.Show(this, string.Format(StringResources.AddAndInstallAgents_TrialErrorDialogTooMany, Environment.NewLine), StringResources.AddAndInstallAgents_TrialErrorDialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;

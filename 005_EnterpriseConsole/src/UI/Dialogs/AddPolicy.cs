@@ -74,25 +74,25 @@ namespace Enterprise.Console.UI.Dialogs
             List<PolicyXmlData> sortedPolicies;
             switch (_currentPolicyType)
             {
-                case PolicyTypeEnum.SERVER:
+                case PolicyTypeEnum.Windows:
                     sortedPolicies = policies.Where(p => p.IsDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsDefault && p.PolicyType == (int)PolicyTypeEnum.SERVER).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsDefault && p.PolicyType == (int)PolicyTypeEnum.Windows).OrderBy(p => p.DisplayName));
                     break;
-                case PolicyTypeEnum.MAC:
+                case PolicyTypeEnum.Mac:
                     sortedPolicies = policies.Where(p => p.IsMacDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsMacDefault && p.PolicyType == (int)PolicyTypeEnum.MAC).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsMacDefault && p.PolicyType == (int)PolicyTypeEnum.Mac).OrderBy(p => p.DisplayName));
                     break;
-                case PolicyTypeEnum.IOS:
+                case PolicyTypeEnum.iOS:
                     sortedPolicies = policies.Where(p => p.IsiOSDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsiOSDefault && p.PolicyType == (int)PolicyTypeEnum.IOS).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsiOSDefault && p.PolicyType == (int)PolicyTypeEnum.iOS).OrderBy(p => p.DisplayName));
                     break;
-                case PolicyTypeEnum.ANDROID:
+                case PolicyTypeEnum.Android:
                     sortedPolicies = policies.Where(p => p.IsAndroidDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsAndroidDefault && p.PolicyType == (int)PolicyTypeEnum.ANDROID).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsAndroidDefault && p.PolicyType == (int)PolicyTypeEnum.Android).OrderBy(p => p.DisplayName));
                     break;
-                case PolicyTypeEnum.HYPERV:
+                case PolicyTypeEnum.HyperV:
                     sortedPolicies = policies.Where(p => p.IsHyperVDefault).ToList();
-                    sortedPolicies.AddRange(policies.Where(p => !p.IsHyperVDefault && p.PolicyType == (int)PolicyTypeEnum.HYPERV).OrderBy(p => p.DisplayName));
+                    sortedPolicies.AddRange(policies.Where(p => !p.IsHyperVDefault && p.PolicyType == (int)PolicyTypeEnum.HyperV).OrderBy(p => p.DisplayName));
                     break;
                 default:
                     sortedPolicies = policies.Where(p => p.IsDefault || p.IsMacDefault).ToList();

@@ -55,7 +55,7 @@ namespace Enterprise.Console.UI.Dialogs
                 string oldPassword = _currentVssConfig.DBConnectionData.Password;
                 DatabaseTypeEnum oldDbTypeId = (DatabaseTypeEnum)_currentVssConfig.DBConnectionData.DBTypeID;
 
-                _currentVssConfig.DBConnectionData.DBTypeID = rbUseBuiltInDatabase.Checked ? (int)DatabaseTypeEnum.Builtin : (int)DatabaseTypeEnum.MSSQLServer;
+                _currentVssConfig.DBConnectionData.DBTypeID = rbUseBuiltInDatabase.Checked ? (int)DatabaseTypeEnum.SQLite : (int)DatabaseTypeEnum.MsSqlServer;
                 _currentVssConfig.DBConnectionData.DataSource = CleanMSSqlServerFromInitialInstance( );
                 _currentVssConfig.DBConnectionData.InitialCatalog = txtDatabase.Text;
                 _currentVssConfig.DBConnectionData.IsIntegratedSecurity = cboAuthenticationType.SelectedIndex == 0;
@@ -201,7 +201,7 @@ namespace Enterprise.Console.UI.Dialogs
             }
 
             // The type is checked last, so switching radio buttons alone counts as a change.
-            int selectedDbTypeId = rbUseBuiltInDatabase.Checked ? (int)DatabaseTypeEnum.Builtin : (int)DatabaseTypeEnum.MSSQLServer;
+            int selectedDbTypeId = rbUseBuiltInDatabase.Checked ? (int)DatabaseTypeEnum.SQLite : (int)DatabaseTypeEnum.MsSqlServer;
 
             return _currentVssConfig.DBConnectionData.DBTypeID != selectedDbTypeId;
         }
@@ -216,7 +216,7 @@ namespace Enterprise.Console.UI.Dialogs
         private void DatabaseSelector_Load( object sender, EventArgs e )
         {
             // Make the server and database name read-only if MS SQL Server is selected.
-            if( _salc.VssConfig.DBConnectionData.DBTypeID == (int)DatabaseTypeEnum.Builtin )
+            if( _salc.VssConfig.DBConnectionData.DBTypeID == (int)DatabaseTypeEnum.SQLite )
             {
                 rbUseBuiltInDatabase.Checked = true;
             }
@@ -259,7 +259,7 @@ namespace Enterprise.Console.UI.Dialogs
                 DBConnectionXmlData connectionData = new DBConnectionXmlData( )
                 {
                     DataSource = CleanMSSqlServerFromInitialInstance( ),
-                    DBTypeID = rbUseBuiltInDatabase.Checked ? (int)DatabaseTypeEnum.Builtin : (int)DatabaseTypeEnum.MSSQLServer,
+                    DBTypeID = rbUseBuiltInDatabase.Checked ? (int)DatabaseTypeEnum.SQLite : (int)DatabaseTypeEnum.MsSqlServer,
                     InitialCatalog = txtDatabase.Text,
                     IsIntegratedSecurity = cboAuthenticationType.SelectedIndex == 0 ? true : false,
                     PasswordClearText = txtPassword.Text,

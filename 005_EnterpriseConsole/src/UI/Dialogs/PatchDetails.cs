@@ -32,7 +32,7 @@ namespace Enterprise.Console.UI.Dialogs
             // A null or empty guid means all endpoint policies; the list is taken once here, so
             // policies added later are not picked up until the dialog is reopened.
             if (string.IsNullOrEmpty(policyGuid))
-                _policyGuids = (from p in _salc.Policies.Values where p.PolicyType == (int)PolicyTypeEnum.Endpoint select p.GUID).ToList();
+                _policyGuids = (from p in _salc.Policies.Values where p.PolicyType == (int)PolicyTypeEnum.Windows select p.GUID).ToList();
             else
                 _policyGuids.Add(policyGuid);
         }
@@ -132,7 +132,7 @@ namespace Enterprise.Console.UI.Dialogs
             // KeyPreview is on, so F1 reaches the form even while the grid has focus.
             if (e.KeyCode == Keys.F1)
             {
-                HelpManager.ShowHelp(this, HelpTopicEnum.PatchDetailDialog);
+                HelpManager.ShowHelp(this, HelpTopicEnum.HELP_POLICY_PATCH_MANAGEMENT_INDIVDUALLY);
             }
         }
     }

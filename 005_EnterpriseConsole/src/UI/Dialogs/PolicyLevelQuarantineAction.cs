@@ -304,7 +304,7 @@ namespace Enterprise.Console.UI.Dialogs
         {
             // Only Delete and Unquarantine reach here, so anything other than Unquarantine is
             // queued as Delete.
-            DeferredWorkItemTypeEnum workItemType = (PolicyLevelAction == PolicyLevelActionEnum.Unquarantine) ? DeferredWorkItemTypeEnum.Unquarantine : DeferredWorkItemTypeEnum.Delete;
+            DeferredWorkItemTypeEnum workItemType = (PolicyLevelAction == PolicyLevelActionEnum.Unquarantine) ? DeferredWorkItemTypeEnum.UNQ : DeferredWorkItemTypeEnum.DFQ;
             List<AgentDWDataPair> values = new List<AgentDWDataPair>();
 
             foreach (var policy in _selectedPolicies)

@@ -120,7 +120,7 @@ namespace Enterprise.Console.UI.Dialogs
         {
             if (e.KeyCode == System.Windows.Forms.Keys.F1)
             {
-                HelpManager.ShowHelp(this, HelpTopicEnum.ProtectedByAnotherSite);
+                HelpManager.ShowHelp(this, HelpTopicEnum.HELP_CONSOLE_AGENTS_PROTECTED_BY_ANOTHER_VSS);
             }
         }
 

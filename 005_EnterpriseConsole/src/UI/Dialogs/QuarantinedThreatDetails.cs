@@ -179,22 +179,22 @@ namespace Enterprise.Console.UI.Dialogs
 
         private void barDeleteQuar_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.RemoveQuarantinedThreats, UnquarantineLevel.Standard);
+            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.DFQ, UnquarantineLevel.Standard);
         }
 
         private void barUnquarantine_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UnQuarantineItems, UnquarantineLevel.Standard);
+            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UNQ, UnquarantineLevel.Standard);
         }
 
         private void barUnqaurAnalysis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UnQuarantineItems, UnquarantineLevel.AnalysisMode);
+            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UNQ, UnquarantineLevel.AnalysisMode);
         }
 
         private void barAnalysis_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UnQuarantineItems, UnquarantineLevel.FalsePositiveOverride);
+            DoQuarantinedThreatAction(DeferredWorkItemTypeEnum.UNQ, UnquarantineLevel.FalsePositiveOverride);
         }
 
         private void grdQuarantinedItems_MouseUp(object sender, MouseEventArgs e)

@@ -47,7 +47,7 @@ namespace Enterprise.Console.UI.Dialogs
 			{
 				if (!string.IsNullOrEmpty(_agentGuid))
 				{
-					_salc.QueueAgentCommand(DeferredWorkItemTypeEnum.RemoveAgent, string.Empty, true, new List<string> { _agentGuid });
+					_salc.QueueAgentCommand(DeferredWorkItemTypeEnum.RemoveAgentFromCatalog, string.Empty, true, new List<string> { _agentGuid });
 				}
 				DialogResult = DialogResult.Yes;
 			}

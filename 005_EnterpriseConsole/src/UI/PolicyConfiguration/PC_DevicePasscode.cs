@@ -40,7 +40,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.ControlADPolicies; }
+            get { return HelpTopicEnum.HELP_POLICY_IOS_DEVICEPASSCODE_SETTINGS; }
         }
 
         /// <summary>

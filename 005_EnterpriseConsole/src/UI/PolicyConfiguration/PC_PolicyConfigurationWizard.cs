@@ -178,11 +178,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             // topics.
             if (wizardControl1.SelectedPage == welcomeWizardPage1)
             {
-                HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.PolicyEditorWizard_BeginTopic);
+                HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_PC_CONFIG_WIZARD_WELCOME);
             }
             else if (wizardControl1.SelectedPage == completionWizardPage1)
             {
-                HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.PolicyEditorWizard_EndTopic);
+                HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_PC_CONFIG_WIZARD_COMPLETION);
             }
             else
             {

@@ -13,7 +13,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
         // property accessor for help button topic ID
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.SCN_GroupPolicy; }
+            get { return HelpTopicEnum.HELP_POLICY_EDITOR_SUMMARY; }
         }
 
         public TreeListNodes Nodes

@@ -170,14 +170,14 @@ namespace Enterprise.Console.UI.PolicyConfiguration
         {
             switch (policyTypeEnum)
             {
-                case PolicyTypeEnum.VSE:
+                case PolicyTypeEnum.Windows:
                 case PolicyTypeEnum.Mac:
                     tlPolicyPages.Nodes.FirstNode.ExpandAll();
                     break;
                 case PolicyTypeEnum.Android:
                     tlPolicyPages.GetNodeByVisibleIndex(0).ExpandAll();
                     break;
-                case PolicyTypeEnum.HyperVGuest:
+                case PolicyTypeEnum.HyperV:
                     tlPolicyPages.GetNodeByVisibleIndex(0).ExpandAll();
                     break;
                 default:
@@ -189,11 +189,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration
         {
             switch (policyType)
             {
-                case PolicyTypeEnum.VSE:
+                case PolicyTypeEnum.Windows:
                 case PolicyTypeEnum.Mac:
                     tlPolicyPages.FocusedNode = tlPolicyPages.Nodes.FirstNode.FirstNode;
                     break;
-                case PolicyTypeEnum.IOS:
+                case PolicyTypeEnum.iOS:
                     tlPolicyPages.FocusedNode = tlPolicyPages.GetNodeByVisibleIndex(0);
                     break;
                 case PolicyTypeEnum.Android:
@@ -202,7 +202,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
                     // which page gets focus.
                     tlPolicyPages.FocusedNode = tlPolicyPages.GetNodeByVisibleIndex(2);
                     break;
-                case PolicyTypeEnum.HyperVGuest:
+                case PolicyTypeEnum.HyperV:
                     tlPolicyPages.FocusedNode = tlPolicyPages.GetNodeByVisibleIndex(1);
                     break;
                 default:
@@ -578,7 +578,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             _hyperVNodes.Add(nodeId);
 
             string deepScanLabel = string.Empty;
-            if (policyTypeEnum != PolicyTypeEnum.VSE)
+            if (policyTypeEnum != PolicyTypeEnum.Windows)
                 deepScanLabel = StringResources.RES_FullScanNodeLabel;
             else
                 deepScanLabel = StringResources.RES_DeepScanNodeLabel;
@@ -595,7 +595,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             _zenvivioPremiumNodes.Add(_customScanNode.Id);
 
             string quickScanLabel = string.Empty;
-            if (policyTypeEnum != PolicyTypeEnum.VSE)
+            if (policyTypeEnum != PolicyTypeEnum.Windows)
                 quickScanLabel = StringResources.RES_IncrementalScanNodeLabel;
             else
                 quickScanLabel = StringResources.RES_QuickScanNodeLabel;
@@ -877,7 +877,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
 
                     if (sourceNode.Tag.GetType() == typeof(PC_DeepScan))
                     {
-                        if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperVGuest)
+                        if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperV)
                             targetNode.SetValue(0, StringResources.RES_FullScanNodeLabel);
                         else
                             targetNode.SetValue(0, StringResources.RES_DeepScanNodeLabel);
@@ -885,7 +885,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
                     }
                     else if (sourceNode.Tag.GetType() == typeof(Enterprise.Console.UI.PolicyConfiguration.Scanning.PC_QuickScan))
                     {
-                        if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperVGuest)
+                        if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperV)
                             targetNode.SetValue(0, StringResources.RES_IncrementalScanNodeLabel);
                         else
                             targetNode.SetValue(0, StringResources.RES_QuickScanNodeLabel);
@@ -910,14 +910,14 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             // _activeProtectionNode and _emailActiveProtectionNode.
             if (node.Id == _deepScanNode.Id)
             {
-                if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperVGuest)
+                if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperV)
                     node.SetValue(0, StringResources.RES_FullScanNodeLabel);
                 else
                     node.SetValue(0, StringResources.RES_DeepScanNodeLabel);
             }
             if (node.Id == _quickScanNode.Id)
             {
-                if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperVGuest)
+                if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperV)
                     node.SetValue(0, StringResources.RES_IncrementalScanNodeLabel);
                 else
                     node.SetValue(0, StringResources.RES_QuickScanNodeLabel);
@@ -926,7 +926,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
             {
                 if (_currentSALC.IsEndpointSecurity)
                 {
-                    if (_currentPolicyXml.PolicyType != (int)PolicyTypeEnum.HyperVGuest)
+                    if (_currentPolicyXml.PolicyType != (int)PolicyTypeEnum.HyperV)
                         node.SetValue(0, StringResources.RES_AdvancedActiveProtectionNodeLabel);
                     else
                         node.SetValue(0, StringResources.RES_ActiveProtectionNodeLabel);
@@ -961,21 +961,21 @@ namespace Enterprise.Console.UI.PolicyConfiguration
                             ProcessNodes(n, _androidNodes);
                         }
                     }
-                    else if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.IOS)
+                    else if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.iOS)
                     {
                         foreach (TreeListNode n in tlPolicyPages.Nodes)
                         {
                             ProcessNodes(n, _iOSNodes);
                         }
                     }
-                    else if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperVGuest)
+                    else if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.HyperV)
                     {
                         foreach (TreeListNode n in tlPolicyPages.Nodes)
                         {
                             ProcessNodes(n, _hyperVNodes);
                         }
                     }
-                    else if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.VSE)
+                    else if (_currentPolicyXml.PolicyType == (int)PolicyTypeEnum.Windows)
                     {
                         // VSE policies pick their node set from the site's edition, not from the
                         // policy. Standard sites get _zenvivioNodes and all others get the premium

@@ -13,7 +13,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
     private DevExpress.XtraTreeList.TreeList tlNetworks;
     private DevExpress.XtraTreeList.Columns.TreeListColumn tlcNetwork;
 
-    public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic { get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Manage_Policies_Create_Mobile_Device_Management_iOS_WiFi_Networks; } }
+    public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic { get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_IOS_WIFINETWORKS_SETTINGS; } }
 
     private WiFiPolicyXmlData SelectedWiFiNetwork
     {

@@ -261,7 +261,7 @@ namespace Enterprise.Console.UI.Tools
                         if (tlDomains.FocusedNode.Tag == null)
                         {                            
                             Logger.Instance.Trace("Enumerating browse list for domain {0}.", domain);
-                            ns = new NetworkSniffer(Arsenal.Data.ServerType.NT | Arsenal.Data.ServerType.SQLServer | Arsenal.Data.ServerType.Domain, domain);
+                            ns = new NetworkSniffer(Arsenal.Data.ServerType.SV_TYPE_NT | Arsenal.Data.ServerType.SV_TYPE_SQLSERVER | Arsenal.Data.ServerType.SV_TYPE_DOMAIN_CTRL, domain);
                             Logger.Instance.Trace("Found {0} entries in browse list.", ns.Length.ToString());
                             tlDomains.FocusedNode.Tag = ns;
                             

@@ -44,7 +44,7 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             get
             {
-                return HelpTopicEnum.CONSOLE_CONFIGURATION_SETTINGS_ADVANCED;
+                return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_ADVANCED_SETTINGS;
             }
         }
 

@@ -26,7 +26,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.General_Page_PostInstallWizard_AgentInstallationMethod; }
+            get { return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_AUTO_DEPLOY_SETTINGS; }
         }
 
         #endregion

@@ -124,7 +124,7 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             get
             {
-                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.VE_AgentPackages_HelpTopic;
+                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_DEPLOYMENT;
             }
         }
 

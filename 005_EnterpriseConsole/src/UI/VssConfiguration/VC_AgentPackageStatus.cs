@@ -19,7 +19,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 	{
 		public override HelpTopicEnum HelpTopic
 		{
-			get { return HelpTopicEnum.W_AgentCreatePackage; }
+			get { return HelpTopicEnum.HELP_DEPLOYMENT; }
 		}
 
 
@@ -246,7 +246,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 								this.btnRetryDefinitionDownload.Visible = false;
 								this.btnRetryDefinitionDownload.Enabled = false;
 							break;
-							case Arsenal.Data.VssSubSystemStatusEnum.Busy:
+							case Arsenal.Data.VssSubSystemStatusEnum.InProgress:
 								status = VC_PostInstallWizardTask.TaskStatus.Running;
 								this.btnRetryDefinitionDownload.Visible = false;
 								this.btnRetryDefinitionDownload.Enabled = false;
@@ -306,7 +306,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 							this.btnRetryAgentDownload.Visible = false;
 							this.btnRetryAgentDownload.Enabled = false;
 							break;
-						case Arsenal.Data.VssSubSystemStatusEnum.Busy:
+						case Arsenal.Data.VssSubSystemStatusEnum.InProgress:
 							status = VC_PostInstallWizardTask.TaskStatus.Running;
 							this.btnRetryAgentDownload.Visible = false;
 							this.btnRetryAgentDownload.Enabled = false;

@@ -42,7 +42,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Config_Agents; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_AGENT_SOFTWARE; }
         }
 
         public VC_Agents() 

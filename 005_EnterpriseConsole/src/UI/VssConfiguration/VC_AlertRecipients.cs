@@ -58,7 +58,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Config_AlertRecipients; }
+            get { return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_ALERTRECIPIENTS; }
         }
 
         public override void LoadConfigValues()

@@ -20,7 +20,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Config_AutoPolicyAssignment; }
+            get { return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_AUTO_POLICY_ASSIGNMENT_SETTINGS; }
         }
         
         public VC_AutoPolicyAssignment()

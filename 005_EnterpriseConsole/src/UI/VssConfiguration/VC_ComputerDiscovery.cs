@@ -42,7 +42,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.ConfigVSS_Installation_DuringPrcess_ComputerDiscovery; }
+            get { return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_COMPUTER_DISCOVERY; }
         }
 
         #endregion

@@ -91,11 +91,11 @@ namespace Enterprise.Console.UI.VssConfiguration
             }
             Logger.Instance.Trace("Deployment credential test on {0}: {1}", this.txtTestComputerName.Text, result);
 
-            if (result == LastAgentDeployStatusEnum.Good)
+            if (result == LastAgentDeployStatusEnum.Success)
             {
                 XtraMessageBox.Show(this, StringResources.VC_DeploymentCredentialDialog_CredentialsOK, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
-            else if (result == LastAgentDeployStatusEnum.InvalidCredentials)
+            else if (result == LastAgentDeployStatusEnum.BadUsernamePassword)
             {
                 XtraMessageBox.Show(this, StringResources.VC_DeploymentCredentialTestLoginFailure_BadCredentials, StringResources.VC_DeploymentCredentialTestLoginFailure_DialogTitle, MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }

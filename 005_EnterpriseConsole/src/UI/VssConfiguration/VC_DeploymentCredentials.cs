@@ -227,7 +227,7 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             get
             {
-                return HelpTopicEnum.configuration_task_deployment_credentials;
+                return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_DEPLOYMENT_CREDENTIALS;
             }
         }
 

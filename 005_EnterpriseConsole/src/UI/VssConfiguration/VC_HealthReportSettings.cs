@@ -21,7 +21,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Configure_Notification_Health_Report; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_HEALTH_REPORT_SETTINGS; }
         }
 
         public VC_HealthReportSettings()

@@ -387,19 +387,19 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             if (wizardControl.SelectedPage == welcomeWizardPage)
             {
-                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Configuration_WhatIsTheZenvivioSiteConfigurationWizard);
+                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_CONFIG_WIZARD);
             }
             else if (wizardControl.SelectedPage == completionWizardPage)
             {
-                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Configuration_WhatIsTheZenvivioSiteConfigurationWizard);
+                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_CONFIG_WIZARD);
             }
             else if (wizardControl.SelectedPage == wp_CartSettings)
             {
-                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Policies_Cart);
+                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_SITE_SERVICE_DEPLOYMENT_SETTINGS);
             }
             else if (wizardControl.SelectedPage == wp_PatchManagement)
             {
-                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Configuration_ZenvivioSiteConfigurationWizardPatchManagement);
+                ZENVIVIO.Business.CommonUI.Help.HelpManager.ShowHelp(this, ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_CONFIG_WIZ_PATCH_MGMT);
             }
             else
             {

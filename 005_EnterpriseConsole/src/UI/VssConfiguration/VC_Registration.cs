@@ -50,7 +50,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.ConfigWizard_General_Registration; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_REGISTRATION; }
         }
 
         public VC_Registration()
@@ -126,7 +126,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             // copy. Every status other than Activated is shown in red.
             switch (_salc.VssLicense.LicenseStatus)
             {
-                case LicenseStatusEnum.Activated:
+                case LicenseStatusEnum.Valid:
                     if (!_license.IsAutoRenew)
                     {
                         // Without auto-renew, an expiry less than 30 days after today turns the
@@ -146,7 +146,7 @@ namespace Enterprise.Console.UI.VssConfiguration
                         lblLicenseStatus.ForeColor = Color.Black;
                     }
                     break;
-                case LicenseStatusEnum.Expired:
+                case LicenseStatusEnum.ValidExpired:
                 case LicenseStatusEnum.DeviceActivationExceeded:
                     lblLicenseStatus.ForeColor = Color.Red;
                     break;

@@ -63,7 +63,7 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             get
             {
-                return HelpTopicEnum.HELP_VC_SiteUsers;
+                return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_USER_ADMIN;
             }
         }
 
@@ -76,8 +76,8 @@ namespace Enterprise.Console.UI.VssConfiguration
                 // The position of each entry must match the combo item added from it, because
                 // SelectedIndex is used as an index into this list throughout. Site access offers
                 // only View and Modify.
-                siteAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.View, Description = AccessLevelEnum.View.GetEnumDescription() });
-                siteAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.Modify, Description = AccessLevelEnum.Modify.GetEnumDescription() });
+                siteAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.ReadOnly, Description = AccessLevelEnum.ReadOnly.GetEnumDescription() });
+                siteAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.ReadWrite, Description = AccessLevelEnum.ReadWrite.GetEnumDescription() });
 
                 foreach (var item in siteAccessLookups)
                 {
@@ -86,9 +86,9 @@ namespace Enterprise.Console.UI.VssConfiguration
 
                 // Same index rule for cboAllPoliciesAccessLevel. Custom is the only choice that
                 // enables per-policy editing in tlPolicies.
-                allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.NoAccess, Description = AccessLevelEnum.NoAccess.GetEnumDescription() });
-                allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.View, Description = AccessLevelEnum.View.GetEnumDescription() });
-                allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.Modify, Description = AccessLevelEnum.Modify.GetEnumDescription() });
+                allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.None, Description = AccessLevelEnum.None.GetEnumDescription() });
+                allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.ReadOnly, Description = AccessLevelEnum.ReadOnly.GetEnumDescription() });
+                allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.ReadWrite, Description = AccessLevelEnum.ReadWrite.GetEnumDescription() });
                 allPoliciesAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.Custom, Description = AccessLevelEnum.Custom.GetEnumDescription() });
 
                 foreach (var item in allPoliciesAccessLookups)
@@ -98,9 +98,9 @@ namespace Enterprise.Console.UI.VssConfiguration
 
                 // The edit handler casts ItemIndex straight to AccessLevelEnum, so each entry's
                 // position must equal its enum value. Do not reorder or insert entries.
-                policyAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.NoAccess, Description = AccessLevelEnum.NoAccess.GetEnumDescription() });
-                policyAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.View, Description = AccessLevelEnum.View.GetEnumDescription() });
-                policyAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.Modify, Description = AccessLevelEnum.Modify.GetEnumDescription() });
+                policyAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.None, Description = AccessLevelEnum.None.GetEnumDescription() });
+                policyAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.ReadOnly, Description = AccessLevelEnum.ReadOnly.GetEnumDescription() });
+                policyAccessLookups.Add(new AccessLookup { Value = AccessLevelEnum.ReadWrite, Description = AccessLevelEnum.ReadWrite.GetEnumDescription() });
                 repositoryItemLookUpEdit1.DataSource = policyAccessLookups;
                 repositoryItemLookUpEdit1.Columns[0].FieldName = "Description";
                 repositoryItemLookUpEdit1.Columns[1].FieldName = "Value";
@@ -120,7 +120,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             _policies = new List<PolicyAccessData>();
             foreach (PolicyXmlData item in _salc.Policies.Values)
             {
-                _policies.Add(new PolicyAccessData { AccessLevel = AccessLevelEnum.NoAccess, Guid = item.GUID, Name = item.DisplayName });
+                _policies.Add(new PolicyAccessData { AccessLevel = AccessLevelEnum.None, Guid = item.GUID, Name = item.DisplayName });
             }
             SetTreeListDataSource(tlPolicies, _policies);
             SetTreeListDataSource(tlUsers, _localConfig.ConsoleUsers);
@@ -143,7 +143,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             {
                 gbUserSettings.Enabled = tlUsers.FocusedNode != null;
                 // Site Modify forces all-policy Modify, so the all-policies choice is locked.
-                cboAllPoliciesAccessLevel.Enabled = (siteAccessLookups[cboSiteAccessLevel.SelectedIndex].Value != AccessLevelEnum.Modify);
+                cboAllPoliciesAccessLevel.Enabled = (siteAccessLookups[cboSiteAccessLevel.SelectedIndex].Value != AccessLevelEnum.ReadWrite);
                 // Per-policy levels can be edited only while the all-policies choice is Custom.
                 tlPolicies.Enabled = (string)cboAllPoliciesAccessLevel.SelectedItem == AccessLevelEnum.Custom.GetEnumDescription();
                 btnAddUser.Enabled = true;
@@ -242,12 +242,12 @@ namespace Enterprise.Console.UI.VssConfiguration
             // Detached for the same reason while the all-policies value is set in code.
             cboAllPoliciesAccessLevel.SelectedIndexChanged -= new System.EventHandler(this.cboAllPoliciesAccessLevel_SelectedIndexChanged);
             //If Site Level Access is Modify, then set all Policy Access to Modify.
-            if (siteAccessLookups[cboSiteAccessLevel.SelectedIndex].Value == AccessLevelEnum.Modify)
+            if (siteAccessLookups[cboSiteAccessLevel.SelectedIndex].Value == AccessLevelEnum.ReadWrite)
             {
-                cboAllPoliciesAccessLevel.SelectedItem = AccessLevelEnum.Modify.GetEnumDescription();
+                cboAllPoliciesAccessLevel.SelectedItem = AccessLevelEnum.ReadWrite.GetEnumDescription();
                 // Writes Modify into the record too, so the stored policy level follows the site
                 // level.
-                cuxd.PolicyLevelAccessID = (int)AccessLevelEnum.Modify;
+                cuxd.PolicyLevelAccessID = (int)AccessLevelEnum.ReadWrite;
             }
             else
             {
@@ -274,7 +274,7 @@ namespace Enterprise.Console.UI.VssConfiguration
                     }
                     else
                     {
-                        pad.AccessLevel = AccessLevelEnum.NoAccess;
+                        pad.AccessLevel = AccessLevelEnum.None;
                     }
                 }
                 foreach (PolicyAccessXmlData paxd in cuxd.Policies)
@@ -313,7 +313,7 @@ namespace Enterprise.Console.UI.VssConfiguration
                     {
                         foreach (PolicyAccessData pad in _policies)
                         {
-                            if ((int)pad.AccessLevel > (int)AccessLevelEnum.NoAccess)
+                            if ((int)pad.AccessLevel > (int)AccessLevelEnum.None)
                             {
                                 cuxd.Policies.Add(new PolicyAccessXmlData
                                 {
@@ -357,8 +357,8 @@ namespace Enterprise.Console.UI.VssConfiguration
                         // A new user starts with Modify on the site and on all policies.
                         ConsoleUserXmlData cuxd = new ConsoleUserXmlData
                         {
-                            PolicyLevelAccessID = (int)AccessLevelEnum.Modify,
-                            SiteLevelAccessID = (int)AccessLevelEnum.Modify,
+                            PolicyLevelAccessID = (int)AccessLevelEnum.ReadWrite,
+                            SiteLevelAccessID = (int)AccessLevelEnum.ReadWrite,
                             UserName = dialog.ConsoleUserName,
                         };
                         _localConfig.ConsoleUsers.Add(cuxd);

@@ -20,7 +20,7 @@ namespace Enterprise.Console.UI.VssConfiguration
         Arsenal.SiteAccessLayer.SiteAccessLayerClient _lastSubscribedSalc;
         AuditableList<AuditableDateTime> _manifestUpdateTimes;
 
-        public override HelpTopicEnum HelpTopic { get { return HelpTopicEnum.SettingsUpdates; } }
+        public override HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_UPDATES; } }
 
         public VC_Updates()
         {
@@ -48,7 +48,7 @@ namespace Enterprise.Console.UI.VssConfiguration
                 return;
             }
             lblPageTitle.Text = StringResources.RES_VC_Updates_PageTitle;
-            _manifestUpdateTimes = new AuditableList<AuditableDateTime>(Enterprise.Arsenal.Data.PropertyNameEnum.AdminDefinedUpdateTimes);
+            _manifestUpdateTimes = new AuditableList<AuditableDateTime>(Enterprise.Arsenal.Data.PropertyNameEnum.AutoUpdateSettingsXmlData_AdminDefinedUpdateTimes);
             // An empty menu replaces the editor's default context menu.
             txtQueryWebIntervalInHours.ContextMenuStrip = new ContextMenuStrip();
             // The manual-update buttons start disabled and the status text starts empty until the
@@ -108,7 +108,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             txtQueryWebIntervalInHours.Value = _salc.VssConfig.AutoUpdate.QueryWebIntervalInHours;
 
             //Populate listbox:
-            if (_manifestUpdateTimes == null) _manifestUpdateTimes = new AuditableList<AuditableDateTime>(Enterprise.Arsenal.Data.PropertyNameEnum.AdminDefinedUpdateTimes);
+            if (_manifestUpdateTimes == null) _manifestUpdateTimes = new AuditableList<AuditableDateTime>(Enterprise.Arsenal.Data.PropertyNameEnum.AutoUpdateSettingsXmlData_AdminDefinedUpdateTimes);
             else _manifestUpdateTimes.Clear();
 
             listBoxControl1.Items.Clear();
@@ -151,8 +151,8 @@ namespace Enterprise.Console.UI.VssConfiguration
                 // A manual update can be started only while that subsystem is not already
                 // updating. The same status event that disables these buttons re-enables them once
                 // the status changes.
-                btnManualAgentUpdate.Enabled = _salc.ServiceStatus.SoftwareUpdateReconciler != Arsenal.Data.VssSubSystemStatusEnum.Updating;
-                btnManualDefsUpdate.Enabled = _salc.ServiceStatus.ThreatDefUpdateReconciler != Arsenal.Data.VssSubSystemStatusEnum.Updating;
+                btnManualAgentUpdate.Enabled = _salc.ServiceStatus.SoftwareUpdateReconciler != Arsenal.Data.VssSubSystemStatusEnum.InProgress;
+                btnManualDefsUpdate.Enabled = _salc.ServiceStatus.ThreatDefUpdateReconciler != Arsenal.Data.VssSubSystemStatusEnum.InProgress;
             }
 
             // Both timestamps are stored in UTC and shown in local time with the general

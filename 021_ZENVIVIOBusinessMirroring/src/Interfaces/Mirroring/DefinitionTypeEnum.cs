@@ -3,8 +3,7 @@ using System;
 namespace ZENVIVIO.Business.Interfaces.Mirroring
 {
     /// <summary>
-    /// Kind of definitions a mirror keeps. The service names the same kinds after the beetle
-    /// engine, so those names stand for the same values.
+    /// Kind of definitions a mirror keeps.
     /// </summary>
     [Serializable]
     public enum DefinitionTypeEnum
@@ -12,9 +11,6 @@ namespace ZENVIVIO.Business.Interfaces.Mirroring
         Signatures,
         Exclusions,
         AdvancedPlugins,
-        Local,
-        beetle = Signatures,
-        beetleAvcExceptions = Exclusions,
-        beetleAvcPlugins = AdvancedPlugins
+        Local
     }
 }

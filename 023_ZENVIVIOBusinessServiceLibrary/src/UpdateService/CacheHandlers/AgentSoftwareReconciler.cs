@@ -98,7 +98,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
         protected override void Reconcile()
         {
             // set intermediate status
-            ServiceStatusCache.Status.SoftwareUpdateReconciler = VssSubSystemStatusEnum.Reconciling;
+            ServiceStatusCache.Status.SoftwareUpdateReconciler = VssSubSystemStatusEnum.InProgress;
             // Live dependencies are passed in here so that ReconcileTestable can be driven with
             // other functions.
             var updateStatus = ReconcileTestable(VssConfigCache.Config, SpursManifestController.DownloadManifest, this.GetUpdateFromElveto, CseLicenseCache.License.LicenseKey, CseLicenseCache.License.SkmsStatus, Utility.GetAppDataPath(), Utility.GetSofwareUpdatesPath(), ChunkedFileCache.RefreshSoftwareChunkedFiles);
@@ -120,7 +120,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
         {
             // The status stays Reconciling only if an exception escapes. Every normal path below
             // sets Online or Failed.
-            VssSubSystemStatusEnum eResult = VssSubSystemStatusEnum.Reconciling; //We know we're in pending state so we only need to update if we fail
+            VssSubSystemStatusEnum eResult = VssSubSystemStatusEnum.InProgress; //We know we're in pending state so we only need to update if we fail
 
             try
             {
@@ -167,7 +167,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     }
                     // Online even when nothing changed. A null manifest is the only case treated
                     // as a communication failure.
-                    eResult = VssSubSystemStatusEnum.Online;
+                    eResult = VssSubSystemStatusEnum.Idle;
                 }
                 else //If there are no manifest packages we are likely unable to communicate with SITE so set the failure status
                 {
@@ -176,7 +176,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
             }
             catch (Exception ex)
             {
-                eResult = VssSubSystemStatusEnum.Faulted;
+                eResult = VssSubSystemStatusEnum.Error;
                 Logger.Instance.Error(ex, "Failed to reconcile agent software.");
 
             }

@@ -720,7 +720,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                                         // This rebuilds the key written in
                                         // AddThreatDefinitionFileChunks. If that file is absent,
                                         // cf is null and the index is still returned.
-                                        packageIndex = $"{defsKind}{languageCode}-{av.ThreatFullVersion}{Utility.GetEnumDescription(ThreatDefKindEnum.Full)}";
+                                        packageIndex = $"{defsKind}{languageCode}-{av.ThreatFullVersion}{Utility.GetEnumDescription(ThreatDefKindEnum.FULL)}";
                                         _chunkedFiles.TryGetValue(packageIndex, out ChunkedFile file);
                                         cf = file;
 
@@ -743,7 +743,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                                     foreach (var file in _chunkedFiles.Values)
                                     {
                                         var fileKey = file.PackageIndex;
-                                        if (fileKey.StartsWith(defsKind + languageCode) && fileKey.EndsWith(Utility.GetEnumDescription(ThreatDefKindEnum.Incremental)) && file.PackageVersion > requestorVersion)
+                                        if (fileKey.StartsWith(defsKind + languageCode) && fileKey.EndsWith(Utility.GetEnumDescription(ThreatDefKindEnum.INCREMENTAL)) && file.PackageVersion > requestorVersion)
                                         {
                                             packageIndex = fileKey;
                                             cf = file;

@@ -339,7 +339,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 // stored RegistrationCode is cleared so that it is not picked up again below.
                 if (
                     _license != null &&
-                    _license.LicenseStatus == LicenseStatusEnum.Active &&
+                    _license.LicenseStatus == LicenseStatusEnum.Valid &&
                     _license.SiteProductCode != SKU.Code
                 )
                 {
@@ -371,10 +371,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                             LicenseBrandEnum.ZenvivioForPartnersVsphere :
                             SKU.Code == ProductCodeEnum.PremiumCloud ?
                             LicenseBrandEnum.ZenvivioForPartnersCloud :
-                            LicenseBrandEnum.ZenvivioBusiness,
+                            LicenseBrandEnum.SVE,
 
                         LicenseKey = string.Empty,
-                        LicenseStatus = LicenseStatusEnum.Evaluation
+                        LicenseStatus = LicenseStatusEnum.NoKeyEvaluation
                     };
 
                     try
@@ -407,7 +407,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                             _license.SiteProductCode = ProductCodeEnum.PremiumCloud;
                             break;
                         default:
-                            _license.SiteProductCode = ProductCodeEnum.Enterprise;
+                            _license.SiteProductCode = ProductCodeEnum.VPE;
                             break;
                     }
                 }
@@ -450,7 +450,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
             // A change in seat count can free seats, so licence-exceeded alerts are reconciled
             // right away rather than waiting for the next daily pass.
-            if (e.PropertyNameEnum == PropertyNameEnum.NumberOfLicensedSeats)
+            if (e.PropertyNameEnum == PropertyNameEnum.CseLicense_NumberOfLicensedSeats)
             {
                 _reconcileLicenseExceededAlerts.Invoke();
             }
@@ -458,7 +458,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
             // Roaming agents get a deferred work item only when the status moves into Expired from
             // a state outside Active, Evaluation and Expired, as decided by
             // WasPreviousLicenseNotAllowUpdates.
-            if (e.PropertyNameEnum == PropertyNameEnum.LicenseStatus && WasPreviousLicenseNotAllowUpdates(e.Value, e.OldValue))
+            if (e.PropertyNameEnum == PropertyNameEnum.CseLicense_LicenseStatus && WasPreviousLicenseNotAllowUpdates(e.Value, e.OldValue))
             {
                 _generateDWForRoamingAgentsToTurnOnDefsUpdates();
             }
@@ -476,7 +476,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 // True only when the new status is Expired and the old one was something other
                 // than Active, Evaluation or Expired. Any status string that Enum.Parse rejects,
                 // including null, is logged and gives false.
-                result = (newLicenseStatus == LicenseStatusEnum.Expired) && (oldLicenseStatus != LicenseStatusEnum.Active && oldLicenseStatus != LicenseStatusEnum.Evaluation && oldLicenseStatus != LicenseStatusEnum.Expired);
+                result = (newLicenseStatus == LicenseStatusEnum.ValidExpired) && (oldLicenseStatus != LicenseStatusEnum.Valid && oldLicenseStatus != LicenseStatusEnum.NoKeyEvaluation && oldLicenseStatus != LicenseStatusEnum.ValidExpired);
             }
             catch (Exception ex)
             {
@@ -509,7 +509,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
         {
             try
             {
-                List<AlertDAO> licenseExceededAlerts = dbal.GetAlertDAOs(ScopeEnum.AgentLevel, siteGuid, new[] { AlertTypeEnum.LicenseExceeded }, "EN");
+                List<AlertDAO> licenseExceededAlerts = dbal.GetAlertDAOs(ScopeEnum.Agent, siteGuid, new[] { AlertTypeEnum.ExceedingLicense }, "EN");
                 if (licenseExceededAlerts.Count > 0)
                 {
                     int activeAgents = dbal.GetActiveAgentsCount(siteGuid);
@@ -532,7 +532,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                         // stops as soon as the computed count reaches zero.
                         foreach (AlertDAO alert in licenseExceededAlerts)
                         {
-                            dbal.RemoveAlert(AlertTypeEnum.LicenseExceeded, alert.AgentGuid);
+                            dbal.RemoveAlert(AlertTypeEnum.ExceedingLicense, alert.AgentGuid);
 
                             AgentData agentToUpdate = dbal.GetAgentByGuid(alert.AgentGuid);
                             // Only roaming agents get the deferred work item; an agent the
@@ -613,7 +613,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
             {
                 // Only expired licences are re-stamped here; an active mismatched one is dealt
                 // with in Init.
-                if (licenseToSave.SiteProductCode != SKU.Code && licenseToSave.LicenseStatus == LicenseStatusEnum.Expired)
+                if (licenseToSave.SiteProductCode != SKU.Code && licenseToSave.LicenseStatus == LicenseStatusEnum.ValidExpired)
                 {
                     Logger.Instance.Trace("The VSS license product code does not match what is installed.");
                     Logger.Instance.Trace("License: {0}  -  installed: {1}", licenseToSave.SiteProductCode, SKU.Code);
@@ -744,7 +744,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     // lock as SaveLicense, so a user save cannot interleave with a sync.
                     lock (_syncRoot)
                     {
-                        ServiceStatusCache.Status.Licensing = VssSubSystemStatusEnum.Working;
+                        ServiceStatusCache.Status.Licensing = VssSubSystemStatusEnum.InProgress;
 
                         if (DBALCache.IsConnected)
                         {
@@ -769,7 +769,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                             }
                         }
 
-                        ServiceStatusCache.Status.Licensing = VssSubSystemStatusEnum.Running;
+                        ServiceStatusCache.Status.Licensing = VssSubSystemStatusEnum.InProgress;
                     }
 
                     if (DBALCache.IsConnected)
@@ -836,7 +836,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                         if (policy.SiteServiceSettings.RemoveShutdownedAgents)
                         {
                             DateTime dateTime = DateTime.UtcNow.AddDays(-(policy.SiteServiceSettings.RemoveShutdownedAgentsInDays));
-                            agentGuidsToEmancipate.AddRange(dbal.GetAgentsToRemoveByStatus(policy.GUID, dateTime, AgentStatusEnum.ShutDown));
+                            agentGuidsToEmancipate.AddRange(dbal.GetAgentsToRemoveByStatus(policy.GUID, dateTime, AgentStatusEnum.AgentShutdown));
                         }
                     }
                 }
@@ -1113,7 +1113,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
             foreach (PolicyTypeEnum type in Enum.GetValues(typeof(PolicyTypeEnum)))
             {
                 // Unknown policies are not counted. Hyper-V hosts are counted separately below.
-                if (type == PolicyTypeEnum.Unknown)
+                if (type == PolicyTypeEnum.Undefined)
                 {
                     continue;
                 }
@@ -1133,7 +1133,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 {
                     results.Add(new AgentXml()
                     {
-                        AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.HyperV,
+                        AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.HyperVHost,
                         HostGUID = host.AGENTGUID,
                         VMs = activeAgents.Where(a => a.FOREIGNPARENTAGENTGUID == foreignHostGUID).Count()
                     });
@@ -1156,13 +1156,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     case PolicyTypeEnum.HDP:
                         // Only HDP agents whose VM role is Unknown are reported, and they are
                         // reported as Virtual. Other policy types not listed below add nothing.
-                        int virtualAgentsCount = matchedAgents.Where(a => a.VMROLE == (int)(VMRoleEnum.Unknown)).Count();
+                        int virtualAgentsCount = matchedAgents.Where(a => a.VMROLE == (int)(VMRoleEnum.None)).Count();
                         if (virtualAgentsCount > 0)
                         {
-                            result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.Virtual, Count = virtualAgentsCount });
+                            result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.HyperVVM, Count = virtualAgentsCount });
                         }
                         break;
-                    case PolicyTypeEnum.IOS:
+                    case PolicyTypeEnum.iOS:
                         result.Add(new AgentXml() { AgentType = (int)Enterprise.Arsenal.Licensing.AgentTypeEnum.IntelliOS, Count = matchedAgents.Count });
                         break;
                     case PolicyTypeEnum.STAND_ALONE:

@@ -528,7 +528,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
                     if (manifestPackagesAdjusted)
                     {
-                        if (packageDefinitions.First().Kind == PackageKindEnum.SecuritySoftware) // we need to remove results about not existing packages only for Software packages
+                        if (packageDefinitions.First().Kind == PackageKindEnum.Software) // we need to remove results about not existing packages only for Software packages
                         {
                             DeleteNotExistingSoftwarePackages(volatileDirectoryPath, packageDefinitions, manifestPackages);
                         }

@@ -101,7 +101,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 // ForceThreatLookupUpdate; ordinary calls leave it alone.
                 if (runFromForceThreatLookupUpdate)
                 {
-                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Initializing;
+                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.InProgress;
                 }
                 try
                 {
@@ -128,7 +128,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                                 Logger.Instance.Verbose("Leaving ApplyLookupZipFiles(). Package version {0} has already been applied.", package.PackageVersion);
                                 if (runFromForceThreatLookupUpdate)
                                 {
-                                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Normal;
+                                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Idle;
                                     runFromForceThreatLookupUpdate = false;
                                 }
                                 continue;
@@ -139,7 +139,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                                 Logger.Instance.Verbose("Leaving ApplyLookupZipFiles(). The file {0} has not been downloaded yet.", package.GetFileName());
                                 if (runFromForceThreatLookupUpdate)
                                 {
-                                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Normal;
+                                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Idle;
                                     runFromForceThreatLookupUpdate = false;
                                 }
                                 continue;
@@ -203,7 +203,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                         Logger.Instance.Verbose("Leaving ApplyLookupZipFiles(). No suitable package was located in the manifest. InstalledLanguage: {0}", VssConfigCache.Config.InstalledLanguage);
                         if (runFromForceThreatLookupUpdate)
                         {
-                            ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Normal;
+                            ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Idle;
                             runFromForceThreatLookupUpdate = false;
                         }
                         return;
@@ -220,7 +220,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     Logger.Instance.Error(ex, "Failed to apply lookup zip files.");
                     if (runFromForceThreatLookupUpdate)
                     {
-                        ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Normal;
+                        ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Idle;
                         runFromForceThreatLookupUpdate = false;
                     }
                 }
@@ -229,7 +229,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 // cleared on every path out of the try.
                 if (runFromForceThreatLookupUpdate)
                 {
-                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Normal;
+                    ServiceStatusCache.Status.ThreatDefUpdateReconciler = VssSubSystemStatusEnum.Idle;
                     runFromForceThreatLookupUpdate = false;
                 }
         }

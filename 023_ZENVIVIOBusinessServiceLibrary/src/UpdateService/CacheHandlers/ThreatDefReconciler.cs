@@ -259,13 +259,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
         private void InitializeUpdaters(IVssConfig vssConfig, bool isVES, string hostingRepoDir, InstancesInAppDomain<IUpdater> updaters)
         {
-            AddUpdater(DefinitionTypeEnum.beetle, vssConfig.BeetleDefsUrl, hostingRepoDir, updaters);
+            AddUpdater(DefinitionTypeEnum.Signatures, vssConfig.BeetleDefsUrl, hostingRepoDir, updaters);
 
             // The AVC exception and plugin updaters are only added on Endpoint Security.
             if (isVES)
             {
-                AddUpdater(DefinitionTypeEnum.beetleAvcExceptions, vssConfig.BeetleAvcExceptionsUrl, hostingRepoDir, updaters);
-                AddUpdater(DefinitionTypeEnum.beetleAvcPlugins, vssConfig.BeetleAvcPluginsUrl, hostingRepoDir, updaters);
+                AddUpdater(DefinitionTypeEnum.Exclusions, vssConfig.BeetleAvcExceptionsUrl, hostingRepoDir, updaters);
+                AddUpdater(DefinitionTypeEnum.AdvancedPlugins, vssConfig.BeetleAvcPluginsUrl, hostingRepoDir, updaters);
             }
         }
 
@@ -606,7 +606,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
             // The status is Running only when the Beetle update succeeded and a real version other
             // than "0" is recorded. Every other outcome is reported as Warning.
-            ServiceStatusCache.Status.ThreatDefUpdateReconciler = (updatedBeetle && (!string.IsNullOrEmpty(ChunkedFileCache.CurrentBeetleDefVersion)) && ChunkedFileCache.CurrentBeetleDefVersion.Equals("0") == false) ? VssSubSystemStatusEnum.Running : VssSubSystemStatusEnum.Warning;
+            ServiceStatusCache.Status.ThreatDefUpdateReconciler = (updatedBeetle && (!string.IsNullOrEmpty(ChunkedFileCache.CurrentBeetleDefVersion)) && ChunkedFileCache.CurrentBeetleDefVersion.Equals("0") == false) ? VssSubSystemStatusEnum.InProgress : VssSubSystemStatusEnum.Warning;
         }
 
         private void ProcessMirroringPackage( Func<string, string, string, string, bool> downloadPackageFunc, string packageType, SpursPackageXmlData package )

@@ -64,7 +64,7 @@ namespace Enterprise.VssUpgradeUtility.PolicyConversion.To10
         {
             // GROUPCONFIG is accepted here, but Convert only calls this for ENDPOINT policies.
             if(policy.PolicyType == (int)PolicyTypeEnum.Windows
-                || policy.PolicyType == (int)PolicyTypeEnum.Server)
+                || policy.PolicyType == (int)PolicyTypeEnum.Windows)
             {
                 // Only the first "htmle" entry is renamed; a second one stays. If "html" is
                 // already listed, the list ends up holding it twice.

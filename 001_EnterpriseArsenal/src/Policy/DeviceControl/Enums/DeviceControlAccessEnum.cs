@@ -15,16 +15,6 @@ namespace Enterprise.Arsenal.Policy.DeviceControl.Enums
         AccessEncrypt = 4,
         AccessDecrypt = 8,
         ExportMedia = 16,
-        ImportKey = 32,
-        Block = AllowNone,
-        Read = AllowRead,
-        ReadOnly = AllowRead,
-        Write = AllowWrite,
-        Both = AllowReadWrite,
-        FullAccess = AllowReadWrite,
-        Encrypt = AccessEncrypt,
-        Decrypt = AccessDecrypt,
-        Export = ExportMedia,
-        Import = ImportKey
+        ImportKey = 32
     }
 }

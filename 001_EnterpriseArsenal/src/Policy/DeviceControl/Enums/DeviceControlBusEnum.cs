@@ -16,14 +16,6 @@ namespace Enterprise.Arsenal.Policy.DeviceControl.Enums
         SXS_DEV_BUS_SCSI = 8,
         SXS_DEV_BUS_PCMCIA = 16,
         SXS_DEV_BUS_BLUETOOTH = 32,
-        SXS_DEV_BUS_IRDA = 64,
-        All = SXS_DEV_BUS_ALL,
-        AllBusTypes = SXS_DEV_BUS_ALL,
-        USB = SXS_DEV_BUS_USB,
-        Firewire = SXS_DEV_BUS_FIREWIRE,
-        ATAIDE = SXS_DEV_BUS_ATA_IDE,
-        ATASATA = SXS_DEV_BUS_ATA_IDE,
-        SCSI = SXS_DEV_BUS_SCSI,
-        PCMCIA = SXS_DEV_BUS_PCMCIA
+        SXS_DEV_BUS_IRDA = 64
     }
 }

@@ -10,9 +10,6 @@ namespace Enterprise.Arsenal.Policy.DeviceControl.Enums
         /// </summary>
         SXS_DEV_HARDDRIVE = 1,
         SXS_DEV_NON_HARDDRIVE = 2,
-        SXS_DEV_ALL_DRIVES = SXS_DEV_HARDDRIVE | SXS_DEV_NON_HARDDRIVE,
-        Hard = SXS_DEV_HARDDRIVE,
-        NonHard = SXS_DEV_NON_HARDDRIVE,
-        Both = SXS_DEV_ALL_DRIVES
+        SXS_DEV_ALL_DRIVES = SXS_DEV_HARDDRIVE | SXS_DEV_NON_HARDDRIVE
     }
 }

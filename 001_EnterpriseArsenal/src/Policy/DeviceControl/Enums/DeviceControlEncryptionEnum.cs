@@ -10,9 +10,6 @@ namespace Enterprise.Arsenal.Policy.DeviceControl.Enums
         /// </summary>
         SXS_DEV_ENCRYPTED = 1,
         SXS_DEV_UNENCRYPTED = 2,
-        SXS_DEV_ENC_BOTH = SXS_DEV_ENCRYPTED | SXS_DEV_UNENCRYPTED,
-        SelfContained = SXS_DEV_ENCRYPTED,
-        Unencrypted = SXS_DEV_UNENCRYPTED,
-        Any = SXS_DEV_ENC_BOTH
+        SXS_DEV_ENC_BOTH = SXS_DEV_ENCRYPTED | SXS_DEV_UNENCRYPTED
     }
 }

@@ -268,7 +268,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
         {
             _selectedPolicy = selectedPolicy;
             // Unknown is treated as Endpoint, so the policy list is never filtered on Unknown.
-            _policyType = policyType == PolicyTypeEnum.Unknown ? PolicyTypeEnum.Endpoint : policyType;
+            _policyType = policyType == PolicyTypeEnum.Undefined ? PolicyTypeEnum.Windows : policyType;
             _currentSALC = salc;
             // The policy list is rebuilt whenever the client reports a policy change.
             _currentSALC.PolicyChanged += OnPolicyChanged;
@@ -286,7 +286,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
         {
             PolicyXmlData newPol = (PolicyXmlData)cbChoosePolicy.SelectedItem;
             // The cart panel shows only for Endpoint policies that have cart usage enabled.
-            if (newPol.DeploymentSettings.UseCART && newPol.PolicyType == (int)PolicyTypeEnum.Endpoint)
+            if (newPol.DeploymentSettings.UseCART && newPol.PolicyType == (int)PolicyTypeEnum.Windows)
             {
                 pnlCartPolicies.Visible = true;
             }
@@ -358,17 +358,17 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
         {
             switch (_policyType)
             {
-                case PolicyTypeEnum.Endpoint:
-                case PolicyTypeEnum.Unknown:
+                case PolicyTypeEnum.Windows:
+                case PolicyTypeEnum.Undefined:
                     cbSelectDeviceType.SelectedItem = "Windows";
                     break;
                 case PolicyTypeEnum.Mac:
                     cbSelectDeviceType.SelectedItem = "Mac";
                     break;
-                case PolicyTypeEnum.AndroidMobile:
+                case PolicyTypeEnum.Android:
                     cbSelectDeviceType.SelectedItem = "Android";
                     break;
-                case PolicyTypeEnum.AppleMobile:
+                case PolicyTypeEnum.iOS:
                     cbSelectDeviceType.SelectedItem = "iOS";
                     break;
                 case PolicyTypeEnum.HyperV:
@@ -573,7 +573,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
                 var lic = _currentSALC.VssLicense;
                 // Trial licences block the whole push when the active agent count has already
                 // reached the licensed seats. The new batch size is not counted.
-                if (lic.LicenseStatus == LicenseStatusEnum.Trial || lic.LicenseStatus == LicenseStatusEnum.TrialWithLimitedAccess)
+                if (lic.LicenseStatus == LicenseStatusEnum.NoKeyEvaluation || lic.LicenseStatus == LicenseStatusEnum.TrialWithLimitedAccess)
                 {
                     if (_currentSALC.GetActiveAgentsCount() >= lic.NumberOfLicensedSeats)
                     {
@@ -975,12 +975,12 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
             {
                 case "Windows":
                     DeployAgentTabControl.TabPages.AddRange(WinMSITabs);
-                    _policyType = PolicyTypeEnum.Endpoint;
+                    _policyType = PolicyTypeEnum.Windows;
                     break;
                 case "Hyper-V Host":
                     DeployAgentTabControl.TabPages.AddRange(HyperVTabSet);
                     // Hyper-V hosts use Endpoint policies, the same as Windows.
-                    _policyType = PolicyTypeEnum.Endpoint;
+                    _policyType = PolicyTypeEnum.Windows;
                     break;
                 case "Mac":
                     DeployAgentTabControl.TabPages.AddRange(MacTabSet);
@@ -988,11 +988,11 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
                     break;
                 case "iOS":
                     DeployAgentTabControl.TabPages.AddRange(MobileSendToOthersTabs);
-                    _policyType = PolicyTypeEnum.AppleMobile;
+                    _policyType = PolicyTypeEnum.iOS;
                     break;
                 case "Android":
                     DeployAgentTabControl.TabPages.AddRange(MobileSendToOthersTabs);
-                    _policyType = PolicyTypeEnum.AndroidMobile;
+                    _policyType = PolicyTypeEnum.Android;
                     break;
             }
             DisableNonSelectedTabs();
@@ -1006,7 +1006,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
         {
             // Labels are edited in place by swapping the platform word, so switching between iOS
             // and Android in either order keeps them correct.
-            if (_policyType == PolicyTypeEnum.AppleMobile)
+            if (_policyType == PolicyTypeEnum.iOS)
             {
                 txtMobileSendInstructions.Text = txtMobileSendInstructions.Text.Replace("Android", "iOS");
                 txtMobileViewInstructions.Text = txtMobileViewInstructions.Text.Replace("Android", "iOS");
@@ -1024,7 +1024,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
                 txtAndroidSendInstructionsDetails.Visible = false;
                 txtAndroidViewInstructionsDetails.Visible = false;
             }
-            else if (_policyType == PolicyTypeEnum.AndroidMobile)
+            else if (_policyType == PolicyTypeEnum.Android)
             {
                 txtMobileSendInstructions.Text = txtMobileSendInstructions.Text.Replace("iOS", "Android");
                 txtMobileViewInstructions.Text = txtMobileViewInstructions.Text.Replace("iOS", "Android");
@@ -1608,15 +1608,15 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
             {
                 try
                 {
-                    if (_policyType == PolicyTypeEnum.AppleMobile)
+                    if (_policyType == PolicyTypeEnum.iOS)
                     {
                         // This runs on the worker thread. _mobileAccountData is replaced here and
                         // read on the UI thread only after completion.
-                        _mobileAccountData = _currentSALC.GetMobileDeviceSignupKey(_selectedPolicy.GUID, AgentDeviceTypeEnum.iOS);
+                        _mobileAccountData = _currentSALC.GetMobileDeviceSignupKey(_selectedPolicy.GUID, AgentDeviceTypeEnum.ios);
                     }
                     else
                     {
-                        _mobileAccountData = _currentSALC.GetMobileDeviceSignupKey(_selectedPolicy.GUID, AgentDeviceTypeEnum.Android);
+                        _mobileAccountData = _currentSALC.GetMobileDeviceSignupKey(_selectedPolicy.GUID, AgentDeviceTypeEnum.android);
                     }
                     // e.Result is set to a bool on every path, which the cast in
                     // RunWorkerCompleted relies on.
@@ -1688,7 +1688,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
         {
             switch (_policyType)
             {
-                case PolicyTypeEnum.AndroidMobile:
+                case PolicyTypeEnum.Android:
                     // The send or view variant is chosen by which panel is visible, because both
                     // copy buttons share this handler.
                     if (pnlMobileSendInstructionsToOthers.Visible)
@@ -1700,7 +1700,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
                         CopyTextToClipboard(txtAndroidViewInstructionsDetails.Text);
                     }
                     break;
-                case PolicyTypeEnum.AppleMobile:
+                case PolicyTypeEnum.iOS:
                     if (pnlMobileSendInstructionsToOthers.Visible)
                     {
                         CopyTextToClipboard(txtiOSSendInstructionsDetails.Text);

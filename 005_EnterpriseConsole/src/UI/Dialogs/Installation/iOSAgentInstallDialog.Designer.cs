@@ -32,7 +32,7 @@ namespace Enterprise.Console.UI.Dialogs.Installation
             }
             else
             {
-                var mobilePolicies = SALC.Policies.Values.Where(p => p.PolicyType == (int)Enterprise.Arsenal.Data.PolicyTypeEnum.Mobile).ToList();
+                var mobilePolicies = SALC.Policies.Values.Where(p => p.PolicyType == (int)Enterprise.Arsenal.Data.PolicyTypeEnum.Android).ToList();
                 var defaultPolicy = mobilePolicies.Where(p => p.IsiOSDefault).FirstOrDefault();
 
                 if (defaultPolicy != null)
@@ -76,7 +76,7 @@ namespace Enterprise.Console.UI.Dialogs.Installation
             {
                 try
                 {
-                    _iOSAccountData = SALC.GetMobileDeviceSignupKey(PolicyToAssign.GUID, Enterprise.Arsenal.Data.AgentDeviceTypeEnum.Mobile);
+                    _iOSAccountData = SALC.GetMobileDeviceSignupKey(PolicyToAssign.GUID, Enterprise.Arsenal.Data.AgentDeviceTypeEnum.android);
 
                     if (_iOSAccountData.SuccessfulRequest)
                     {

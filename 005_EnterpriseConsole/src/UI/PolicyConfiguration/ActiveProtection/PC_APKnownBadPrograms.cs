@@ -23,7 +23,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Policy_ActiveProtection_KnownBadPrograms; }
+            get { return HelpTopicEnum.HELP_POLICY_AP_HANDLING_KNOWN; }
         }
 
         public PC_APKnownBadPrograms()

@@ -82,10 +82,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
             // action.
             foreach (ActiveProtectionResponseTypesEnum responseType in Enum.GetValues(typeof(ActiveProtectionResponseTypesEnum)))
             {
-                if (responseType != ActiveProtectionResponseTypesEnum.AskUser
+                if (responseType != ActiveProtectionResponseTypesEnum.PromptUserForAction
                     && responseType != ActiveProtectionResponseTypesEnum.Clean
                     && responseType != ActiveProtectionResponseTypesEnum.Disinfect
-                    && responseType != ActiveProtectionResponseTypesEnum.Ignore)
+                    && responseType != ActiveProtectionResponseTypesEnum.AllowWithoutNotify)
                 {
                     string key = responseType.Description();
                     this.cboIESettings.Properties.Items.Add(key);
@@ -130,13 +130,13 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
             switch (cbo.SelectedIndex)
             {
                 case 0:
-                    return (int)ActiveProtectionResponseTypesEnum.Quarantine;
+                    return (int)ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify;
 
                 case 1:
-                    return (int)ActiveProtectionResponseTypesEnum.Allow;
+                    return (int)ActiveProtectionResponseTypesEnum.AllowWithoutNotify;
 
                 case 2:
-                    return (int)ActiveProtectionResponseTypesEnum.Block;
+                    return (int)ActiveProtectionResponseTypesEnum.BlockWithoutNotify;
 
                 case 3:
                     return (int)ActiveProtectionResponseTypesEnum.Close;
@@ -144,7 +144,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
                 // Covers index -1, where nothing is selected, and any index beyond the four items.
                 // Either case is saved as Quarantine.
                 default:
-                    return (int)ActiveProtectionResponseTypesEnum.Quarantine;
+                    return (int)ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify;
             }
         }
 
@@ -155,15 +155,15 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
         {
             switch (actionType)
             {
-                case (int)ActiveProtectionResponseTypesEnum.Quarantine:
+                case (int)ActiveProtectionResponseTypesEnum.QuarantineWithoutNotify:
                     cbo.SelectedIndex = 0;
                     break;
 
-                case (int)ActiveProtectionResponseTypesEnum.Allow:
+                case (int)ActiveProtectionResponseTypesEnum.AllowWithoutNotify:
                     cbo.SelectedIndex = 1;
                     break;
 
-                case (int)ActiveProtectionResponseTypesEnum.Block:
+                case (int)ActiveProtectionResponseTypesEnum.BlockWithoutNotify:
                     cbo.SelectedIndex = 2;
                     break;
 

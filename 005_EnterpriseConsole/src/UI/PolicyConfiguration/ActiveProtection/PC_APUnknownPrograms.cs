@@ -106,51 +106,51 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
                 // Computer_SpecificFile at Allow. Low means all 13 are Allow, and any other mix is
                 // Custom. If a type is missing, the Hashtable returns null, unboxing it to the
                 // enum throws, and the catch below selects Custom.
-                if ((ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverInstall] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Enable] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_ModifyHOSTS] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RDP] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SearchIndexer] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SvcDll] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverIntegrity] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RNG] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Policy] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_WMI] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_FileExtAssociate] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.System_IFrame] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt)
+                if ((ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverInstall] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Enable] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_ModifyHOSTS] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RDP] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SearchIndexer] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SvcDll] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverIntegrity] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RNG] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Policy] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_WMI] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_FileExtAssociate] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.System_IFrame] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction)
                 {
                     rbHigh.Checked = true;
                 }
-                else if ((ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverInstall] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Enable] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_ModifyHOSTS] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RDP] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SearchIndexer] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SvcDll] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverIntegrity] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RNG] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Policy] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_WMI] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_FileExtAssociate] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.System_IFrame] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Prompt
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow)
+                else if ((ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverInstall] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Enable] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_ModifyHOSTS] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RDP] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SearchIndexer] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SvcDll] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverIntegrity] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RNG] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Policy] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_WMI] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_FileExtAssociate] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.System_IFrame] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.PromptUserForAction
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify)
                 {
                     rbMedium.Checked = true;
                 }
-                else if ((ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverInstall] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Enable] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_ModifyHOSTS] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RDP] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SearchIndexer] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SvcDll] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverIntegrity] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RNG] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Policy] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_WMI] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_FileExtAssociate] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.System_IFrame] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow
-                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow)
+                else if ((ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverInstall] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Enable] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_ModifyHOSTS] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RDP] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SearchIndexer] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_SvcDll] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_DriverIntegrity] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_RNG] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_Policy] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_WMI] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.SystemGUARD_FileExtAssociate] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.System_IFrame] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify
+                    && (ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum)_monitorsHash[ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile] == ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify)
                 {
                     rbLow.Checked = true;
                 }
@@ -286,7 +286,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
         {
             foreach (MonitorSettingsXmlData monitor in _holdMonitorSettingsXmlData.List)
             {
-                monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow;
+                monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify;
             }
         }
 
@@ -304,7 +304,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
                 }
                 else
                 {
-                    monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.Allow;
+                    monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify;
                 }
             }
         }
@@ -365,7 +365,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.Policies_ActiveProtectionUnknownFile; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_AP_HANDLING_UNKNOWN; }
         }
 
         #endregion Overridden Properties 

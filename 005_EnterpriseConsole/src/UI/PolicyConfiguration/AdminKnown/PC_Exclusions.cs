@@ -113,7 +113,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
 
         private void btnAddFilePath_Click(object sender, EventArgs e)
         {
-            AddItem(CustomKnownItemTypesEnum.FilePath);
+            AddItem(CustomKnownItemTypesEnum.Path);
         }
 
         private void btnAddFolder_Click(object sender, EventArgs e)

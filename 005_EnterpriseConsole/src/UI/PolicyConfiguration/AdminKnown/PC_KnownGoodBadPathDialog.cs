@@ -72,7 +72,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
                     }
                     lblType.Text = StringResources.RES_PC_KnownGoodBadPathDialog_TypeLabelText_File;
                     break;
-                case CustomKnownItemTypesEnum.FilePath:
+                case CustomKnownItemTypesEnum.Path:
                     if (_isKnownGood)
                     {
                         Text = StringResources.RES_PC_KnownGoodBadPathDialog_GoodWithPathLabelText;
@@ -110,7 +110,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
                     if ( DialogResult.OK == openFileDialog1.ShowDialog() )
                         txtPath.Text = openFileDialog1.SafeFileName;
                     break;
-                case CustomKnownItemTypesEnum.FilePath:
+                case CustomKnownItemTypesEnum.Path:
                     openFileDialog1.Title = Text;
                     // The dialog opens on the current file only when it exists on this machine.
                     // Otherwise it uses its default location.
@@ -177,7 +177,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
                     // Writing back the stripped name makes Path return just the file name.
                     txtPath.Text = fileName;
                     break;
-                case CustomKnownItemTypesEnum.FilePath:
+                case CustomKnownItemTypesEnum.Path:
                     string filePath = txtPath.Text;
                     if ( !Utility.IsValidPathPattern( (PolicyTypeEnum) PolicyType, filePath, _isKnownGood ) )
                     {

@@ -21,11 +21,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             get
             {
                 // Mac policies get their own help topic because they show fewer options.
-                if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.MAC)
+                if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac)
                 {
-                    return HelpTopicEnum.PolicyAgentActionSettingsMAC;
+                    return HelpTopicEnum.HELP_MAC_POLICY_AGENT_ACTIONS;
                 }
-                return HelpTopicEnum.PolicyAgentActionSettings;
+                return HelpTopicEnum.HELP_POLICY_AGENT_ACTIONS;
             }
         }
 
@@ -48,7 +48,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
 
         void ResetOptionsForMacPolicy()
         {
-            if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.MAC)
+            if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac)
             {
                 pnlOperatingSystem.Visible = false;
 

@@ -58,11 +58,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
                 // Datacenter policies open a different help topic from all other policy types.
                 if (_localPolicy.PolicyType == (int)PolicyTypes.PolicyType.DataCenter)
                 {
-                    return HelpTopicEnum.SECURESRV_P3_S6_C01;
+                    return HelpTopicEnum.HELP_POLICY_AGENT_COMMUNICATION;
                 }
                 else
                 {
-                    return HelpTopicEnum.PM_P3_S6_C01;
+                    return HelpTopicEnum.HELP_POLICY_AGENT_COMMUNICATION;
                 }
             }
         }

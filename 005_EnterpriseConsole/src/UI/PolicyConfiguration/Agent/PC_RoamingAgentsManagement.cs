@@ -23,7 +23,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PC_RoamingAgentsManagement; }
+            get { return HelpTopicEnum.HELP_POLICY_AGENT_ROAMING_MANAGEMENT; }
         }
 
         public PC_RoamingAgentsManagement()

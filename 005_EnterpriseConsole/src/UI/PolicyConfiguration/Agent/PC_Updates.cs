@@ -9,7 +9,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
         /// <summary>
         /// Mac policies get their own help topic because their page hides several options.
         /// </summary>
-        public override HelpTopicEnum HelpTopic => _localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac ? HelpTopicEnum.TabAgent_Updates_Mac : HelpTopicEnum.TabAgent_Updates;
+        public override HelpTopicEnum HelpTopic => _localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac ? HelpTopicEnum.HELP_MAC_POLICY_AGENT_UPDATES : HelpTopicEnum.HELP_POLICY_AGENT_UPDATES;
 
         public PC_Updates()
         {

@@ -18,9 +18,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
                 // Server policies get their own help topic; every other policy type uses the agent
                 // topic.
                 if (_localPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Server)
-                    return HelpTopicEnum.PolicyUserInteractionServer;
+                    return HelpTopicEnum.HELP_POLICY_AGENT_USER_INTERACTION;
                 else
-                    return HelpTopicEnum.PolicyUserInteractionAgent;
+                    return HelpTopicEnum.HELP_POLICY_AGENT_USER_INTERACTION;
             }
         }
 
@@ -153,8 +153,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
 
             // Uninstall-list hiding and removal protection are only offered under a full, trial or
             // grace license; the server branch below still hides them whatever the license.
-            if (SALC.VssLicense.LicenseStatus == Enterprise.Arsenal.Licensing.LicenseStatusEnum.Full
-                || SALC.VssLicense.LicenseStatus == Enterprise.Arsenal.Licensing.LicenseStatusEnum.Trial
+            if (SALC.VssLicense.LicenseStatus == Enterprise.Arsenal.Licensing.LicenseStatusEnum.Valid
+                || SALC.VssLicense.LicenseStatus == Enterprise.Arsenal.Licensing.LicenseStatusEnum.NoKeyEvaluation
                 || SALC.VssLicense.LicenseStatus == Enterprise.Arsenal.Licensing.LicenseStatusEnum.Grace)
             {
                 grpHideARP.Visible = true;
@@ -189,8 +189,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             }
 
             // Agent Removal Password Protection.
-            txtPasswordProtectAgentUninstall.Visible = _currentPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Agent;
-            cbShowPassword.Visible = _currentPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Agent;
+            txtPasswordProtectAgentUninstall.Visible = _currentPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Windows;
+            cbShowPassword.Visible = _currentPolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Windows;
 
             // Server policies keep only the icon box; every other permission box and both
             // license-gated controls are hidden and disabled.

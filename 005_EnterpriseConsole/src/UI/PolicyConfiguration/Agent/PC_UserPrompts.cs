@@ -7,7 +7,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
 {
     public partial class PC_UserPrompts : PC_BasePolicyControl
     {
-        public override HelpTopicEnum HelpTopic { get { return HelpTopicEnum.POLICY__SETTINGS__USER_PROMPTS; } }
+        public override HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_POLICY_AGENT_USER_PROMPTS; } }
 
         public PC_UserPrompts() : base()
         {

@@ -34,7 +34,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Alerts
         {
             get
             {
-                return HelpTopicEnum.PC_ActiveProtection_AlertSettings;
+                return HelpTopicEnum.HELP_POLICY_EMAIL_ALERTS_AP;
             }
         }
 

@@ -27,7 +27,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Alerts
         {
             get
             {
-                return HelpTopicEnum.PolicyPatchManagementAlerts;
+                return HelpTopicEnum.HELP_POLICY_EMAIL_ALERTS_PATCH_MANAGEMENT;
             }
         }
 

@@ -24,7 +24,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Alerts
         {
             get
             {
-                return HelpTopicEnum.PolicyAgentScanAlert;
+                return HelpTopicEnum.HELP_POLICY_EMAIL_ALERTS_SCANNING;
             }
         }
 

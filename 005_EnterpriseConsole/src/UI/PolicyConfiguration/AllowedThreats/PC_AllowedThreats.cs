@@ -252,7 +252,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AllowedThreats
         {
             // Workstation policies use the generic blocking-page topic, and all other policy types
             // use the server allowed-threats topic.
-            get { return _localPolicy.PolicyType == (int)PolicyTypeEnum.Windows ? HelpTopicEnum.Generic_BlockingPage_Topic : HelpTopicEnum.PolicyBuilder_Server_AllowedThreats_Topic; }
+            get { return _localPolicy.PolicyType == (int)PolicyTypeEnum.Windows ? HelpTopicEnum.HELP_POLICY_ALLOWED_THREATS : HelpTopicEnum.HELP_POLICY_ALLOWED_THREATS; }
         }
 
         #endregion

@@ -8,7 +8,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AndroidPolicySettings
     {
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PC_AndroidPolicySettings; }
+            get { return HelpTopicEnum.HELP_POLICY_ANDROID_DEVICEMANAGEMENT_SETTINGS; }
         }
 
         public PC_AndroidPolicySettings()

@@ -634,7 +634,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.BrowserProtection
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Browser_Protection_URL_Lookup; }
+            get { return HelpTopicEnum.HELP_FW_URL_CONTENT_FILTERING; }
         }
 
     }

@@ -17,7 +17,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.BrowserProtection
         {
             get
             {
-                return HelpTopicEnum.Policy_Browser_Traffic_Protection;
+                return HelpTopicEnum.HELP_FW_WEB_TRAFFIC_PROTECTION;
             }
         }
 

@@ -174,44 +174,44 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                 txtExclusionName.Text = exclusion.Name;
 
                 // Permissions
-                rbBlockAllAccess.Checked = (exclusion.AccessAsEnum == DeviceControlAccessEnum.Block);
-                rbReadOnlyAccess.Checked = (exclusion.AccessAsEnum == DeviceControlAccessEnum.ReadOnly);
-                rbFullAccess.Checked = (exclusion.AccessAsEnum == DeviceControlAccessEnum.FullAccess);
+                rbBlockAllAccess.Checked = (exclusion.AccessAsEnum == DeviceControlAccessEnum.AllowNone);
+                rbReadOnlyAccess.Checked = (exclusion.AccessAsEnum == DeviceControlAccessEnum.AllowRead);
+                rbFullAccess.Checked = (exclusion.AccessAsEnum == DeviceControlAccessEnum.AllowReadWrite);
 
                 // "Other" is only checked when it is visible and the access value carries one of
                 // the fine-grained flags.
                 rbOtherPermissions.Checked = rbOtherPermissions.Visible && exclusion.AccessAsEnum.
-                                HasAnyFlag(DeviceControlAccessEnum.Read,
-                                    DeviceControlAccessEnum.Write,
-                                    DeviceControlAccessEnum.Export,
-                                    DeviceControlAccessEnum.Import,
-                                    DeviceControlAccessEnum.Encrypt,
-                                    DeviceControlAccessEnum.Decrypt);
+                                HasAnyFlag(DeviceControlAccessEnum.AllowRead,
+                                    DeviceControlAccessEnum.AllowWrite,
+                                    DeviceControlAccessEnum.ExportMedia,
+                                    DeviceControlAccessEnum.ImportKey,
+                                    DeviceControlAccessEnum.AccessEncrypt,
+                                    DeviceControlAccessEnum.AccessDecrypt);
 
-                cbRead.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.Read);
-                cbWrite.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.Write);
-                cbImport.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.Import);
-                cbExportToMedia.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.Export);
-                cbEncrypt.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.Encrypt);
-                cbDecrypt.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.Decrypt);
+                cbRead.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.AllowRead);
+                cbWrite.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.AllowWrite);
+                cbImport.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.ImportKey);
+                cbExportToMedia.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.ExportMedia);
+                cbEncrypt.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.AccessEncrypt);
+                cbDecrypt.Checked = exclusion.AccessAsEnum.HasFlag(DeviceControlAccessEnum.AccessDecrypt);
 
                 // Encryption
-                rbBothEncryptionTypes.Checked = (exclusion.EncryptionAsEnum == DeviceControlEncryptionEnum.Any);
-                rbSelfContainedEncryption.Checked = (exclusion.EncryptionAsEnum == DeviceControlEncryptionEnum.SelfContained);
-                rbUnencrypted.Checked = (exclusion.EncryptionAsEnum == DeviceControlEncryptionEnum.Unencrypted);
+                rbBothEncryptionTypes.Checked = (exclusion.EncryptionAsEnum == DeviceControlEncryptionEnum.SXS_DEV_ENC_BOTH);
+                rbSelfContainedEncryption.Checked = (exclusion.EncryptionAsEnum == DeviceControlEncryptionEnum.SXS_DEV_ENCRYPTED);
+                rbUnencrypted.Checked = (exclusion.EncryptionAsEnum == DeviceControlEncryptionEnum.SXS_DEV_UNENCRYPTED);
 
                 // Connection
-                rbAll.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.All);
-                rbUSB.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.USB);
-                rbFireWire.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.Firewire);
-                rbATAIDE.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.ATAIDE);
-                rbSCSI.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SCSI);
-                rbPCMCIA.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.PCMCIA);
+                rbAll.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SXS_DEV_BUS_ALL);
+                rbUSB.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SXS_DEV_BUS_USB);
+                rbFireWire.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SXS_DEV_BUS_FIREWIRE);
+                rbATAIDE.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SXS_DEV_BUS_ATA_IDE);
+                rbSCSI.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SXS_DEV_BUS_SCSI);
+                rbPCMCIA.Checked = (exclusion.BusAsEnum == DeviceControlBusEnum.SXS_DEV_BUS_PCMCIA);
 
                 //Drives
-                rbBothDriveTypes.Checked = (exclusion.DriveTypeAsEnum == DeviceControlDriveEnum.Both);
-                rbHardDrivesOnly.Checked = (exclusion.DriveTypeAsEnum == DeviceControlDriveEnum.Hard);
-                rbNonHardDrivesOnly.Checked = (exclusion.DriveTypeAsEnum == DeviceControlDriveEnum.NonHard);
+                rbBothDriveTypes.Checked = (exclusion.DriveTypeAsEnum == DeviceControlDriveEnum.SXS_DEV_ALL_DRIVES);
+                rbHardDrivesOnly.Checked = (exclusion.DriveTypeAsEnum == DeviceControlDriveEnum.SXS_DEV_HARDDRIVE);
+                rbNonHardDrivesOnly.Checked = (exclusion.DriveTypeAsEnum == DeviceControlDriveEnum.SXS_DEV_NON_HARDDRIVE);
 
                 // Device
                 txtExclusionFriendlyName.Text = exclusion.DeviceFriendlyName;
@@ -228,7 +228,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             btnRemove.Enabled = lbUserGroups.SelectedIndices.Count > 0;
 
-            if (DeviceTypeEnum.Storage == deviceType)
+            if (DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE == deviceType)
             {
                 cbRead.Enabled = true;
                 cbWrite.Enabled = true;
@@ -309,7 +309,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                 // OK let's save everything
                 _category.Exclusions.Add(_exclusion);
 
-                if (_category.FullAccess && _exclusion.AccessAsEnum == DeviceControlAccessEnum.ReadOnly)
+                if (_category.FullAccess && _exclusion.AccessAsEnum == DeviceControlAccessEnum.AllowRead)
                 {
                     XtraMessageBox.Show(StringResources.DeviceExclusionsDialog_ExclusionNotApplicable, StringResources.DeviceExclusionsDialog_ExclusionNotApplicableTitle,
                         MessageBoxButtons.OK, MessageBoxIcon.Warning);
@@ -362,15 +362,15 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             if (rbBothEncryptionTypes.Checked)
             {
-                return (int)DeviceControlEncryptionEnum.Any;
+                return (int)DeviceControlEncryptionEnum.SXS_DEV_ENC_BOTH;
             }
             else if (rbSelfContainedEncryption.Checked)
             {
-                return (int)DeviceControlEncryptionEnum.SelfContained;
+                return (int)DeviceControlEncryptionEnum.SXS_DEV_ENCRYPTED;
             }
             else if (rbUnencrypted.Checked)
             {
-                return (int)DeviceControlEncryptionEnum.Unencrypted;
+                return (int)DeviceControlEncryptionEnum.SXS_DEV_UNENCRYPTED;
             }
             return 0;
         }
@@ -379,15 +379,15 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             if (rbBothDriveTypes.Checked)
             {
-                return (int)DeviceControlDriveEnum.Both;
+                return (int)DeviceControlDriveEnum.SXS_DEV_ALL_DRIVES;
             }
             else if (rbHardDrivesOnly.Checked)
             {
-                return (int)DeviceControlDriveEnum.Hard;
+                return (int)DeviceControlDriveEnum.SXS_DEV_HARDDRIVE;
             }
             else if (rbNonHardDrivesOnly.Checked)
             {
-                return (int)DeviceControlDriveEnum.NonHard;
+                return (int)DeviceControlDriveEnum.SXS_DEV_NON_HARDDRIVE;
             }
             return 0;
         }
@@ -396,27 +396,27 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             if (rbAll.Checked)
             {
-                return (int)DeviceControlBusEnum.All;
+                return (int)DeviceControlBusEnum.SXS_DEV_BUS_ALL;
             }
             else if (rbUSB.Checked)
             {
-                return (int)DeviceControlBusEnum.USB;
+                return (int)DeviceControlBusEnum.SXS_DEV_BUS_USB;
             }
             else if (rbFireWire.Checked)
             {
-                return (int)DeviceControlBusEnum.Firewire;
+                return (int)DeviceControlBusEnum.SXS_DEV_BUS_FIREWIRE;
             }
             else if (rbATAIDE.Checked)
             {
-                return (int)DeviceControlBusEnum.ATAIDE;
+                return (int)DeviceControlBusEnum.SXS_DEV_BUS_ATA_IDE;
             }
             else if (rbSCSI.Checked)
             {
-                return (int)DeviceControlBusEnum.SCSI;
+                return (int)DeviceControlBusEnum.SXS_DEV_BUS_SCSI;
             }
             else if (rbPCMCIA.Checked)
             {
-                return (int)DeviceControlBusEnum.PCMCIA;
+                return (int)DeviceControlBusEnum.SXS_DEV_BUS_PCMCIA;
             }
 
             // No connection selected gives -1, while the drive and encryption getters return 0 in
@@ -432,26 +432,26 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             if (rbFullAccess.Visible && rbFullAccess.Checked)
             {
-                return (int)DeviceControlAccessEnum.FullAccess;
+                return (int)DeviceControlAccessEnum.AllowReadWrite;
             }
             else if (rbReadOnlyAccess.Visible && rbReadOnlyAccess.Checked)
             {
-                return (int)DeviceControlAccessEnum.ReadOnly;
+                return (int)DeviceControlAccessEnum.AllowRead;
             }
             else if (rbBlockAllAccess.Visible && rbBlockAllAccess.Checked)
             {
-                return (int)DeviceControlAccessEnum.Block;
+                return (int)DeviceControlAccessEnum.AllowNone;
             }
             else
             {
                 // Example: Read and Write checked gives Read | Write; with every box unchecked the
                 // value is 0.
-                return (cbRead.Checked ? (int)DeviceControlAccessEnum.Read : 0) |
-                       (cbWrite.Checked ? (int)DeviceControlAccessEnum.Write : 0) |
-                       (cbEncrypt.Checked ? (int)DeviceControlAccessEnum.Encrypt : 0) |
-                       (cbDecrypt.Checked ? (int)DeviceControlAccessEnum.Decrypt : 0) |
-                       (cbExportToMedia.Checked ? (int)DeviceControlAccessEnum.Export : 0) |
-                       (cbImport.Checked ? (int)DeviceControlAccessEnum.Import : 0);
+                return (cbRead.Checked ? (int)DeviceControlAccessEnum.AllowRead : 0) |
+                       (cbWrite.Checked ? (int)DeviceControlAccessEnum.AllowWrite : 0) |
+                       (cbEncrypt.Checked ? (int)DeviceControlAccessEnum.AccessEncrypt : 0) |
+                       (cbDecrypt.Checked ? (int)DeviceControlAccessEnum.AccessDecrypt : 0) |
+                       (cbExportToMedia.Checked ? (int)DeviceControlAccessEnum.ExportMedia : 0) |
+                       (cbImport.Checked ? (int)DeviceControlAccessEnum.ImportKey : 0);
             }
         }
 

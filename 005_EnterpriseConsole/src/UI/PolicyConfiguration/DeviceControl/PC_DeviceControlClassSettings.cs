@@ -64,7 +64,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
 
                 // The Other class has no access level. Its permission controls are hidden and the
                 // grid grows upward into the freed space by the label gap.
-                if (Category.TypeAsEnum == DeviceTypeEnum.Other)
+                if (Category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_USER_DEFINED)
                 {
                     lblPermissions.Visible = false;
                     rbBlockAllAccess.Visible = false;
@@ -129,7 +129,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             // Radio precedence is full, then read-only, then deny. A hidden or unchecked read-only
             // button therefore falls through to Deny.
-            Category.Access = (int)(rbFullAccess.Checked ? DeviceControlAccessEnum.FullAccess : (rbReadAccess.Checked ? DeviceControlAccessEnum.ReadOnly : DeviceControlAccessEnum.Block));
+            Category.Access = (int)(rbFullAccess.Checked ? DeviceControlAccessEnum.AllowReadWrite : (rbReadAccess.Checked ? DeviceControlAccessEnum.AllowRead : DeviceControlAccessEnum.AllowNone));
             Close();
         }
 
@@ -167,7 +167,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                 // Only this exclusion, on a restricted thumb-drive class, needs confirmation.
                 // Category.Access still holds the stored level, because the radio choice is copied
                 // in only on OK.
-                if (Category.TypeAsEnum == DeviceTypeEnum.ThumbDrive && Category.Access != (int)DeviceControlAccessEnum.FullAccess && exclusion.GUID == SECONDARY_HDD_DRIVE_EXCLUSION_GUID)
+                if (Category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE && Category.Access != (int)DeviceControlAccessEnum.AllowReadWrite && exclusion.GUID == SECONDARY_HDD_DRIVE_EXCLUSION_GUID)
                 {
                     dr = DevExpress.XtraEditors.XtraMessageBox.Show(StringResources.DeviceControlSecondaryExclusionRemoveText, StringResources.DeviceControlSecondaryExclusionTitle, MessageBoxButtons.YesNo);
                     // Recording the confirmed removal stops FormClosing from offering to put the
@@ -210,7 +210,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
             // confirm removing the secondary-drive exclusion, and a thumb-drive class is not at
             // full access. Category.Access is set in btnOK_Click before Close, so after OK this
             // check sees the newly chosen level.
-            if (!userCancelled && !userRemovedSecondaryHDDExclusion && Category.TypeAsEnum == DeviceTypeEnum.ThumbDrive && Category.Access != (int)DeviceControlAccessEnum.FullAccess)
+            if (!userCancelled && !userRemovedSecondaryHDDExclusion && Category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE && Category.Access != (int)DeviceControlAccessEnum.AllowReadWrite)
             {
                 // see if the exclusion is missing and notify the user 
                 // if yes the exlusion it will be restored
@@ -229,7 +229,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                         // Rebuilds the built-in exclusion under the fixed GUID with full access on
                         // all buses for true drives, so secondary hard drives stay reachable while
                         // the class is restricted.
-                        Category.Exclusions.Add(new ExclusionXmlData() {GUID = SECONDARY_HDD_DRIVE_EXCLUSION_GUID, Name = StringResources.DeviceControlSecondaryHDDExclusionName, Access = (int)DeviceControlAccessEnum.FullAccess, Bus = (int)DeviceControlBusEnum.AllBusTypes, DriveType = (int)DeviceControlDriveEnum.Hard, Encryption = (int)DeviceControlEncryptionEnum.Unencrypted});
+                        Category.Exclusions.Add(new ExclusionXmlData() {GUID = SECONDARY_HDD_DRIVE_EXCLUSION_GUID, Name = StringResources.DeviceControlSecondaryHDDExclusionName, Access = (int)DeviceControlAccessEnum.AllowReadWrite, Bus = (int)DeviceControlBusEnum.SXS_DEV_BUS_ALL, DriveType = (int)DeviceControlDriveEnum.SXS_DEV_HARDDRIVE, Encryption = (int)DeviceControlEncryptionEnum.SXS_DEV_UNENCRYPTED});
                     }
                 }
             }

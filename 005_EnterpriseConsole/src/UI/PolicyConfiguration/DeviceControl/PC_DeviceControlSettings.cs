@@ -28,7 +28,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             get
             {
-                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.PC_Device_Control_Settings;
+                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_DEVICE_CONTROL_SETTINGS;
             }
         }
 
@@ -124,7 +124,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                         TreeListNode categoryNode = AddCategoryNodeToTreeList(tlDeviceCategories, category);
                         // Only the first visible removable storage category is remembered.
                         // cbForceEncryption_CheckedChanged refreshes that row.
-                        if (removableStorageCategoryNode == null && category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE_STORAGE)
+                        if (removableStorageCategoryNode == null && category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE)
                         {
                             removableStorageCategoryNode = categoryNode;
                         }
@@ -252,7 +252,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         {
             // Both policies must contain a removable storage category. The handler uses the first
             // match in each without checking for null.
-            CategoryXmlData removableStorageCategory = _localPolicy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE_STORAGE).FirstOrDefault();
+            CategoryXmlData removableStorageCategory = _localPolicy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE).FirstOrDefault();
 
             if (cbForceEncryption.Checked == true)
             {
@@ -290,7 +290,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
 
                 if (removableStorageCategory.Exclusions.Any(excl => excl.GUID == "F28F0FEF-E6D7-4345-9898-6CFA08B01562") == false)
                 {
-                    CategoryXmlData currentRemovableStorageCategory = _currentPolicy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE_STORAGE).FirstOrDefault();
+                    CategoryXmlData currentRemovableStorageCategory = _currentPolicy.DeviceControl.Categories.Where(c => c.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_REMOVABLE).FirstOrDefault();
                     bool deviceControlSecondaryHDDExceptionExistsPreviously = currentRemovableStorageCategory.Exclusions.Any(excl => excl.GUID == "F28F0FEF-E6D7-4345-9898-6CFA08B01562");
 
                     // If the saved policy already held the secondary hard disk exclusion, it is

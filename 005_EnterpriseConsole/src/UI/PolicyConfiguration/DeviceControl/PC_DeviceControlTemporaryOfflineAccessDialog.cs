@@ -38,22 +38,22 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                     // Set the default order of the categories - This matters
                     _categories = new[]
                     {
-                        new CategoryXmlData(DeviceTypeEnum.ICCardReader, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.Cdrom, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.USBDevice, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.FloppyVirtual, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.Modem, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.MyComputerDevice, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.PhoneModem, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.SmartCard, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.SpecificDevice, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.StillImagingDevice, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.Tape, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.Unknown, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.FloppyDrive, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.MobileWireless, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.InternalHdd, true, DeviceControlAccessEnum.Both),
-                        new CategoryXmlData(DeviceTypeEnum.ZipDrive, true, DeviceControlAccessEnum.Both),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_SCREADER, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_CD, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_USBPORT, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.FloppyVirtual, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_MODEM, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_ROOT, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_MODEM, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_SCREADER, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_USB, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_SCANNER, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_TAPE, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_NOT_AVAILABLE, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_FLOPPY, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_WIRELESS, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.SXS_DEV_CAT_INTERNAL_HDD, true, DeviceControlAccessEnum.AllowReadWrite),
+                        new CategoryXmlData(DeviceTypeEnum.ZipDrive, true, DeviceControlAccessEnum.AllowReadWrite),
                     };
                 }
 
@@ -80,10 +80,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
             // These widest defaults are overwritten by the user's choices on Authorize.
             _exclusion = new ExclusionXmlData
             {
-                Access = (int)DeviceControlAccessEnum.Both,
-                Bus = (int)DeviceControlBusEnum.AllBusTypes,
-                DriveType = (int)DeviceControlDriveEnum.Both,
-                Encryption = (int)DeviceControlEncryptionEnum.Any,
+                Access = (int)DeviceControlAccessEnum.AllowReadWrite,
+                Bus = (int)DeviceControlBusEnum.SXS_DEV_BUS_ALL,
+                DriveType = (int)DeviceControlDriveEnum.SXS_DEV_ALL_DRIVES,
+                Encryption = (int)DeviceControlEncryptionEnum.SXS_DEV_ENC_BOTH,
             };
 
             // We move this group back and forth depending we need it
@@ -112,25 +112,25 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                 CategoryXmlData category = (CategoryXmlData)tlDeviceCategories.FocusedNode.Tag;
 
                 // Setup the exclusion from the user selections
-                _exclusion.Access = (cbRead.Checked ? (int)DeviceControlAccessEnum.Read : 0) |
-                    (cbWrite.Checked ? (int)DeviceControlAccessEnum.Write : 0) |
-                    (cbFullAccess.Checked ? (int)DeviceControlAccessEnum.Both : 0) |
-                    (cbEncrypt.Checked ? (int)DeviceControlAccessEnum.Encrypt : 0) |
-                    (cbDecrypt.Checked ? (int)DeviceControlAccessEnum.Decrypt : 0) |
-                    (cbExport.Checked ? (int)DeviceControlAccessEnum.Export : 0) |
-                    (cbImport.Checked ? (int)DeviceControlAccessEnum.Import : 0);
+                _exclusion.Access = (cbRead.Checked ? (int)DeviceControlAccessEnum.AllowRead : 0) |
+                    (cbWrite.Checked ? (int)DeviceControlAccessEnum.AllowWrite : 0) |
+                    (cbFullAccess.Checked ? (int)DeviceControlAccessEnum.AllowReadWrite : 0) |
+                    (cbEncrypt.Checked ? (int)DeviceControlAccessEnum.AccessEncrypt : 0) |
+                    (cbDecrypt.Checked ? (int)DeviceControlAccessEnum.AccessDecrypt : 0) |
+                    (cbExport.Checked ? (int)DeviceControlAccessEnum.ExportMedia : 0) |
+                    (cbImport.Checked ? (int)DeviceControlAccessEnum.ImportKey : 0);
 
                 // If no bus radio is checked, this falls through to PCMCIA. The same happens for
                 // drive type (non-hard drives) and encryption (unencrypted).
-                _exclusion.Bus = rbAll.Checked ? (int)DeviceControlBusEnum.AllBusTypes :
-                    rbUSB.Checked ? (int)DeviceControlBusEnum.USB :
-                    rbFireware.Checked ? (int)DeviceControlBusEnum.Firewire :
-                    rbATA.Checked ? (int)DeviceControlBusEnum.ATASATA :
-                    rbSCSI.Checked ? (int)DeviceControlBusEnum.SCSI : (int)DeviceControlBusEnum.PCMCIA;
-                _exclusion.DriveType = rbBoth.Checked ? (int)DeviceControlDriveEnum.Both :
-                    rbHardDrives.Checked ? (int)DeviceControlDriveEnum.Hard : (int)DeviceControlDriveEnum.NonHard;
-                _exclusion.Encryption = rbEncryptedAndNot.Checked ? (int)DeviceControlEncryptionEnum.Any :
-                    rbSelfEncrypted.Checked ? (int)DeviceControlEncryptionEnum.SelfContained : (int)DeviceControlEncryptionEnum.Unencrypted;
+                _exclusion.Bus = rbAll.Checked ? (int)DeviceControlBusEnum.SXS_DEV_BUS_ALL :
+                    rbUSB.Checked ? (int)DeviceControlBusEnum.SXS_DEV_BUS_USB :
+                    rbFireware.Checked ? (int)DeviceControlBusEnum.SXS_DEV_BUS_FIREWIRE :
+                    rbATA.Checked ? (int)DeviceControlBusEnum.SXS_DEV_BUS_ATA_IDE :
+                    rbSCSI.Checked ? (int)DeviceControlBusEnum.SXS_DEV_BUS_SCSI : (int)DeviceControlBusEnum.SXS_DEV_BUS_PCMCIA;
+                _exclusion.DriveType = rbBoth.Checked ? (int)DeviceControlDriveEnum.SXS_DEV_ALL_DRIVES :
+                    rbHardDrives.Checked ? (int)DeviceControlDriveEnum.SXS_DEV_HARDDRIVE : (int)DeviceControlDriveEnum.SXS_DEV_NON_HARDDRIVE;
+                _exclusion.Encryption = rbEncryptedAndNot.Checked ? (int)DeviceControlEncryptionEnum.SXS_DEV_ENC_BOTH :
+                    rbSelfEncrypted.Checked ? (int)DeviceControlEncryptionEnum.SXS_DEV_ENCRYPTED : (int)DeviceControlEncryptionEnum.SXS_DEV_UNENCRYPTED;
 
                 // Generate the code, fill the textbox and enable the controls
                 txtAuthCode.Text = _salc.GenerateTemporaryAuthorizationCode((uint)category.Type, _exclusion, (uint)cboDays.SelectedIndex, (uint)cboHours.SelectedIndex, RequestCode);
@@ -334,8 +334,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                 // Grab the category from the tag
                 CategoryXmlData category = (CategoryXmlData)tlDeviceCategories.FocusedNode.Tag;
 
-                bool connections = (category.TypeAsEnum == DeviceTypeEnum.USBDevice);
-                bool drives = (category.TypeAsEnum == DeviceTypeEnum.Tape);
+                bool connections = (category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_USBPORT);
+                bool drives = (category.TypeAsEnum == DeviceTypeEnum.SXS_DEV_CAT_TAPE);
                 bool bothConnectionsAndDrives = (connections || drives);
 
                 grpConnections.Visible = bothConnectionsAndDrives;

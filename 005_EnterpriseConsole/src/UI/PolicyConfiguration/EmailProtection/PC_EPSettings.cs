@@ -10,7 +10,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.EmailProtection
         public override HelpTopicEnum HelpTopic
         {
             // This links the page to its help topic in the console's help system.
-            get { return HelpTopicEnum.EnterpriseConsoleEmailProtectionSettings; }
+            get { return HelpTopicEnum.HELP_POLICY_EMAIL_AV; }
         }
 
         private bool _showAntiPhishing = true;

@@ -30,7 +30,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall
     {
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PolicyAssignedFirewallTemplates; }
+            get { return HelpTopicEnum.HELP_FW_ASSIGNED_TEMPLATES; }
         }
 
         //List of all templates that are not assigned to the current policy. This list will be displayed in the listbox lbAvailableFWTemplates.

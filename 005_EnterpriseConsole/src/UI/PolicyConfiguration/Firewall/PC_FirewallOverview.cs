@@ -22,7 +22,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.ZENVIVIO_POLICY_FIREWALL; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_FW; }
         }
 
         public PC_FirewallOverview()

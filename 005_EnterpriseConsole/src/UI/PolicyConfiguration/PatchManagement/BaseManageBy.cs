@@ -32,7 +32,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
     {
       // Queues a Windows Update scan for every agent under the current policy by its GUID; SALC
       // and CurrentPolicy must be set first.
-      SALC.QueuePolicyLevelAgentCommand(DeferredWorkItemTypeEnum.WindowsUpdateScan, string.Empty, true, CurrentPolicy.GUID);
+      SALC.QueuePolicyLevelAgentCommand(DeferredWorkItemTypeEnum.PatchScanNow, string.Empty, true, CurrentPolicy.GUID);
 
       XtraMessageBox.Show(StringResources.PatchScanButtonFeedback, StringResources.RES_PC_PatchManagement_PageTitle);
     }
@@ -41,7 +41,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
     {
       // Same as ScanNow but queues an install; the message box only confirms queuing, not
       // completion.
-      SALC.QueuePolicyLevelAgentCommand(DeferredWorkItemTypeEnum.WindowsUpdateInstall, string.Empty, true, CurrentPolicy.GUID);
+      SALC.QueuePolicyLevelAgentCommand(DeferredWorkItemTypeEnum.PatchInstallation, string.Empty, true, CurrentPolicy.GUID);
 
       XtraMessageBox.Show(StringResources.PatchInstallButtonFeedback, StringResources.RES_PC_PatchManagement_PageTitle);
     }

@@ -22,11 +22,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
                 // help topic matches the view shown.
                 if (manageByPatch.Visible)
                 {
-                    return HelpTopicEnum.PatchManagement_ManageByPatch;
+                    return HelpTopicEnum.HELP_POLICY_PATCH_MANAGEMENT_INDIVDUALLY;
                 }
                 else
                 {
-                    return HelpTopicEnum.PatchManagement_ManageByProduct;
+                    return HelpTopicEnum.HELP_POLICY_PATCH_MANAGEMENT_PRODUCT;
                 }
             }
         }

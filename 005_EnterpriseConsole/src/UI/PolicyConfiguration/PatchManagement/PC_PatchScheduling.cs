@@ -37,7 +37,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Policy_PatchScheduling; }
+            get { return HelpTopicEnum.HELP_POLICY_PATCH_SCHEDULING; }
         }
 
         public PC_PatchScheduling()

@@ -16,7 +16,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 	{
 		public override HelpTopicEnum HelpTopic
 		{
-			get { return HelpTopicEnum.PC_CustomScan; }
+			get { return HelpTopicEnum.HELP_POLICY_SCANNING_CUSTOM_SCAN; }
 		}
 
 		private ScanXmlData SelectedScan
@@ -335,8 +335,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 					var newScan = new ScanXmlData()
 					{
 						ScanName = output,
-						ScanThreadPriority = (int)ScanThreadPriorityTypesEnum.Low,
-						Type = (int)ScanTypesEnum.Custom,
+						ScanThreadPriority = (int)ScanThreadPriorityTypesEnum.Lowest,
+						Type = (int)ScanTypesEnum.CustomScan,
 						RepeatHours = 24,
 						StartTime = "09:00:00",
 						StopTime = "23:59:00",
@@ -607,7 +607,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 		{
 			// Uses the editor's current start time and day checkboxes, not the stored scan, so
 			// changes not yet stored are checked too.
-			return ScheduledTimesConflict(ScanTypesEnum.Custom,
+			return ScheduledTimesConflict(ScanTypesEnum.CustomScan,
 				SelectedScan.ScanName,
 				txtStartTime.Time,
 				cbEnableMon.Checked,
@@ -741,7 +741,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 			{
 				// Returns null when no scan is selected, because any exception during the lookup
 				// is swallowed. Callers check for null before writing.
-				scan = _localPolicy.ScanSchedules.CustomScans.List.Where(s => s.ScanName == SelectedScan.ScanName && s.Type == (int)ScanTypesEnum.Custom).FirstOrDefault();
+				scan = _localPolicy.ScanSchedules.CustomScans.List.Where(s => s.ScanName == SelectedScan.ScanName && s.Type == (int)ScanTypesEnum.CustomScan).FirstOrDefault();
 			}
 			catch
 			{

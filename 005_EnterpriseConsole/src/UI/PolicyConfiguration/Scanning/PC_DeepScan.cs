@@ -22,9 +22,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
                 // one.
                 if ((PolicyTypeEnum)this._localPolicy.PolicyType == PolicyTypeEnum.ActiveDirectory)
                 {
-                    return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.ActiveDirectoryPolicy;
+                    return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_SCANNING_DEEP_SCAN;
                 }
-                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.PolicyConfiguration;
+                return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_SCANNING_DEEP_SCAN;
             }
         }
 
@@ -115,13 +115,13 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
                 case FilesToScanTypesEnum.MostCommon:
                     cbLocationMostCommon.Checked = true;
                     break;
-                case FilesToScanTypesEnum.SystemDrive:
+                case FilesToScanTypesEnum.SystemDriveOnly:
                     cbLocationSystemDriveOnly.Checked = true;
                     break;
                 case FilesToScanTypesEnum.AllLocalDrives:
                     cbLocationAllLocalDrives.Checked = true;
                     break;
-                case FilesToScanTypesEnum.InternalDrives:
+                case FilesToScanTypesEnum.InternalDrivesOnly:
                     cbLocationInternalDrivesOnly.Checked = true;
                     break;
                 default:
@@ -330,7 +330,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             }
             else if (cbLocationSystemDriveOnly.Checked)
             {
-                return (int)FilesToScanTypesEnum.SystemDrive;
+                return (int)FilesToScanTypesEnum.SystemDriveOnly;
             }
             else if (cbLocationAllLocalDrives.Checked)
             {
@@ -338,7 +338,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             }
             else if (cbLocationInternalDrivesOnly.Checked)
             {
-                return (int)FilesToScanTypesEnum.InternalDrives;
+                return (int)FilesToScanTypesEnum.InternalDrivesOnly;
             }
             else
             {
@@ -423,7 +423,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
         {
             // The clash check uses the start time and the weekday boxes as they are now, so a day
             // click is checked with its new state.
-            return ScheduledTimesConflict(ScanTypesEnum.Deep, Utility.GetEnumDescription(ScanTypesEnum.Deep), txtStartTime.Time,
+            return ScheduledTimesConflict(ScanTypesEnum.DeepScan, Utility.GetEnumDescription(ScanTypesEnum.DeepScan), txtStartTime.Time,
                                   cbEnableMon.Checked, cbEnableTue.Checked, cbEnableWed.Checked,
                                   cbEnableThu.Checked, cbEnableFri.Checked, cbEnableSat.Checked, cbEnableSun.Checked);
         }

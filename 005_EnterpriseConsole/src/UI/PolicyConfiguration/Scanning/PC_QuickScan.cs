@@ -58,7 +58,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
         private SpinEdit txtRepeatHours;
         private CheckEdit cbUseRapidScan;
 
-        public override HelpTopicEnum HelpTopic => HelpTopicEnum.PC_Scan_Quick;
+        public override HelpTopicEnum HelpTopic => HelpTopicEnum.HELP_POLICY_SCANNING_QUICK_SCAN;
 
         #region Constructors
 
@@ -171,7 +171,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
                 case FilesToScanTypesEnum.None:
                     cbLocationNone.Checked = true;
                     break;
-                case FilesToScanTypesEnum.MostCommonOnly:
+                case FilesToScanTypesEnum.MostCommon:
                     cbLocationMostCommon.Checked = true;
                     break;
                 case FilesToScanTypesEnum.SystemDriveOnly:
@@ -331,7 +331,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             }
             if (cbLocationMostCommon.Checked)
             {
-                return (int)FilesToScanTypesEnum.MostCommonOnly;
+                return (int)FilesToScanTypesEnum.MostCommon;
             }
             if (cbLocationSystemDriveOnly.Checked)
             {
@@ -378,7 +378,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
         {
             // The check uses the editor's current Time and the current weekday boxes against the
             // other scan schedules.
-            return ScheduledTimesConflict(ScanTypesEnum.Quick, Utility.GetEnumDescription(ScanTypesEnum.Quick), txtStartTime.Time,
+            return ScheduledTimesConflict(ScanTypesEnum.QuickScan, Utility.GetEnumDescription(ScanTypesEnum.QuickScan), txtStartTime.Time,
                 cbEnableMon.Checked, cbEnableTue.Checked, cbEnableWed.Checked, cbEnableThu.Checked, cbEnableFri.Checked,
                 cbEnableSat.Checked, cbEnableSun.Checked);
         }

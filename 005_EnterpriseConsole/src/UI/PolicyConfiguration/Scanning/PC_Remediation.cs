@@ -30,10 +30,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             {
                 if (_localPolicy.PolicyType == (int) PolicyTypeEnum.Mac)
                 {
-                    return HelpTopicEnum.MacPolicyRemediation;
+                    return HelpTopicEnum.HELP_MAC_POLICY_REMEDIATE;
                 }
 
-                return HelpTopicEnum.PolicyRemediation;
+                return HelpTopicEnum.HELP_POLICY_SCANNING_REMEDIATION;
             }
         }
 
@@ -44,7 +44,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
                 // Skipped in the designer. The action icons use the same imageList slots as the
                 // tree nodes, indexed by action value.
                 this.pb32x32.Image = Brand.ScanRemediation32;
-                this.peAllow.Image = imageList.Images[(int) PolicyCategoryTypeActionsEnum.Allow];
+                this.peAllow.Image = imageList.Images[(int) PolicyCategoryTypeActionsEnum.Ignore];
                 this.peReportOnly.Image = imageList.Images[(int) PolicyCategoryTypeActionsEnum.ReportOnly];
                 this.peQuarantine.Image = imageList.Images[(int) PolicyCategoryTypeActionsEnum.Quarantine];
                 this.peDelete.Image = imageList.Images[(int) PolicyCategoryTypeActionsEnum.Delete];
@@ -296,7 +296,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             {
                 if (_currentPolicy == null)
                 {
-                    return PolicyTypeEnum.None;
+                    return PolicyTypeEnum.Undefined;
                 }
 
                 return (PolicyTypeEnum)_currentPolicy.PolicyType;
@@ -462,7 +462,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
         private PolicyCategoryTypeActionsEnum GetActionFromRadioButton(CheckEdit button)
         {
             // A button that is not one of the three others maps to Allow.
-            var action = PolicyCategoryTypeActionsEnum.Allow;
+            var action = PolicyCategoryTypeActionsEnum.Ignore;
             
             if (button == this.rbReportOnly)
                 action = PolicyCategoryTypeActionsEnum.ReportOnly;

@@ -26,11 +26,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
                 // general scan settings topic.
                 if (this._localPolicy.PolicyType == (int)PolicyTypeEnum.VDESktop)
                 {
-                    return HelpTopicEnum.Console_Configuration_Desktop_Policy_Scan_Settings;
+                    return HelpTopicEnum.HELP_POLICY_SCANNING_SETTINGS;
                 }
 				else
 				{
-					return HelpTopicEnum.Console_Add_Edit_Scan_Settings;
+					return HelpTopicEnum.HELP_POLICY_SCANNING_SETTINGS;
 				}
 			}
 		}
@@ -88,7 +88,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 						this.pnlScanStartUp.Location = new System.Drawing.Point(19, 57);
 						break;
 					}
-				case PolicyTypeEnum.VServer:
+				case PolicyTypeEnum.HyperV:
 					{
 						this.cbRemoveHyperVSnapshot.Visible = true;
 						this.pnlUSBDevices.Visible = false;
@@ -246,7 +246,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 						|| (this._currentPolicy.AgentSettings.InterruptActiveScanForUSBScan != this.rbInterruptActiveScanForUSBScan.Checked)
 						|| (this._currentPolicy.AgentSettings.RandomizeWindow != (int)this.txtRandomizeWindow.Value)
 						|| (this._currentPolicy.AgentSettings.MissedScanOptionAtStartup != getMissedScanOptionAtStartup())
-						|| ((this._currentPolicy.ScanSchedules.RemoveHyperVSnapshotAfterScan != this.cbRemoveHyperVSnapshot.Checked) && (this._currentPolicy.PolicyType == (int)PolicyTypeEnum.VServer))
+						|| ((this._currentPolicy.ScanSchedules.RemoveHyperVSnapshotAfterScan != this.cbRemoveHyperVSnapshot.Checked) && (this._currentPolicy.PolicyType == (int)PolicyTypeEnum.HyperV))
 						|| (this._currentPolicy.AgentSettings.MissedScanDelayIntervalMinutes != (int)this.txtMissedScanDelayIntervalMinutes.Value)
 					);
 			}

@@ -16,7 +16,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.SiteService
         /// </summary>
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.SiteService_Policy_CartSettings; }
+            get { return HelpTopicEnum.HELP_POLICY_SITE_SERVICE_DEPLOYMENT_SETTINGS; }
         }
 
         /// <summary>

@@ -74,7 +74,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.SiteService
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get			{ return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.SITE_CONSOLE_POLICY_DEPLOYMENT_SCOPES; }
+            get			{ return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_POLICY_SITE_SERVICE_DEPLOYMENT_AUTO_DEPLOY_SCOPES; }
         }
 
         #endregion

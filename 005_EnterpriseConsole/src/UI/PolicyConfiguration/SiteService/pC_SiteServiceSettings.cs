@@ -30,7 +30,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.SiteService
         private int _selectedAgentType = 0;
         private string _selectedLanguageCode = string.Empty;
 
-        public override HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HC_Add_Edit_Policy_SiteServiceSetings; } }
+        public override HelpTopicEnum HelpTopic { get { return HelpTopicEnum.HELP_POLICY_SITE_SERVICE_DEPLOYMENT_SETTINGS; } }
 
         public PC_SiteServiceSettings()
         {

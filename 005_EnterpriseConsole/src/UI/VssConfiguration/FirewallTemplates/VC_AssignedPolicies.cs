@@ -21,7 +21,7 @@ namespace Enterprise.Console.UI.VssConfiguration.FirewallTemplates
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PolicyAssignedFirewallTemplates; }
+            get { return HelpTopicEnum.HELP_FW_ASSIGNED_TEMPLATES; }
         }
 
         public VC_AssignedPolicies()

@@ -55,7 +55,7 @@ namespace Enterprise.Console.UI.VssConfiguration.FirewallTemplates
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.eServerHelp_FirewallTemplates; }
+            get { return HelpTopicEnum.HELP_SITE_CONFIG_EDITOR_FIREWALL_TEMPLATES; }
         }
 
         public VC_FirewallTemplates()

@@ -12,7 +12,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.AdvancedFirewall
         /// </summary>
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Policy_BlockedSenders; }
+            get { return HelpTopicEnum.HELP_FW_ADVANCED_FW_PROTECTION; }
         }
         public PC_AdvancedFirewallSettings()
         {

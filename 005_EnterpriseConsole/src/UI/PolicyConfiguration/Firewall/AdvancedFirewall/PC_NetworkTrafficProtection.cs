@@ -36,7 +36,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.AdvancedFirewall
         {
             get
             {
-                return HelpTopicEnum.PolicyConfigurationFirewallNetworkTrafficProtection;
+                return HelpTopicEnum.HELP_FW_ADVANCED_FW_PROTECTION_NETWORK_TRAFFIC_PROTECTION;
             }
         }
 

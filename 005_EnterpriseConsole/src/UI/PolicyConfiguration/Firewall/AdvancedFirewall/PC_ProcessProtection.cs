@@ -42,7 +42,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.AdvancedFirewall
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.PC_ProcessProtection; }
+            get { return HelpTopicEnum.HELP_FW_ADVANCED_FW_PROTECTION_PROCESS_PROTECTION; }
         }
 
         public PC_ProcessProtection()

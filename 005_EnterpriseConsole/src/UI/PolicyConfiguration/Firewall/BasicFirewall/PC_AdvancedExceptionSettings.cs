@@ -31,7 +31,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.Policy_AdvancedExceptionSettings; }
+            get { return HelpTopicEnum.HELP_FW_BASIC_FW_PROTECTION_ADVANCED_EXCEPTIONS; }
         }
 
         #region Constructor and Load

@@ -32,7 +32,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         #endregion Member Variables
 
-        public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic { get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.ClientFW_ApplicationExceptions; } }
+        public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic { get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_FW_BASIC_FW_PROTECTION_APPLICATION_EXCEPTIONS; } }
 
         #region Constructor
         public PC_ApplicationExceptionSettings()

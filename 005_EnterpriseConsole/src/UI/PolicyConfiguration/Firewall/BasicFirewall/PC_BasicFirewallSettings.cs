@@ -34,7 +34,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.BasicFirewallProtectionDesktop; }
+            get { return HelpTopicEnum.HELP_FW_BASIC_FW_PROTECTION; }
         }
 
         public PC_BasicFirewallSettings()

@@ -51,7 +51,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         #region Base overrides
 
-        public override HelpTopicEnum HelpTopic => HelpTopicEnum.Firewall_NetworkExceptions;
+        public override HelpTopicEnum HelpTopic => HelpTopicEnum.HELP_FW_BASIC_FW_PROTECTION_NETWORK_EXCEPTIONS;
 
         #endregion
 

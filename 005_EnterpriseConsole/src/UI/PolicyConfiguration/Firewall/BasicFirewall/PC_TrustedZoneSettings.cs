@@ -38,7 +38,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.BasicFirewallTrustedZones; }
+            get { return HelpTopicEnum.HELP_FW_BASIC_FW_PROTECTION_TRUSTED_ZONES; }
         }
 
 
@@ -143,7 +143,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
                 switch ((FirewallAddressTypeEnum)selectedItem.Value)
                 {
-                    case FirewallAddressTypeEnum.Specific:
+                    case FirewallAddressTypeEnum.Host:
                         lblIPAddress2.Visible = false;
                         txtIPAddress2.Visible = false;
                         lblIPAddress1.Text = StringResources.RES_PC_TrustedZoneSettings_IPAddressLabel;
@@ -154,7 +154,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
                         lblIPAddress1.Text = StringResources.RES_PC_TrustedZoneSettings_FirstIPAddressLabel;
                         lblIPAddress2.Text = StringResources.RES_PC_TrustedZoneSettings_LastIPAddressLabel;
                         break;
-                    case FirewallAddressTypeEnum.SubnetMask:
+                    case FirewallAddressTypeEnum.Subnet:
                         lblIPAddress2.Visible = true;
                         txtIPAddress2.Visible = true;
                         lblIPAddress1.Text = StringResources.RES_PC_TrustedZoneSettings_NetworkAddressLabel;
@@ -292,7 +292,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
                 {
                     switch ((FirewallAddressTypeEnum)tz.AddressType)
                     {
-                        case FirewallAddressTypeEnum.Specific:
+                        case FirewallAddressTypeEnum.Host:
                             txtIPAddress2.Text = string.Empty;
                             break;
                         case FirewallAddressTypeEnum.Range:
@@ -300,7 +300,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
                             // passes the range check.
                             txtIPAddress2.Text = txtIPAddress1.Text;
                             break;
-                        case FirewallAddressTypeEnum.SubnetMask:
+                        case FirewallAddressTypeEnum.Subnet:
                             // A mask left over from another type is cleared when it is empty, all
                             // zeros or equal to the start address.
                             if (tz.AddressEnd == "0.0.0.0" || tz.AddressEnd == tz.AddressStart || tz.AddressEnd.Length == 0)
@@ -471,7 +471,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
             {
                 switch ((FirewallAddressTypeEnum)((FirewallLookupValue)cboAddressType.SelectedItem).Value)
                 {
-                    case FirewallAddressTypeEnum.Specific:
+                    case FirewallAddressTypeEnum.Host:
                         return true;
                     case FirewallAddressTypeEnum.Range:
                     {
@@ -487,7 +487,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
                         }
                         return true;
                     }
-                    case FirewallAddressTypeEnum.SubnetMask:
+                    case FirewallAddressTypeEnum.Subnet:
                         // check that the end address is a valid mask
                         if (addressEnd.IsValidSubnetMask() == false)
                         {

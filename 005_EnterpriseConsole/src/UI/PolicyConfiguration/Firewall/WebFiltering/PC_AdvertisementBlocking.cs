@@ -38,7 +38,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
 
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.AdvertisementBlocking; }
+            get { return HelpTopicEnum.HELP_FW_WEB_FILTERING_ADVERTISEMENT_WEB_SITES; }
         }
 
         public PC_AdvertisementBlocking()

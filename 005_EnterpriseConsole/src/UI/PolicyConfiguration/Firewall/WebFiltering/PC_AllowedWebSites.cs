@@ -26,7 +26,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
 
         public override HelpTopicEnum HelpTopic
         {
-            get { return HelpTopicEnum.AllowedWebSites; }
+            get { return HelpTopicEnum.HELP_FW_WEB_FILTERING_ALLOWED_WEB_SITES; }
         }
 
         #region Constructor, Load and Dispose

@@ -11,7 +11,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
     {
         public override ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum HelpTopic
         {
-            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.WebFilteringSettings; }
+            get { return ZENVIVIO.Business.CommonUI.Help.HelpTopicEnum.HELP_FW_WEB_FILTERING; }
         }
 
         public PC_WebFilteringSettings()
