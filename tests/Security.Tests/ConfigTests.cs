@@ -69,24 +69,17 @@ namespace Security.Tests
             string folder = ProductRegistryValue.NewTempFolder();
             // A domain of its own, so no service thread of another test saves its config here.
             AppDomain domain = AppDomain.CreateDomain("Service", null, AppDomain.CurrentDomain.SetupInformation);
-            try
-            {
-                var service = (ServiceSide)domain.CreateInstanceAndUnwrap(typeof(ServiceSide).Assembly.FullName, typeof(ServiceSide).FullName);
-                string[] pathAndPort = service.SaveTwiceThenReadDalPort(folder);
+            var service = (ServiceSide)domain.CreateInstanceAndUnwrap(typeof(ServiceSide).Assembly.FullName, typeof(ServiceSide).FullName);
+            string[] pathAndPort = service.SaveTwiceThenReadDalPort(folder);
 
-                string path = pathAndPort[0];
-                Assert.StartsWith(folder, path);
-                Assert.Equal("First", VssConfig.FromXmlString(File.ReadAllText(path + ".old.xml")).SiteName);
-                string xml = File.ReadAllText(path);
-                Assert.Equal("Second", VssConfig.FromXmlString(xml).SiteName);
-                Assert.DoesNotContain("db-s3cret", xml);
-                Assert.Equal("db-s3cret", SecureRegistry.DecryptString(VssConfig.FromXmlString(xml).DBConnectionData.Password));
-                Assert.Equal("18102", pathAndPort[1]);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            string path = pathAndPort[0];
+            Assert.StartsWith(folder, path);
+            Assert.Equal("First", VssConfig.FromXmlString(File.ReadAllText(path + ".old.xml")).SiteName);
+            string xml = File.ReadAllText(path);
+            Assert.Equal("Second", VssConfig.FromXmlString(xml).SiteName);
+            Assert.DoesNotContain("db-s3cret", xml);
+            Assert.Equal("db-s3cret", SecureRegistry.DecryptString(VssConfig.FromXmlString(xml).DBConnectionData.Password));
+            Assert.Equal("18102", pathAndPort[1]);
         }
 
         [Fact]
@@ -108,7 +101,6 @@ namespace Security.Tests
             }
             finally
             {
-                AppDomain.Unload(domain);
                 Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", old);
             }
         }

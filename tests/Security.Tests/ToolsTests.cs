@@ -31,7 +31,6 @@ namespace Security.Tests
             var probe = (EvaluationLicenseProbe)domain.CreateInstanceAndUnwrap(typeof(EvaluationLicenseProbe).Assembly.FullName, typeof(EvaluationLicenseProbe).FullName);
             string dataFolder = ProductRegistryValue.NewTempFolder();
             string evaluationXml = probe.LicenseXml(dataFolder);
-            AppDomain.Unload(domain);
             Directory.Delete(dataFolder, true);
             CseLicense fortyKey = CseLicense.FromXmlString(evaluationXml);
             fortyKey.LicenseKey = "40";
