@@ -702,10 +702,15 @@ namespace Enterprise.Service
                 ServiceMetadataBehavior metadataBehavior = new ServiceMetadataBehavior();
                 host.Description.Behaviors.Add(metadataBehavior);
 
-                host.AddServiceEndpoint(
-                    typeof(IMetadataExchange),
-                    MetadataExchangeBindings.CreateMexTcpBinding(),
-                    "mex");
+                // Mono cannot listen for the mex endpoint on the service's port, and a host aborted there
+                // half open crashes the process on its pending accept: Mono opens the service without it.
+                if (Type.GetType("Mono.Runtime") == null)
+                {
+                    host.AddServiceEndpoint(
+                        typeof(IMetadataExchange),
+                        MetadataExchangeBindings.CreateMexTcpBinding(),
+                        "mex");
+                }
 
                 NetTcpBinding binding = new NetTcpBinding();
                 binding.MaxBufferSize = 33554432;
@@ -719,19 +724,7 @@ namespace Enterprise.Service
 
                 // Open host before the process exits to make sure that it closes the host gracefully.
                 Logger.Instance.Verbose("Opening {0} service ...", implementationType.Name);
-                try
-                {
-                    host.Open();
-                }
-                catch (System.Net.Sockets.SocketException x)
-                {
-                    // Mono cannot listen for the mex endpoint on the service's port: open the service without it.
-                    Logger.Instance.Error("Opening {0} with the mex endpoint failed ({1}); opening it without.", implementationType.Name, x.Message);
-                    host.Abort();
-                    host = new ServiceHost(implementationType, smtBaseAddress);
-                    host.AddServiceEndpoint(contractType, binding, string.Empty);
-                    host.Open();
-                }
+                host.Open();
 
                 // Display the information after a host has been opened, in order for Find URL information to be available.
                 Logger.Instance.Verbose("{0} service is opened and listen on:", implementationType.Name);

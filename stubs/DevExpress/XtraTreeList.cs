@@ -398,6 +398,7 @@ namespace DevExpress.XtraTreeList
 		public TreeListNode AppendNode(object nodeData, TreeListNode parentNode, object tag)
 		{
 			var node = new TreeListNode(NextId(), this) { Tag = tag };
+			node.Owner = parentNode == null ? Nodes : parentNode.Nodes;
 			var values = nodeData as object[];
 			if (values != null) node.SetValues(values);
 			else if (nodeData is System.Data.DataRow) node.SetValues(((System.Data.DataRow)nodeData).ItemArray);
