@@ -1,12 +1,5 @@
-using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Logging;
 
 namespace Enterprise.Console.UI.Dialogs
 {
@@ -14,137 +7,16 @@ namespace Enterprise.Console.UI.Dialogs
 	/// Lists the deployment records selected in a deployment grid and, on OK, deletes them from
 	/// the site; a pending deployment deleted this way is cancelled.
 	/// </summary>
-	public class DeleteDeployHistory : XtraForm
+	public class DeleteDeployHistory : DeployStatusDialog
 	{
-		#region Member variables
-
-		private IContainer components;
-		private List<AgentDeployStatusDAO> _deployStatuses = new List<AgentDeployStatusDAO>();
-		private LabelControl lblPrompt;
-		private ListBoxControl lbComputers;
-		private SimpleButton btnOk;
-		private SimpleButton btnCancel;
-
-		#endregion
-
-		#region Properties
-		public SiteAccessLayerClient SALC { get; set; }
-		#endregion
-
-		#region Constructor
 		public DeleteDeployHistory(GridView gridView)
+			: base(gridView, "The deployment records of these computers will be deleted:", "Failed to delete deployment records.", StringResources.RES_DeleteDeployHistory_DeleteFailed)
 		{
-			InitializeComponent();
-
-			// Group rows carry no record and are left out.
-			foreach (int rowHandle in gridView.GetSelectedRows())
-			{
-				AgentDeployStatusDAO status = gridView.GetRow(rowHandle) as AgentDeployStatusDAO;
-				if (status != null)
-				{
-					_deployStatuses.Add(status);
-					lbComputers.Items.Add(status.AGENTNAMEORIP);
-				}
-			}
-
-			btnOk.Enabled = _deployStatuses.Count > 0;
-
-			if (!DesignMode)
-			{
-				Text = Brand.ProductName;
-			}
-		}
-		#endregion
-
-		private void btnOk_Click(object sender, EventArgs e)
-		{
-			try
-			{
-				foreach (AgentDeployStatusDAO status in _deployStatuses)
-				{
-					SALC.DeleteAgentDeployStatusByID(status.AGENTDEPLOYSTATUSID, status.POLICYGUID);
-				}
-				DialogResult = DialogResult.OK;
-			}
-			catch (Exception ex)
-			{
-				Logger.Instance.Error(ex, "Failed to delete deployment records.");
-				XtraMessageBox.Show(this, StringResources.RES_DeleteDeployHistory_DeleteFailed, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-			}
 		}
 
-		#region Disposal
-		protected override void Dispose(bool disposing)
+		protected override void Apply(AgentDeployStatusDAO status)
 		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
+			SALC.DeleteAgentDeployStatusByID(status.AGENTDEPLOYSTATUSID, status.POLICYGUID);
 		}
-		#endregion
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			lblPrompt = new LabelControl();
-			lbComputers = new ListBoxControl();
-			btnOk = new SimpleButton();
-			btnCancel = new SimpleButton();
-			((ISupportInitialize)(lbComputers)).BeginInit();
-			SuspendLayout();
-			// 
-			// lblPrompt
-			// 
-			lblPrompt.Location = new System.Drawing.Point(12, 12);
-			lblPrompt.Name = "lblPrompt";
-			lblPrompt.Text = "The deployment records of these computers will be deleted:";
-			// 
-			// lbComputers
-			// 
-			lbComputers.Location = new System.Drawing.Point(12, 32);
-			lbComputers.Name = "lbComputers";
-			lbComputers.Size = new System.Drawing.Size(360, 150);
-			lbComputers.TabIndex = 2;
-			// 
-			// btnOk
-			// 
-			btnOk.Location = new System.Drawing.Point(216, 194);
-			btnOk.Name = "btnOk";
-			btnOk.Size = new System.Drawing.Size(75, 23);
-			btnOk.TabIndex = 0;
-			btnOk.Text = "OK";
-			btnOk.Click += new EventHandler(btnOk_Click);
-			// 
-			// btnCancel
-			// 
-			btnCancel.DialogResult = DialogResult.Cancel;
-			btnCancel.Location = new System.Drawing.Point(297, 194);
-			btnCancel.Name = "btnCancel";
-			btnCancel.Size = new System.Drawing.Size(75, 23);
-			btnCancel.TabIndex = 1;
-			btnCancel.Text = "Cancel";
-			// 
-			// DeleteDeployHistory
-			// 
-			AcceptButton = btnOk;
-			CancelButton = btnCancel;
-			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new System.Drawing.Size(384, 229);
-			Controls.Add(btnCancel);
-			Controls.Add(btnOk);
-			Controls.Add(lbComputers);
-			Controls.Add(lblPrompt);
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			Name = "DeleteDeployHistory";
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			((ISupportInitialize)(lbComputers)).EndInit();
-			ResumeLayout(false);
-			PerformLayout();
-		}
-		#endregion
 	}
 }

@@ -1,12 +1,6 @@
 using System;
-using System.Collections.Generic;
-using System.ComponentModel;
-using System.Windows.Forms;
-using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Arsenal.DatabaseAccessLayer;
-using Enterprise.Arsenal.SiteAccessLayer;
-using Enterprise.Logging;
 
 namespace Enterprise.Console.UI.Dialogs
 {
@@ -14,141 +8,21 @@ namespace Enterprise.Console.UI.Dialogs
 	/// Lists the pending deployments selected in a deployment grid and, on OK, reschedules each
 	/// of them for the chosen product SKU and time.
 	/// </summary>
-	public class RescheduleDeploy : XtraForm
+	public class RescheduleDeploy : DeployStatusDialog
 	{
-		#region Member variables
-
-		private IContainer components;
-		private List<AgentDeployStatusDAO> _deployStatuses = new List<AgentDeployStatusDAO>();
 		private int _productSku;
 		private DateTime _deployAt;
-		private LabelControl lblPrompt;
-		private ListBoxControl lbComputers;
-		private SimpleButton btnOk;
-		private SimpleButton btnCancel;
 
-		#endregion
-
-		#region Properties
-		public SiteAccessLayerClient SALC { get; set; }
-		#endregion
-
-		#region Constructor
 		public RescheduleDeploy(GridView gridView, int productSku, DateTime deployAt)
+			: base(gridView, string.Format("These computers will be deployed at {0}:", deployAt), "Failed to reschedule deployments.", null)
 		{
-			InitializeComponent();
 			_productSku = productSku;
 			_deployAt = deployAt;
-			lblPrompt.Text = string.Format("These computers will be deployed at {0}:", deployAt);
-
-			// Group rows carry no record and are left out.
-			foreach (int rowHandle in gridView.GetSelectedRows())
-			{
-				AgentDeployStatusDAO status = gridView.GetRow(rowHandle) as AgentDeployStatusDAO;
-				if (status != null)
-				{
-					_deployStatuses.Add(status);
-					lbComputers.Items.Add(status.AGENTNAMEORIP);
-				}
-			}
-
-			btnOk.Enabled = _deployStatuses.Count > 0;
-
-			if (!DesignMode)
-			{
-				Text = Brand.ProductName;
-			}
 		}
-		#endregion
 
-		private void btnOk_Click(object sender, EventArgs e)
+		protected override void Apply(AgentDeployStatusDAO status)
 		{
-			try
-			{
-				foreach (AgentDeployStatusDAO status in _deployStatuses)
-				{
-					SALC.RescheduleDeployWithSKU(status.AGENTGUID, _productSku, _deployAt);
-				}
-				DialogResult = DialogResult.OK;
-			}
-			catch (Exception ex)
-			{
-				Logger.Instance.Error(ex, "Failed to reschedule deployments.");
-				XtraMessageBox.Show(this, ex.Message, Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-			}
+			SALC.RescheduleDeployWithSKU(status.AGENTGUID, _productSku, _deployAt);
 		}
-
-		#region Disposal
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && (components != null))
-			{
-				components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-		#endregion
-
-		#region Windows Form Designer generated code
-		private void InitializeComponent()
-		{
-			lblPrompt = new LabelControl();
-			lbComputers = new ListBoxControl();
-			btnOk = new SimpleButton();
-			btnCancel = new SimpleButton();
-			((ISupportInitialize)(lbComputers)).BeginInit();
-			SuspendLayout();
-			// 
-			// lblPrompt
-			// 
-			lblPrompt.Location = new System.Drawing.Point(12, 12);
-			lblPrompt.Name = "lblPrompt";
-			// 
-			// lbComputers
-			// 
-			lbComputers.Location = new System.Drawing.Point(12, 32);
-			lbComputers.Name = "lbComputers";
-			lbComputers.Size = new System.Drawing.Size(360, 150);
-			lbComputers.TabIndex = 2;
-			// 
-			// btnOk
-			// 
-			btnOk.Location = new System.Drawing.Point(216, 194);
-			btnOk.Name = "btnOk";
-			btnOk.Size = new System.Drawing.Size(75, 23);
-			btnOk.TabIndex = 0;
-			btnOk.Text = "OK";
-			btnOk.Click += new EventHandler(btnOk_Click);
-			// 
-			// btnCancel
-			// 
-			btnCancel.DialogResult = DialogResult.Cancel;
-			btnCancel.Location = new System.Drawing.Point(297, 194);
-			btnCancel.Name = "btnCancel";
-			btnCancel.Size = new System.Drawing.Size(75, 23);
-			btnCancel.TabIndex = 1;
-			btnCancel.Text = "Cancel";
-			// 
-			// RescheduleDeploy
-			// 
-			AcceptButton = btnOk;
-			CancelButton = btnCancel;
-			AutoScaleMode = AutoScaleMode.Font;
-			ClientSize = new System.Drawing.Size(384, 229);
-			Controls.Add(btnCancel);
-			Controls.Add(btnOk);
-			Controls.Add(lbComputers);
-			Controls.Add(lblPrompt);
-			FormBorderStyle = FormBorderStyle.FixedDialog;
-			MaximizeBox = false;
-			MinimizeBox = false;
-			Name = "RescheduleDeploy";
-			ShowInTaskbar = false;
-			StartPosition = FormStartPosition.CenterParent;
-			((ISupportInitialize)(lbComputers)).EndInit();
-			ResumeLayout(false);
-			PerformLayout();
-		}
-		#endregion
 	}
 }

@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using Enterprise.Arsenal;
+using Enterprise.Arsenal.Agent;
+using Enterprise.Arsenal.Data;
+using Enterprise.Arsenal.DatabaseAccessLayer;
+using Enterprise.Arsenal.SiteAccessLayer;
+using Enterprise.Console.ConsoleTab.PendingDeployments;
+using Enterprise.Console.UI.PolicyConfiguration;
+using Enterprise.Console.UI.PolicyConfiguration.AdminKnown;
+using Enterprise.Console.UI.PolicyConfiguration.Agent;
+using Enterprise.Console.UI.Dialogs;
+using Enterprise.Console.UI.VssConfiguration;
+using ZENVIVIO.Business.CommonSDK.Enums;
+using Xunit;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// Policy and site pages and the deployment dialogs, driven as the console drives them,
+    /// against the service side on a free port through the console's own site client.
+    /// </summary>
+    [Collection("ServiceSite")]
+    public class ConsolePagesTests : IClassFixture<RemotedService>, IDisposable
+    {
+        private readonly RemotedService _service;
+        private readonly SiteAccessLayerClient _salc;
+
+        public ConsolePagesTests(RemotedService service)
+        {
+            _service = service;
+            _salc = new SiteAccessLayerClient(null, new VssConnectionData { SiteHost = "localhost", SitePort = service.Host.DalPort }, null, null, null, null);
+            Assert.True(PumpUntil(() => _salc.VssLicense != null && _salc.Policies != null && _salc.Agents != null, 20));
+        }
+
+        public void Dispose()
+        {
+            _salc.Disconnect();
+        }
+
+        private static bool PumpUntil(Func<bool> condition, int seconds)
+        {
+            var sw = Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.Elapsed.TotalSeconds > seconds)
+                    return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control
+        {
+            return (T)parent.Controls.Find(name, true).Single();
+        }
+
+        /// <summary>
+        /// Runs open, which shows modal windows, while a user fills each window (fill) and accepts
+        /// it: its accept button, or Yes on a message box. Windows still open after ten seconds close.
+        /// Returns the names of the windows' types, in the order they opened.
+        /// </summary>
+        private static List<string> Accepting(Action open, Action<Form> fill = null)
+        {
+            var seen = new List<Form>();
+            int ticks = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Modal && f.Visible).ToList())
+                    {
+                        if (++ticks > 100)
+                            form.Close();
+                        else if (!seen.Contains(form))
+                        {
+                            seen.Add(form);
+                            if (fill != null)
+                                fill(form);
+                            var accept = form.AcceptButton as Button;
+                            if (accept != null)
+                                accept.PerformClick();
+                            else
+                                form.DialogResult = DialogResult.Yes;
+                        }
+                    }
+                };
+                timer.Start();
+                open();
+            }
+            return seen.Select(f => f.GetType().Name).ToList();
+        }
+
+        /// <summary>
+        /// A policy of the site for one test, copied from the default one as the console copies it.
+        /// </summary>
+        private PolicyXmlData NewPolicy(string name)
+        {
+            var policy = _salc.GetDefaultPolicy().Clone(true);
+            policy.Name = name;
+            _salc.SavePolicy(policy);
+            return _salc.GetPolicyByGuid(policy.GUID);
+        }
+
+        /// <summary>
+        /// A page as the policy editor shows it: the site, the policy and its local copy, hosted in
+        /// a window.
+        /// </summary>
+        private static Form Show(PC_BasePolicyControl page, SiteAccessLayerClient salc, PolicyXmlData policy, PolicyXmlData local)
+        {
+            var host = new Form();
+            host.Controls.Add(page);
+            host.Show();
+            page.WritePolicy = true;
+            page.SALC = salc;
+            page.CurrentPolicy = policy;
+            page.LocalPolicy = local;
+            return host;
+        }
+
+        [Fact]
+        public void AFileAddedOnTheAlwaysAllowedOrBlockedPageIsSavedToThatListOfThePolicy()
+        {
+            var policy = NewPolicy("Known lists");
+            var local = policy.Clone(false);
+            foreach (var page in new PC_BasePolicyControl[] { new PC_Exclusions(), new PC_Inclusions() })
+            {
+                string file = page is PC_Exclusions ? "allowed.exe" : "blocked.exe";
+                using (Show(page, _salc, policy, local))
+                {
+                    Assert.False(page.IsDirty());
+                    // The path dialog, then for a blocked file the warning, answered Yes.
+                    var windows = Accepting(() => Find<SimpleButton>(page, "btnAddFile").PerformClick(),
+                                            form => { var dialog = form as PC_KnownGoodBadPathDialog; if (dialog != null) dialog.Path = file; });
+                    Assert.Equal(page is PC_Exclusions ? new[] { "PC_KnownGoodBadPathDialog" } : new[] { "PC_KnownGoodBadPathDialog", "MessageBoxForm" }, windows);
+                    Assert.True(page.IsDirty());
+                    page.SavePolicyValues();
+                }
+            }
+            _salc.SavePolicy(local);
+
+            var saved = _salc.GetPolicyByGuid(policy.GUID).ActiveProtectionSettings;
+            Assert.Equal(new[] { "allowed.exe" }, saved.CustomKnownGood.List.Select(i => i.Data).Except(policy.ActiveProtectionSettings.CustomKnownGood.List.Select(i => i.Data)));
+            Assert.Equal(new[] { "blocked.exe" }, saved.CustomKnownBad.List.Select(i => i.Data).Except(policy.ActiveProtectionSettings.CustomKnownBad.List.Select(i => i.Data)));
+            Assert.All(saved.CustomKnownBad.List.Where(i => i.Data == "blocked.exe"), i => Assert.Equal((int)CustomKnownItemTypesEnum.File, i.Type));
+        }
+
+        [Fact]
+        public void TheProxyEnteredOnThePolicyAndSitePagesIsSavedToThePolicyAndTheSiteConfig()
+        {
+            var policy = NewPolicy("Proxy");
+            var local = policy.Clone(false);
+            var config = _salc.VssConfig.Clone();
+            var policyPage = new PC_ProxySettings();
+            var sitePage = new VC_ProxySettings { LocalConfig = config, SALC = _salc };
+            using (Show(policyPage, _salc, policy, local))
+            using (sitePage)
+            {
+                sitePage.LoadConfigValues();
+                foreach (Control page in new Control[] { policyPage, sitePage })
+                {
+                    Assert.False(Find<TextEdit>(page, "txtUserName").Enabled);
+                    Find<CheckEdit>(page, "cbEnabled").Checked = true;
+                    Find<CheckEdit>(page, "cbUseAuth").Checked = true;
+                    Assert.True(Find<TextEdit>(page, "txtUserName").Enabled);
+                    Find<TextEdit>(page, "txtAddress").Text = " proxy.localhost ";
+                    Find<SpinEdit>(page, "txtPort").Value = 3128;
+                    Find<TextEdit>(page, "txtUserName").Text = "user";
+                    Find<TextEdit>(page, "txtPassword").Text = "secret";
+                }
+                Assert.True(policyPage.IsDirty());
+                Assert.True(sitePage.IsDirty());
+                policyPage.SavePolicyValues();
+                Assert.True(sitePage.SaveConfigValues());
+            }
+            _salc.SavePolicy(local);
+
+            var saved = _salc.GetPolicyByGuid(policy.GUID).ProxySettings;
+            Assert.Equal(new object[] { true, "proxy.localhost", 3128, true, "user", "secret" },
+                         new object[] { saved.Enabled, saved.Address, saved.Port, saved.UseAuth, saved.UserName, saved.PasswordClearText });
+            var site = config.ProxyParameters;
+            Assert.Equal(new object[] { true, "proxy.localhost", 3128, true, "user", "secret" },
+                         new object[] { site.UseProxy, site.Address, site.Port, site.UseAuth, site.Username, site.PasswordClearText });
+        }
+
+        [Fact]
+        public void APendingDeploymentIsRescheduledAndThenCancelledFromTheListOfThePendingDeploymentsTab()
+        {
+            var policy = NewPolicy("Deployments");
+            var agent = new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), POLICYGUID = policy.GUID, AGENTNAME = "PC-PENDING", AGENTDOMAIN = "WORKGROUP",
+                                        AGENTSTATUSENUM = AgentStatusEnum.ScanComplete, AGENTSKU = (int)AgentProductCodeEnum.VPE, LANGUAGECODE = "EN" };
+            _salc.SaveAgent(agent);
+            // A deployment the site has pending for it.
+            _service.Console.Call((site, status) => { site.UpdateAgentDeployStatus(status); return true; },
+                                  new AgentDeployStatusDAO { AGENTGUID = agent.AGENTGUID, AGENTNAMEORIP = agent.AGENTNAME, POLICYGUID = policy.GUID, AGENTSKU = agent.AGENTSKU,
+                                                             LASTDEPLOYSTATUSID = (int)DeployStatusEnum.Pending, DEPLOYAT = new DateTime(2030, 1, 1, 0, 0, 0, DateTimeKind.Utc) });
+            Func<int> pending = () => _salc.GetAgentDeployStatusPending(policy.GUID).Count(s => s.AGENTGUID == agent.AGENTGUID);
+            Assert.Equal(1, pending());
+
+            using (var host = new Form())
+            {
+                var tab = new PendingDeploymentsTab { SALC = _salc };
+                host.Controls.Add(tab);
+                host.Show();
+                var grid = (GridView)typeof(PendingDeploymentsTab).GetField("gvDeploymentHistory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tab);
+                // The tab's .resx holds no column visibility yet, which leaves every column hidden.
+                foreach (DevExpress.XtraGrid.Columns.GridColumn column in grid.Columns)
+                    column.Visible = true;
+                tab.LoadControl(new List<string> { policy.GUID });
+
+                // The list confirmed once a product and time are chosen, as the tab's RescheduleDeploy
+                // opens it (its chooser's date editor reads back through a .resx mask not filled yet).
+                grid.SelectRow(0);
+                using (var dialog = new RescheduleDeploy(grid, (int)AgentProductCodeEnum.VPE, new DateTime(2031, 6, 1, 12, 0, 0)) { SALC = _salc })
+                    Assert.Equal(new[] { "RescheduleDeploy" }, Accepting(() => dialog.ShowDialog()));
+                Assert.Equal(2031, _salc.GetAgentDeployStatusDataByAgentGuid(agent.AGENTGUID).DEPLOYAT.Year);
+                Assert.Equal(1, pending());
+
+                tab.RefreshClick(null, null);
+                grid.SelectRow(0);
+                Assert.Equal(new[] { "DeleteDeployHistory" }, Accepting(() => tab.CancelDeploy(null, null)));
+                Assert.Equal(0, pending());
+            }
+        }
+    }
+}
