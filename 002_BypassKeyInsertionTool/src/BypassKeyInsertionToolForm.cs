@@ -180,6 +180,11 @@ namespace BypassKeyInsertionTool
             {
                 foreach (Control control in Controls)
                     control.Enabled = true;
+
+                // The client caches the licence on its first connected poll, which comes after
+                // Form_Load has found none; it is shown once, unless a key was pasted already.
+                if (txtBypassKey.Text.Length == 0 && SALC.VssLicense != null)
+                    txtBypassKey.Text = SecureRegistry.EncryptString(SALC.VssLicense.ToXmlString());
             }
         }
     }

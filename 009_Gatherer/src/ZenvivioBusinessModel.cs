@@ -207,9 +207,9 @@ namespace Gatherer
                 {
                     if (openSubKey != null)
                     {
-                        // Can be null when the value is absent, and callers then combine paths
-                        // against null.
-                        volatileDataRepo = (string)openSubKey.GetValue("VolatileDataRepository");
+                        // A site whose key holds no such value keeps its data in the machine-wide
+                        // folder, as the service does (Utility.GetVolatileDataRepository).
+                        volatileDataRepo = (string)openSubKey.GetValue("VolatileDataRepository", Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData));
                     }
                     else
                     {

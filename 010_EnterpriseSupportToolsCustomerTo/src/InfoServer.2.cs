@@ -32,8 +32,9 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
         #endregion
 
         private static string _infoServerLogFilePath = String.Empty;
-        private static IDBAL DBAL;
-        private static VssConfig config;
+        // Also loaded by the InfoServer window before it runs the gatherers below.
+        internal static IDBAL DBAL;
+        internal static VssConfig config;
         private static string _reportViewerVersion = "4.0";
 
         public delegate void UpdateUI(string text);

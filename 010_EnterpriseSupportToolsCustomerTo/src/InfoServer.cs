@@ -36,8 +36,6 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
         /// btnSend_Click.
         /// </summary>
         private bool _isRunning;
-        private IDBAL DBAL;
-        private VssConfig config;
         private string _infoServerLogFilePath = string.Empty;
         /// <summary>
         /// Becomes the last dash-separated segment of the zip file name built in createZip.
@@ -163,14 +161,14 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                 {
                     // If reading or parsing fails, config stays as it was and the database-backed
                     // gatherers below are skipped.
-                    config = VssConfig.FromXmlString(File.ReadAllText(Utility.GetVssConfigFilePath()));
+                    SupportGatherer.config = VssConfig.FromXmlString(File.ReadAllText(Utility.GetVssConfigFilePath()));
                 }
                 catch { }
-                if (config != null)
+                if (SupportGatherer.config != null)
                 {
                     try
                     {
-                        DBAL = DatabaseAccessLayerBuilder.Build(config.DBConnectionData, Utility.GetSQLiteFilePath());
+                        SupportGatherer.DBAL = DatabaseAccessLayerBuilder.Build(SupportGatherer.config.DBConnectionData, Utility.GetSQLiteFilePath());
                     }
                     catch { }
                 }
@@ -203,7 +201,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                 Utility.IsService = true;
                 SupportGatherer.gatherVssConfig(tempDirectory);
 
-                if(config != null) // This would fail in the middle of migration
+                if(SupportGatherer.config != null) // This would fail in the middle of migration
                 {
                     // These gatherers run only when a configuration was loaded.
                     SupportGatherer.gatherPolicies(tempDirectory);

@@ -112,6 +112,9 @@ namespace Security.Tests
                 using (new ProductRegistryValue("VolatileDataRepository", dataFolder))
                 using (var form = new InfoServer())
                 {
+                    // The site's settings, which the window loads for the gatherers that need them.
+                    Directory.CreateDirectory(Path.Combine(dataFolder, "ZENVIVIO Business", "ConfigFiles"));
+                    File.WriteAllText(Path.Combine(dataFolder, "ZENVIVIO Business", "ConfigFiles", "VssConfig.xml"), new Enterprise.Arsenal.Configuration.VssConfig().ToXmlString());
                     form.Show();
                     Field<TextBox>(form, "tbTicket").Text = "654321";
                     Field<RadioButton>(form, "rbNo").Checked = true;
@@ -126,6 +129,7 @@ namespace Security.Tests
                         Assert.Contains("UserInfo.txt", names);
                         Assert.Contains("ProcessReport.xls", names);
                         Assert.Contains("InfoServer.log", names);
+                        Assert.Contains("VssConfig.xml", names);
                     }
                     Assert.False(Directory.Exists(Path.Combine(support, "Temp")));
                 }
@@ -186,6 +190,52 @@ namespace Security.Tests
             public void Hide() { }
             public void UpdateFormLanguageText() { }
             public void Dispose() { }
+        }
+    }
+
+    /// <summary>
+    /// The bypass tool as its Main starts it, on the port of a running site.
+    /// </summary>
+    [Collection("ServiceSite")]
+    public class BypassToolSiteTests : IClassFixture<RemotedService>
+    {
+        private readonly RemotedService _service;
+
+        public BypassToolSiteTests(RemotedService service)
+        {
+            _service = service;
+        }
+
+        [Fact]
+        public void BypassToolShowsTheSitesLicenceOnceConnectedAndSavesItAsABypassKey()
+        {
+            Enterprise.Arsenal.SiteAccessLayer.SiteAccessLayerClient salc = null;
+            try
+            {
+                using (var form = new BypassKeyInsertionToolForm { PortNumber = _service.Host.DalPort })
+                {
+                    form.Show();
+                    salc = (Enterprise.Arsenal.SiteAccessLayer.SiteAccessLayerClient)typeof(BypassKeyInsertionToolForm).GetField("SALC", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var key = (Control)typeof(BypassKeyInsertionToolForm).GetField("txtBypassKey", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+                    var sw = System.Diagnostics.Stopwatch.StartNew();
+                    while (key.Text.Length == 0 && sw.Elapsed.TotalSeconds < 20)
+                    {
+                        Application.DoEvents();
+                        System.Threading.Thread.Sleep(50);
+                    }
+                    Assert.Equal(salc.VssLicense.ToXmlString(), CseLicense.FromXmlString(SecureRegistry.DecryptString(key.Text)).ToXmlString());
+
+                    ((DevExpress.XtraEditors.SimpleButton)typeof(BypassKeyInsertionToolForm).GetField("btnOK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form)).PerformClick();
+                    Assert.False(form.Visible);
+                }
+                // The client reloads the licence from the site after the save.
+                Assert.True(salc.VssLicense.IsBypassKey);
+            }
+            finally
+            {
+                if (salc != null)
+                    salc.Disconnect();
+            }
         }
     }
 
