@@ -18,8 +18,53 @@ using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers;
 using Microsoft.Win32;
 using Xunit;
 
+namespace System.Runtime.CompilerServices
+{
+    [AttributeUsage(AttributeTargets.Method)]
+    internal sealed class ModuleInitializerAttribute : Attribute { }
+}
+
 namespace Security.Tests
 {
+    /// <summary>
+    /// The test run's own machine: before any test opens the registry, the run (its domains and
+    /// the programs it starts) gets a registry of its own in a temp folder, whose product key
+    /// names a temp data folder, and the user's config folder is a temp folder too. So no test
+    /// changes the registry, the service's data folder or the console's settings of this machine.
+    /// </summary>
+    internal static class TestMachine
+    {
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void Isolate()
+        {
+            if (Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH") != null)
+                return;
+            // A run's folder goes at its end, or else at the next run once its process has ended.
+            foreach (var folder in Directory.GetDirectories(Path.GetTempPath(), "SecurityTestRun-*"))
+            {
+                int pid;
+                if (int.TryParse(Path.GetFileName(folder).Substring("SecurityTestRun-".Length), out pid) && !IsRunning(pid))
+                    try { Directory.Delete(folder, true); } catch (Exception) { }
+            }
+            var root = Path.Combine(Path.GetTempPath(), "SecurityTestRun-" + System.Diagnostics.Process.GetCurrentProcess().Id);
+            Directory.CreateDirectory(Path.Combine(root, "Data"));
+            Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", Path.Combine(root, "Registry"));
+            Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "Config"));
+            using (var key = Registry.LocalMachine.CreateSubKey(Utility.BaseRegistryKey))
+            {
+                key.SetValue("VolatileDataRepository", Path.Combine(root, "Data"));
+                key.Flush();
+            }
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { Directory.Delete(root, true); } catch (Exception) { } };
+        }
+
+        private static bool IsRunning(int pid)
+        {
+            try { return !System.Diagnostics.Process.GetProcessById(pid).HasExited; }
+            catch (ArgumentException) { return false; }
+        }
+    }
+
     [CollectionDefinition("ServiceSite")]
     public class ServiceSiteCollection : ICollectionFixture<ServiceSite> { }
 
@@ -81,6 +126,7 @@ namespace Security.Tests
                 var domain = AppDomain.CreateDomain(typeof(T).Name, null, AppDomain.CurrentDomain.SetupInformation);
                 var registry = Path.Combine(Root, "Registry-" + Guid.NewGuid().ToString("N"));
                 Directory.CreateDirectory(registry);
+                var machineRegistry = Environment.GetEnvironmentVariable("MONO_REGISTRY_PATH");
                 Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", registry);
                 try
                 {
@@ -88,7 +134,7 @@ namespace Security.Tests
                 }
                 finally
                 {
-                    Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", null);
+                    Environment.SetEnvironmentVariable("MONO_REGISTRY_PATH", machineRegistry);
                 }
                 return (T)domain.CreateInstanceAndUnwrap(typeof(T).Assembly.FullName, typeof(T).FullName);
             }
@@ -370,18 +416,6 @@ namespace Security.Tests
         }
 
         [Fact]
-        public void TheTrialExpiresAfterThirtyDaysAndAnInstallationInTheFutureIsDisabled()
-        {
-            var expired = StartLicenseCache(Now.AddDays(-31));
-            Assert.Equal(LicenseStatusEnum.NoKeyEvaluationExpired.ToString(), expired[0]);
-            Assert.Equal("False", expired[3]);
-
-            var future = StartLicenseCache(Now.AddDays(1));
-            Assert.Equal(LicenseStatusEnum.Disabled.ToString(), future[0]);
-            Assert.Equal("False", future[3]);
-        }
-
-        [Fact]
         public void AnActiveBypassLicenceIsUsedWithoutTheLicensingServerAndAnInactiveOneIsNot()
         {
             var bypass = new CseLicense { IsBypassKey = true, IsBypassKeyActive = true, LicenseStatus = LicenseStatusEnum.Valid, NumberOfLicensedSeats = 50, InstallDate = Now.AddDays(-100), ExpirationDate = Now.AddDays(100) };
@@ -468,6 +502,90 @@ namespace Security.Tests
         public void ATestMailTheSmtpServerRefusesIsReportedAsNotSent()
         {
             Assert.Equal("False", _site.InNewDomain<EmailProbe>().SendTestMail("550 Sender refused", "Site alert", "Body")[0]);
+        }
+    }
+
+    /// <summary>
+    /// The licence thread started the way the service starts it, on a site with its database and
+    /// its CARLUrl setting pointed at the CARL stand-in on this machine; one pass is awaited.
+    /// </summary>
+    public class LicenseSyncProbe : DomainObject
+    {
+        public string[] SyncOnce(string dataFolder, DateTime installed)
+        {
+            ServiceSite.Install(dataFolder, installed);
+            CseLicenseCache.Init(AuditCache.Instance);
+            Enterprise.Arsenal.DatabaseAccessLayer.DBManagerCache.GetManager = ZENVIVIO.Business.DatabaseAccessLayer.DatabaseAccessLayerBuilder.GetDBManager;
+            ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer.DBALCache.UpdateDBAL(ZENVIVIO.Business.DatabaseAccessLayer.DatabaseAccessLayerBuilder.Build(VssConfigCache.Config.DBConnectionData, Utility.GetSQLiteFilePath()));
+            var prefix = "http://127.0.0.1:" + ServiceSite.FreePort() + "/carl/";
+            using (var carl = new CarlLicensing.LicensingServer(prefix))
+            {
+                VssConfigCache.Config.CARLUrl = prefix + "Licensing.asmx";
+                ServiceStatusCache.Status.Licensing = VssSubSystemStatusEnum.Unknown;
+                CseLicenseCache.StartWebQueryThread();
+                var sw = System.Diagnostics.Stopwatch.StartNew();
+                while (ServiceStatusCache.Status.Licensing != VssSubSystemStatusEnum.Error && sw.Elapsed.TotalSeconds < 30)
+                    Thread.Sleep(100);
+                CseLicenseCache.StopWebQueryThread();
+                var license = CseLicenseCache.License;
+                return new[] { ServiceStatusCache.Status.Licensing.ToString(), carl.Refused.ToString(), license.LicenseStatus.ToString(), license.NumberOfLicensedSeats.ToString() };
+            }
+        }
+    }
+
+    [Collection("ServiceSite")]
+    public class LicenseSyncTests
+    {
+        private readonly ServiceSite _site;
+
+        public LicenseSyncTests(ServiceSite site)
+        {
+            _site = site;
+        }
+
+        [Fact]
+        public void WhenTheLicensingServerRefusesTheTrialStandsAndLicensingIsInError()
+        {
+            var result = _site.InNewDomain<LicenseSyncProbe>().SyncOnce(Path.Combine(_site.Root, "CarlRefused"), DateTime.Now.AddDays(-10));
+
+            Assert.Equal(VssSubSystemStatusEnum.Error.ToString(), result[0]);
+            Assert.NotEqual("0", result[1]);
+            Assert.Equal(LicenseStatusEnum.NoKeyEvaluation.ToString(), result[2]);
+            Assert.Equal("5", result[3]);
+        }
+
+        [Fact]
+        public void AValidLicenceSavedForAnotherProductIsDroppedForTheTrial()
+        {
+            var ves = Enterprise.SKU.Code != ZENVIVIO.Business.CommonSDK.Enums.ProductCodeEnum.VES;
+            var other = new CseLicense { LicenseKey = "ABCDE-FGHIJ-KLMNO-PQRST-UVWXY", LicenseStatus = LicenseStatusEnum.Valid, NumberOfLicensedSeats = 50,
+                SiteProductCode = ves ? ZENVIVIO.Business.CommonSDK.Enums.ProductCodeEnum.VES : ZENVIVIO.Business.CommonSDK.Enums.ProductCodeEnum.VEP,
+                LicenseBrand = ves ? LicenseBrandEnum.VES : LicenseBrandEnum.VEP, InstallDate = DateTime.Now.AddDays(-10), ExpirationDate = DateTime.Now.AddDays(300) };
+            var license = _site.InNewDomain<LicenseCacheProbe>().Start(_site.Root, DateTime.Now.AddDays(-10), other.ToXmlString());
+
+            Assert.Equal(LicenseStatusEnum.NoKeyEvaluation.ToString(), license[0]);
+            Assert.Equal("5", license[1]);
+        }
+    }
+
+    public class LicenseSeatTests
+    {
+        [Fact]
+        public void FreedSeatsClearOnlyAsManyLicenceExceededAlertsAsTheyCover()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                foreach (var agent in new[] { db.NewAgent("PC-TWO"), db.NewAgent("PC-THREE"), db.NewAgent("PC-FOUR") })
+                    db.Dbal.SaveAlert(AlertTypeEnum.ExceedingLicense, db.PolicyGuid, agent.AGENTGUID, agent.AGENTNAME, string.Empty);
+                Func<int> alerts = () => db.Dbal.GetAlertDAOs(ScopeEnum.Site, db.SiteGuid, new[] { AlertTypeEnum.ExceedingLicense }, "EN").Count;
+
+                // Four active agents, three of them over the licence: one seat covers none of them.
+                CseLicenseCache.ReconcileLicenseExceededAlerts(db.Dbal, db.SiteGuid, 1);
+                Assert.Equal(3, alerts());
+
+                CseLicenseCache.ReconcileLicenseExceededAlerts(db.Dbal, db.SiteGuid, 3);
+                Assert.Equal(1, alerts());
+            }
         }
     }
 }

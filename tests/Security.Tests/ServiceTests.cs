@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Data.SQLite;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Runtime.Remoting.Channels;
@@ -45,6 +46,8 @@ namespace Security.Tests
             VssConfigCache.IsService = true;
             VssConfigCache.Config.DalTcpPort = dalPort;
             VssConfigCache.Config.ServiceHttpPort = httpPort;
+            // The licensing server is this machine's: a free port where nothing answers.
+            VssConfigCache.Config.CARLUrl = "http://127.0.0.1:" + ServiceSite.FreePort() + "/carl/Licensing.asmx";
             Logger.Instance.Initialize(Utility.GetLogsPath());
             VssSubSystemController.Instance.StartUp();
             return Wait(() => DBALCache.IsConnected && Accepts(dalPort) && Accepts(httpPort), 60);
@@ -76,6 +79,47 @@ namespace Security.Tests
         }
 
         public int PolicyCount { get { return DBALCache.DBAL.GetAllPolicies().Count; } }
+
+        /// <summary>
+        /// What the site's policies are the default for: the Windows default the service makes and
+        /// the workstation, laptop and server defaults of its template policies.
+        /// </summary>
+        public List<string> DefaultPolicies()
+        {
+            var list = PolicyListCache.Instance;
+            return list.GUIDs.Select(list.GetPolicy)
+                .Where(p => p.IsDefault || p.IsDefaultForWorkstations || p.IsDefaultForLaptops || p.IsDefaultForServers)
+                .Select(p => p.IsDefault ? "Windows" : p.IsDefaultForWorkstations ? "Workstations" : p.IsDefaultForLaptops ? "Laptops" : "Servers")
+                .OrderBy(d => d).ToList();
+        }
+
+        /// <summary>
+        /// Imports the template policies of the folder (null: the install folder's) into the site
+        /// as a start does; true when one was imported.
+        /// </summary>
+        public bool ImportTemplates(string folder)
+        {
+            var windowsDefault = PolicyListCache.Instance.GetPolicy(PolicyListCache.Instance.DefaultPolicyGUID);
+            return PolicyList.ImportTemplatePoliciesFromFiles(DBALCache.DBAL, VssConfigCache.Config, DBALCache.DBAL.GetPolicies(windowsDefault.SiteGUID),
+                windowsDefault, folder ?? Utility.GetDefaultPolicyTemplatesPath(), "EN");
+        }
+
+        /// <summary>
+        /// Alerts by mail through the SMTP server on this machine at the port: the default policy
+        /// sends blocks of active protection and threats found by scans to the address.
+        /// </summary>
+        public void MailAlerts(int smtpPort, string address)
+        {
+            VssConfigCache.Config.EmailServerParameters.EmailServerName = "127.0.0.1";
+            VssConfigCache.Config.EmailServerParameters.EmailServerPort = smtpPort;
+            VssConfigCache.Config.EmailServerParameters.FromAddress = "site@example.com";
+            var policy = PolicyListCache.Instance.GetPolicy(PolicyListCache.Instance.DefaultPolicyGUID);
+            if (policy.Notifications.List.Any(n => n.EmailAddress == address))
+                return;
+            policy.ActiveProtectionSettings.APEmailNotifications.List.Add(new APEmailNotificationXmlData(address, false, true));
+            policy.Notifications.Add(address, ThreatSeverityEnum.NonCritical);
+            PolicyListCache.Instance.SavePolicy(policy, false, "ServiceTests");
+        }
 
         /// <summary>
         /// An agent the site knows, with its magic number, on the default policy; the threat lookups
@@ -240,6 +284,16 @@ namespace Security.Tests
                 Assert.True(File.Exists(Path.Combine(probe.AppDataPath, "ConfigFiles", "VssConfig.xml")));
                 Assert.True(File.Exists(Path.Combine(probe.AppDataPath, "SQLite", "ZENVIVIO.db")));
                 Assert.True(probe.PolicyCount > 0);
+                Assert.Equal(new[] { "Laptops", "Servers", "Windows", "Workstations" }, probe.DefaultPolicies());
+
+                // Templates the site holds are not imported again; a file that is no policy is
+                // skipped and the others are imported.
+                Assert.False(probe.ImportTemplates(null));
+                var templates = Path.Combine(folder, "templates");
+                Directory.CreateDirectory(templates);
+                File.WriteAllText(Path.Combine(templates, "a-broken.xml"), "<notAPolicy/>");
+                File.WriteAllText(Path.Combine(templates, "b-extra.xml"), "<ExportedPolicy><Policy Name=\"Extra\" Guid=\"" + Guid.NewGuid().ToString().ToUpper() + "\" /></ExportedPolicy>");
+                Assert.True(probe.ImportTemplates(templates));
             }
             finally
             {
@@ -283,6 +337,38 @@ namespace Security.Tests
                 File.WriteAllText(Path.Combine(incoming, "notanevent.xml"), "<notAnEvent/>");
                 Assert.True(EnterpriseServiceProbe.Wait(() => probe.AgentEvents(agentGuid, 11) == 1 && File.Exists(failed), 60));
                 Assert.Empty(Directory.GetFiles(incoming));
+
+                // A block by active protection is mailed to the policy's address.
+                using (var smtp = new LoopbackSmtp("250 OK"))
+                {
+                    probe.MailAlerts(smtp.Port, "admin@example.com");
+                    var ap = new AgentEventXmlData { EventType = (int)AgentEventTypeEnum.ActiveProtection, ScanDate = DateTime.Now };
+                    ap.AgentIdentity.AgentGuid = agentGuid;
+                    ap.AgentIdentity.MachineName = "PC-BLOCKED";
+                    ap.APEvent.MonitorTypeID = (int)APMonitorTypeEnum.File;
+                    ap.APEvent.FileMonitor.FilePath = "dropper.exe";
+                    ap.APEvent.FinalDispositionInfo.DispositionID = (int)APActionEnum.Blocked;
+                    File.WriteAllText(Path.Combine(incoming, "ap.xml"), ap.ToXmlString());
+                    string mail = null;
+                    Assert.True(EnterpriseServiceProbe.Wait(() => (mail = smtp.Message) != null, 60), "no alert mail");
+                    Assert.Contains("PC-BLOCKED", mail);
+                    Assert.Contains("dropper.exe", mail);
+                }
+
+                // So is a threat a scan found.
+                using (var smtp = new LoopbackSmtp("250 OK"))
+                {
+                    probe.MailAlerts(smtp.Port, "admin@example.com");
+                    var scan = new AgentEventXmlData { EventType = (int)AgentEventTypeEnum.ScheduledThreatScan, ScanDate = DateTime.Now };
+                    scan.AgentIdentity.AgentGuid = agentGuid;
+                    scan.AgentIdentity.MachineName = "PC-SCANNED";
+                    scan.GARDAZOThreatEngineResults.Threats.List.Add(new ScanThreatXmlData { Id = 1001, Name = "Test.Trojan", Level = 1, Category = "Trojan", CategoryID = 1 });
+                    File.WriteAllText(Path.Combine(incoming, "scan.xml"), scan.ToXmlString());
+                    string mail = null;
+                    Assert.True(EnterpriseServiceProbe.Wait(() => (mail = smtp.Message) != null, 60), "no scan alert mail");
+                    Assert.Contains("Computer: PC-SCANNED", mail);
+                    Assert.Contains("Threat: Test.Trojan", mail);
+                }
             }
             finally
             {

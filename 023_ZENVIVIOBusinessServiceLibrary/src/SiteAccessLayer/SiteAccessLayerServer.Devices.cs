@@ -231,8 +231,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         #region Device control and web filtering
 
         /// <summary>
-        /// Recovering a device control passphrase needs the device control key service, which this
-        /// site does not hold; the empty result is what the console reports as a failed recovery.
+        /// The site keeps what a recovery starts from (DBAL.GetDeviceControlOtherBlob: the blob of
+        /// the medium's SXS_EVENT_MEDIUM_ENCRYPTED event), not how the agent's device control
+        /// engine derives the passphrase from it and the security code; the empty result is what
+        /// the console reports as a failed recovery.
         /// </summary>
         public string GenerateDeviceControlPassphrase(string securityCode, string encryptedMediumID)
         {
@@ -241,8 +243,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         }
 
         /// <summary>
-        /// Temporary offline authorization codes need the device control key service, which this
-        /// site does not hold.
+        /// The request code carries the request time (Base64 of 12 bytes, the first 8 the seconds
+        /// since 1970) and the console takes a 32-character answer; how the agent's device control
+        /// engine seals and checks that answer is not held by this site.
         /// </summary>
         public string GenerateTemporaryAuthorizationCode(UInt32 deviceType, ExclusionXmlData exclusion, UInt32 days, UInt32 hours, string requestCode)
         {
@@ -250,7 +253,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         }
 
         /// <summary>
-        /// URL categorization needs a categorization service, which no setting of this site names.
+        /// The console matches the answer against the category IDs of WEB_CATEGORY_LOOKUP
+        /// (URL_STATUS_API_ID); the URL status service that rates a URL is named by no code or
+        /// setting of this site.
         /// </summary>
         public List<string> GetCategoriesForURL(string url)
         {

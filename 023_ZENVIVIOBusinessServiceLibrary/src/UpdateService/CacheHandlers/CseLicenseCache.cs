@@ -311,7 +311,15 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
             {
                 if (string.IsNullOrEmpty(_installationIPAddress))
                 {
-                    _installationIPAddress = Enterprise.Arsenal.NetworkSniffer.GetPrimaryIpAddress(VssConfigCache.Config.ListenOnAPIPA);
+                    try
+                    {
+                        _installationIPAddress = Enterprise.Arsenal.NetworkSniffer.GetPrimaryIpAddress(VssConfigCache.Config.ListenOnAPIPA);
+                    }
+                    catch (DllNotFoundException ex)
+                    {
+                        // No iphlpapi.dll off Windows: the address stays unknown.
+                        Logger.Instance.Verbose("Unable to read the installation IP address: {0}", Utility.GetExMessage(ex));
+                    }
                 }
 
                 return _installationIPAddress;
@@ -509,7 +517,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
         {
             try
             {
-                List<AlertDAO> licenseExceededAlerts = dbal.GetAlertDAOs(ScopeEnum.Agent, siteGuid, new[] { AlertTypeEnum.ExceedingLicense }, "EN");
+                List<AlertDAO> licenseExceededAlerts = dbal.GetAlertDAOs(ScopeEnum.Site, siteGuid, new[] { AlertTypeEnum.ExceedingLicense }, "EN");
                 if (licenseExceededAlerts.Count > 0)
                 {
                     int activeAgents = dbal.GetActiveAgentsCount(siteGuid);
