@@ -170,6 +170,7 @@ namespace DevExpress.XtraEditors.Repository
 	public class RepositoryItemDateEdit : RepositoryItemButtonEdit
 	{
 		RepositoryItemTimeEdit vistaTimeProperties;
+		public RepositoryItemDateEdit() { Mask.MaskType = MaskType.DateTime; }
 		public RepositoryItemTimeEdit VistaTimeProperties { get { return vistaTimeProperties ?? (vistaTimeProperties = new RepositoryItemTimeEdit()); } }
 		public DateTime MinValue { get; set; }
 		public DateTime MaxValue { get; set; }

@@ -132,17 +132,20 @@ namespace DevExpress.XtraEditors
 
 	public class SplitGroupPanel : Panel
 	{
-		readonly Label caption = new Label { Dock = DockStyle.Top, Height = 20, Visible = false, TextAlign = ContentAlignment.MiddleLeft };
+		// The caption is painted, not a child control: the code walks the panel's Controls.
+		bool showCaption;
 		public SplitGroupPanel()
 		{
 			Dock = DockStyle.Fill;
-			Controls.Add(caption);
-			AppearanceCaption.Changed += (s, e) => { if (AppearanceCaption.Font != null) caption.Font = AppearanceCaption.Font; };
 		}
 		public AppearanceObject AppearanceCaption { get; } = new AppearanceObject();
-		public bool ShowCaption { get { return caption.Visible; } set { caption.Visible = value; } }
-		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); caption.Text = Text; }
-		protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); caption.SendToBack(); }
+		public bool ShowCaption { get { return showCaption; } set { showCaption = value; Padding = new Padding(0, value ? 20 : 0, 0, 0); Invalidate(); } }
+		protected override void OnTextChanged(EventArgs e) { base.OnTextChanged(e); Invalidate(); }
+		protected override void OnPaint(PaintEventArgs e)
+		{
+			base.OnPaint(e);
+			if (showCaption) TextRenderer.DrawText(e.Graphics, Text, AppearanceCaption.Font ?? Font, new Rectangle(0, 0, Width, 20), ForeColor, TextFormatFlags.VerticalCenter | TextFormatFlags.Left);
+		}
 	}
 
 	public class SplitContainerControl : SplitContainer, ISupportInitialize
@@ -384,7 +387,7 @@ namespace DevExpress.XtraEditors
 		public event EventHandler SelectedIndexChanged;
 		public event EventHandler SelectedValueChanged;
 		protected virtual void OnSelectedIndexChanged(EventArgs e) { SelectedIndexChanged?.Invoke(this, e); Properties.RaiseSelectedIndexChanged(this); }
-		public int SelectedIndex { get { return Combo.SelectedIndex; } set { Combo.SelectedIndex = value; } }
+		public int SelectedIndex { get { return Combo.SelectedIndex; } set { if (Combo.Items.Count != Properties.Items.Count) SyncItems(); Combo.SelectedIndex = value; } }
 		public object SelectedItem
 		{
 			get { return Combo.SelectedItem ?? (Combo.SelectedIndex < 0 && !string.IsNullOrEmpty(Combo.Text) ? (object)Combo.Text : null); }
@@ -544,6 +547,12 @@ namespace DevExpress.XtraEditors
 		public new RepositoryItemDateEdit Properties { get { return (RepositoryItemDateEdit)base.Properties; } }
 		protected DateTimePicker Picker { get { return (DateTimePicker)inner; } }
 		public DateTime DateTime { get { return EditValue is DateTime ? (DateTime)EditValue : DateTime.MinValue; } set { EditValue = value; } }
+		// The editor's text is its value in the picker's (mask's) format, shown or not.
+		public override string Text
+		{
+			get { return EditValue is DateTime ? ((DateTime)EditValue).ToString(Picker.Format == DateTimePickerFormat.Custom ? Picker.CustomFormat : Picker.Format == DateTimePickerFormat.Time ? "T" : Picker.Format == DateTimePickerFormat.Long ? "D" : "d") : string.Empty; }
+			set { base.Text = value; }
+		}
 		protected override void ShowValue(object value)
 		{
 			if (value is DateTime)
@@ -554,7 +563,17 @@ namespace DevExpress.XtraEditors
 				Picker.Value = d;
 			}
 		}
-		protected internal override void OnPropertiesChanged() { Picker.Enabled = !Properties.ReadOnly; }
+		protected internal override void OnPropertiesChanged()
+		{
+			Picker.Enabled = !Properties.ReadOnly;
+			// A DateTime edit mask ("HH:mm", or a standard one such as "d", "G") is the text the editor shows and gives back.
+			var mask = Properties.Mask;
+			if ((mask.MaskType == MaskType.DateTime || mask.MaskType == MaskType.DateTimeAdvancingCaret) && !string.IsNullOrEmpty(mask.EditMask))
+			{
+				Picker.CustomFormat = mask.EditMask.Length == 1 ? System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat.GetAllDateTimePatterns(mask.EditMask[0])[0] : mask.EditMask;
+				Picker.Format = DateTimePickerFormat.Custom;
+			}
+		}
 	}
 
 	public class TimeEdit : DateEdit
@@ -649,6 +668,8 @@ namespace DevExpress.XtraEditors
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
 		public int ItemCount { get { return Items.Count; } }
+		// An index past the items selects nothing, as the DevExpress list does (no exception).
+		public override int SelectedIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value < Items.Count ? value : -1; } }
 		public new BorderStyles BorderStyle { get; set; }
 		public int FindItem(object value) { return Items.IndexOf(value); }
 		public object GetItemValue(int index) { var item = Items[index]; return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember); }

@@ -110,7 +110,8 @@ namespace DevExpress.XtraTab
 		}
 		internal void SyncPages()
 		{
-			var selected = SelectedTab;
+			// Mono's SelectedTab throws while its index is past the pages it still has.
+			var selected = SelectedIndex >= 0 && SelectedIndex < base.TabPages.Count ? SelectedTab : null;
 			syncing = true;
 			try
 			{

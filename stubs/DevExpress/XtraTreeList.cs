@@ -322,7 +322,7 @@ namespace DevExpress.XtraTreeList
 			if (!OptionsSelection.MultiSelect || (ModifierKeys & Keys.Control) == 0) Selection.Clear();
 			FocusedNodeChanged?.Invoke(this, new FocusedNodeChangedEventArgs(old, node));
 			RaiseSelectionChanged();
-			if (GetSelectImage != null && old != null) old.RefreshImage();
+			if (GetSelectImage != null && old != null && old.Owner != null) old.RefreshImage();
 			if (GetSelectImage != null && node != null) node.RefreshImage();
 		}
 		internal int NextId() { return nextId++; }
@@ -627,7 +627,7 @@ namespace DevExpress.XtraTreeList.Nodes
 		internal void SetCheckState(CheckState value) { checkState = value; }
 		public int ImageIndex { get { return imageIndex; } set { imageIndex = value; RefreshImage(); } }
 		public int SelectImageIndex { get { return selectImageIndex; } set { selectImageIndex = value; RefreshImage(); } }
-		public int StateImageIndex { get { return stateImageIndex; } set { stateImageIndex = value; View.StateImageIndex = value; } }
+		public int StateImageIndex { get { return stateImageIndex; } set { stateImageIndex = value; var images = TreeList.View.StateImageList; View.StateImageIndex = images != null && value < images.Images.Count ? value : -1; } }
 		internal void RefreshImage()
 		{
 			int image = TreeList.SelectImageFor(this, imageIndex);
@@ -707,8 +707,11 @@ namespace DevExpress.XtraTreeList.Nodes
 		public TreeListNode Add(object nodeData) { return owner.AppendNode(nodeData, ParentNode); }
 		public void Remove(TreeListNode node)
 		{
+			// Any collection of the tree removes a node of the tree from where it stands.
+			if (node != null && node.Owner != null && node.Owner != this && node.TreeList == owner) { node.Owner.Remove(node); return; }
 			if (!nodes.Remove(node)) return;
-			node.View.Remove();
+			owner.Syncing = true;
+			try { node.View.Remove(); } finally { owner.Syncing = false; }
 			node.Owner = null;
 			if (owner.FocusedNode == node) owner.FocusedNode = owner.View.SelectedNode?.Tag as TreeListNode;
 		}
@@ -718,7 +721,9 @@ namespace DevExpress.XtraTreeList.Nodes
 			bool lost = focused != null && nodes.Any(n => n == focused || IsAncestor(n, focused));
 			foreach (var n in nodes) n.Owner = null;
 			nodes.Clear();
-			ViewNodes.Clear();
+			// The view moves its selection off removed nodes; focus follows the rule below only.
+			owner.Syncing = true;
+			try { ViewNodes.Clear(); } finally { owner.Syncing = false; }
 			if (lost) owner.FocusedNode = null;
 		}
 		public int IndexOf(TreeListNode node) { return nodes.IndexOf(node); }

@@ -209,17 +209,16 @@ namespace Security.Tests
                 host.Controls.Add(tab);
                 host.Show();
                 var grid = (GridView)typeof(PendingDeploymentsTab).GetField("gvDeploymentHistory", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(tab);
-                // The tab's .resx holds no column visibility yet, which leaves every column hidden.
-                foreach (DevExpress.XtraGrid.Columns.GridColumn column in grid.Columns)
-                    column.Visible = true;
                 tab.LoadControl(new List<string> { policy.GUID });
+                Assert.Equal(1, grid.RowCount);
 
-                // The list confirmed once a product and time are chosen, as the tab's RescheduleDeploy
-                // opens it (its chooser's date editor reads back through a .resx mask not filled yet).
+                // Reschedule: the tab asks for the product and time, then confirms the list.
+                Assert.True(PumpUntil(() => _salc.Agents.ContainsKey(agent.AGENTGUID), 10));
                 grid.SelectRow(0);
-                using (var dialog = new RescheduleDeploy(grid, (int)AgentProductCodeEnum.VPE, new DateTime(2031, 6, 1, 12, 0, 0)) { SALC = _salc })
-                    Assert.Equal(new[] { "RescheduleDeploy" }, Accepting(() => dialog.ShowDialog()));
-                Assert.Equal(2031, _salc.GetAgentDeployStatusDataByAgentGuid(agent.AGENTGUID).DEPLOYAT.Year);
+                var deployAt = DateTime.Today.AddDays(30).AddHours(13).AddMinutes(45);
+                Assert.Equal(new[] { "ScheduleAgentUpgradeDialog", "RescheduleDeploy" },
+                             Accepting(() => tab.RescheduleDeploy(null, null), form => { var chooser = form as ScheduleAgentUpgradeDialog; if (chooser != null) chooser.DeployAt = deployAt; }));
+                Assert.Equal(deployAt, _salc.GetAgentDeployStatusDataByAgentGuid(agent.AGENTGUID).DEPLOYAT);
                 Assert.Equal(1, pending());
 
                 tab.RefreshClick(null, null);

@@ -1,14 +1,23 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraTab;
 using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Enterprise.Arsenal;
+using Enterprise.Arsenal.Agent;
+using Enterprise.Arsenal.Configuration;
+using Enterprise.Arsenal.SiteAccessLayer;
+using Enterprise.Arsenal.Data;
 using Enterprise.Console;
 using Enterprise.Console.UI.PolicyConfiguration;
 using Enterprise.Console.UI.VssConfiguration;
+using ZENVIVIO.Business.CommonSDK.Enums;
 using Xunit;
 
 namespace Security.Tests
@@ -89,6 +98,387 @@ namespace Security.Tests
             AssertAllBuild(t => t.Namespace != null
                                 && (t.Namespace.StartsWith("Enterprise.Console.UI.AgentInstallation") || t.Namespace.StartsWith("Enterprise.Console.AgentInstallation")
                                     || t.Namespace == "Enterprise.Console.Dialogs.Deployment" || t.Namespace == "Enterprise.Console.UI.Dialogs.Installation"));
+        }
+    }
+
+    /// <summary>
+    /// The console against a site of the tests' own service (its own domain, a free port); the
+    /// console's settings live in the test run's config folder; the site is at the current version and its
+    /// post-install wizard counts as run.
+    /// </summary>
+    [Collection("ServiceSite")]
+    public class ConsoleSiteTests : IClassFixture<RemotedService>, IDisposable
+    {
+        private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
+        private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        private readonly RemotedService _service;
+
+        public ConsoleSiteTests(RemotedService service)
+        {
+            _service = service;
+            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
+            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = service.Host.DalPort });
+        }
+
+        public void Dispose()
+        {
+            foreach (var salc in SiteAccessLayerClientCache.SALCS.Values)
+                salc.Disconnect();
+            SiteAccessLayerClientCache.SALCS.Clear();
+            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
+            _wizardRun.Dispose();
+            _siteVersion.Dispose();
+            Thread.CurrentThread.CurrentCulture = _culture;
+            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        private static bool PumpUntil(Func<bool> condition, int seconds)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.Elapsed.TotalSeconds > seconds)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// The console shown as Program.Main shows it, once its site node lists the site's policies.
+        /// </summary>
+        private static EnterpriseConsole OpenConsole()
+        {
+            var console = new EnterpriseConsole();
+            console.Show();
+            var sites = Field<TreeList>(console, "tlSites");
+            Assert.True(PumpUntil(() => sites.Nodes.Count == 1 && sites.Nodes[0].Nodes.Count > 0, 30), "The site's policies are not listed.");
+            return console;
+        }
+
+        private static void Invoke(object owner, string method)
+        {
+            owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, null });
+        }
+
+        /// <summary>
+        /// Runs a handler of the console; each modal dialog it opens is handed in turn to the next
+        /// action (a message box is answered by setting its DialogResult). A message box starting
+        /// with the confirmed text is answered Yes; any other dialog is closed and fails the test.
+        /// </summary>
+        private static void Answering(Action handler, params Action<Form>[] dialogs)
+        {
+            Answering(handler, null, dialogs);
+        }
+
+        private static void Answering(Action handler, string confirmed, params Action<Form>[] dialogs)
+        {
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var unexpected = new List<string>();
+            int next = 0;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    var form = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !seen.Contains(f));
+                    if (form == null)
+                        return;
+                    seen.Add(form);
+                    if (next < dialogs.Length)
+                    {
+                        // Run after the tick, so the timer keeps ticking in a dialog the action opens.
+                        var act = dialogs[next++];
+                        form.BeginInvoke((Action)(() => act(form)));
+                        return;
+                    }
+                    var field = form.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance);
+                    string text = field == null ? form.Text : (string)field.GetValue(form);
+                    if (confirmed != null && text.StartsWith(confirmed))
+                    {
+                        form.DialogResult = DialogResult.Yes;
+                        return;
+                    }
+                    unexpected.Add(text);
+                    form.Close();
+                };
+                timer.Start();
+                handler();
+            }
+            Assert.Empty(unexpected);
+            Assert.Equal(dialogs.Length, next);
+        }
+
+        private static Action<Form> Answer(DialogResult result)
+        {
+            return box => box.DialogResult = result;
+        }
+
+        /// <summary>
+        /// The form a handler of the console shows (not as a dialog), once it has loaded.
+        /// </summary>
+        private static T Shown<T>(Action handler) where T : Form
+        {
+            handler();
+            T form = null;
+            Assert.True(PumpUntil(() => (form = Application.OpenForms.OfType<T>().FirstOrDefault()) != null, 10));
+            PumpUntil(() => false, 1);
+            return form;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
+        }
+
+        private VssConfig ServiceConfig()
+        {
+            return VssConfig.FromXmlString(_service.Console.Call(site => site.GetVssConfig()));
+        }
+
+        private static IEnumerable<TreeListNode> PolicyNodes(EnterpriseConsole console)
+        {
+            return Field<TreeList>(console, "tlSites").Nodes[0].Nodes.Cast<TreeListNode>().SelectMany(g => g.Nodes.Cast<TreeListNode>());
+        }
+
+        private static TreeListNode PolicyNode(EnterpriseConsole console, string name)
+        {
+            return PolicyNodes(console).FirstOrDefault(n => n.GetDisplayText(0) == name);
+        }
+
+        private static void WaitForPolicyNode(EnterpriseConsole console, string name, bool listed)
+        {
+            Assert.True(PumpUntil(() => (PolicyNode(console, name) != null) == listed, 10), string.Join(", ", PolicyNodes(console).Select(n => n.GetDisplayText(0))));
+        }
+
+        [Fact]
+        public void TheConsoleConnectsToTheSiteAndListsItsPlatformsAndPolicies()
+        {
+            using (var console = OpenConsole())
+            {
+                var site = Field<TreeList>(console, "tlSites").Nodes[0];
+                var salc = (SiteAccessLayerClient)site.Tag;
+                Assert.Equal(SiteConnectionStateEnum.Connected, salc.ConnectionState);
+                Assert.Contains(salc.SiteName, site.GetDisplayText(0));
+                var policies = site.Nodes.Cast<TreeListNode>().SelectMany(g => g.Nodes.Cast<TreeListNode>()).Select(n => n.GetDisplayText(0)).ToList();
+                Assert.Contains(salc.GetDefaultPolicy().DisplayName, policies);
+                Assert.Equal(salc.Policies.Count, policies.Count);
+            }
+        }
+
+        [Fact]
+        public void SitePropertiesReadTheSiteConfigAndSaveAChangedPage()
+        {
+            using (var console = OpenConsole())
+            {
+                var sheet = Shown<VC_PropertyPage>(() => Invoke(console, "btnSiteProperties_ItemClick"));
+                var page = Descendants(sheet).OfType<VC_EmailServerSettings>().Single();
+                Assert.Equal(ServiceConfig().EmailServerParameters.FromAddress, Field<DevExpress.XtraEditors.TextEdit>(page, "txtFromAddress").Text);
+
+                Field<DevExpress.XtraEditors.TextEdit>(page, "txtEmailServer").Text = "smtp.localhost";
+                Field<DevExpress.XtraEditors.SpinEdit>(page, "txtEmailServerPort").Value = 2525;
+                Field<DevExpress.XtraEditors.TextEdit>(page, "txtFromAddress").Text = "console@localhost";
+                Field<DevExpress.XtraEditors.SimpleButton>(sheet, "btnOK").PerformClick();
+
+                var saved = ServiceConfig().EmailServerParameters;
+                Assert.Equal("smtp.localhost", saved.EmailServerName);
+                Assert.Equal(2525, saved.EmailServerPort);
+            }
+        }
+
+        [Fact]
+        public void APolicyIsAddedRenamedEditedAndDeleted()
+        {
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                var salc = (SiteAccessLayerClient)sites.Nodes[0].Tag;
+                Func<string, PolicyXmlData> stored = name => _service.Console.Call((site, n) => site.GetPolicies().Values.FirstOrDefault(p => p.Name == n), name);
+
+                // Added to the Windows group, from the default policy.
+                sites.FocusedNode = sites.Nodes[0].Nodes.Cast<TreeListNode>().First(g => (PolicyTypeEnum)g.Tag == PolicyTypeEnum.Windows);
+                Answering(() => Invoke(console, "popSiteAddPolicy_ItemClick"), dialog =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPolicyName").Text = "Laboratory";
+                    Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOk").PerformClick();
+                });
+                Assert.NotNull(stored("Laboratory"));
+                WaitForPolicyNode(console, "Laboratory", true);
+
+                // Renamed.
+                sites.FocusedNode = PolicyNode(console, "Laboratory");
+                Answering(() => Invoke(console, "popPolicyRename_ItemClick"), dialog =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(dialog, "txtPolicyName").Text = "Workshop";
+                    Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOk").PerformClick();
+                });
+                var policy = stored("Workshop");
+                Assert.Null(stored("Laboratory"));
+                WaitForPolicyNode(console, "Workshop", true);
+
+                // A settings page changed and saved from the policy's properties.
+                sites.FocusedNode = PolicyNode(console, "Workshop");
+                var sheet = Shown<PC_PropertyPage>(() => Invoke(console, "popPolicyProperties_ItemClick"));
+                Assert.Equal("Workshop", Field<DevExpress.XtraEditors.ComboBoxEdit>(sheet, "cboPolicies").SelectedItem.ToString());
+                var page = Descendants(sheet).OfType<Enterprise.Console.UI.PolicyConfiguration.Agent.PC_UserInteraction>().Single();
+                var showIcon = Field<DevExpress.XtraEditors.CheckEdit>(page, "cbShowIcon");
+                Assert.Equal(policy.AgentSettings.ShowIcon, showIcon.Checked);
+                showIcon.Checked = !showIcon.Checked;
+                // Leaving the page's server name box may ask to confirm a server name that is not
+                // the site's FQN (a machine with no domain); the user confirms it.
+                string confirm = ((string)typeof(EnterpriseConsole).Assembly.GetType("Enterprise.Console.StringResources")
+                    .GetProperty("ConfirmServerAddress", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Split('{')[0];
+                Answering(() => Field<DevExpress.XtraEditors.SimpleButton>(sheet, "btnOK").PerformClick(), confirm);
+                Assert.Equal(!policy.AgentSettings.ShowIcon, stored("Workshop").AgentSettings.ShowIcon);
+
+                // Deleted once confirmed.
+                sites.FocusedNode = PolicyNode(console, "Workshop");
+                Answering(() => Invoke(console, "popPolicyDelete_ItemClick"), Answer(DialogResult.Yes));
+                Assert.Null(stored("Workshop"));
+                WaitForPolicyNode(console, "Workshop", false);
+            }
+        }
+
+        [Fact]
+        public void ThePolicysAgentsAreListedAndACommandIsQueuedForThem()
+        {
+            var agentGuid = _service.Console.Call((site, name) =>
+            {
+                var agent = new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), POLICYGUID = site.GetPolicies().Values.First(p => p.IsDefault).GUID, AGENTNAME = name, AGENTSTATUSENUM = AgentStatusEnum.ScanComplete };
+                site.SaveAgent(agent);
+                return agent.AGENTGUID;
+            }, "PC-AGENTS");
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                var salc = (SiteAccessLayerClient)sites.Nodes[0].Tag;
+                sites.FocusedNode = PolicyNode(console, salc.GetDefaultPolicy().DisplayName);
+                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
+                var grid = Descendants(console).OfType<Enterprise.Console.UI.AgentGrid.AgentsControl>().Single();
+                Assert.True(PumpUntil(() => Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().Any(a => a.AGENTGUID == agentGuid), 10));
+
+                Invoke(console, "popPolicySayHello_ItemClick");
+                var sw = System.Diagnostics.Stopwatch.StartNew();
+                while (!_service.Host.DeferredWorkOf(agentGuid).Contains(DeferredWorkItemTypeEnum.AgentHeartbeat) && sw.Elapsed.TotalSeconds < 10)
+                    Thread.Sleep(100);
+                Assert.Contains(DeferredWorkItemTypeEnum.AgentHeartbeat, _service.Host.DeferredWorkOf(agentGuid));
+            }
+        }
+
+        [Fact]
+        public void EveryResultTabOfTheSiteAndOfAPolicyShowsItsPage()
+        {
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                var tabs = Field<XtraTabControl>(console, "resultTabs");
+                var salc = (SiteAccessLayerClient)sites.Nodes[0].Tag;
+                foreach (var node in new[] { sites.Nodes[0], PolicyNode(console, salc.GetDefaultPolicy().DisplayName) })
+                {
+                    sites.FocusedNode = node;
+                    var shown = tabs.TabPages.Cast<XtraTabPage>().Where(t => t.PageVisible).ToList();
+                    Assert.NotEmpty(shown);
+                    foreach (var tab in shown)
+                    {
+                        tabs.SelectedTabPage = tab;
+                        Assert.True(PumpUntil(() => tab.Controls.Count > 0, 10), tab.Name);
+                    }
+                }
+            }
+        }
+
+        private static string CommandLine(int pid)
+        {
+            try { return File.ReadAllText("/proc/" + pid + "/cmdline").Replace('\0', ' '); }
+            catch (IOException) { return string.Empty; }
+        }
+
+        [Fact]
+        public void TheReportViewerIsStartedForTheFocusedSite()
+        {
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                sites.FocusedNode = sites.Nodes[0];
+                var before = new HashSet<int>(System.Diagnostics.Process.GetProcesses().Select(p => p.Id));
+                Invoke(console, "btnReportViewer_ItemClick");
+                System.Diagnostics.Process viewer = null;
+                Assert.True(PumpUntil(() => (viewer = System.Diagnostics.Process.GetProcesses().FirstOrDefault(p => !before.Contains(p.Id) && CommandLine(p.Id).Contains("EnterpriseReportViewer.exe"))) != null, 10));
+                try
+                {
+                    Assert.Contains("EnterpriseReportViewer.exe LOCALHOST", CommandLine(viewer.Id));
+                }
+                finally
+                {
+                    viewer.Kill();
+                }
+            }
+        }
+
+        [Fact]
+        public void AnInstallerPackageIsAskedOfTheSiteForTheChosenPolicy()
+        {
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                sites.FocusedNode = sites.Nodes[0];
+                var salc = (SiteAccessLayerClient)sites.Nodes[0].Tag;
+                string saved = null;
+                Answering(() => Invoke(console, "mnuAgentDeployExeInstaller_ItemClick"), selector =>
+                {
+                    var policies = Field<DevExpress.XtraEditors.ListBoxControl>(selector, "lbPolicies");
+                    policies.SelectedItem = ((List<PolicyXmlData>)policies.DataSource).Single(p => p.IsDefault);
+                    Field<DevExpress.XtraEditors.SimpleButton>(selector, "btnOk").PerformClick();
+                }, saveAs =>
+                {
+                    // The file dialog offers AgentInstaller-<policy>-<language>.EXE; it is saved in the temp folder.
+                    var name = Descendants(saveAs).OfType<ComboBox>().First(c => c.Text.StartsWith("AgentInstaller-"));
+                    saved = name.Text = Path.Combine(Path.GetTempPath(), name.Text);
+                    Descendants(saveAs).OfType<Button>().First(b => b.Text.Replace("&", "") == "Save").PerformClick();
+                });
+                Assert.True(File.Exists(saved), saved);
+                File.Delete(saved);
+            }
+        }
+
+        [Fact]
+        public void AnEmptySiteListOpensTheSiteManagerAndTheSiteAddedThereIsConnected()
+        {
+            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
+            var console = new EnterpriseConsole();
+            using (console)
+            {
+                Answering(() => console.Show(), manager =>
+                {
+                    Field<DevExpress.XtraEditors.SimpleButton>(manager, "btnAdd").PerformClick();
+                    Field<DevExpress.XtraEditors.SimpleButton>(manager, "btnOK").PerformClick();
+                }, addSite =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(addSite, "txtServerName").Text = "LOCALHOST";
+                    Field<DevExpress.XtraEditors.SpinEdit>(addSite, "txtPortNumber").Value = _service.Host.DalPort;
+                    Field<DevExpress.XtraEditors.SimpleButton>(addSite, "btnOK").PerformClick();
+                });
+                var sites = Field<TreeList>(console, "tlSites");
+                Assert.True(PumpUntil(() => sites.Nodes.Count == 1 && sites.Nodes[0].Nodes.Count > 0, 30));
+                Assert.Equal(_service.Host.DalPort, ConsoleConfigCache.Instance.Config.SiteConnections.Single().SitePort);
+            }
         }
     }
 }

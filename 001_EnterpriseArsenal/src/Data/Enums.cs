@@ -106,12 +106,7 @@ namespace Enterprise.Arsenal.Data
 		AllAgentsOnPolicy = 0,
 		TenNewest,
 		Last10WithSeverityFound,
-		Last10WithThreatsFound,
-		AgentsWithRisks,
-		AgentsWithThreats,
-		DetectionsFound,
-		NoDetectionsFound,
-		None = -1
+		Last10WithThreatsFound
 	}
 
 	/// <summary>

@@ -37,7 +37,7 @@ namespace Enterprise.Console.ConsoleTab.Agents
       this.agentsControl1.LayoutFileName = "AgentsGridLayout.xml";
       this.agentsControl1.Name = "agentsControl1";
       this.agentsControl1.PolicyGuids = ((System.Collections.Generic.List<string>)(resources.GetObject("agentsControl1.PolicyGuids")));
-      this.agentsControl1.Query = Enterprise.Arsenal.Data.AgentControlQueryEnum.None;
+      this.agentsControl1.Query = Enterprise.Arsenal.Data.AgentControlQueryEnum.AllAgentsOnPolicy;
       this.agentsControl1.QuerySeverity = ZENVIVIO.Business.CommonSDK.Enums.ThreatSeverityEnum.NoneFound;
       this.agentsControl1.SALC = null;
       // 

@@ -22,7 +22,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
       // last.
       agentsControl1.SALC = SALC;
       agentsControl1.QuerySeverity = ThreatSeverityEnum.NonCritical;
-      agentsControl1.Query = AgentControlQueryEnum.AgentsWithRisks;
+      agentsControl1.Query = AgentControlQueryEnum.Last10WithSeverityFound;
       agentsControl1.InitializeAgentGrid();
     }
   }

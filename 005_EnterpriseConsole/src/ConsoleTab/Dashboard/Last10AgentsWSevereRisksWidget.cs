@@ -22,7 +22,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             // This widget differs from its siblings only in this severity and its layout file; set
             // both before InitializeAgentGrid.
             agentsControl1.QuerySeverity = ThreatSeverityEnum.ExtremelyCritical;
-            agentsControl1.Query = AgentControlQueryEnum.AgentsWithRisks;
+            agentsControl1.Query = AgentControlQueryEnum.Last10WithSeverityFound;
             agentsControl1.InitializeAgentGrid();
         }
     }

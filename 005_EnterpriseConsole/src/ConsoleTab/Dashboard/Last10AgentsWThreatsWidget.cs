@@ -20,7 +20,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             agentsControl1.SALC = SALC;
             // No QuerySeverity is set here, so the control keeps whatever severity it already
             // holds; set the query before InitializeAgentGrid.
-            agentsControl1.Query = AgentControlQueryEnum.AgentsWithThreats;
+            agentsControl1.Query = AgentControlQueryEnum.Last10WithThreatsFound;
             agentsControl1.InitializeAgentGrid();
         }
     }

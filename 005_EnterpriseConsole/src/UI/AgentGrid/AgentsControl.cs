@@ -426,8 +426,8 @@ namespace Enterprise.Console.UI.AgentGrid
                         Invoke(new UpdateAgentGridDelegate(UpdateAgentGridData), e);
                         break;
                     case AgentControlQueryEnum.TenNewest:
-                    case AgentControlQueryEnum.DetectionsFound:
-                    case AgentControlQueryEnum.NoDetectionsFound:
+                    case AgentControlQueryEnum.Last10WithSeverityFound:
+                    case AgentControlQueryEnum.Last10WithThreatsFound:
                     default:
                         Invoke(new InitializeAgentGridDelegate(InitializeAgentGridData));
                         break;
@@ -469,7 +469,7 @@ namespace Enterprise.Console.UI.AgentGrid
                         agentDataBindingSource.DataSource = SALC.ProtectedComputers.Values.OrderByDescending(a => a.CREATEDAT).Take(10).ToList();
                         grdAgents.UseEmbeddedNavigator = false;
                         break;
-                    case AgentControlQueryEnum.DetectionsFound:
+                    case AgentControlQueryEnum.Last10WithSeverityFound:
                         // A computer qualifies when its last detection has the same timestamp as
                         // its last completed scan, meaning that scan found something. Results are
                         // then capped to the 10 most recently scanned.
@@ -479,7 +479,7 @@ namespace Enterprise.Console.UI.AgentGrid
                                                                       OrderByDescending(a => a.LASTSCANCOMPLETEAT).Take(10).ToList();
                         grdAgents.UseEmbeddedNavigator = false;
                         break;
-                    case AgentControlQueryEnum.NoDetectionsFound:
+                    case AgentControlQueryEnum.Last10WithThreatsFound:
                         // Uses the same timestamp match as DetectionsFound, with severity tested
                         // against None instead of QuerySeverity. The result is capped to 10,
                         // newest scan first.

@@ -56,6 +56,23 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
         }
 
+        public override void LoadConfigValues()
+        {
+            cbVPE.Checked = _localConfig.DownloadVPEAgent;
+            cbVEP.Checked = _localConfig.DownloadVEPAgent;
+            // The active languages beyond the installed one are listed ticked; IsDirty puts the
+            // installed language first again.
+            clbLanguages.Items.Clear();
+            foreach (string language in (_localConfig.ActiveLanguages ?? string.Empty).Split(','))
+            {
+                if (language.Length > 0 && !language.Equals(_salc.VssConfig.InstalledLanguage, StringComparison.OrdinalIgnoreCase))
+                {
+                    clbLanguages.Items.Add(language, true);
+                }
+            }
+            ResetConfigValues();
+        }
+
         public override void ResetConfigValues()
         {
             base.ResetConfigValues();

@@ -326,6 +326,8 @@ namespace Enterprise.Console.UI.VssConfiguration
             base.Controls.Add(this.lblDomain);
             base.Controls.Add(this.txtDomain);
             base.Name = "VC_EmailServerSettings";
+            this.ImageName = "SiteEmailServer16";
+            this.ImageNameSelected = "SiteEmailServer16";
             base.Load += new EventHandler(this.VC_EmailServerSettings_Load);
             base.ResumeLayout(false);
             base.PerformLayout();

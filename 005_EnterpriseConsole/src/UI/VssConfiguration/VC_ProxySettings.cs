@@ -25,6 +25,8 @@ namespace Enterprise.Console.UI.VssConfiguration
         public VC_ProxySettings()
         {
             this.InitializeComponent();
+            this.ImageName = "SiteProxy16";
+            this.ImageNameSelected = "SiteProxy16";
             if (!base.DesignMode)
             {
                 this.lblPageTitle.Text = StringResources.RES_VC_ProxySettings_PageTitle;

@@ -239,6 +239,8 @@ namespace Enterprise.Console.UI.VssConfiguration
             base.Controls.Add(this.txtRoamingUrl);
             base.Controls.Add(this.lblRoamingUrl);
             base.Name = "VC_RoamingAgentInstallation";
+            this.ImageName = "Roaming16";
+            this.ImageNameSelected = "Roaming16";
             base.Load += new EventHandler(this.VC_RoamingAgentInstallation_Load);
             ((ISupportInitialize)(this.txtRoamingUrl.Properties)).EndInit();
             ((ISupportInitialize)(this.txtPollingTimeout.Properties)).EndInit();

@@ -142,8 +142,9 @@ namespace Enterprise.Console.UI.VssConfiguration
             if (!this.IsReadOnly)
             {
                 gbUserSettings.Enabled = tlUsers.FocusedNode != null;
-                // Site Modify forces all-policy Modify, so the all-policies choice is locked.
-                cboAllPoliciesAccessLevel.Enabled = (siteAccessLookups[cboSiteAccessLevel.SelectedIndex].Value != AccessLevelEnum.ReadWrite);
+                // Site Modify forces all-policy Modify, so the all-policies choice is locked (with no
+                // user focused the site level combo has no selection).
+                cboAllPoliciesAccessLevel.Enabled = tlUsers.FocusedNode != null && (siteAccessLookups[cboSiteAccessLevel.SelectedIndex].Value != AccessLevelEnum.ReadWrite);
                 // Per-policy levels can be edited only while the all-policies choice is Custom.
                 tlPolicies.Enabled = (string)cboAllPoliciesAccessLevel.SelectedItem == AccessLevelEnum.Custom.GetEnumDescription();
                 btnAddUser.Enabled = true;

@@ -12,6 +12,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
         public PC_Exclusions()
             : base(true, StringResources.RES_PC_Exclusions_PageTitle, StringResources.RES_PC_Exclusions_RemovePrompt, StringResources.RES_PC_Exclusions_RemoveTitle)
         {
+            this.ImageName = "AdminKnownGood16";
+            this.ImageNameSelected = "AdminKnownGood16";
         }
     }
 }

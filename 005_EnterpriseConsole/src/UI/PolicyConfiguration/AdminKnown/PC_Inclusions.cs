@@ -12,6 +12,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
         public PC_Inclusions()
             : base(false, StringResources.RES_PC_Inclusions_PageTitle, StringResources.RES_PC_Inclusions_RemovePrompt, StringResources.RES_PC_Inclusions_RemoveTitle)
         {
+            this.ImageName = "AdminKnownBad16";
+            this.ImageNameSelected = "AdminKnownBad16";
         }
     }
 }

@@ -77,6 +77,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             // 
             this.Controls.Add(this.cbPowerSaveModeOn);
             this.Name = "PC_PowerManagement";
+            this.ImageName = "AgentPower16";
+            this.ImageNameSelected = "AgentPower16";
             this.Load += new EventHandler(this.PC_PowerManagement_Load);
             ((ISupportInitialize)(this.cbPowerSaveModeOn.Properties)).EndInit();
             this.ResumeLayout(false);

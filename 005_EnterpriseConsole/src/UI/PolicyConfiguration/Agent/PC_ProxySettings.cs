@@ -18,6 +18,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
         public PC_ProxySettings()
         {
             InitializeComponent();
+            this.ImageName = "AgentProxy16";
+            this.ImageNameSelected = "AgentProxy16";
 
             lblPageTitle.Text = StringResources.RES_PC_ProxySettings_PageTitle;
         }

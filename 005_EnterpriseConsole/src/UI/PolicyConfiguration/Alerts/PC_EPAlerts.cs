@@ -198,6 +198,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Alerts
             this.Controls.Add(this.lbNotifications);
             this.Controls.Add(this.lblEmailAlerts);
             this.Name = "PC_EPAlerts";
+            this.ImageName = "AlertsEP16";
+            this.ImageNameSelected = "AlertsEP16";
             this.Load += new EventHandler(this.PC_EPAlerts_Load);
             ((ISupportInitialize)(this.lbNotifications)).EndInit();
             this.ResumeLayout(false);
