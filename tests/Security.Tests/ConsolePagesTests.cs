@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -18,6 +17,7 @@ using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.VssConfiguration;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using Xunit;
+using static Security.Tests.FormReach;
 
 namespace Security.Tests
 {
@@ -41,19 +41,6 @@ namespace Security.Tests
         public void Dispose()
         {
             _salc.Disconnect();
-        }
-
-        private static bool PumpUntil(Func<bool> condition, int seconds)
-        {
-            var sw = Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (sw.Elapsed.TotalSeconds > seconds)
-                    return false;
-                Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
-            return true;
         }
 
         private static T Find<T>(Control parent, string name) where T : Control

@@ -19,6 +19,7 @@ using Enterprise.Console.UI.PolicyConfiguration;
 using Enterprise.Console.UI.VssConfiguration;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using Xunit;
+using static Security.Tests.FormReach;
 
 namespace Security.Tests
 {
@@ -102,6 +103,37 @@ namespace Security.Tests
     }
 
     /// <summary>
+    /// Reaching into the forms the tests drive: a field of a form or control (its own or a base
+    /// class's), and the message loop pumped until a condition holds.
+    /// </summary>
+    internal static class FormReach
+    {
+        public static T Field<T>(object owner, string name)
+        {
+            for (var type = owner.GetType(); type != null; type = type.BaseType)
+            {
+                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
+                if (field != null)
+                    return (T)field.GetValue(owner);
+            }
+            throw new MissingFieldException(owner.GetType().Name, name);
+        }
+
+        public static bool PumpUntil(Func<bool> condition, int seconds)
+        {
+            var sw = System.Diagnostics.Stopwatch.StartNew();
+            while (!condition())
+            {
+                if (sw.Elapsed.TotalSeconds > seconds)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+            return true;
+        }
+    }
+
+    /// <summary>
     /// The console against a site of the tests' own service (its own domain, a free port); the
     /// console's settings live in the test run's config folder; the site is at the current version and its
     /// post-install wizard counts as run.
@@ -131,30 +163,6 @@ namespace Security.Tests
             _siteVersion.Dispose();
             Thread.CurrentThread.CurrentCulture = _culture;
             Thread.CurrentThread.CurrentUICulture = _uiCulture;
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            for (var type = owner.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance);
-                if (field != null)
-                    return (T)field.GetValue(owner);
-            }
-            throw new MissingFieldException(owner.GetType().Name, name);
-        }
-
-        private static bool PumpUntil(Func<bool> condition, int seconds)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (sw.Elapsed.TotalSeconds > seconds)
-                    return false;
-                Application.DoEvents();
-                Thread.Sleep(50);
-            }
-            return true;
         }
 
         /// <summary>

@@ -16,6 +16,7 @@ using Enterprise.ReportViewer;
 using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.Reporting.Reports;
 using Xunit;
+using static Security.Tests.FormReach;
 
 namespace Security.Tests
 {
@@ -109,24 +110,6 @@ namespace Security.Tests
             ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", _oldConfigHome);
             try { Directory.Delete(_configHome, true); } catch (IOException) { }
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(owner);
-        }
-
-        private static bool PumpUntil(Func<bool> condition, int seconds)
-        {
-            var sw = System.Diagnostics.Stopwatch.StartNew();
-            while (!condition())
-            {
-                if (sw.Elapsed.TotalSeconds > seconds)
-                    return false;
-                System.Windows.Forms.Application.DoEvents();
-                System.Threading.Thread.Sleep(50);
-            }
-            return true;
         }
 
         /// <summary>

@@ -14,6 +14,7 @@ using Gatherer;
 using ZENVIVIO.Business.ServiceLibrary.Audit;
 using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers;
 using Xunit;
+using static Security.Tests.FormReach;
 
 namespace Security.Tests
 {
@@ -144,11 +145,6 @@ namespace Security.Tests
         private static void Click(Form form, string button)
         {
             form.GetType().GetMethod(button + "_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, new object[] { Field<Button>(form, button), EventArgs.Empty });
-        }
-
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
         }
 
         /// <summary>

@@ -215,7 +215,7 @@ namespace Enterprise.Console.UI.AgentGrid
         private Color _clrSoftwareUpdateAvailableForeground = Color.Black;
 
         /// <summary>
-        /// Used only by the DetectionsFound query, to match a computer's most severe level found.
+        /// Used only by the Last10WithSeverityFound query, to match a computer's most severe level found.
         /// </summary>
         public ThreatSeverityEnum QuerySeverity { get; set; }
         /// <summary>
@@ -224,7 +224,7 @@ namespace Enterprise.Console.UI.AgentGrid
         /// </summary>
         public AgentControlQueryEnum Query { get; set; }
         /// <summary>
-        /// Every entry contributes its computers to a ForPolicy grid. A GUID listed twice adds its
+        /// Every entry contributes its computers to an AllAgentsOnPolicy grid. A GUID listed twice adds its
         /// computers twice.
         /// </summary>
         public List<string> PolicyGuids { get; set; }
@@ -480,7 +480,7 @@ namespace Enterprise.Console.UI.AgentGrid
                         grdAgents.UseEmbeddedNavigator = false;
                         break;
                     case AgentControlQueryEnum.Last10WithThreatsFound:
-                        // Uses the same timestamp match as DetectionsFound, with severity tested
+                        // Uses the same timestamp match as Last10WithSeverityFound, with severity tested
                         // against None instead of QuerySeverity. The result is capped to 10,
                         // newest scan first.
                         agentDataBindingSource.DataSource =
