@@ -168,7 +168,7 @@ namespace Security.Tests
         /// <summary>
         /// The console shown as Program.Main shows it, once its site node lists the site's policies.
         /// </summary>
-        private static EnterpriseConsole OpenConsole()
+        internal static EnterpriseConsole OpenConsole()
         {
             var console = new EnterpriseConsole();
             console.Show();
@@ -177,7 +177,7 @@ namespace Security.Tests
             return console;
         }
 
-        private static void Invoke(object owner, string method)
+        internal static void Invoke(object owner, string method)
         {
             owner.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(owner, new object[] { null, null });
         }
@@ -187,7 +187,7 @@ namespace Security.Tests
         /// action (a message box is answered by setting its DialogResult). A message box starting
         /// with the confirmed text is answered Yes; any other dialog is closed and fails the test.
         /// </summary>
-        private static void Answering(Action handler, params Action<Form>[] dialogs)
+        internal static void Answering(Action handler, params Action<Form>[] dialogs)
         {
             Answering(handler, null, dialogs);
         }
@@ -237,7 +237,7 @@ namespace Security.Tests
         /// <summary>
         /// The form a handler of the console shows (not as a dialog), once it has loaded.
         /// </summary>
-        private static T Shown<T>(Action handler) where T : Form
+        internal static T Shown<T>(Action handler) where T : Form
         {
             handler();
             T form = null;
@@ -266,7 +266,7 @@ namespace Security.Tests
             return Field<TreeList>(console, "tlSites").Nodes[0].Nodes.Cast<TreeListNode>().SelectMany(g => g.Nodes.Cast<TreeListNode>());
         }
 
-        private static TreeListNode PolicyNode(EnterpriseConsole console, string name)
+        internal static TreeListNode PolicyNode(EnterpriseConsole console, string name)
         {
             return PolicyNodes(console).FirstOrDefault(n => n.GetDisplayText(0) == name);
         }

@@ -174,6 +174,9 @@ namespace Enterprise.Arsenal.DatabaseAccessLayer
 			LASTDEPLOYATTEMPTEDAT = Utility.NEVER;
 			LASTSTATUSCHECKAT = Utility.NEVER;
 			DEPLOYAT = DateTime.UtcNow;
+			// A new row waits for the deployment pusher (a manual push, a scheduled upgrade) unless
+			// its creator sets another status.
+			LASTDEPLOYSTATUSID = (int)ZENVIVIO.Business.CommonSDK.Enums.AgentDeployStatusEnum.DeployPending;
 		}
 
 		#region Overrides

@@ -64,6 +64,7 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
         {
             AgentStatusEnum.NotInstalled,
             AgentStatusEnum.ReadyForInstallation,
+            AgentStatusEnum.Pending,
             AgentStatusEnum.ComputerNotFound,
             AgentStatusEnum.DeploymentFailed,
             AgentStatusEnum.DeploymentFailed_Error1606,
