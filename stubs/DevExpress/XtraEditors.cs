@@ -239,9 +239,10 @@ namespace DevExpress.XtraEditors
 				if (Equals(editValue, value)) return;
 				var changing = new ChangingEventArgs(editValue, value);
 				EditValueChanging?.Invoke(this, changing);
-				if (changing.Cancel) { PushToInner(); return; }
+				// A refused change leaves the editor showing its previous value, typed or not.
+				if (changing.Cancel) { PushToInner(true); return; }
 				editValue = changing.NewValue;
-				PushToInner();
+				PushToInner(false);
 				RaiseEditValueChanged();
 			}
 		}
@@ -251,11 +252,12 @@ namespace DevExpress.XtraEditors
 			EditValueChanged?.Invoke(this, EventArgs.Empty);
 			properties.RaiseEditValueChanged(this);
 		}
-		void PushToInner()
+		void PushToInner(bool refused)
 		{
-			if (syncing) return;
+			if (syncing && !refused) return;
+			bool wasSyncing = syncing;
 			syncing = true;
-			try { ShowValue(editValue); } finally { syncing = false; }
+			try { ShowValue(editValue); } finally { syncing = wasSyncing; }
 		}
 		protected virtual void ShowValue(object value) { inner.Text = value == null ? string.Empty : Convert.ToString(value); }
 		protected void InnerChanged(object value)
@@ -667,14 +669,44 @@ namespace DevExpress.XtraEditors
 		public ListBoxControl() { Appearances.Bind(this, Appearance); }
 		public AppearanceObject Appearance { get; } = new AppearanceObject();
 		public UserLookAndFeel LookAndFeel { get; } = new UserLookAndFeel();
-		public int ItemCount { get { return Items.Count; } }
-		// An index past the items selects nothing, as the DevExpress list does (no exception).
-		public override int SelectedIndex { get { return base.SelectedIndex; } set { base.SelectedIndex = value < Items.Count ? value : -1; } }
+		public int ItemCount { get { FollowList(); return Items.Count; } }
+		// An index past the items selects nothing, as the DevExpress list does (no exception). In a
+		// multiple selection the new index set by the code becomes the whole selection (the binding
+		// sets the index it already has, which keeps the others).
+		public override int SelectedIndex
+		{
+			get { return base.SelectedIndex; }
+			set
+			{
+				int current = base.SelectedIndex;
+				base.SelectedIndex = value < Items.Count ? value : -1;
+				if (value != current && value >= 0 && value < Items.Count && (SelectionMode == SelectionMode.MultiSimple || SelectionMode == SelectionMode.MultiExtended))
+					foreach (int i in SelectedIndicesNow()) if (i != value) base.SetSelected(i, false);
+			}
+		}
 		public new BorderStyles BorderStyle { get; set; }
-		public int FindItem(object value) { return Items.IndexOf(value); }
+		public int FindItem(object value) { FollowList(); return Items.IndexOf(value); }
 		public object GetItemValue(int index) { var item = Items[index]; return string.IsNullOrEmpty(ValueMember) ? item : FilterItemOnProperty(item, ValueMember); }
-		public void UnSelectAll() { ClearSelected(); }
-		public void SelectAll() { for (int i = 0; i < Items.Count; i++) SetSelected(i, true); }
+		public void UnSelectAll() { FollowList(); ClearSelected(); }
+		public void SelectAll() { FollowList(); for (int i = 0; i < Items.Count; i++) SetSelected(i, true); }
+		// As SelectedIndex: an index outside the items (-1 once a list is emptied) selects nothing.
+		public new void SetSelected(int index, bool value) { FollowList(); if (index >= 0 && index < Items.Count) base.SetSelected(index, value); }
+		public override void Refresh() { FollowList(); base.Refresh(); }
+		// The DevExpress list box shows its data source as it is now; a plain list (List<T>) tells
+		// nobody of its changes, so the items are read from it again, the selected indices kept.
+		void FollowList()
+		{
+			var list = DataSource as IList;
+			if (list == null || DataManager == null) return;
+			bool same = list.Count == Items.Count;
+			for (int i = 0; same && i < list.Count; i++) same = Equals(list[i], Items[i]);
+			if (same) return;
+			var selected = SelectedIndicesNow();
+			DataManager.Refresh();
+			ClearSelected();
+			foreach (int i in selected) if (i < Items.Count) base.SetSelected(i, true);
+		}
+		List<int> SelectedIndicesNow() { var indices = new List<int>(); foreach (int i in SelectedIndices) indices.Add(i); return indices; }
 		public new System.Windows.Forms.SortOrder SortOrder { get { return Sorted ? System.Windows.Forms.SortOrder.Ascending : System.Windows.Forms.SortOrder.None; } set { Sorted = value != System.Windows.Forms.SortOrder.None; } }
 	}
 
