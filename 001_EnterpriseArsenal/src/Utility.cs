@@ -269,7 +269,7 @@ namespace Enterprise.Arsenal
 
 		public static string GetSofwareUpdatesPath()
 		{
-			return GetAppDataSubFolderPath("SoftwareUpdates");
+			return GetAppDataSubFolderPath("SoftwareUpdate");
 		}
 
 		public static string GetAgentUpgraderUpdatesPath()

@@ -472,7 +472,7 @@ namespace Security.Tests
             Assert.Equal(new[] { fileName }, downloaded);
             var appData = Path.Combine(dataFolder, "ZENVIVIO Business");
             Assert.Equal(agent, File.ReadAllBytes(Path.Combine(appData, "SoftwareUpdate", fileName)));
-            Assert.Contains(fileName, File.ReadAllText(Path.Combine(appData, "SoftwareUpdates", AgentSoftwareReconciler.SOFTWARE_MANIFEST_FILENAME)));
+            Assert.Contains(fileName, File.ReadAllText(Path.Combine(appData, "SoftwareUpdate", AgentSoftwareReconciler.SOFTWARE_MANIFEST_FILENAME)));
         }
 
         [Fact]
