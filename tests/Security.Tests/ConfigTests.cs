@@ -54,7 +54,7 @@ namespace Security.Tests
 
         public static string NewTempFolder()
         {
-            var folder = Path.Combine(Path.GetTempPath(), "SecurityTests-" + Guid.NewGuid().ToString("N"));
+            var folder = TestMachine.FromCommonApplicationData(Path.Combine(Path.GetTempPath(), "SecurityTests-" + Guid.NewGuid().ToString("N")));
             Directory.CreateDirectory(folder);
             return folder;
         }

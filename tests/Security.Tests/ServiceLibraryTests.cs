@@ -52,10 +52,23 @@ namespace Security.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", Path.Combine(root, "Config"));
             using (var key = Registry.LocalMachine.CreateSubKey(Utility.BaseRegistryKey))
             {
-                key.SetValue("VolatileDataRepository", Path.Combine(root, "Data"));
+                key.SetValue("VolatileDataRepository", FromCommonApplicationData(Path.Combine(root, "Data")));
                 key.Flush();
             }
             AppDomain.CurrentDomain.ProcessExit += (sender, e) => { try { Directory.Delete(root, true); } catch (Exception) { } };
+        }
+
+        /// <summary>
+        /// A data folder of the tests named by way of this machine's common application data folder
+        /// (up to the root and down again to the folder). The upgrade utility deletes the Polipo
+        /// folders of older installs there when a site's data folder is elsewhere; a test's data
+        /// folder named this way is not elsewhere, so an upgrade a test runs leaves them alone.
+        /// </summary>
+        internal static string FromCommonApplicationData(string folder)
+        {
+            string common = Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData);
+            string up = string.Concat(common.Split(new[] { Path.DirectorySeparatorChar }, StringSplitOptions.RemoveEmptyEntries).Select(name => ".." + Path.DirectorySeparatorChar));
+            return Path.Combine(common, up + folder.TrimStart(Path.DirectorySeparatorChar));
         }
 
         private static bool IsRunning(int pid)
