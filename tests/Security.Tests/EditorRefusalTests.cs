@@ -85,6 +85,31 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void TheDiscoveryPageShowsTheDomainsTheSiteFindsAndHasNothingToApply()
+        {
+            var salc = new SiteAccessLayerClient(null, new VssConnectionData { SiteHost = "localhost", SitePort = _service.Host.DalPort }, null, null, null, null);
+            try
+            {
+                Assert.True(PumpUntil(() => salc.VssLicense != null && salc.VssConfig != null && salc.Agents != null, 20));
+                // As the service's first run does: the domains the site finds join its settings.
+                salc.VssConfig.DiscoverySettings.UpdateDomains(salc.GetDomains());
+                using (var host = new Form())
+                {
+                    var page = new VC_ComputerDiscovery { SALC = salc, LocalConfig = salc.VssConfig.Clone() };
+                    host.Controls.Add(page);
+                    host.Show();
+                    page.LoadConfigValues();
+                    Assert.NotEmpty(page.LocalConfig.DiscoverySettings.Domains);
+                    Assert.False(page.IsDirty());
+                }
+            }
+            finally
+            {
+                salc.Disconnect();
+            }
+        }
+
+        [Fact]
         public void AColumnMovedRightInTheViewersSortOrderJoinsTheReportsSortColumnsAndStaysSelected()
         {
             using (var viewer = new EnterpriseReportViewer("localhost"))

@@ -73,10 +73,10 @@ namespace Enterprise.Arsenal.ComputerDiscovery
 
       try
       {
-        NetworkSniffer domainSniffer = new NetworkSniffer(ServerType.SV_TYPE_DOMAIN_ENUM, null);
         // The current user's domain is always listed first, even if browsing fails afterwards.
         tempList.Add(Environment.UserDomainName.ToUpper());
         Logger.Instance.Debug("\tFound domain {0}", Environment.UserDomainName.ToUpper());
+        NetworkSniffer domainSniffer = new NetworkSniffer(ServerType.SV_TYPE_DOMAIN_ENUM, null);
 
         for (int i = 0; i < domainSniffer.Length; i++)
         {
