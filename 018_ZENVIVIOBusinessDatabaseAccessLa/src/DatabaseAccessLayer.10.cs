@@ -35,6 +35,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // Red means no contact for more than seven days, yellow means between two and
                     // seven days, and green means within two days. Each bucket counts only agents
                     // whose status is in the protected list.
+                    case RYGQueryType.AgentsNotSayingHello:
                     case RYGQueryType.LastConnectedDate:
                         sqlCommand = string.Format
                             (@"select 
@@ -72,6 +73,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                         break;
                     // Same buckets as the contact query, keyed on the last completed scan. Agents
                     // with no scan time match no bucket, because comparisons with NULL fail.
+                    case RYGQueryType.AgentsNotScanning:
                     case RYGQueryType.LastScanCompleteDate:
                         sqlCommand = string.Format
                             (@"select 
@@ -110,6 +112,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // Status codes are split into fixed red and yellow sets. Green is every other
                     // status that is also in the protected list, so red and yellow count protected
                     // and unprotected agents alike.
+                    case RYGQueryType.ByPolicy:
                     case RYGQueryType.AgentStatus:
                         sqlCommand = string.Format(
                             @"select 
@@ -143,6 +146,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // An agent can appear in more than one bucket. For example, a recent low and a
                     // recent severe detection count it in both red and green, so the three counts
                     // need not add up to the agent total.
+                    case RYGQueryType.ThreatLevelsDetected:
                     case RYGQueryType.Threats:
                         sqlCommand = string.Format(
                         @"select 

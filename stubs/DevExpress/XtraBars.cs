@@ -30,9 +30,12 @@ namespace DevExpress.XtraBars
 		public BarManagerCategory() { Guid = Guid.NewGuid(); }
 		public BarManagerCategory(string name) : this() { Name = name; }
 		public BarManagerCategory(string name, Guid guid) { Name = name; Guid = guid; }
+		// An item given no category belongs to this one.
+		public static BarManagerCategory DefaultCategory { get; } = new BarManagerCategory("(none)", Guid.Empty);
 		protected BarManagerCategory(SerializationInfo info, StreamingContext context)
 		{
-			try { Name = info.GetString("Name"); Guid = new Guid(info.GetString("Guid")); } catch (SerializationException) { Guid = Guid.NewGuid(); }
+			Name = info.GetString("Name");
+			Guid = new Guid(info.GetString("Guid"));
 		}
 		public void GetObjectData(SerializationInfo info, StreamingContext context) { info.AddValue("Name", Name); info.AddValue("Guid", Guid.ToString()); }
 		public string Name { get; set; }
@@ -42,7 +45,6 @@ namespace DevExpress.XtraBars
 
 	public class BarManagerCategoryCollection : List<BarManagerCategory>
 	{
-		public void AddRange(BarManagerCategory[] categories) { base.AddRange(categories.Where(c => c != null)); }
 	}
 
 	public class BarItemAppearance
@@ -64,7 +66,7 @@ namespace DevExpress.XtraBars
 		public Guid CategoryGuid { get; set; }
 		public BarManagerCategory Category
 		{
-			get { return Manager?.Categories.FirstOrDefault(c => c.Guid == CategoryGuid); }
+			get { return CategoryGuid == Guid.Empty ? BarManagerCategory.DefaultCategory : Manager?.Categories.FirstOrDefault(c => c.Guid == CategoryGuid); }
 			set { CategoryGuid = value == null ? Guid.Empty : value.Guid; }
 		}
 		public string Caption { get { return caption; } set { caption = value; foreach (var v in Views) v.Text = value; } }
@@ -284,7 +286,8 @@ namespace DevExpress.XtraBars
 		{
 			foreach (BarItemLink link in links)
 			{
-				if (link.BeginGroup && target.Count > 0) target.Add(new ToolStripSeparator());
+				// A hidden link draws no group line either.
+				if (link.BeginGroup && target.Count > 0 && link.Visible && link.Item.IsShown) target.Add(new ToolStripSeparator());
 				target.Add(link.Item.CreateView(link, true));
 			}
 		}
@@ -358,9 +361,14 @@ namespace DevExpress.XtraBars
 			BarManager.Fill(menu.Items, ItemLinks);
 			menu.Closed += (s, e) =>
 			{
-				CloseUp?.Invoke(this, EventArgs.Empty);
 				var closed = (ContextMenuStrip)s;
-				foreach (ToolStripItem view in closed.Items) foreach (BarItemLink link in ItemLinks) link.Item.Views.Remove(view);
+				Action closeUp = () =>
+				{
+					CloseUp?.Invoke(this, EventArgs.Empty);
+					foreach (ToolStripItem view in closed.Items) foreach (BarItemLink link in ItemLinks) link.Item.Views.Remove(view);
+				};
+				// The menu closes before the clicked item's Click runs; the popup closes up after the item's ItemClick.
+				if (e.CloseReason == ToolStripDropDownCloseReason.ItemClicked && closed.IsHandleCreated) closed.BeginInvoke(closeUp); else closeUp();
 			};
 			menu.Show(screenPoint);
 			Popup?.Invoke(this, EventArgs.Empty);

@@ -102,7 +102,7 @@ namespace DevExpress.XtraGrid
 		bool initializing;
 		public GridControl()
 		{
-			Grid = new DataGridView
+			Grid = new GridBox
 			{
 				Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, ReadOnly = true,
 				SelectionMode = DataGridViewSelectionMode.FullRowSelect, MultiSelect = false, AutoGenerateColumns = false,
@@ -112,7 +112,7 @@ namespace DevExpress.XtraGrid
 			Controls.Add(Grid);
 			Grid.MouseDown += (s, e) => { OnMouseDown(e); mainView?.RaiseMouse(0, e); };
 			Grid.MouseUp += (s, e) => { OnMouseUp(e); mainView?.RaiseMouse(1, e); if (e.Button == MouseButtons.Right) (mainView as GridView)?.ShowMenu(e.Location); };
-			Grid.MouseMove += (s, e) => { OnMouseMove(e); mainView?.RaiseMouse(2, e); };
+			Grid.MouseMove += (s, e) => { if (dragging) return; OnMouseMove(e); mainView?.RaiseMouse(2, e); };
 			Grid.MouseClick += (s, e) => OnMouseClick(e);
 			Grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(e);
 			Grid.Click += (s, e) => { OnClick(e); mainView?.RaiseClick(e); };
@@ -126,7 +126,27 @@ namespace DevExpress.XtraGrid
 			Grid.DragLeave += (s, e) => OnDragLeave(e);
 			Grid.Paint += (s, e) => OnPaint(e);
 		}
+		// A right click on a selected row keeps the selection, so the row menu acts on all of it.
+		class GridBox : DataGridView
+		{
+			protected override void OnMouseDown(MouseEventArgs e)
+			{
+				int row = HitTest(e.X, e.Y).RowIndex;
+				var kept = e.Button == MouseButtons.Right && row >= 0 && Rows[row].Selected ? SelectedRows.Cast<DataGridViewRow>().ToList() : null;
+				base.OnMouseDown(e);
+				if (kept != null) foreach (var selected in kept) selected.Selected = true;
+			}
+		}
 		public override bool AllowDrop { get { return Grid.AllowDrop; } set { Grid.AllowDrop = value; } }
+		bool dragging;
+		// Mono goes on handing the grid its mouse moves while a drag from it runs; like the
+		// system's drag loop, the grid passes none on until the drag ends.
+		public new DragDropEffects DoDragDrop(object data, DragDropEffects allowedEffects)
+		{
+			dragging = true;
+			try { return base.DoDragDrop(data, allowedEffects); }
+			finally { dragging = false; }
+		}
 		public override ContextMenuStrip ContextMenuStrip { get { return Grid.ContextMenuStrip; } set { Grid.ContextMenuStrip = value; } }
 		public override Cursor Cursor { get { return Grid.Cursor; } set { Grid.Cursor = value; } }
 		public new void Invalidate() { Grid.Invalidate(); }

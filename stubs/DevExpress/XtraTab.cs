@@ -116,6 +116,7 @@ namespace DevExpress.XtraTab
 			try
 			{
 				var wanted = TabPages.Where(p => p.PageVisible).ToList();
+				var inserted = new List<XtraTabPage>();
 				for (int i = base.TabPages.Count - 1; i >= 0; i--)
 					if (!wanted.Contains(base.TabPages[i] as XtraTabPage)) base.TabPages.RemoveAt(i);
 				for (int i = 0; i < wanted.Count; i++)
@@ -123,9 +124,18 @@ namespace DevExpress.XtraTab
 					if (i < base.TabPages.Count && base.TabPages[i] == wanted[i]) continue;
 					if (base.TabPages.Contains(wanted[i])) base.TabPages.Remove(wanted[i]);
 					base.TabPages.Insert(i, wanted[i]);
+					inserted.Add(wanted[i]);
 				}
 				if (pending != null && base.TabPages.Contains(pending)) { SelectedTab = pending; pending = null; }
 				else if (selected != null && base.TabPages.Contains(selected)) SelectedTab = selected;
+				// Mono shows a page put back in the tabs with the client area of the size it had
+				// before; a page shown a second time fills the tabs.
+				if (inserted.Contains(SelectedTab as XtraTabPage) && base.TabPages.Count > 1)
+				{
+					int index = SelectedIndex;
+					SelectedIndex = index == 0 ? 1 : 0;
+					SelectedIndex = index;
+				}
 			}
 			finally { syncing = false; }
 			RaiseChanged();

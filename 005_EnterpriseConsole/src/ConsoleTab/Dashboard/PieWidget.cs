@@ -99,7 +99,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             // PieWidget
             // 
             base.Controls.Add(this.chart);
-            base.Size = new System.Drawing.Size(398, 268);
+            base.Size = new System.Drawing.Size(400, 270);
             ((ISupportInitialize)(this.dashboardData)).EndInit();
             ((ISupportInitialize)(this.series)).EndInit();
             ((ISupportInitialize)(this.chart)).EndInit();

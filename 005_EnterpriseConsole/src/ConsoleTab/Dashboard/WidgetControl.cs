@@ -38,7 +38,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
         {
             // The context menu only makes sense inside the dashboard, so it is removed anywhere
             // else.
-            if ((this.Parent == null) || (this.Parent.GetType().ToString() != "Enterprise.Console.Dashboard.DashboardControl"))
+            if ((this.Parent == null) || (this.Parent.GetType().ToString() != "Enterprise.Console.ConsoleTab.Dashboard.DashboardControl"))
             {
                 this.ContextMenuStrip = null;
             }
@@ -46,7 +46,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
 
         private void configureDashboardToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if ((this.Parent != null) && (this.Parent.GetType().ToString() == "Enterprise.Console.Dashboard.DashboardControl"))
+            if ((this.Parent != null) && (this.Parent.GetType().ToString() == "Enterprise.Console.ConsoleTab.Dashboard.DashboardControl"))
             {
                 DashboardControl parent = (DashboardControl) this.Parent;
                 parent.ConfigureDashboard();
@@ -151,7 +151,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
 
         private void refreshToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            if ((this.Parent != null) && (this.Parent.GetType().ToString() == "Enterprise.Console.Dashboard.DashboardControl"))
+            if ((this.Parent != null) && (this.Parent.GetType().ToString() == "Enterprise.Console.ConsoleTab.Dashboard.DashboardControl"))
             {
                 DashboardControl parent = (DashboardControl) this.Parent;
                 parent.RefreshWidgets();

@@ -1,0 +1,291 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.Remoting.Channels;
+using System.Runtime.Remoting.Channels.Http;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraTab;
+using DevExpress.XtraTreeList;
+using DevExpress.XtraTreeList.Nodes;
+using Enterprise.Arsenal;
+using Enterprise.Arsenal.Configuration;
+using Enterprise.Arsenal.Data;
+using Enterprise.Arsenal.Service;
+using Enterprise.Arsenal.SiteAccessLayer;
+using Enterprise.Console;
+using Enterprise.Console.ConsoleTab.Dashboard;
+using Enterprise.Console.ConsoleTab.DeploymentHistory;
+using Enterprise.Console.UI.AgentGrid;
+using Enterprise.Service.Agent;
+using ZENVIVIO.Business.CommonSDK.Enums;
+using ZENVIVIO.Business.ServiceLibrary.Service;
+using Xunit;
+using static Security.Tests.FormReach;
+
+namespace Security.Tests
+{
+    /// <summary>
+    /// The service started as the service starts, on its own data folder and free ports, with
+    /// the agent web methods; the console of the tests connects to it.
+    /// </summary>
+    public sealed class ConsoleCommandsSite : IDisposable
+    {
+        public EnterpriseServiceProbe Service { get; private set; }
+        public int DalPort { get; private set; }
+        public int HttpPort { get; private set; }
+
+        public ConsoleCommandsSite(ServiceSite site)
+        {
+            DalPort = ServiceSite.FreePort();
+            HttpPort = ServiceSite.FreePort();
+            var folder = Path.Combine(site.Root, "console-commands");
+            Directory.CreateDirectory(folder);
+            Service = site.InNewDomain<EnterpriseServiceProbe>();
+            Assert.True(Service.Start(folder, DalPort, HttpPort), "the service did not open its database and listeners");
+        }
+
+        public void Dispose()
+        {
+            Service.Stop();
+        }
+    }
+
+    [Collection("ServiceSite")]
+    public class ConsoleCommandsTests : IClassFixture<ConsoleCommandsSite>, IDisposable
+    {
+        private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
+        private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        private readonly ConsoleCommandsSite _site;
+
+        public ConsoleCommandsTests(ConsoleCommandsSite site)
+        {
+            _site = site;
+            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
+            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = site.DalPort });
+        }
+
+        public void Dispose()
+        {
+            foreach (var salc in SiteAccessLayerClientCache.SALCS.Values)
+                salc.Disconnect();
+            SiteAccessLayerClientCache.SALCS.Clear();
+            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
+            _wizardRun.Dispose();
+            _siteVersion.Dispose();
+            Thread.CurrentThread.CurrentCulture = _culture;
+            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+        }
+
+        private static EnterpriseConsole OpenConsole()
+        {
+            var console = new EnterpriseConsole();
+            console.Show();
+            var sites = Field<TreeList>(console, "tlSites");
+            Assert.True(PumpUntil(() => sites.Nodes.Count == 1 && sites.Nodes[0].Nodes.Count > 0, 30), "The site's policies are not listed.");
+            return console;
+        }
+
+        private static IEnumerable<Control> Descendants(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                yield return child;
+                foreach (Control grandChild in Descendants(child))
+                    yield return grandChild;
+            }
+        }
+
+        private static T Shown<T>(Control owner) where T : Control
+        {
+            T found = null;
+            Assert.True(PumpUntil(() => (found = Descendants(owner).OfType<T>().FirstOrDefault()) != null, 10), typeof(T).Name);
+            return found;
+        }
+
+        private static void FocusDefaultPolicy(EnterpriseConsole console)
+        {
+            var sites = Field<TreeList>(console, "tlSites");
+            var name = ((SiteAccessLayerClient)sites.Nodes[0].Tag).GetDefaultPolicy().DisplayName;
+            sites.FocusedNode = sites.Nodes[0].Nodes.Cast<TreeListNode>().SelectMany(g => g.Nodes.Cast<TreeListNode>()).First(n => n.GetDisplayText(0) == name);
+        }
+
+        private static void RightClick(Control owner, string handler, string grid)
+        {
+            owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
+                .Invoke(owner, new object[] { Field<Control>(owner, grid), new MouseEventArgs(MouseButtons.Right, 1, 5, 5, 0) });
+            for (int i = 0; i < 5; i++)
+            {
+                Application.DoEvents();
+                Thread.Sleep(50);
+            }
+        }
+
+        /// <summary>
+        /// The menu a popup shows, and its entry for a bar item (in a submenu, once that is open).
+        /// </summary>
+        private static ContextMenuStrip MenuOf(PopupMenu popup)
+        {
+            return Field<ContextMenuStrip>(popup, "menu");
+        }
+
+        private static ToolStripMenuItem Entry(ToolStripItemCollection items, string barItem)
+        {
+            foreach (var entry in items.OfType<ToolStripMenuItem>())
+            {
+                if (((BarItemLink)entry.Tag).Item.Name == barItem)
+                    return entry;
+                var inner = Entry(entry.DropDownItems, barItem);
+                if (inner != null)
+                {
+                    entry.ShowDropDown();
+                    return inner;
+                }
+            }
+            return null;
+        }
+
+        private static void Choose(PopupMenu popup, string barItem)
+        {
+            Entry(MenuOf(popup).Items, barItem).PerformClick();
+            Assert.True(PumpUntil(() => !popup.Visible, 5));
+            PumpUntil(() => false, 1);
+        }
+
+        private static string Digest(params string[] parts)
+        {
+            using (var sha1 = SHA1.Create())
+                return Convert.ToBase64String(sha1.ComputeHash(Encoding.Unicode.GetBytes(string.Concat(parts))));
+        }
+
+        /// <summary>
+        /// The agent's check-in: its hello over the agent web methods, answered with its deferred work.
+        /// </summary>
+        private string Hello(string agentGuid, string magic)
+        {
+            if (ChannelServices.GetChannel("ConsoleCommandsTests-http") == null)
+                ChannelServices.RegisterChannel(new HttpClientChannel("ConsoleCommandsTests-http", null), false);
+            var agentRpc = (AgentRpcMethods)Activator.GetObject(typeof(AgentRpcMethods), "http://localhost:" + _site.HttpPort + "/AgentRpcMethods");
+            var hello = new HelloXmlData { AgentName = "AGENT-" + agentGuid.Substring(0, 8), AgentSoftwareVersion = "6.0.0.1", Status = (int)AgentStatusEnum.AvOnApOn, AgentThreatDefVersion = "1" }.ToXmlString();
+            string deferredWork;
+            Assert.Equal((int)ReturnCodeEnum.Success, agentRpc.VpeHello(hello, agentGuid, Digest(magic, hello, agentGuid), out deferredWork));
+            return deferredWork;
+        }
+
+        [Fact]
+        public void CommandsChosenFromTheAgentsGridMenuReachTheSiteAndTheAgentsNextCheckIn()
+        {
+            var alpha = Guid.NewGuid().ToString().ToUpper();
+            var bravo = Guid.NewGuid().ToString().ToUpper();
+            _site.Service.AddAgent(alpha, "magic-alpha");
+            _site.Service.AddAgent(bravo, "magic-bravo");
+            using (var console = OpenConsole())
+            {
+                FocusDefaultPolicy(console);
+                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
+                var grid = Shown<AgentsControl>(console);
+                var view = Field<GridView>(grid, "gvAgents");
+                var popup = Field<PopupMenu>(grid, "gridPopupMenu");
+                Assert.True(PumpUntil(() => view.RowCount == 2, 10));
+                PumpUntil(() => false, 2);
+
+                // With no agent selected the menu refuses the scan: its submenu is hidden and the
+                // item disabled.
+                view.FocusedRowHandle = DevExpress.XtraGrid.GridControl.InvalidRowHandle;
+                view.ClearSelection();
+                RightClick(grid, "grdAgents_MouseUp", "grdAgents");
+                Assert.True(popup.Visible);
+                Assert.False(Entry(MenuOf(popup).Items, "barScanning").Visible);
+                Assert.False(Field<BarItem>(grid, "barQuickScan").Enabled);
+                MenuOf(popup).Close();
+                PumpUntil(() => false, 1);
+
+                // Both agents selected: a quick scan, then a threat update, is queued for each.
+                foreach (var command in new[] { Tuple.Create("barQuickScan", DeferredWorkItemTypeEnum.QuickScan), Tuple.Create("barCheckAgentThreat", DeferredWorkItemTypeEnum.ThreatUpdate) })
+                {
+                    view.SelectAll();
+                    RightClick(grid, "grdAgents_MouseUp", "grdAgents");
+                    // The site's agent updates rebind the grid now and then; the user's selection
+                    // stands when the item is chosen.
+                    view.SelectAll();
+                    Choose(popup, command.Item1);
+                    foreach (var agent in new[] { alpha, bravo })
+                    {
+                        // Queued, and once the site has tried to call the agent, kept for its check-in.
+                        var queued = (int)command.Item2 + " 1 ";
+                        Assert.True(PumpUntil(() => _site.Service.DeferredWork(agent).Any(w => w.StartsWith(queued)), 15), command.Item1 + ": " + string.Join("; ", _site.Service.DeferredWork(agent)));
+                    }
+                    // The grid shows the agents' new state before the next command is chosen.
+                    PumpUntil(() => false, 3);
+                }
+            }
+
+            // The agent's next check-in receives both and they leave the queue.
+            var received = Hello(alpha, "magic-alpha");
+            Assert.Contains("Type=\"" + (int)DeferredWorkItemTypeEnum.QuickScan + "\"", received);
+            Assert.Contains("Type=\"" + (int)DeferredWorkItemTypeEnum.ThreatUpdate + "\"", received);
+            Assert.Empty(_site.Service.DeferredWork(alpha));
+        }
+
+        [Fact]
+        public void TheDashboardOpensOnTheShippedLayoutAndAChartTickedInItsConfigurationIsPlacedOnIt()
+        {
+            File.Delete(Path.Combine(Utility.GetConfigFilesPath(), "EnterpriseConsoleDashboardLayout.xml"));
+            var shipped = DashboardXmlData.FromXmlString(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "DashboardLayout.xml")))
+                .Widgets.Cast<WidgetXmlData>().Where(w => w.IsVisible).Select(w => w.Name).ToList();
+            Assert.NotEmpty(shipped);
+            using (var console = OpenConsole())
+            {
+                var dashboard = Shown<DashboardControl>(console);
+                Assert.Equal(shipped, Field<List<WidgetControl>>(dashboard, "_widgets").Select(w => w.Name).ToList());
+
+                using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        var dialog = Application.OpenForms.OfType<DashboardConfigurationDialog>().FirstOrDefault();
+                        if (dialog == null || !dialog.Visible)
+                            return;
+                        timer.Stop();
+                        Field<DevExpress.XtraEditors.CheckEdit>(dialog, "cbAgentStatusPieWidget").Checked = true;
+                        Field<DevExpress.XtraEditors.SimpleButton>(dialog, "btnOK").PerformClick();
+                    };
+                    timer.Start();
+                    typeof(DashboardControl).GetMethod("ConfigureDashboard", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dashboard, null);
+                }
+                var chart = Field<List<WidgetControl>>(dashboard, "_widgets").Single(w => w.Name == "AgentStatusPieWidget");
+                Assert.True(chart.IsVisible, "hidden");
+                Assert.Same(dashboard, chart.Parent);
+                Assert.InRange(chart.Right, chart.Width, dashboard.Width);
+            }
+        }
+
+        [Fact]
+        public void ARightClickInTheDeploymentHistoryGridOpensTheSharedMenuWithItsOwnItems()
+        {
+            using (var console = OpenConsole())
+            {
+                FocusDefaultPolicy(console);
+                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabDeploymentHistory");
+                var tab = Shown<DeploymentHistoryTab>(console);
+                var popup = Field<PopupMenu>(console, "popupGrid");
+                RightClick(tab, "grdDeploymentHistory_MouseUp", "grdDeploymentHistory");
+                Assert.True(popup.Visible);
+                var shown = popup.ItemLinks.Cast<BarItemLink>().Where(l => l.Visible).Select(l => l.Item.Name).ToList();
+                Assert.Contains("barRefresh", shown);
+                Assert.Contains("barPrint", shown);
+                Assert.Contains("barViewMsiLog", shown);
+                Assert.DoesNotContain("barUnquarThreat", shown);
+                MenuOf(popup).Close();
+            }
+        }
+    }
+}
