@@ -181,6 +181,8 @@ namespace DevExpress.XtraWizard
 		string text;
 		public BaseWizardPage() { Dock = DockStyle.Fill; Visible = false; }
 		internal WizardControl Wizard { get { return Parent as WizardControl; } }
+		// The wizard lays its pages out itself: an anchor set on a page leaves it filling the wizard.
+		public override AnchorStyles Anchor { get { return base.Anchor; } set { } }
 		public override string Text { get { return text ?? string.Empty; } set { text = value; Wizard?.UpdateChrome(); } }
 		public bool AllowNext { get { return allowNext; } set { allowNext = value; Wizard?.UpdateChrome(); } }
 		public bool AllowCancel { get { return allowCancel; } set { allowCancel = value; Wizard?.UpdateChrome(); } }
@@ -328,8 +330,8 @@ namespace DevExpress.XtraWizard
 			int index = Pages.IndexOf(selected);
 			bool last = index == Pages.Count - 1;
 			title.Text = selected?.Text;
-			description.Text = (selected as WizardPage)?.DescriptionText;
-			header.Visible = selected is WizardPage;
+			description.Text = (selected as WizardPage)?.DescriptionText ?? (selected as CompletionWizardPage)?.FinishText;
+			header.Visible = selected != null;
 			back.Enabled = selected != null && index > 0;
 			next.Visible = !last;
 			next.Enabled = selected != null && selected.AllowNext;

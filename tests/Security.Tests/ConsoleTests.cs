@@ -246,7 +246,7 @@ namespace Security.Tests
             return form;
         }
 
-        private static IEnumerable<Control> Descendants(Control parent)
+        internal static IEnumerable<Control> Descendants(Control parent)
         {
             foreach (Control child in parent.Controls)
             {
