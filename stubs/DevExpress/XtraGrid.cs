@@ -136,6 +136,33 @@ namespace DevExpress.XtraGrid
 				base.OnMouseDown(e);
 				if (kept != null) foreach (var selected in kept) selected.Selected = true;
 			}
+			// Mono's grid clears the selection whenever the list it shows changes or resets; as the
+			// grid keeps its selection across data updates, the rows selected once the last message
+			// was handled move with rows added or deleted before them and are selected again.
+			int[] keptRows = new int[0];
+			bool keeping;
+			IBindingList shown;
+			protected override void OnSelectionChanged(EventArgs e)
+			{
+				base.OnSelectionChanged(e);
+				if (keeping || !IsHandleCreated) return;
+				keeping = true;
+				BeginInvoke((Action)(() => { keeping = false; keptRows = SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).ToArray(); }));
+			}
+			protected override void OnDataSourceChanged(EventArgs e)
+			{
+				if (shown != null) shown.ListChanged -= Reselect;
+				shown = ListBindingHelper.GetList(DataSource, DataMember) as IBindingList;
+				if (shown != null) shown.ListChanged += Reselect;
+				base.OnDataSourceChanged(e);
+			}
+			void Reselect(object sender, ListChangedEventArgs e)
+			{
+				if (e.ListChangedType == ListChangedType.ItemAdded) keptRows = keptRows.Select(r => r >= e.NewIndex ? r + 1 : r).ToArray();
+				if (e.ListChangedType == ListChangedType.ItemDeleted) keptRows = keptRows.Where(r => r != e.NewIndex).Select(r => r > e.NewIndex ? r - 1 : r).ToArray();
+				if (Rows.Count == 0) keptRows = new int[0];
+				foreach (int row in keptRows) if (row < Rows.Count) Rows[row].Selected = true;
+			}
 		}
 		public override bool AllowDrop { get { return Grid.AllowDrop; } set { Grid.AllowDrop = value; } }
 		bool dragging;

@@ -236,6 +236,40 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void TwoAgentsSelectedInTheGridStaySelectedThroughTheSitesAgentUpdateAndACommandFromTheMenuReachesBoth()
+        {
+            var alpha = Guid.NewGuid().ToString().ToUpper();
+            var bravo = Guid.NewGuid().ToString().ToUpper();
+            _site.Service.AddAgent(alpha, "magic-alpha");
+            _site.Service.AddAgent(bravo, "magic-bravo");
+            using (var console = OpenConsole())
+            {
+                FocusDefaultPolicy(console);
+                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
+                var grid = Shown<AgentsControl>(console);
+                var view = Field<GridView>(grid, "gvAgents");
+                Assert.True(PumpUntil(() => view.LocateByValue("AGENTGUID", alpha) >= 0 && view.LocateByValue("AGENTGUID", bravo) >= 0, 10));
+                view.FocusedRowHandle = view.LocateByValue("AGENTGUID", bravo);
+                view.SelectRow(view.LocateByValue("AGENTGUID", alpha));
+                var shown = view.GetRow(view.LocateByValue("AGENTGUID", alpha));
+                PumpUntil(() => false, 1);
+
+                // Alpha checks in; the console's next look at the site brings the changed agent
+                // into the grid.
+                Hello(alpha, "magic-alpha");
+                Assert.True(PumpUntil(() => view.GetRow(view.LocateByValue("AGENTGUID", alpha)) != shown, 20), "the site's update did not reach the grid");
+                Assert.Equal(new[] { alpha, bravo }.OrderBy(a => view.LocateByValue("AGENTGUID", a)), view.GetSelectedRows().Select(r => view.GetRowCellValue(r, "AGENTGUID")));
+                Assert.Equal(bravo, view.GetFocusedRowCellValue("AGENTGUID"));
+
+                RightClick(grid, "grdAgents_MouseUp", "grdAgents");
+                Choose(Field<PopupMenu>(grid, "gridPopupMenu"), "barQuickScan");
+                var queued = (int)DeferredWorkItemTypeEnum.QuickScan + " 1 ";
+                foreach (var agent in new[] { alpha, bravo })
+                    Assert.True(PumpUntil(() => _site.Service.DeferredWork(agent).Any(w => w.StartsWith(queued)), 15), agent + ": " + string.Join("; ", _site.Service.DeferredWork(agent)));
+            }
+        }
+
+        [Fact]
         public void TheDashboardOpensOnTheShippedLayoutAndAChartTickedInItsConfigurationIsPlacedOnIt()
         {
             File.Delete(Path.Combine(Utility.GetConfigFilesPath(), "EnterpriseConsoleDashboardLayout.xml"));
@@ -246,6 +280,8 @@ namespace Security.Tests
             {
                 var dashboard = Shown<DashboardControl>(console);
                 Assert.Equal(shipped, Field<List<WidgetControl>>(dashboard, "_widgets").Select(w => w.Name).ToList());
+                Func<WidgetControl, bool> overlaps = a => Field<List<WidgetControl>>(dashboard, "_widgets").Any(b => b != a && b.IsVisible && a.Bounds.IntersectsWith(b.Bounds));
+                Assert.DoesNotContain(Field<List<WidgetControl>>(dashboard, "_widgets"), w => overlaps(w));
 
                 using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
                 {
@@ -265,6 +301,7 @@ namespace Security.Tests
                 Assert.True(chart.IsVisible, "hidden");
                 Assert.Same(dashboard, chart.Parent);
                 Assert.InRange(chart.Right, chart.Width, dashboard.Width);
+                Assert.False(overlaps(chart), "the chart covers another widget");
             }
         }
 
