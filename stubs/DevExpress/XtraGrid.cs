@@ -628,7 +628,16 @@ namespace DevExpress.XtraGrid.Views.Base
 			var elementType = list.GetType().IsGenericType ? list.GetType().GetGenericArguments()[0] : list.GetType().IsArray ? list.GetType().GetElementType() : items[0].GetType();
 			var array = Array.CreateInstance(elementType, keyed.Count);
 			for (int i = 0; i < keyed.Count; i++) array.SetValue(keyed[i].Value, i);
-			return array;
+			sortedRows.DataSource = array;
+			return sortedRows;
+		}
+		// The grid shows the bound list's rows in their sort order, sorted again whenever the list changes.
+		readonly BindingSource sortedRows = new BindingSource();
+		IBindingList watched;
+		void Resort(object sender, ListChangedEventArgs e)
+		{
+			var g = Grid;
+			if (!binding && g != null && g.Tag == this && GridControl.Ready && Sorted(GridControl.ResolvedSource) != g.DataSource) Rebind();
 		}
 
 		internal void ApplyOptions()
@@ -686,6 +695,9 @@ namespace DevExpress.XtraGrid.Views.Base
 				var source = GridControl.ResolvedSource;
 				if (source != null && !(source is IList) && !(source is IListSource) && !(source is IBindingList) && source is IEnumerable)
 					source = ((IEnumerable)source).Cast<object>().ToList();
+				if (watched != null) watched.ListChanged -= Resort;
+				watched = source is DataView ? null : source as IBindingList;
+				if (watched != null) watched.ListChanged += Resort;
 				g.DataSource = Sorted(source);
 				foreach (DataGridViewColumn c in g.Columns) { var gc = c.Tag as GridColumn; c.HeaderCell.SortGlyphDirection = gc == null || gc.SortOrder == ColumnSortOrder.None ? SortOrder.None : gc.SortOrder == ColumnSortOrder.Descending ? SortOrder.Descending : SortOrder.Ascending; }
 				if (g.AutoGenerateColumns) foreach (DataGridViewColumn c in g.Columns) if (c.Tag == null) c.Tag = Columns.ColumnByFieldName(c.DataPropertyName);

@@ -324,5 +324,28 @@ namespace Security.Tests
                 MenuOf(popup).Close();
             }
         }
+
+        [Fact]
+        public void AnAgentsGridSortedByAHeaderClickShowsTheSitesUpdateOfAnAgent()
+        {
+            var alpha = Guid.NewGuid().ToString().ToUpper();
+            _site.Service.AddAgent(alpha, "magic-alpha");
+            using (var console = OpenConsole())
+            {
+                FocusDefaultPolicy(console);
+                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
+                var grid = Shown<AgentsControl>(console);
+                var view = Field<GridView>(grid, "gvAgents");
+                Assert.True(PumpUntil(() => view.LocateByValue("AGENTGUID", alpha) >= 0, 10));
+                var rows = Field<DataGridView>(Field<Control>(grid, "grdAgents"), "Grid");
+                var name = rows.Columns.Cast<DataGridViewColumn>().Single(c => c.DataPropertyName == "AGENTNAME");
+                typeof(DataGridView).GetMethod("OnColumnHeaderMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(rows, new object[] { new DataGridViewCellMouseEventArgs(name.Index, -1, 5, 5, new MouseEventArgs(MouseButtons.Left, 1, 5, 5, 0)) });
+                var contact = view.GetRowCellValue(view.LocateByValue("AGENTGUID", alpha), "LASTCONTACTAT");
+
+                Hello(alpha, "magic-alpha");
+                Assert.True(PumpUntil(() => !Equals(view.GetRowCellValue(view.LocateByValue("AGENTGUID", alpha), "LASTCONTACTAT"), contact), 20), "the sorted grid does not show the site's update");
+            }
+        }
     }
 }
