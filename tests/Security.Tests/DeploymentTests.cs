@@ -111,6 +111,8 @@ namespace Security.Tests
                 Assert.Contains(config.DeploymentSettings.Credentials, c => c.Username == "deployer" && c.Domain == "WORKGROUP");
                 var agent = _service.Console.Call(site => site.GetAgents().Values.Single(a => a.AGENTNAME == "PC-BY-NAME"));
                 Assert.Equal(AgentStatusEnum.Pending, agent.AGENTSTATUSENUM);
+                // Until its agent is installed it stays among the computers the unprotected tab shows.
+                Assert.True(agent.IsUnprotectedAndShownOnUI);
             }
         }
 

@@ -34,6 +34,7 @@ namespace ZENVIVIO.Business.CommonSDK.Enums
             AgentStatusEnum.NotAccessible,
             AgentStatusEnum.NotProtected,
             AgentStatusEnum.ReadyForInstallation,
+            AgentStatusEnum.Pending,
             AgentStatusEnum.FailedReadyForInquiry,
             AgentStatusEnum.OutdatedInvalidCredentials,
             AgentStatusEnum.Misconfigured,
