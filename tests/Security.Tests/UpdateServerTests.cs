@@ -4,8 +4,10 @@ using System.IO;
 using System.IO.Compression;
 using System.Linq;
 using Enterprise.Arsenal;
+using Enterprise.Arsenal.Data;
 using ZENVIVIO.Business.ServiceLibrary.Configuration;
 using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
+using ZENVIVIO.Business.ServiceLibrary.Service;
 using ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers;
 using Xunit;
 
@@ -99,6 +101,22 @@ namespace Security.Tests
             };
         }
 
+        /// <summary>
+        /// The definitions first, as the wizard's two Retry buttons may leave them: the new site's
+        /// first update check applies the definitions, then the agent software arrives (moved into
+        /// the folder now) and makes the first agent software row, whose definitions version is
+        /// returned.
+        /// </summary>
+        public int DownloadDefinitionsBeforeSoftware(string heldBackAgent, string agentFolder)
+        {
+            Wait(() => ServiceStatusCache.Status.ThreatDefUpdateReconciler != VssSubSystemStatusEnum.Stopped && ChunkedFileCache.GetChunksCount(ChunkedFileCache.DEFINITIONS_KIND_BEETLE_MINIMAL + "EN-805F") > 0, 60);
+            Directory.Move(heldBackAgent, agentFolder);
+            AgentSoftwareReconciler.Instance.WakeupAndReconcile();
+            Wait(() => ChunkedFileCache.AgentSoftwareRows.Count > 0, 60);
+            var row = ChunkedFileCache.AgentSoftwareRows.FirstOrDefault();
+            return row == null ? -1 : row.ThreatDefVersion;
+        }
+
         public void StopAll()
         {
             Stop();
@@ -168,6 +186,25 @@ namespace Security.Tests
                 Assert.Equal("805", result[3]);
                 Assert.Equal("True", result[4]);
                 Assert.Equal("True", result[5]);
+            }
+            finally
+            {
+                probe.StopAll();
+            }
+        }
+
+        [Fact]
+        public void AgentSoftwareArrivingAfterTheDefinitionsCarriesTheirVersion()
+        {
+            var packages = Path.Combine(_site.Root, "DefinitionsFirstPackages");
+            PackageFolder.Make(packages);
+            var heldBack = Path.Combine(_site.Root, "HeldBackAgent");
+            Directory.Move(Path.Combine(packages, "Agent"), heldBack);
+            var probe = _site.InNewDomain<UpdateSiteProbe>();
+            Assert.True(probe.Start(Path.Combine(_site.Root, "DefinitionsFirstSite"), packages, ServiceSite.FreePort(), ServiceSite.FreePort()), "the service did not start");
+            try
+            {
+                Assert.Equal(805, probe.DownloadDefinitionsBeforeSoftware(heldBack, Path.Combine(packages, "Agent")));
             }
             finally
             {

@@ -718,7 +718,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             // again.
             if (! wp_AgentStatus.AllowNext && wp_AgentStatus.AllowCancel)
             {
-                _cancelText = wizardControl.CancelText;
+                _cancelText = string.IsNullOrEmpty(_cancelText) ? wizardControl.CancelText : _cancelText;
                 wizardControl.SetPropertyThreadSafe(() => wizardControl.CancelText, wizardControl.FinishText);
             }
             else if (!string.IsNullOrEmpty(_cancelText))

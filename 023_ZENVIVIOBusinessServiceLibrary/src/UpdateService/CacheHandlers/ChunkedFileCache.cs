@@ -19,6 +19,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
     {
         private static Dictionary<string, ChunkedFile> _chunkedFiles = new Dictionary<string, ChunkedFile>();
         private static List<AgentSoftwareRow> _agentSoftwareC = new List<AgentSoftwareRow>();
+        // The "EN" definitions info of the last threat def refresh, which rows made when there was
+        // no earlier row take.
+        private static AgentSoftwareRow _defsInfoRow = new AgentSoftwareRow { AgentLanguageCode = "EN", LastDefUpdateAt = Utility.NEVER };
         /// <summary>
         /// This one lock guards _chunkedFiles, _agentSoftwareC and the admin actions folder. It is
         /// stored as object, so every use casts it back to ReaderWriterLockSlim.
@@ -97,7 +100,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     }
                 }
                 // Add Software packages
-                AgentSoftwareRow lastSoftwareRow = _agentSoftwareC.FirstOrDefault();
+                AgentSoftwareRow lastSoftwareRow = _agentSoftwareC.FirstOrDefault() ?? _defsInfoRow;
                 // Clearing the rows also drops their definition fields. The first old row is kept
                 // so those fields can be copied back onto the new rows further down.
                 _agentSoftwareC.Clear();
@@ -392,7 +395,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
         private static void UpdateAgentSoftwareRowDefsInfo(string language, int maxThreatDB, int maxFullDB, int minThreatDB, DateTime maxCreatedAt)
         {
             // for each software row for the given language, update the definition info
-            foreach (var row in _agentSoftwareC.Where(a => a.AgentLanguageCode == language))
+            foreach (var row in _agentSoftwareC.Append(_defsInfoRow).Where(a => a.AgentLanguageCode == language))
             {
                 // max and min info
                 row.ThreatDefMinimum = minThreatDB;
