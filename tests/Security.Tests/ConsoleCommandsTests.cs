@@ -61,37 +61,18 @@ namespace Security.Tests
     [Collection("ServiceSite")]
     public class ConsoleCommandsTests : IClassFixture<ConsoleCommandsSite>, IDisposable
     {
-        private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
-        private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
-        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        private readonly ConsoleSession _session;
         private readonly ConsoleCommandsSite _site;
 
         public ConsoleCommandsTests(ConsoleCommandsSite site)
         {
             _site = site;
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = site.DalPort });
+            _session = new ConsoleSession(site.DalPort);
         }
 
         public void Dispose()
         {
-            foreach (var salc in SiteAccessLayerClientCache.SALCS.Values)
-                salc.Disconnect();
-            SiteAccessLayerClientCache.SALCS.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            _wizardRun.Dispose();
-            _siteVersion.Dispose();
-            Thread.CurrentThread.CurrentCulture = _culture;
-            Thread.CurrentThread.CurrentUICulture = _uiCulture;
-        }
-
-        private static EnterpriseConsole OpenConsole()
-        {
-            var console = new EnterpriseConsole();
-            console.Show();
-            var sites = Field<TreeList>(console, "tlSites");
-            Assert.True(PumpUntil(() => sites.Nodes.Count == 1 && sites.Nodes[0].Nodes.Count > 0, 30), "The site's policies are not listed.");
-            return console;
+            _session.Dispose();
         }
 
         private static IEnumerable<Control> Descendants(Control parent)
@@ -187,7 +168,7 @@ namespace Security.Tests
             var bravo = Guid.NewGuid().ToString().ToUpper();
             _site.Service.AddAgent(alpha, "magic-alpha");
             _site.Service.AddAgent(bravo, "magic-bravo");
-            using (var console = OpenConsole())
+            using (var console = ConsoleSiteTests.OpenConsole())
             {
                 FocusDefaultPolicy(console);
                 Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
@@ -242,7 +223,7 @@ namespace Security.Tests
             var bravo = Guid.NewGuid().ToString().ToUpper();
             _site.Service.AddAgent(alpha, "magic-alpha");
             _site.Service.AddAgent(bravo, "magic-bravo");
-            using (var console = OpenConsole())
+            using (var console = ConsoleSiteTests.OpenConsole())
             {
                 FocusDefaultPolicy(console);
                 Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
@@ -276,7 +257,7 @@ namespace Security.Tests
             var shipped = DashboardXmlData.FromXmlString(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "DashboardLayout.xml")))
                 .Widgets.Cast<WidgetXmlData>().Where(w => w.IsVisible).Select(w => w.Name).ToList();
             Assert.NotEmpty(shipped);
-            using (var console = OpenConsole())
+            using (var console = ConsoleSiteTests.OpenConsole())
             {
                 var dashboard = Shown<DashboardControl>(console);
                 Assert.Equal(shipped, Field<List<WidgetControl>>(dashboard, "_widgets").Select(w => w.Name).ToList());
@@ -308,7 +289,7 @@ namespace Security.Tests
         [Fact]
         public void ARightClickInTheDeploymentHistoryGridOpensTheSharedMenuWithItsOwnItems()
         {
-            using (var console = OpenConsole())
+            using (var console = ConsoleSiteTests.OpenConsole())
             {
                 FocusDefaultPolicy(console);
                 Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabDeploymentHistory");
@@ -330,7 +311,7 @@ namespace Security.Tests
         {
             var alpha = Guid.NewGuid().ToString().ToUpper();
             _site.Service.AddAgent(alpha, "magic-alpha");
-            using (var console = OpenConsole())
+            using (var console = ConsoleSiteTests.OpenConsole())
             {
                 FocusDefaultPolicy(console);
                 Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");

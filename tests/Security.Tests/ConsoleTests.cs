@@ -134,23 +134,21 @@ namespace Security.Tests
     }
 
     /// <summary>
-    /// The console against a site of the tests' own service (its own domain, a free port); the
-    /// console's settings live in the test run's config folder; the site is at the current version and its
-    /// post-install wizard counts as run.
+    /// What a test that opens the console sets up and puts back: the site at the current version with
+    /// its post-install wizard counted as run, the console's site list (one site on this machine at the
+    /// given port, or none), the site connections it opened and the thread's cultures.
     /// </summary>
-    [Collection("ServiceSite")]
-    public class ConsoleSiteTests : IClassFixture<RemotedService>, IDisposable
+    internal sealed class ConsoleSession : IDisposable
     {
         private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
         private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
-        private readonly RemotedService _service;
 
-        public ConsoleSiteTests(RemotedService service)
+        public ConsoleSession(int sitePort)
         {
-            _service = service;
             ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = service.Host.DalPort });
+            if (sitePort > 0)
+                ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = sitePort });
         }
 
         public void Dispose()
@@ -163,6 +161,29 @@ namespace Security.Tests
             _siteVersion.Dispose();
             Thread.CurrentThread.CurrentCulture = _culture;
             Thread.CurrentThread.CurrentUICulture = _uiCulture;
+        }
+    }
+
+    /// <summary>
+    /// The console against a site of the tests' own service (its own domain, a free port); the
+    /// console's settings live in the test run's config folder; the site is at the current version and its
+    /// post-install wizard counts as run.
+    /// </summary>
+    [Collection("ServiceSite")]
+    public class ConsoleSiteTests : IClassFixture<RemotedService>, IDisposable
+    {
+        private readonly ConsoleSession _session;
+        private readonly RemotedService _service;
+
+        public ConsoleSiteTests(RemotedService service)
+        {
+            _service = service;
+            _session = new ConsoleSession(service.Host.DalPort);
+        }
+
+        public void Dispose()
+        {
+            _session.Dispose();
         }
 
         /// <summary>

@@ -33,32 +33,22 @@ namespace Security.Tests
     [Collection("ServiceSite")]
     public class DeploymentTests : IClassFixture<RemotedService>, IDisposable
     {
-        private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
-        private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
-        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        private readonly ConsoleSession _session;
         private readonly bool _unprotectedPrompt = ConsoleConfigCache.Instance.Config.ShowUnprotectedComputersPrompt;
         private readonly RemotedService _service;
 
         public DeploymentTests(RemotedService service)
         {
             _service = service;
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = service.Host.DalPort });
+            _session = new ConsoleSession(service.Host.DalPort);
             // The user has already closed the tab's first-visit explanation for good.
             ConsoleConfigCache.Instance.Config.ShowUnprotectedComputersPrompt = false;
         }
 
         public void Dispose()
         {
-            foreach (var salc in SiteAccessLayerClientCache.SALCS.Values)
-                salc.Disconnect();
-            SiteAccessLayerClientCache.SALCS.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
             ConsoleConfigCache.Instance.Config.ShowUnprotectedComputersPrompt = _unprotectedPrompt;
-            _wizardRun.Dispose();
-            _siteVersion.Dispose();
-            Thread.CurrentThread.CurrentCulture = _culture;
-            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+            _session.Dispose();
         }
 
         private static string ConsoleString(string name)

@@ -24,17 +24,14 @@ namespace Security.Tests
     [Collection("ServiceSite")]
     public class PolicyTemplatesTests : IClassFixture<RemotedService>, IDisposable
     {
-        private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
-        private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
-        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        private readonly ConsoleSession _session;
         private readonly List<Exception> _uncaught = new List<Exception>();
         private readonly RemotedService _service;
 
         public PolicyTemplatesTests(RemotedService service)
         {
             _service = service;
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "LOCALHOST", SitePort = service.Host.DalPort });
+            _session = new ConsoleSession(service.Host.DalPort);
             // An exception a page throws while the console handles a message would end the console.
             Application.ThreadException += KeepUncaught;
         }
@@ -47,14 +44,7 @@ namespace Security.Tests
         public void Dispose()
         {
             Application.ThreadException -= KeepUncaught;
-            foreach (var salc in SiteAccessLayerClientCache.SALCS.Values)
-                salc.Disconnect();
-            SiteAccessLayerClientCache.SALCS.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            _wizardRun.Dispose();
-            _siteVersion.Dispose();
-            Thread.CurrentThread.CurrentCulture = _culture;
-            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+            _session.Dispose();
         }
 
         private List<PolicyXmlData> TemplatePolicies()

@@ -23,26 +23,18 @@ namespace Security.Tests
     [Collection("ServiceSite")]
     public class WizardTests : IDisposable
     {
-        private readonly ProductRegistryValue _wizardRun = new ProductRegistryValue("HasRunPostInstallWizard", 1);
-        private readonly ProductRegistryValue _siteVersion = new ProductRegistryValue("CurrentDBVersion", DatabaseManagement.CURRENT_ZENVIVIO_VERSION.ToString());
-        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture, _uiCulture = Thread.CurrentThread.CurrentUICulture;
+        private readonly ConsoleSession _session;
         private readonly ServiceSite _site;
 
         public WizardTests(ServiceSite site)
         {
             _site = site;
+            _session = new ConsoleSession(0);
         }
 
         public void Dispose()
         {
-            foreach (var salc in SiteAccessLayerClientCache.SALCS.Values)
-                salc.Disconnect();
-            SiteAccessLayerClientCache.SALCS.Clear();
-            ConsoleConfigCache.Instance.Config.SiteConnections.Clear();
-            _wizardRun.Dispose();
-            _siteVersion.Dispose();
-            Thread.CurrentThread.CurrentCulture = _culture;
-            Thread.CurrentThread.CurrentUICulture = _uiCulture;
+            _session.Dispose();
         }
 
         [Fact]
