@@ -99,6 +99,16 @@ namespace Security.Tests
             sites.FocusedNode = sites.Nodes[0].Nodes.Cast<TreeListNode>().SelectMany(g => g.Nodes.Cast<TreeListNode>()).First(n => n.GetDisplayText(0) == name);
         }
 
+        /// <summary>
+        /// The agents grid of the site's default policy, as a user opens it: the policy node, then the agents tab.
+        /// </summary>
+        private static AgentsControl ShowAgentsOfDefaultPolicy(EnterpriseConsole console)
+        {
+            FocusDefaultPolicy(console);
+            Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
+            return Shown<AgentsControl>(console);
+        }
+
         private static void RightClick(Control owner, string handler, string grid)
         {
             owner.GetType().GetMethod(handler, BindingFlags.NonPublic | BindingFlags.Instance)
@@ -170,9 +180,7 @@ namespace Security.Tests
             _site.Service.AddAgent(bravo, "magic-bravo");
             using (var console = ConsoleSiteTests.OpenConsole())
             {
-                FocusDefaultPolicy(console);
-                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
-                var grid = Shown<AgentsControl>(console);
+                var grid = ShowAgentsOfDefaultPolicy(console);
                 var view = Field<GridView>(grid, "gvAgents");
                 var popup = Field<PopupMenu>(grid, "gridPopupMenu");
                 Assert.True(PumpUntil(() => view.RowCount == 2, 10));
@@ -225,9 +233,7 @@ namespace Security.Tests
             _site.Service.AddAgent(bravo, "magic-bravo");
             using (var console = ConsoleSiteTests.OpenConsole())
             {
-                FocusDefaultPolicy(console);
-                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
-                var grid = Shown<AgentsControl>(console);
+                var grid = ShowAgentsOfDefaultPolicy(console);
                 var view = Field<GridView>(grid, "gvAgents");
                 Assert.True(PumpUntil(() => view.LocateByValue("AGENTGUID", alpha) >= 0 && view.LocateByValue("AGENTGUID", bravo) >= 0, 10));
                 view.FocusedRowHandle = view.LocateByValue("AGENTGUID", bravo);
@@ -313,9 +319,7 @@ namespace Security.Tests
             _site.Service.AddAgent(alpha, "magic-alpha");
             using (var console = ConsoleSiteTests.OpenConsole())
             {
-                FocusDefaultPolicy(console);
-                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
-                var grid = Shown<AgentsControl>(console);
+                var grid = ShowAgentsOfDefaultPolicy(console);
                 var view = Field<GridView>(grid, "gvAgents");
                 Assert.True(PumpUntil(() => view.LocateByValue("AGENTGUID", alpha) >= 0, 10));
                 var rows = Field<DataGridView>(Field<Control>(grid, "grdAgents"), "Grid");
