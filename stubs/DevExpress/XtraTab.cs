@@ -118,7 +118,13 @@ namespace DevExpress.XtraTab
 				var wanted = TabPages.Where(p => p.PageVisible).ToList();
 				var inserted = new List<XtraTabPage>();
 				for (int i = base.TabPages.Count - 1; i >= 0; i--)
-					if (!wanted.Contains(base.TabPages[i] as XtraTabPage)) base.TabPages.RemoveAt(i);
+					if (!wanted.Contains(base.TabPages[i] as XtraTabPage))
+					{
+						// Mono moves a focus held in a removed page onto the tabs before it brings
+						// their index back onto the pages left: the focus goes to the tabs first.
+						if (base.TabPages[i].Contains(GetContainerControl()?.ActiveControl)) Select();
+						base.TabPages.RemoveAt(i);
+					}
 				for (int i = 0; i < wanted.Count; i++)
 				{
 					if (i < base.TabPages.Count && base.TabPages[i] == wanted[i]) continue;

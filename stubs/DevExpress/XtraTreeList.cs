@@ -391,6 +391,7 @@ namespace DevExpress.XtraTreeList
 		public TreeListNode AppendNode(object nodeData, TreeListNode parentNode) { return AppendNode(nodeData, parentNode, null); }
 		public TreeListNode AppendNode(object nodeData, int parentNodeId) { return AppendNode(nodeData, FindNodeByID(parentNodeId), null); }
 		public TreeListNode AppendNode(object nodeData, int parentNodeId, object tag) { return AppendNode(nodeData, FindNodeByID(parentNodeId), tag); }
+		public TreeListNode AppendNode(object nodeData, int parentNodeId, CheckState nodeCheckState) { var n = AppendNode(nodeData, parentNodeId); n.CheckState = nodeCheckState; return n; }
 		public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex)
 		{ var n = AppendNode(nodeData, FindNodeByID(parentNodeId), null); n.ImageIndex = imageIndex; n.SelectImageIndex = selectImageIndex; n.StateImageIndex = stateImageIndex; return n; }
 		public TreeListNode AppendNode(object nodeData, int parentNodeId, int imageIndex, int selectImageIndex, int stateImageIndex, CheckState checkState)

@@ -11,6 +11,7 @@ using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console.ConsoleTab.PendingDeployments;
 using Enterprise.Console.UI.PolicyConfiguration;
+using Enterprise.Console.UI.PolicyConfiguration.ActiveProtection;
 using Enterprise.Console.UI.PolicyConfiguration.AdminKnown;
 using Enterprise.Console.UI.PolicyConfiguration.Agent;
 using Enterprise.Console.UI.Dialogs;
@@ -136,6 +137,25 @@ namespace Security.Tests
             Assert.Equal(new[] { "allowed.exe" }, saved.CustomKnownGood.List.Select(i => i.Data).Except(policy.ActiveProtectionSettings.CustomKnownGood.List.Select(i => i.Data)));
             Assert.Equal(new[] { "blocked.exe" }, saved.CustomKnownBad.List.Select(i => i.Data).Except(policy.ActiveProtectionSettings.CustomKnownBad.List.Select(i => i.Data)));
             Assert.All(saved.CustomKnownBad.List.Where(i => i.Data == "blocked.exe"), i => Assert.Equal((int)CustomKnownItemTypesEnum.File, i.Type));
+        }
+
+        [Fact]
+        public void TheKnownExtensionsPageLeftAsLoadedIsNotDirtyAndSavesThePolicysTicks()
+        {
+            var policy = NewPolicy("Known extensions");
+            var local = policy.Clone(false);
+            var page = new PC_APKnownBadPrograms();
+            using (Show(page, _salc, policy, local))
+            {
+                // Apply stays unlit, and the page saved as loaded keeps the policy's ticks.
+                Assert.False(page.IsDirty());
+                page.SavePolicyValues();
+            }
+            _salc.SavePolicy(local);
+
+            var ticks = policy.ActiveProtectionSettings.ZenvivioKnownExtensions.List.Select(i => i.Enabled).ToList();
+            Assert.Contains(true, ticks);
+            Assert.Equal(ticks, _salc.GetPolicyByGuid(policy.GUID).ActiveProtectionSettings.ZenvivioKnownExtensions.List.Select(i => i.Enabled));
         }
 
         [Fact]

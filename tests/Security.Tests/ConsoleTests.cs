@@ -433,6 +433,27 @@ namespace Security.Tests
             }
         }
 
+        [Fact]
+        public void TheTabsStayWholeWhenTheSiteChangesWithTheFocusInThem()
+        {
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                var tabs = Field<XtraTabControl>(console, "resultTabs");
+                sites.FocusedNode = sites.Nodes[0];
+                // The focus in the last tab, the one whose hiding leaves Mono's index past the pages.
+                var tab = tabs.SelectedTabPage = tabs.TabPages.Last(t => t.PageVisible);
+                Assert.True(PumpUntil(() => Descendants(tab).Any(c => c.CanSelect), 10));
+                Descendants(tab).First(c => c.CanSelect).Select();
+
+                console.UpdateSiteName((SiteAccessLayerClient)sites.Nodes[0].Tag);
+
+                Assert.Equal<TabPage>(tabs.TabPages.Where(t => t.PageVisible), ((TabControl)tabs).TabPages.Cast<TabPage>());
+                tabs.GetTabRect(tabs.SelectedIndex);
+                tabs.Refresh();
+            }
+        }
+
         private static string CommandLine(int pid)
         {
             try { return File.ReadAllText("/proc/" + pid + "/cmdline").Replace('\0', ' '); }
