@@ -52,8 +52,9 @@ namespace DevExpress.XtraTab
 		public XtraTabPage this[int index] { get { return pages[index]; } }
 		public XtraTabPage Add(string text) { var page = new XtraTabPage { Text = text }; Add(page); return page; }
 		public void Add(XtraTabPage page) { Insert(pages.Count, page); }
-		public void AddRange(XtraTabPage[] items) { foreach (var page in items) { page.Owner = owner; pages.Add(page); } owner.SyncPages(); }
-		public void Insert(int index, XtraTabPage page) { page.Owner = owner; pages.Insert(index, page); owner.SyncPages(); }
+		// A page already in the tabs stays where it is: the code appends page sets that begin with pages it kept.
+		public void AddRange(XtraTabPage[] items) { foreach (var page in items.Where(p => !pages.Contains(p))) { page.Owner = owner; pages.Add(page); } owner.SyncPages(); }
+		public void Insert(int index, XtraTabPage page) { if (pages.Contains(page)) return; page.Owner = owner; pages.Insert(index, page); owner.SyncPages(); }
 		public void Remove(XtraTabPage page) { if (pages.Remove(page)) { page.Owner = null; owner.SyncPages(); } }
 		public void RemoveAt(int index) { Remove(pages[index]); }
 		public void Clear() { pages.Clear(); owner.SyncPages(); }

@@ -293,6 +293,19 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void TheAgentsGridTakesItsStatusColoursFromTheShippedDefaults()
+        {
+            var shipped = System.Xml.Linq.XElement.Load(Utility.GetConfigFilePath("AgentGridStatusColors.xml", ConfigFilePathType.ModuleDefault));
+            using (var console = ConsoleSiteTests.OpenConsole())
+            {
+                var grid = ShowAgentsOfDefaultPolicy(console);
+                Assert.Equal(26, shipped.Elements().Count());
+                foreach (var colour in shipped.Elements())
+                    Assert.True(int.Parse(colour.Value) == Field<System.Drawing.Color>(grid, "_clr" + colour.Name).ToArgb(), colour.Name.LocalName);
+            }
+        }
+
+        [Fact]
         public void ARightClickInTheDeploymentHistoryGridOpensTheSharedMenuWithItsOwnItems()
         {
             using (var console = ConsoleSiteTests.OpenConsole())

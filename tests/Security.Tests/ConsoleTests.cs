@@ -333,6 +333,30 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void TheSitesDatabaseDialogOpensFromTheAdvancedPageWithEveryControlLaidOut()
+        {
+            using (var console = OpenConsole())
+            {
+                var sheet = Shown<VC_PropertyPage>(() => Invoke(console, "btnSiteProperties_ItemClick"));
+                var page = Descendants(sheet).OfType<VC_AdvancedSettings>().Single();
+                var shown = new List<Control>();
+                var faults = new List<string>();
+                Answering(() => Invoke(page, "btnConfigure_Click"), dialog =>
+                {
+                    // SQL Server shows every control of the dialog.
+                    Field<DevExpress.XtraEditors.CheckEdit>(dialog, "rbUseMSSQLServer").Checked = true;
+                    shown.AddRange(dialog.Controls.Cast<Control>().Where(c => c.Visible));
+                    faults.AddRange(shown.Where(c => c.Width == 0 || c.Height == 0 || !dialog.ClientRectangle.Contains(c.Bounds)
+                                                     || (!(c is DevExpress.XtraEditors.TextEdit) && c.Text.Length == 0)).Select(c => c.Name));
+                    faults.AddRange(from a in shown from b in shown where a != b && a.Bounds.IntersectsWith(b.Bounds) select a.Name + "/" + b.Name);
+                    dialog.DialogResult = DialogResult.Cancel;
+                });
+                Assert.Equal(16, shown.Count);
+                Assert.Empty(faults);
+            }
+        }
+
+        [Fact]
         public void APolicyIsAddedRenamedEditedAndDeleted()
         {
             using (var console = OpenConsole())

@@ -18,6 +18,7 @@ using Enterprise.Arsenal.SiteAccessLayer;
 using Enterprise.Console;
 using Enterprise.Console.AgentInstallation;
 using Enterprise.Console.ConsoleTab.UnprotectedComputers;
+using Enterprise.Console.UI.AgentInstallation.DeploymentControls;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.VssConfiguration;
 using ZENVIVIO.Business.CommonSDK.Enums;
@@ -130,6 +131,59 @@ namespace Security.Tests
                 Assert.Contains(pending, d => d.AGENTGUID == agentGuid && d.MANUALPUSH && d.AGENTSKU == 401 && d.AGENTLANGUAGE == "EN");
                 Assert.Equal(AgentStatusEnum.DeployingInstaller, _service.Console.Call((site, guid) => site.GetAgentByGuid(guid), agentGuid).AGENTSTATUSENUM);
             }
+        }
+
+        [Fact]
+        public void AddAndDeployAgentKeepsItsButtonsInItsWindowUpToFinish()
+        {
+            var pages = new List<string>();
+            bool closed = false;
+            using (var console = ConsoleSiteTests.OpenConsole())
+            {
+                ConsoleSiteTests.Answering(() => ConsoleSiteTests.Invoke(console, "btnAgentInstallation_ItemClick"), form =>
+                {
+                    // The Mac agent's pages, walked with the wizard's own buttons: on each, the
+                    // pages and the buttons shown lie within the window.
+                    var control = Field<DeploymentControl>(form, "deploymentControl");
+                    var tabs = Field<XtraTabControl>(control, "DeployAgentTabControl");
+                    SimpleButton forward = Field<SimpleButton>(control, "btnNavigateForward"), finish = Field<SimpleButton>(control, "btnFinish");
+                    var shown = new Control[] { tabs, Field<SimpleButton>(control, "btnNavigateBack"), forward, finish };
+                    Field<ComboBoxEdit>(control, "cbSelectDeviceType").SelectedItem = "Mac";
+                    while (true)
+                    {
+                        PumpUntil(() => false, 1);
+                        bool within = shown.Where(c => c.Visible).All(c => form.ClientRectangle.Contains(form.RectangleToClient(c.RectangleToScreen(c.ClientRectangle))));
+                        pages.Add(tabs.SelectedTabPage.Name + (within ? "" : " outside the window"));
+                        if (finish.Visible || !forward.Enabled)
+                            break;
+                        forward.PerformClick();
+                    }
+                    finish.PerformClick();
+                    closed = !form.Visible;
+                    if (form.Visible)
+                        form.DialogResult = DialogResult.Abort;
+                });
+            }
+            Assert.Equal("tabChooseDevice tabMacDetails tabMacFinished", string.Join(" ", pages));
+            Assert.True(closed);
+        }
+
+        [Fact]
+        public void PushingFromWindowsAppendsItsPagesOnceAfterThePagesKept()
+        {
+            string pages = null;
+            using (var console = ConsoleSiteTests.OpenConsole())
+            {
+                ConsoleSiteTests.Answering(() => ConsoleSiteTests.Invoke(console, "btnAgentInstallation_ItemClick"), form =>
+                {
+                    // Each page set begins with pages the wizard keeps: they stay once, in their place.
+                    var control = Field<DeploymentControl>(form, "deploymentControl");
+                    Field<CheckEdit>(control, "chkPushInstallation").Checked = true;
+                    pages = string.Join(" ", Field<XtraTabControl>(control, "DeployAgentTabControl").TabPages.Select(p => p.Name));
+                    form.DialogResult = DialogResult.Abort;
+                });
+            }
+            Assert.Equal("tabChooseDevice tabChoosePolicy tabWinChooseInstallation tabPushDetails tabPushFinished", pages);
         }
 
         [Fact]

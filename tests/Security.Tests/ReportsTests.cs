@@ -218,6 +218,17 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>
+        /// A job for a report of the tree with the viewer's defaults.
+        /// </summary>
+        private static ScheduledReport NewJob(string name)
+        {
+            return new ScheduledReport { JobName = name, ReportName = "Threat Count by Machine", ReportCriteria = BaseReport.GetBaseReportByReportName("Threat Count by Machine").Criteria,
+                ScheduledReportGuid = Guid.NewGuid().ToString(), RunMonthly = true, DayOfMonth = 1, UseHoursRange = true, NumberOfHours = 72, NumberOfDays = 14, NumberOfMonths = 3,
+                OutputFormat = (int)ReportExportFormatEnum.XLS, RunAt = DateTime.Today, RunOnceDate = DateTime.UtcNow.AddDays(1), LastRunAt = Utility.NEVER, LastRunSuccessfull = true,
+                FtpFolder = string.Empty, FtpHostName = string.Empty, FtpPassword = string.Empty, FtpUserName = string.Empty, FtpPort = 21, MessageBody = string.Empty, Recipient = string.Empty, SaveToLocation = string.Empty, Subject = string.Empty };
+        }
+
         [Fact]
         public void AScheduledReportIsSavedEditedCopiedToAnotherSiteAndDeleted()
         {
@@ -232,10 +243,7 @@ namespace Security.Tests
             // A new job for a report of the tree with the viewer's defaults, saved and then edited as
             // the scheduler saves it. (The scheduler's own dialog saves only for a site shown as
             // connected, which the access check keeps from the console's side on Mono.)
-            var job = new ScheduledReport { JobName = "Weekly threats", ReportName = "Threat Count by Machine", ReportCriteria = BaseReport.GetBaseReportByReportName("Threat Count by Machine").Criteria,
-                ScheduledReportGuid = Guid.NewGuid().ToString(), RunMonthly = true, DayOfMonth = 1, UseHoursRange = true, NumberOfHours = 72, NumberOfDays = 14, NumberOfMonths = 3,
-                OutputFormat = (int)ReportExportFormatEnum.XLS, RunAt = DateTime.Today, RunOnceDate = DateTime.UtcNow.AddDays(1), LastRunAt = Utility.NEVER, LastRunSuccessfull = true,
-                FtpFolder = string.Empty, FtpHostName = string.Empty, FtpPassword = string.Empty, FtpUserName = string.Empty, FtpPort = 21, MessageBody = string.Empty, Recipient = string.Empty, SaveToLocation = string.Empty, Subject = string.Empty };
+            var job = NewJob("Weekly threats");
             Assert.False(site.ScheduledReportNameInUse(job.ScheduledReportGuid, job.JobName));
             site.SaveScheduledReport(job);
             Assert.True(site.ScheduledReportNameInUse(Guid.NewGuid().ToString(), job.JobName));
@@ -266,6 +274,56 @@ namespace Security.Tests
             Assert.True(site.DeleteScheduledReport(stored().ScheduledReportGuid));
             Assert.Null(stored());
             Assert.NotNull(otherSite.GetScheduledReportByJobName("Weekly threats copy"));
+        }
+
+        /// <summary>
+        /// The controls of a dialog that are hidden, leave it or lie over another.
+        /// </summary>
+        private static IEnumerable<string> Misplaced(System.Windows.Forms.Form dialog)
+        {
+            var controls = dialog.Controls.Cast<System.Windows.Forms.Control>().ToList();
+            return controls.Where(c => !c.Visible || !dialog.ClientRectangle.Contains(c.Bounds) || controls.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)))
+                .Select(c => dialog.Name + "." + c.Name + " " + c.Bounds).ToList();
+        }
+
+        [Fact]
+        public void TheCopyDialogOfAScheduledReportAndTheAboutBoxLayTheirControlsApart()
+        {
+            // A second site, so the copy dialog lists the report databases too.
+            ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "127.0.0.1", SitePort = _service.Host.DalPort });
+            ConsoleConfigCache.Instance.Config.SiteConnections.ForEach(c => c.DisplayUpdateIntervalSeconds = 120);
+            SiteClient().SaveScheduledReport(NewJob("Monthly threats"));
+            var misplaced = new List<string>();
+            using (var viewer = new EnterpriseReportViewer("localhost"))
+            {
+                viewer.Show();
+                Assert.True(PumpUntil(() => Field<SiteAccessLayerClient>(viewer, "_currentSalc")?.IsConnected == true, 30));
+                Field<TreeList>(viewer, "tlReports").FocusedNode = Field<TreeListNode>(viewer, "_scheduledReportNode").Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(0) == "Monthly threats");
+
+                // Schedule opens the scheduler on the job; its Copy asks to save the job's edits
+                // first (No), then opens the copy dialog, whose name box takes most of its width;
+                // closing the scheduler asks again (No).
+                Action<System.Windows.Forms.Form> no = box => box.DialogResult = System.Windows.Forms.DialogResult.No;
+                ConsoleSiteTests.Answering(() => ConsoleSiteTests.Invoke(viewer, "btnSchedule_Click"),
+                    scheduler => { ConsoleSiteTests.Invoke(scheduler, "barCopyScheduledReport_ItemClick"); scheduler.Close(); },
+                    no,
+                    copy =>
+                    {
+                        misplaced.AddRange(Misplaced(copy));
+                        var name = Field<DevExpress.XtraEditors.TextEdit>(copy, "txtReportName");
+                        if (name.Width < copy.ClientSize.Width / 2)
+                            misplaced.Add("narrow " + name.Bounds);
+                        copy.Close();
+                    },
+                    no);
+
+                // Help > About.
+                var help = ConsoleSiteTests.Descendants(viewer).OfType<System.Windows.Forms.MenuStrip>().Single().Items.OfType<System.Windows.Forms.ToolStripMenuItem>().Last();
+                help.ShowDropDown();
+                var about = help.DropDownItems.OfType<System.Windows.Forms.ToolStripMenuItem>().Single(i => ((DevExpress.XtraBars.BarItemLink)i.Tag).Item.Name == "mnuHelpAbout");
+                ConsoleSiteTests.Answering(() => about.PerformClick(), box => { misplaced.AddRange(Misplaced(box)); box.Close(); });
+            }
+            Assert.Empty(misplaced);
         }
     }
 }
