@@ -292,21 +292,33 @@ namespace Security.Tests
             // A second site, so the copy dialog lists the report databases too.
             ConsoleConfigCache.Instance.Config.SiteConnections.Add(new VssConnectionData { SiteHost = "127.0.0.1", SitePort = _service.Host.DalPort });
             ConsoleConfigCache.Instance.Config.SiteConnections.ForEach(c => c.DisplayUpdateIntervalSeconds = 120);
-            SiteClient().SaveScheduledReport(NewJob("Monthly threats"));
+            var site = SiteClient();
+            site.SaveScheduledReport(NewJob("Monthly threats"));
+            // The viewer lists the site's jobs when it opens on a site shown as connected.
+            Assert.True(PumpUntil(() => site.IsConnected, 30));
             var misplaced = new List<string>();
             using (var viewer = new EnterpriseReportViewer("localhost"))
             {
                 viewer.Show();
                 Assert.True(PumpUntil(() => Field<SiteAccessLayerClient>(viewer, "_currentSalc")?.IsConnected == true, 30));
-                Field<TreeList>(viewer, "tlReports").FocusedNode = Field<TreeListNode>(viewer, "_scheduledReportNode").Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(0) == "Monthly threats");
+                Action focusJob = () => Field<TreeList>(viewer, "tlReports").FocusedNode = Field<TreeListNode>(viewer, "_scheduledReportNode").Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(0) == "Monthly threats");
 
-                // Schedule opens the scheduler on the job; its Copy asks to save the job's edits
-                // first (No), then opens the copy dialog, whose name box takes most of its width;
-                // closing the scheduler asks again (No).
-                Action<System.Windows.Forms.Form> no = box => box.DialogResult = System.Windows.Forms.DialogResult.No;
+                // The job as stored here holds what the scheduler's pages never save (the report's
+                // own criteria, no output), so they count it as changed until the scheduler's OK
+                // saves it as they give it back, to a folder.
+                focusJob();
+                ConsoleSiteTests.Answering(() => ConsoleSiteTests.Invoke(viewer, "btnSchedule_Click"), scheduler =>
+                {
+                    Field<DevExpress.XtraEditors.TextEdit>(Field<ReportOutputControl>(scheduler, "reportOutputControl1"), "txtSaveToLocation").Text = Path.GetTempPath();
+                    Field<DevExpress.XtraEditors.SimpleButton>(scheduler, "btnOK").PerformClick();
+                });
+
+                // Schedule opens the scheduler on the saved job; its Copy opens the copy dialog,
+                // whose name box takes most of its width; neither Copy nor closing the scheduler
+                // asks to save the unchanged job.
+                focusJob();
                 ConsoleSiteTests.Answering(() => ConsoleSiteTests.Invoke(viewer, "btnSchedule_Click"),
                     scheduler => { ConsoleSiteTests.Invoke(scheduler, "barCopyScheduledReport_ItemClick"); scheduler.Close(); },
-                    no,
                     copy =>
                     {
                         misplaced.AddRange(Misplaced(copy));
@@ -314,8 +326,7 @@ namespace Security.Tests
                         if (name.Width < copy.ClientSize.Width / 2)
                             misplaced.Add("narrow " + name.Bounds);
                         copy.Close();
-                    },
-                    no);
+                    });
 
                 // Help > About.
                 var help = ConsoleSiteTests.Descendants(viewer).OfType<System.Windows.Forms.MenuStrip>().Single().Items.OfType<System.Windows.Forms.ToolStripMenuItem>().Last();
