@@ -131,6 +131,16 @@ namespace Security.Tests
             }
             return true;
         }
+
+        /// <summary>
+        /// The controls of a dialog that are hidden, leave it or lie over another.
+        /// </summary>
+        public static IEnumerable<string> Misplaced(Form dialog)
+        {
+            var controls = dialog.Controls.Cast<Control>().ToList();
+            return controls.Where(c => !c.Visible || !dialog.ClientRectangle.Contains(c.Bounds) || controls.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)))
+                .Select(c => dialog.Name + "." + c.Name + " " + c.Bounds).ToList();
+        }
     }
 
     /// <summary>
@@ -346,9 +356,8 @@ namespace Security.Tests
                     // SQL Server shows every control of the dialog.
                     Field<DevExpress.XtraEditors.CheckEdit>(dialog, "rbUseMSSQLServer").Checked = true;
                     shown.AddRange(dialog.Controls.Cast<Control>().Where(c => c.Visible));
-                    faults.AddRange(shown.Where(c => c.Width == 0 || c.Height == 0 || !dialog.ClientRectangle.Contains(c.Bounds)
-                                                     || (!(c is DevExpress.XtraEditors.TextEdit) && c.Text.Length == 0)).Select(c => c.Name));
-                    faults.AddRange(from a in shown from b in shown where a != b && a.Bounds.IntersectsWith(b.Bounds) select a.Name + "/" + b.Name);
+                    faults.AddRange(shown.Where(c => c.Width == 0 || c.Height == 0 || (!(c is DevExpress.XtraEditors.TextEdit) && c.Text.Length == 0)).Select(c => c.Name));
+                    faults.AddRange(Misplaced(dialog));
                     dialog.DialogResult = DialogResult.Cancel;
                 });
                 Assert.Equal(16, shown.Count);

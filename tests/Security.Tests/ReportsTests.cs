@@ -276,16 +276,6 @@ namespace Security.Tests
             Assert.NotNull(otherSite.GetScheduledReportByJobName("Weekly threats copy"));
         }
 
-        /// <summary>
-        /// The controls of a dialog that are hidden, leave it or lie over another.
-        /// </summary>
-        private static IEnumerable<string> Misplaced(System.Windows.Forms.Form dialog)
-        {
-            var controls = dialog.Controls.Cast<System.Windows.Forms.Control>().ToList();
-            return controls.Where(c => !c.Visible || !dialog.ClientRectangle.Contains(c.Bounds) || controls.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)))
-                .Select(c => dialog.Name + "." + c.Name + " " + c.Bounds).ToList();
-        }
-
         [Fact]
         public void TheCopyDialogOfAScheduledReportAndTheAboutBoxLayTheirControlsApart()
         {
