@@ -133,13 +133,17 @@ namespace Security.Tests
         }
 
         /// <summary>
-        /// The controls of a dialog that are hidden, leave it or lie over another.
+        /// The shown controls of a dialog or page, at any depth (those the designer names), that
+        /// leave a parent that does not scroll or lie over a shown sibling.
         /// </summary>
-        public static IEnumerable<string> Misplaced(Form dialog)
+        public static IEnumerable<string> Misplaced(Control parent)
         {
-            var controls = dialog.Controls.Cast<Control>().ToList();
-            return controls.Where(c => !c.Visible || !dialog.ClientRectangle.Contains(c.Bounds) || controls.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)))
-                .Select(c => dialog.Name + "." + c.Name + " " + c.Bounds).ToList();
+            var shown = parent.Controls.Cast<Control>().Where(c => c.Visible).ToList();
+            var named = shown.Where(c => c.Name.Length > 0).ToList();
+            var area = parent is ScrollableControl scrolled && scrolled.AutoScroll ? scrolled.DisplayRectangle : parent.ClientRectangle;
+            return named.Where(c => !area.Contains(c.Bounds) || named.Any(o => o != c && o.Bounds.IntersectsWith(c.Bounds)))
+                .Select(c => parent.Name + "." + c.Name + " " + c.Bounds)
+                .Concat(shown.SelectMany(Misplaced)).ToList();
         }
     }
 
@@ -339,6 +343,79 @@ namespace Security.Tests
                 var saved = ServiceConfig().EmailServerParameters;
                 Assert.Equal("smtp.localhost", saved.EmailServerName);
                 Assert.Equal(2525, saved.EmailServerPort);
+            }
+        }
+
+        [Fact]
+        public void EveryPageOfThePolicyAndSitePropertiesShowsItsControlsWhole()
+        {
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                sites.FocusedNode = PolicyNode(console, ((SiteAccessLayerClient)sites.Nodes[0].Tag).GetDefaultPolicy().DisplayName);
+                var faults = new List<string>();
+                using (var sheet = Shown<PC_PropertyPage>(() => Invoke(console, "popPolicyProperties_ItemClick")))
+                    faults.AddRange(PagesMisplaced(sheet, "tlPolicyPages"));
+                using (var sheet = Shown<VC_PropertyPage>(() => Invoke(console, "btnSiteProperties_ItemClick")))
+                    faults.AddRange(PagesMisplaced(sheet, "tlConfigurationPages"));
+                // Laid out by code with no .resx: on Mono's wider stand-in for Tahoma the polling label
+                // runs 4 px into its box, and the explanation, scaled by that font, past its panel.
+                faults.RemoveAll(f => f.Contains("PollingTimeout {") || f.Contains("healthReportSettings.lblExplanation {"));
+                Assert.True(faults.Count == 0, string.Join("\n", faults));
+            }
+        }
+
+        /// <summary>
+        /// Each page of a properties dialog shown in turn, as choosing it in the dialog's tree shows it.
+        /// </summary>
+        private static IEnumerable<string> PagesMisplaced(Form sheet, string tree)
+        {
+            var pages = Field<TreeList>(sheet, tree);
+            var faults = new List<string>();
+            foreach (var node in Descendants(pages.Nodes).Where(n => n.Visible))
+            {
+                pages.FocusedNode = node;
+                PumpUntil(() => false, 0);
+                faults.AddRange(Misplaced(sheet).Select(f => node.GetDisplayText(0) + ": " + f));
+            }
+            return faults.Distinct();
+        }
+
+        private static IEnumerable<TreeListNode> Descendants(TreeListNodes nodes)
+        {
+            return nodes.Cast<TreeListNode>().SelectMany(n => new[] { n }.Concat(Descendants(n.Nodes)));
+        }
+
+        [Fact]
+        public void TheAgentEnvironmentTabOfAWindowsAgentShowsItsControlsWhole()
+        {
+            var agentGuid = _service.Console.Call((site, name) =>
+            {
+                var agent = new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), POLICYGUID = site.GetPolicies().Values.First(p => p.IsDefault).GUID, AGENTNAME = name,
+                    AGENTSTATUSENUM = AgentStatusEnum.ScanComplete, DEVICETYPE = (int)AgentDeviceTypeEnum.WindowsWorkstation, AGENTOS = "Microsoft Windows 10 Enterprise 64-bit", AGENTIP = "192.168.100.200", AGENTDOMAIN = "WORKGROUP" };
+                site.SaveAgent(agent);
+                return agent.AGENTGUID;
+            }, "PC-ENVIRONMENT");
+            using (var console = OpenConsole())
+            {
+                var sites = Field<TreeList>(console, "tlSites");
+                sites.FocusedNode = PolicyNode(console, ((SiteAccessLayerClient)sites.Nodes[0].Tag).GetDefaultPolicy().DisplayName);
+                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
+                Control grid = null;
+                AgentData agent = null;
+                Assert.True(PumpUntil(() => (grid = Descendants(console).OfType<Enterprise.Console.UI.AgentGrid.AgentsControl>().FirstOrDefault()) != null
+                    && (agent = Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().FirstOrDefault(a => a.AGENTGUID == agentGuid)) != null, 10));
+
+                // The agents grid's Details opens the agent details dialog, on the agent environment tab for a Windows agent.
+                var faults = new List<string> { "no agent environment tab" };
+                Answering(() => grid.GetType().GetMethod("AgentDetails", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { agent, false }), dialog =>
+                {
+                    var tab = Descendants(dialog).OfType<Enterprise.Console.UI.AgentGrid.AgentEnvironmentTab>().FirstOrDefault();
+                    if (tab != null)
+                        faults = Misplaced(tab).ToList();
+                    dialog.Close();
+                });
+                Assert.True(faults.Count == 0, string.Join("\n", faults));
             }
         }
 

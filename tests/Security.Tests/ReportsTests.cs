@@ -326,5 +326,39 @@ namespace Security.Tests
             }
             Assert.Empty(misplaced);
         }
+
+        [Fact]
+        public void TheSchedulersTabsAreNamedAndEachPageAndFrequencyShowsItsControlsWhole()
+        {
+            var faults = new List<string>();
+            using (var viewer = new EnterpriseReportViewer("localhost"))
+            {
+                viewer.Show();
+                Assert.True(PumpUntil(() => Field<SiteAccessLayerClient>(viewer, "_currentSalc")?.IsConnected == true, 30));
+                var reports = Field<TreeList>(viewer, "tlReports");
+                reports.FocusedNode = reports.Nodes.FirstNode.Nodes.Cast<TreeListNode>().Single(n => n.GetDisplayText(1) == "Threat Count by Machine");
+                // Schedule on a report of the tree opens the scheduler on a new job for it.
+                ConsoleSiteTests.Answering(() => ConsoleSiteTests.Invoke(viewer, "btnSchedule_Click"), scheduler =>
+                {
+                    var tabs = Field<DevExpress.XtraTab.XtraTabControl>(scheduler, "xtraTabControl1");
+                    var schedule = Field<ReportScheduleControl>(scheduler, "reportScheduleControl1");
+                    foreach (var page in tabs.TabPages)
+                    {
+                        tabs.SelectedTabPage = page;
+                        if (page.Text.Length == 0)
+                            faults.Add(page.Name + " has no text");
+                        foreach (var frequency in page.Contains(schedule) ? new[] { "rbRunOnce", "rbRunWeekly", "rbRunMonthly" } : new[] { "" })
+                        {
+                            if (frequency.Length > 0)
+                                Field<DevExpress.XtraEditors.CheckEdit>(schedule, frequency).Checked = true;
+                            PumpUntil(() => false, 0);
+                            faults.AddRange(Misplaced(scheduler).Select(f => page.Text + " " + frequency + ": " + f));
+                        }
+                    }
+                    scheduler.DialogResult = System.Windows.Forms.DialogResult.OK;
+                });
+            }
+            Assert.True(faults.Count == 0, string.Join("\n", faults.Distinct()));
+        }
     }
 }
