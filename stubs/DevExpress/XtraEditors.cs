@@ -330,7 +330,7 @@ namespace DevExpress.XtraEditors
 
 	public class MemoEdit : TextEdit
 	{
-		public MemoEdit() { TextBox.Multiline = true; TextBox.ScrollBars = ScrollBars.Vertical; TextBox.AcceptsReturn = true; }
+		public MemoEdit() { TextBox.Multiline = true; TextBox.AutoSize = false; TextBox.ScrollBars = ScrollBars.Vertical; TextBox.AcceptsReturn = true; }
 		protected override RepositoryItem CreateRepositoryItem() { return new RepositoryItemMemoEdit(); }
 		public new RepositoryItemMemoEdit Properties { get { return (RepositoryItemMemoEdit)base.Properties; } }
 		public string[] Lines { get { return TextBox.Lines; } set { TextBox.Lines = value; } }

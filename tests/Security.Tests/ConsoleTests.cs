@@ -358,9 +358,9 @@ namespace Security.Tests
                     faults.AddRange(PagesMisplaced(sheet, "tlPolicyPages"));
                 using (var sheet = Shown<VC_PropertyPage>(() => Invoke(console, "btnSiteProperties_ItemClick")))
                     faults.AddRange(PagesMisplaced(sheet, "tlConfigurationPages"));
-                // Laid out by code with no .resx: on Mono's wider stand-in for Tahoma the polling label
-                // runs 4 px into its box, and the explanation, scaled by that font, past its panel.
-                faults.RemoveAll(f => f.Contains("PollingTimeout {") || f.Contains("healthReportSettings.lblExplanation {"));
+                // The health report's explanation is laid out by code with no .resx; scaled by Mono's wider
+                // stand-in for Tahoma, its box runs past its panel (its text ends inside).
+                faults.RemoveAll(f => f.Contains("healthReportSettings.lblExplanation {"));
                 Assert.True(faults.Count == 0, string.Join("\n", faults));
             }
         }

@@ -175,7 +175,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             // 
             // txtRoamingUrl
             // 
-            this.txtRoamingUrl.Location = new System.Drawing.Point(160, 57);
+            this.txtRoamingUrl.Location = new System.Drawing.Point(170, 57);
             this.txtRoamingUrl.Name = "txtRoamingUrl";
             this.txtRoamingUrl.Size = new System.Drawing.Size(300, 20);
             this.txtRoamingUrl.TabIndex = 0;
@@ -189,7 +189,7 @@ namespace Enterprise.Console.UI.VssConfiguration
             // txtPollingTimeout
             // 
             this.txtPollingTimeout.EditValue = new decimal(new int[] { 0, 0, 0, 0 });
-            this.txtPollingTimeout.Location = new System.Drawing.Point(160, 83);
+            this.txtPollingTimeout.Location = new System.Drawing.Point(170, 83);
             this.txtPollingTimeout.Name = "txtPollingTimeout";
             this.txtPollingTimeout.Properties.IsFloatValue = false;
             this.txtPollingTimeout.Properties.MaxValue = new decimal(new int[] { 100000, 0, 0, 0 });
