@@ -92,7 +92,7 @@ namespace Security.Tests
             return found;
         }
 
-        private static void FocusDefaultPolicy(EnterpriseConsole console)
+        internal static void FocusDefaultPolicy(EnterpriseConsole console)
         {
             var sites = Field<TreeList>(console, "tlSites");
             var name = ((SiteAccessLayerClient)sites.Nodes[0].Tag).GetDefaultPolicy().DisplayName;
@@ -102,7 +102,7 @@ namespace Security.Tests
         /// <summary>
         /// The agents grid of the site's default policy, as a user opens it: the policy node, then the agents tab.
         /// </summary>
-        private static AgentsControl ShowAgentsOfDefaultPolicy(EnterpriseConsole console)
+        internal static AgentsControl ShowAgentsOfDefaultPolicy(EnterpriseConsole console)
         {
             FocusDefaultPolicy(console);
             Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");

@@ -351,8 +351,7 @@ namespace Security.Tests
         {
             using (var console = OpenConsole())
             {
-                var sites = Field<TreeList>(console, "tlSites");
-                sites.FocusedNode = PolicyNode(console, ((SiteAccessLayerClient)sites.Nodes[0].Tag).GetDefaultPolicy().DisplayName);
+                ConsoleCommandsTests.FocusDefaultPolicy(console);
                 var faults = new List<string>();
                 using (var sheet = Shown<PC_PropertyPage>(() => Invoke(console, "popPolicyProperties_ItemClick")))
                     faults.AddRange(PagesMisplaced(sheet, "tlPolicyPages"));
@@ -398,13 +397,9 @@ namespace Security.Tests
             }, "PC-ENVIRONMENT");
             using (var console = OpenConsole())
             {
-                var sites = Field<TreeList>(console, "tlSites");
-                sites.FocusedNode = PolicyNode(console, ((SiteAccessLayerClient)sites.Nodes[0].Tag).GetDefaultPolicy().DisplayName);
-                Field<XtraTabControl>(console, "resultTabs").SelectedTabPage = Field<XtraTabPage>(console, "tabAgents");
-                Control grid = null;
+                var grid = ConsoleCommandsTests.ShowAgentsOfDefaultPolicy(console);
                 AgentData agent = null;
-                Assert.True(PumpUntil(() => (grid = Descendants(console).OfType<Enterprise.Console.UI.AgentGrid.AgentsControl>().FirstOrDefault()) != null
-                    && (agent = Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().FirstOrDefault(a => a.AGENTGUID == agentGuid)) != null, 10));
+                Assert.True(PumpUntil(() => (agent = Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().FirstOrDefault(a => a.AGENTGUID == agentGuid)) != null, 10));
 
                 // The agents grid's Details opens the agent details dialog, on the agent environment tab for a Windows agent.
                 var faults = new List<string> { "no agent environment tab" };
