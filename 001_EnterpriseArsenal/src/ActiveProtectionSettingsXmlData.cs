@@ -262,6 +262,7 @@ namespace Enterprise.Arsenal
                            EmailAV_NotationOutbound = EmailAV_NotationOutbound,
                            EmailAV_InboundPOP3Port = EmailAV_InboundPOP3Port,
                            EmailAV_OutboundSMTPPort = EmailAV_OutboundSMTPPort,
+                           AllowUserToConfigureEmailScanning = AllowUserToConfigureEmailScanning,
                            EmailAV_UseOutlook = EmailAV_UseOutlook,
                            EmailAV_UseOutlookExpress = EmailAV_UseOutlookExpress,
                            EmailAV_UseOtherEmailClient = EmailAV_UseOtherEmailClient,
