@@ -45,10 +45,11 @@ namespace Enterprise.Arsenal.ComputerDiscovery
             using (SearchResultCollection srches = ds.FindAll())
             {
               foreach (SearchResult sr in srches)
+              using (DirectoryEntry entry = sr.GetDirectoryEntry())
               {
                 // A computer with no cn throws here and ends the whole search through the outer
                 // catch, returning what was gathered so far.
-                string computerName = sr.GetDirectoryEntry().Properties["cn"].Value.ToString().ToUpper();
+                string computerName = entry.Properties["cn"].Value.ToString().ToUpper();
                 string os = string.Empty;
                 string spack = string.Empty;
                 string osversion = string.Empty;
@@ -57,17 +58,17 @@ namespace Enterprise.Arsenal.ComputerDiscovery
                 // dropping the computer.
                 try
                 {
-                  os = sr.GetDirectoryEntry().Properties["operatingsystem"].Value.ToString();
+                  os = entry.Properties["operatingsystem"].Value.ToString();
                 }
                 catch { }
                 try
                 {
-                  spack = sr.GetDirectoryEntry().Properties["operatingsystemservicepack"].Value.ToString();
+                  spack = entry.Properties["operatingsystemservicepack"].Value.ToString();
                 }
                 catch { }
                 try
                 {
-                  osversion = sr.GetDirectoryEntry().Properties["operatingsystemversion"].Value.ToString();
+                  osversion = entry.Properties["operatingsystemversion"].Value.ToString();
                 }
                 catch { }
 
