@@ -10,8 +10,8 @@ namespace Enterprise.Arsenal.Data.Extensions
     {
         #region JSON
         /// <summary>
-        /// Encoding.Default is the machine ANSI code page, while the serializer writes UTF-8, so
-        /// non-ASCII text can come back altered.
+        /// The serializer writes UTF-8, so the bytes are decoded as UTF-8 to keep non-ASCII
+        /// text intact.
         /// </summary>
         public static string ToJSON<T>(this T obj) where T : class
         {
@@ -19,7 +19,7 @@ namespace Enterprise.Arsenal.Data.Extensions
             using (MemoryStream memoryStream = new MemoryStream())
             {
                 dataContractJsonSerializer.WriteObject(memoryStream, obj);
-                return Encoding.Default.GetString(memoryStream.ToArray());
+                return Encoding.UTF8.GetString(memoryStream.ToArray());
             }
         }
 
