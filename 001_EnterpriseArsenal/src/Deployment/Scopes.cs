@@ -394,6 +394,7 @@ namespace Enterprise.Arsenal.Deployment
                             {
                                 ht.Remove(ipHost.HostName.ToUpper());
                             }//if
+                            ht.Remove(ipHost.HostName.ToUpper().Split('.')[0]);
                             IPAddress[] ipList = ipHost.AddressList;
                             if (ipList != null && ipList.Length > 0)
                             {
@@ -465,7 +466,11 @@ namespace Enterprise.Arsenal.Deployment
                                     // three characters are dropped and the rest is upper-cased to
                                     // match the machine-name keys. For example, "CN=pc01" becomes
                                     // "PC01".
-                                    string machineName = result.GetDirectoryEntry().Name.ToString().Substring(3).ToUpper();
+                                    string machineName;
+                                    using (DirectoryEntry computerEntry = result.GetDirectoryEntry())
+                                    {
+                                        machineName = computerEntry.Name.ToString().Substring(3).ToUpper();
+                                    }//using
                                     try
                                     {
                                         // A computer already added by another scope throws
