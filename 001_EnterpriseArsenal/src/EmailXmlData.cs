@@ -287,8 +287,8 @@ namespace Enterprise.Arsenal
         get
         {
             // Calling ToString on a string returns the same value. If _authType was never set, the
-            // getter throws because the field starts out null.
-            return this._authType.ToString(); 
+            // getter returns an empty string.
+            return (this._authType ?? string.Empty).ToString(); 
         }//get
         set
         {
