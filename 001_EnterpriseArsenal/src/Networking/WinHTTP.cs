@@ -18,6 +18,9 @@ namespace Enterprise.Arsenal.Networking
 		[DllImport("winhttp.dll", CharSet=CharSet.Unicode,SetLastError=true)] 
 		public static extern bool WinHttpCloseHandle(IntPtr hInternet);
 
+		[DllImport("kernel32.dll")]
+		private static extern IntPtr GlobalFree(IntPtr hMem);
+
 
 		#endregion
 
@@ -217,7 +220,7 @@ namespace Enterprise.Arsenal.Networking
 				proxyInfo.lpszProxyBypass = null;
 
 				// The options struct holds a marshaled string pointer, and StructureToPtr
-				// allocates it; it is never released with DestroyStructure.
+				// allocates it; it is released with DestroyStructure below.
 				IntPtr autoProxyOptionsPtr = Marshal.AllocHGlobal(Marshal.SizeOf( autoProxyOptions ));
 				IntPtr proxyInfoPtr = Marshal.AllocHGlobal(Marshal.SizeOf( proxyInfo ));
 				
@@ -228,10 +231,14 @@ namespace Enterprise.Arsenal.Networking
 				if (WinHttpGetProxyForUrl(hSession, url, autoProxyOptionsPtr, proxyInfoPtr))
 				{
 					// The proxy strings are copied into managed strings here; the native buffers
-					// WinHTTP allocated for them are not freed.
+					// WinHTTP allocated for them are then freed.
 					proxyInfo = (WINHTTP_PROXY_INFO)Marshal.PtrToStructure(proxyInfoPtr, typeof(WinHTTP.WINHTTP_PROXY_INFO));
 					ParseServerList(proxyInfo.lpszProxy,ref proxyList);
 					ParseServerList(proxyInfo.lpszProxyBypass,ref bypassList);
+					IntPtr nativeProxy = Marshal.ReadIntPtr(proxyInfoPtr, Marshal.OffsetOf(typeof(WINHTTP_PROXY_INFO), "lpszProxy").ToInt32());
+					IntPtr nativeBypass = Marshal.ReadIntPtr(proxyInfoPtr, Marshal.OffsetOf(typeof(WINHTTP_PROXY_INFO), "lpszProxyBypass").ToInt32());
+					if (nativeProxy != IntPtr.Zero) GlobalFree(nativeProxy);
+					if (nativeBypass != IntPtr.Zero) GlobalFree(nativeBypass);
 				}
 				else
 				{
@@ -247,6 +254,7 @@ namespace Enterprise.Arsenal.Networking
 
 				if (autoProxyOptionsPtr != IntPtr.Zero)
 				{
+					Marshal.DestroyStructure(autoProxyOptionsPtr, typeof(WINHTTP_AUTOPROXY_OPTIONS));
 					Marshal.FreeHGlobal(autoProxyOptionsPtr);
 				}
 
