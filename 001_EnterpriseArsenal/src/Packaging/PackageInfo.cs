@@ -96,16 +96,15 @@ namespace Enterprise.Arsenal.Packaging
 
         public void Save(string folder)
         {
-            string fileName;
+            // The file name is built the same way as ManifestFileExtension, for example
+            // "Agent.zip" becomes "Agent.zip.manifest.xml".
+            string fileName = packageName + ".manifest.xml";
             
             // Once a folder is known from Load or an earlier Save, the folder argument is ignored
             // and the file is rewritten in place.
             if (filePath == null || filePath == string.Empty)
             {
-                // The file name is built the same way as ManifestFileExtension, for example
-                // "Agent.zip" becomes "Agent.zip.manifest.xml".
-                fileName = packageName + ".manifest.xml";
-                filePath = Path.Combine(folder, fileName);
+                filePath = folder;
             }                
 
             XmlDocument doc = new XmlDocument();
@@ -114,9 +113,9 @@ namespace Enterprise.Arsenal.Packaging
 
             if (rootNode != null)
             {
-                // The name is written under a "PackageInfo" element while ParseXml reads
-                // "//PackageName", so a saved file does not load back through ParseXml.
-                XmlNode node = doc.CreateElement("PackageInfo");
+                // The name is written under a "PackageName" element, which ParseXml reads
+                // as "//PackageName".
+                XmlNode node = doc.CreateElement("PackageName");
                 node.InnerText = packageName;
                 rootNode.AppendChild(node);
 
@@ -132,7 +131,7 @@ namespace Enterprise.Arsenal.Packaging
                 node.InnerText = packageVersion.ToString();
                 rootNode.AppendChild(node);
 
-                doc.Save(filePath);
+                doc.Save(Path.Combine(filePath, fileName));
             }
         }
         #endregion
@@ -169,7 +168,7 @@ namespace Enterprise.Arsenal.Packaging
         {
             byte [] buf = null;
 
-            using (Stream file = new FileStream(pathToFile, FileMode.Open))
+            using (Stream file = new FileStream(pathToFile, FileMode.Open, FileAccess.Read, FileShare.Read))
             {
                 buf = new byte [file.Length];
                 file.Read(buf, 0, buf.Length);
