@@ -308,9 +308,9 @@ namespace Enterprise.Arsenal
                 for (;dayTobegin.DayOfWeek != (System.DayOfWeek)this.DayOfWeek;
                     dayTobegin = dayTobegin.AddDays(-1)) { }
 
-                // This compares against the live clock at midnight of the found day. The parameter
-                // now is used only to choose the month.
-                if (dayTobegin > System.DateTime.Now)
+                // This compares against the live clock at the start time of the found day. The
+                // parameter now is used only to choose the month.
+                if (dayTobegin.AddHours(this._startTime.Hour).AddMinutes(this._startTime.Minute) > System.DateTime.Now)
                 {
                     return new DateTime(
                                 dayTobegin.Year,
@@ -413,21 +413,22 @@ namespace Enterprise.Arsenal
             }
             else //Schedule by Monthly
             { 
+                var theDay = Math.Min(this.DayOfMonth, DateTime.DaysInMonth(now.Year, now.Month));
                 // The two conditions are complementary, so exactly one of the assignments below
                 // runs.
-                if (now.Day < this.DayOfMonth || (now.Day == this.DayOfMonth &&
+                if (now.Day < theDay || (now.Day == theDay &&
                         now.TimeOfDay <= this._startTime.TimeOfDay))
                 {
                     FirstScheduledRunAt = new DateTime(now.Year, now.Month,
-                        DayOfMonth, this._startTime.Hour, this._startTime.Minute, 0);
+                        theDay, this._startTime.Hour, this._startTime.Minute, 0);
                 } 
-                if (now.Day > this.DayOfMonth || (now.Day >= this.DayOfMonth &&
+                if (now.Day > theDay || (now.Day >= theDay &&
                         now.TimeOfDay > this._startTime.TimeOfDay))
                 {
                     // The day and time have passed this month, so the first run moves to the same
                     // day next month.
                     FirstScheduledRunAt = (new DateTime(now.Year, now.Month,
-                        DayOfMonth, this._startTime.Hour, this._startTime.Minute, 0)).AddMonths(1);
+                        theDay, this._startTime.Hour, this._startTime.Minute, 0)).AddMonths(1);
                 }                
             }
         }
