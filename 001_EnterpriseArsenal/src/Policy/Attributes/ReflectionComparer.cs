@@ -18,7 +18,7 @@ namespace Enterprise.Arsenal.Policy.Attributes
             bool equal = false;
             var type = typeof(T);
             //Should be IEquatable<T> 
-            if (typeof(IEquatable<T>).IsAssignableFrom(type))
+            if (typeof(IEquatable<T>).IsAssignableFrom(type) || type.IsEnum)
             {
                 equal = EqualityComparer<T>.Default.Equals(one, two);
             }
