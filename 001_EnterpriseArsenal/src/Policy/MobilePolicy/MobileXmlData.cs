@@ -76,9 +76,12 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
             }
             else //Otherwise this is a new one, so we need to add it to the list and initialize it
             {
-                // A new network never has PayloadIdentifier set here, so it stays unset, and a
-                // later Add with the same payloadID will not find it.
+                // A new network takes a given payloadID as its PayloadIdentifier, so a later Add
+                // with the same payloadID finds it. An empty payloadID keeps the new identifier
+                // from the constructor.
                 WiFiPolicyXmlData newXmlNetwork = new WiFiPolicyXmlData();
+                if (!string.IsNullOrEmpty(payloadID))
+                    newXmlNetwork.PayloadIdentifier = payloadID;
                 newXmlNetwork.ServiceSetIdentifier = serviceSetIdentifier;
                 newXmlNetwork.AutoJoin = autoJoin;
                 newXmlNetwork.HiddenNetwork = hiddenNetwork;
@@ -207,9 +210,9 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
                     //Compare the ProxyPACURLPolicy values
                     if (oldItem.ProxyPACURLPolicy != item.ProxyPACURLPolicy)
                     {
-                        // This comparison treats null and empty as different values. When the
-                        // values differ and either one is null, the ToString calls throw.
-                        auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyPACURL, NewValue = item.ProxyPACURLPolicy.ToString(), ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = oldItem.ProxyPACURLPolicy.ToString(), UserID = user });
+                        // This comparison treats null and empty as different values. A null
+                        // value is logged as an empty string.
+                        auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyPACURL, NewValue = item.ProxyPACURLPolicy ?? string.Empty, ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = oldItem.ProxyPACURLPolicy ?? string.Empty, UserID = user });
                         oldItem.ProxyPACURLPolicy = item.ProxyPACURLPolicy;
                     }
 
@@ -230,7 +233,7 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
                     //Compare the ProxyServerPolicy values
                     if (oldItem.ProxyServerPolicy != item.ProxyServerPolicy)
                     {
-                        auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyServer, NewValue = item.ProxyServerPolicy.ToString(), ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = oldItem.ProxyServerPolicy.ToString(), UserID = user });
+                        auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyServer, NewValue = item.ProxyServerPolicy ?? string.Empty, ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = oldItem.ProxyServerPolicy ?? string.Empty, UserID = user });
                         oldItem.ProxyServerPolicy = item.ProxyServerPolicy;
                     }
 
@@ -244,7 +247,7 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
                     //Compare the ProxyUsernamePolicy values
                     if (oldItem.ProxyUsernamePolicy != item.ProxyUsernamePolicy)
                     {
-                        auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyUsername, NewValue = item.ProxyUsernamePolicy.ToString(), ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = oldItem.ProxyUsernamePolicy.ToString(), UserID = user });
+                        auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyUsername, NewValue = item.ProxyUsernamePolicy ?? string.Empty, ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = oldItem.ProxyUsernamePolicy ?? string.Empty, UserID = user });
                         oldItem.ProxyUsernamePolicy = item.ProxyUsernamePolicy;
                     }
 
@@ -319,7 +322,7 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
                         case WiFiProxyType.Manual:
                             auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyServer, NewValue = item.ProxyServerPolicy.ToString(), ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = string.Empty, UserID = user });
                             auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyPort, NewValue = item.ProxyServerPortPolicy.ToString(), ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = string.Empty, UserID = user });
-                            auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyUsername, NewValue = item.ProxyUsernamePolicy.ToString(), ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = string.Empty, UserID = user });
+                            auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyUsername, NewValue = item.ProxyUsernamePolicy ?? string.Empty, ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = string.Empty, UserID = user });
                             auditData.Add(new AuditXmlData { ChangedAt = updatedAt, FieldType = PropertyNameEnum.IOSWiFiProxyPassword, NewValue = string.Empty, ObjectGuid = GUID, ObjectType = ObjectTypeEnum.Policy, OldValue = string.Empty, UserID = user });
                             break;
                         case WiFiProxyType.Auto:
