@@ -154,7 +154,7 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
         /// <summary>
         /// [Integer] ('maxPINAgeInDays' -- 0 to 730 inclusive or None) After this many days have passed since configuration, the user is required to change the passcode. If there is no value, there is no maximum age.
         /// </summary>
-        [DataMember(EmitDefaultValue = false)]
+        [DataMember(Name = "maxPINAgeInDays", EmitDefaultValue = false)]
         private int? maxPinAgeInDays
         {
             get
