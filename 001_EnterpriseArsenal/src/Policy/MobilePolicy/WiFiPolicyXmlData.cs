@@ -292,9 +292,10 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
         public WiFiPolicyXmlData Clone()
         {
             WiFiPolicyXmlData cloneObject = this.CloneObject<WiFiPolicyXmlData>();
-            // Only the identifier is replaced, so the copy can be told apart from its source.
-            // PayloadUUID is not reassigned here.
+            // The identifier and UUID are replaced, so the copy can be told apart from its source.
+            // PayloadUUID follows the new identifier, as in the constructor.
             cloneObject.PayloadIdentifier = Guid.NewGuid().ToString();
+            cloneObject.PayloadUUID = cloneObject.PayloadIdentifier;
             return cloneObject;
         }
     }
