@@ -291,8 +291,24 @@ namespace Enterprise.Arsenal
 						              });
 					}
 
-					// InjectorMD5 is never compared, so a change to it alone logs nothing and is
-					// not copied over.
+					// InjectorMD5 has no field of its own, so a change to it is logged under the
+					// allowed injectors field; the entry also makes the list be replaced below.
+					if (sourceItem.InjectorMD5 != targetItem.InjectorMD5)
+					{
+						//INJECTOR MD5
+						auditData.Add(new AuditXmlData()
+						              {
+						              	ChangedAt = updatedAt,
+						              	FieldType = PropertyNameEnum.AllowedInjectorXmlData_AllowedInjectors,
+						              	NewValue = sourceItem.InjectorMD5,
+						              	ObjectGuid = GUID,
+						              	ObjectType = objectType,
+						              	OldValue = targetItem.InjectorMD5,
+										Target = sourceItem.InjectorFilePath,
+						              	UserID = user
+						              });
+					}
+
 					if (sourceItem.InjectorName != targetItem.InjectorName)
 					{
 						//INJECTOR NAME
