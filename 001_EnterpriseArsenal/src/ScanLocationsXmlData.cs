@@ -146,6 +146,7 @@ namespace Enterprise.Arsenal
 
 			// The list is replaced by the source's list object itself, not a copy, only when
 			// something was removed or edited.
+			List<ScanLocationXmlData> previousList = List;
 			if (auditTrailItems.Count > 0)
 			{
 				List = scanLocations.List;
@@ -153,9 +154,11 @@ namespace Enterprise.Arsenal
 
 			foreach (ScanLocationXmlData location in scanLocations.List)
 			{
-				// After that swap, new paths are already in List and are not reported as added;
-				// this check logs only when nothing was removed or edited.
-				if (!List.Any(s => s.Location == location.Location))
+				// New paths are checked against the list held before any swap; after a swap they
+				// are already in List and are not added again. The new path of an edit is already
+				// logged as edited.
+				if (!previousList.Any(s => s.Location == location.Location)
+					&& !auditTrailItems.Any(a => a.FieldType == PropertyNameEnum.CustomScanSchedule_EditedScanLocation && a.NewValue == location.Location))
 				{
 					auditTrailItems.Add(new AuditXmlData
 					{
@@ -169,7 +172,10 @@ namespace Enterprise.Arsenal
 					});
 
 					// Added entries are shared with the source list, not cloned.
-					List.Add(location);
+					if (ReferenceEquals(List, previousList))
+					{
+						List.Add(location);
+					}
 				}
 			}
 
