@@ -273,6 +273,10 @@ namespace Enterprise.Arsenal
                     return auditData;
             }
 
+            // A quick or full scan missing from this policy has nothing to compare against.
+            if (destinationData == null)
+                return auditData;
+
             #region; Compare Schedule Property & Create AuditData
             
             // Each setting is compared on its own. When it differs, an old/new audit entry is
