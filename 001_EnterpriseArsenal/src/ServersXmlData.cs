@@ -95,9 +95,9 @@ namespace Enterprise.Arsenal
         {
             get
             {
-                // The getter reads the Policy entry, not the Reporting one, so a value set only
-                // through this property's setter is not seen when reading it back.
-                return this.GetServer(ServerTypesEnum.Policy).Name;
+                // The getter reads the Reporting entry, so a value set through this property's
+                // setter is seen when reading it back.
+                return this.GetServer(ServerTypesEnum.Reporting).Name;
             }
             set
             {
@@ -140,9 +140,8 @@ namespace Enterprise.Arsenal
         {
             get
             {
-                // Returns the Policy port, so the Reporting port can differ from what this getter
-                // reports.
-                return this.GetServer(ServerTypesEnum.Policy).Port;
+                // Returns the Reporting port.
+                return this.GetServer(ServerTypesEnum.Reporting).Port;
             }
             set
             {
@@ -212,9 +211,9 @@ namespace Enterprise.Arsenal
 
         /// <summary>
         /// Order matters: the policy setters also overwrite the Reporting values, so the reporting
-        /// checks that follow compare against values already changed by the policy step. Because
-        /// the reporting getters read the Policy entry, a difference only in the source's Reporting
-        /// entry is not detected.
+        /// checks that follow compare against values already changed by the policy step. The
+        /// reporting getters read the Reporting entry, so a difference only in the source's Reporting
+        /// entry is detected.
         /// </summary>
         public List<AuditXmlData> Update(string GUID, DateTime updatedAt, string user, ServersXmlData sourceData)
         {
