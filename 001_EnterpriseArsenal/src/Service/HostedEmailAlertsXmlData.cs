@@ -2,6 +2,7 @@ namespace Enterprise.Arsenal.Service
 {
     using System;
     using System.Collections.Generic;
+    using System.Globalization;
     using System.IO;
     using System.Text;
     using System.Xml.Serialization;
@@ -110,8 +111,8 @@ namespace Enterprise.Arsenal.Service
         [XmlAttribute(AttributeName = "CreatedAt")]
         public string CreatedAt
         {
-            get { return createdAtDate.ToString(); ; }
-            set { createdAtDate = DateTime.Parse(value); }
+            get { return createdAtDate.ToString(CultureInfo.InvariantCulture); ; }
+            set { createdAtDate = DateTime.Parse(value, CultureInfo.InvariantCulture); }
         }
 
         public string ToXmlString()
