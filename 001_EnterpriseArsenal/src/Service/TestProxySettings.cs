@@ -83,7 +83,7 @@ namespace Enterprise.Arsenal.Service
                 carl.Url = config.CARLUrl;
                 carl.Proxy = webProxy;
 
-                // If the ping returns false, retVal stays true and the third test is skipped.
+                // If the ping returns false, the test fails and the third test is skipped.
                 if (carl.Ping())
                 {
                     testResults += StringResources.TestProxySettings_Test2Success + Environment.NewLine;
@@ -117,6 +117,10 @@ namespace Enterprise.Arsenal.Service
                         if (System.IO.File.Exists(tempFilePath))
                             System.IO.File.Delete(tempFilePath);
                     }
+                }
+                else
+                {
+                    retVal = false;
                 }
             }
             catch (Exception e)
