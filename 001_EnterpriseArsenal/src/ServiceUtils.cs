@@ -95,6 +95,7 @@ namespace Enterprise.Arsenal
                     {
                         Logger.Instance.Verbose("Restarting {0}. Stopping ...", service.DisplayName);
                         service.Stop();
+                        service.Refresh();
                     }
 
                     if (service.Status == ServiceControllerStatus.StopPending)
