@@ -125,7 +125,14 @@ namespace Enterprise.Service.Controllers
                         }
                         if (forceToRegenerateUpdateSoftwareDeferredWork)
                         {
-                            GenerateUpdateSoftwareDWToUpdateComponents();
+                            try
+                            {
+                                GenerateUpdateSoftwareDWToUpdateComponents();
+                            }
+                            catch (Exception ex)
+                            {
+                                Logger.Instance.Error(ex, "Could not generate UpdateSoftware deferred work for updated components.");
+                            }
                         }
                         ProcessLogic();
                     }
@@ -301,6 +308,7 @@ namespace Enterprise.Service.Controllers
 
             var allDeferredWorkForRoamingAgents = _dbal.GetAllDeferredWorkForRoamingAgents();
             Logger.Instance.Verbose("Read {0} DW for roaming agents", allDeferredWorkForRoamingAgents.Count);
+            var originalDWIDs = allDeferredWorkForRoamingAgents.Select(d => d.DeferredWorkItemID).ToList();
             // Pre-9.5 UpdateSoftware items are removed from the list in place and turned into
             // policy upgrade instructions instead of direct sends.
             var pre95DeferredWorkIDs = ProcessAnyUpgradeForPre95Agents(_dbal, _policyList,
@@ -312,10 +320,11 @@ namespace Enterprise.Service.Controllers
                 processedDeferredWorkItems.AddRange(pre95DeferredWorkIDs);
                 var dwCountBefore = allDeferredWorkForRoamingAgents.Count;
                 // Re-reads the queue after saving policies. Saving may have queued new
-                // UpdatePolicy items, which this read picks up, while the already-handled pre-9.5
-                // IDs are filtered out.
+                // UpdatePolicy items, which this read picks up, while the pre-9.5 IDs taken out
+                // for upgrade instructions are filtered out.
+                var removedPre95IDs = originalDWIDs.Except(allDeferredWorkForRoamingAgents.Select(d => d.DeferredWorkItemID)).ToList();
                 allDeferredWorkForRoamingAgents =
-                    _dbal.GetAllDeferredWorkForRoamingAgents().Where(d => !pre95DeferredWorkIDs.Contains(d.DeferredWorkItemID)).
+                    _dbal.GetAllDeferredWorkForRoamingAgents().Where(d => !removedPre95IDs.Contains(d.DeferredWorkItemID)).
                         ToList();
                 Logger.Instance.Verbose(
                     "Left DW {0}, read additional UpdatePolicy (pre-9.5) ones - total {1}", dwCountBefore,
