@@ -117,7 +117,7 @@ namespace Enterprise.Service.Reporting.AgentXml
             {
                 foreach (var crntProduct in XmlData.LanGuardResults.Scan.hosts.host.hotfixes)
                 {
-                    if (string.IsNullOrEmpty(crntProduct.manufacturer))
+                    if (!string.IsNullOrEmpty(crntProduct.manufacturer))
                     {
                         if (!_manufacturers.Any(m => m.ManufacturerName == crntProduct.manufacturer))
                         {
