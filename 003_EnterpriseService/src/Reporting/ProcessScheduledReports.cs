@@ -262,11 +262,13 @@ namespace Enterprise.Service.Reporting
                     }
                     else
                     {
+                        returnValue = false;
                         Logger.Instance.Error("Failed to fill base report data: {0}", errorMessage);
                     }
                 }
                 else
                 {
+                    returnValue = false;
                     Logger.Instance.Error("Failed to fill base report data: {0}", errorMessage);
                 }
             }
@@ -432,6 +434,7 @@ namespace Enterprise.Service.Reporting
                 }
                 else
                 {
+                    returnValue = false;
                     Logger.Instance.Error("Failed to fill base report data: {0}", errorMessage);
                 }
             }
