@@ -724,7 +724,16 @@ namespace Enterprise.Service
 
                 // Open host before the process exits to make sure that it closes the host gracefully.
                 Logger.Instance.Verbose("Opening {0} service ...", implementationType.Name);
-                host.Open();
+                try
+                {
+                    host.Open();
+                }
+                catch
+                {
+                    host.Abort();
+                    host = null;
+                    throw;
+                }
 
                 // Display the information after a host has been opened, in order for Find URL information to be available.
                 Logger.Instance.Verbose("{0} service is opened and listen on:", implementationType.Name);
