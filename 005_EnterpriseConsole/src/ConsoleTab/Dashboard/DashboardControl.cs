@@ -196,7 +196,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     InitialzeWidget(widgetControl);//set handlers and whatnot in the help method
                 }//if isVisible
             }//foreach Widget
-            if (relocate)
+            if (relocate && dXmlData.Widgets.Count > 0)
             {
                 SaveSettings(); 
             }
@@ -689,8 +689,9 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Logging.Logger.Instance.Error("Failed to open dashboard data. Error: {0} Path: {1}", Utility.GetExMessage(ex), _dashboardLayoutPath);
                 dashboardXmlData = new DashboardXmlData();
             }
             return dashboardXmlData;
