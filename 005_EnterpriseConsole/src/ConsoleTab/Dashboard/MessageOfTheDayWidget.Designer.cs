@@ -53,6 +53,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             {
                 // Ignore
             }
+            wbMessageOfTheDay.AllowNavigation = true;
             wbMessageOfTheDay.Url = new Uri(messageOfTheDayUri);
             wbMessageOfTheDay.Navigate(messageOfTheDayUri);
 
