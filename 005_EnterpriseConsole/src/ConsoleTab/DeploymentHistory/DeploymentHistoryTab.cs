@@ -263,7 +263,7 @@ namespace Enterprise.Console.ConsoleTab.DeploymentHistory
                     if (item.WIN32LASTDEPLOYSTATUSID == (int)LastAgentDeployStatusEnum.AgentIsIncompatible &&
                         item.WIN32LASTDEPLOYSTATUSID != null)
                     {
-                        item.LASTDEPLOYSTATUSID = (int)(LastAgentDeployReasonEnum.WindowsNotValid);
+                        item.LASTDEPLOYSTATUSID = (int)(LastAgentDeployStatusEnum.AgentIsIncompatible);
                     }
                 }
                 // The grid is rebound to a new list on every refresh, which replaces all earlier
