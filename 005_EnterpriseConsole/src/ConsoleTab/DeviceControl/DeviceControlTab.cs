@@ -246,10 +246,11 @@ namespace Enterprise.Console.ConsoleTab.DeviceControl
                                 if (dlg.ShowDialog(this) == DialogResult.OK)
                                 {
                                     // Only the original category is saved: the dialog edited a
-                                    // clone, so its exclusions are copied into the category held
+                                    // clone, so its exclusions replace those of the category held
                                     // by the cloned policy before that policy is saved. If the
                                     // dialog is cancelled, neither the category nor the policy
                                     // changes.
+                                    category.Exclusions.Clear();
                                     category.Exclusions.AddRange(newCategory.Exclusions);
                                     SALC.SavePolicy(policy);
                                 }
