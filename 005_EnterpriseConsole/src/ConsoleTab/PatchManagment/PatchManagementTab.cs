@@ -99,13 +99,17 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
             // raised on another thread.
             if (IsHandleCreated && CurrentPolicyXml != null)
             {
-                // If the lookup returns null, the refresh is skipped and CurrentPolicyXml stays
-                // null, so this handler ignores all later policy changes.
-                CurrentPolicyXml = SALC.GetPolicyByGuid(CurrentPolicyXml.GUID);
+                // If the lookup returns null, the refresh is skipped and the current policy is
+                // kept.
+                var policyXml = SALC.GetPolicyByGuid(CurrentPolicyXml.GUID);
 
-                if (CurrentPolicyXml != null)
+                if (policyXml != null)
                 {
-                    Invoke(new UpdatePolicySettingsDelegate(UpdateControls));
+                    Invoke(new UpdatePolicySettingsDelegate(() =>
+                    {
+                        CurrentPolicyXml = policyXml;
+                        UpdateControls();
+                    }));
                 }
             }
         }
