@@ -225,23 +225,19 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
         {
             try
             {
-                // The previous list is emptied before a new one replaces it. Anything still
-                // holding the old reference sees no rows.
-                if (this.agentDeployStatusDataSource != null)
-                {
-                    this.agentDeployStatusDataSource.Clear();
-                }
-                this.agentDeployStatusDataSource = new List<AgentDeployStatusDAO>();
+                // The new rows are gathered in a separate list. The previous list is emptied only
+                // after the new one is bound, so anything still holding the old reference sees no rows.
+                var newDataSource = new List<AgentDeployStatusDAO>();
                 
                 // _policyGuids is only set by LoadControl. A refresh before that throws here, and
                 // the exception is logged below, leaving the grid unchanged.
                 foreach (var guid in _policyGuids)
                 {
-                    this.agentDeployStatusDataSource.AddRange(this.SALC.GetAgentDeployStatusPending(guid));
+                    newDataSource.AddRange(this.SALC.GetAgentDeployStatusPending(guid));
                 }
 
                 Arsenal.PolicyXmlData policyInformation;
-                foreach (var agentDeployStatusDAO in this.agentDeployStatusDataSource)
+                foreach (var agentDeployStatusDAO in newDataSource)
                 {
                     policyInformation = this.SALC.GetPolicyByGuid(agentDeployStatusDAO.POLICYGUID);
                     // Rows whose policy cannot be found keep whatever POLICYNAME they came with.
@@ -260,7 +256,12 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
                 }
                 // Binding happens only after every row is filled in, so the grid never shows
                 // half-converted times.
-                grdDeploymentHistory.DataSource = this.agentDeployStatusDataSource;
+                grdDeploymentHistory.DataSource = newDataSource;
+                if (this.agentDeployStatusDataSource != null)
+                {
+                    this.agentDeployStatusDataSource.Clear();
+                }
+                this.agentDeployStatusDataSource = newDataSource;
             }
             catch
             {
