@@ -361,7 +361,7 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
                     foreach (var rowHandle in selectedRowHandles)
                     {
                         var selectedDeployStatus = (AgentDeployStatusDAO)gvPendingRoamingInstallations.GetRow(rowHandle);
-                        hasRoamingEnabledOnPolicy = SALC.Policies[selectedDeployStatus.POLICYGUID].AgentSettings.RoamingAccessEnabled;
+                        hasRoamingEnabledOnPolicy = IsRoamingEnabledOnPolicy(selectedDeployStatus.POLICYGUID);
                         if (!hasRoamingEnabledOnPolicy) { break; }
                     }
 
@@ -535,10 +535,10 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
         private void gvPendingRoamingInstallations_ShowingEditor(object sender, CancelEventArgs e)
         {
             // Verify which roam installation row is being selected.
-            var selectedDeployStatus = (AgentDeployStatusDAO)gvPendingRoamingInstallations.GetRow(gvPendingRoamingInstallations.GetSelectedRows().First());
+            var selectedDeployStatus = (AgentDeployStatusDAO)gvPendingRoamingInstallations.GetRow(gvPendingRoamingInstallations.FocusedRowHandle);
 
             // Only allow policy reassignment if roaming is enabled on the policy.
-            bool roamingIsEnabled = SALC.Policies[selectedDeployStatus.POLICYGUID].AgentSettings.RoamingAccessEnabled;
+            bool roamingIsEnabled = IsRoamingEnabledOnPolicy(selectedDeployStatus.POLICYGUID);
 
             GridView view = sender as GridView;
             if (view.FocusedColumn == colPolicy)
@@ -561,11 +561,11 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
         {
             var policyComboBox = (ComboBoxEdit)sender;
 
-            int selectedDeployStatusRowHandle = gvPendingRoamingInstallations.GetSelectedRows().First();
+            int selectedDeployStatusRowHandle = gvPendingRoamingInstallations.FocusedRowHandle;
             var selectedDeployStatus = (AgentDeployStatusDAO)gvPendingRoamingInstallations.GetRow(selectedDeployStatusRowHandle);
             var selectedPolicy = (PolicyXmlData)policyComboBox.SelectedItem;
 
-            // The first selected row is updated, not necessarily the row whose cell was edited.
+            // The focused row, whose cell was edited, is updated.
             selectedDeployStatus.POLICYGUID = selectedPolicy.GUID;
             selectedDeployStatus.POLICYNAME = selectedPolicy.Name;
             SALC.SaveAgentDeployStatus(selectedDeployStatus);
@@ -576,7 +576,12 @@ namespace Enterprise.Console.ConsoleTab.PendingDeployments
 
         private void repoLinkEnableRoaming_Click(object sender, EventArgs e)
         {
-            var selectedDeployStatus = (AgentDeployStatusDAO)gvPendingRoamingInstallations.GetRow(gvPendingRoamingInstallations.GetSelectedRows().First());
+            var selectedDeployStatus = (AgentDeployStatusDAO)gvPendingRoamingInstallations.GetRow(gvPendingRoamingInstallations.FocusedRowHandle);
+            if (!SALC.Policies.ContainsKey(selectedDeployStatus.POLICYGUID))
+            {
+                Logger.Instance.Verbose("Could not find policy for roaming agent.");
+                return;
+            }
             var selectedPolicy = SALC.Policies[selectedDeployStatus.POLICYGUID];
 
             // Only the policy setting is changed here. The grid picks up the change through
