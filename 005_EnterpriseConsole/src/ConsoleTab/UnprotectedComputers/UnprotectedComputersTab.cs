@@ -1071,9 +1071,12 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                         // and is saved once per row. Several rows from one policy produce several
                         // saves.
                         string policyGuid = (string)gvComputers.GetRowCellValue(rowIndex, "POLICYGUID");
-                        // A row whose policy GUID matches no policy gives null here, and the next
-                        // line throws.
+                        // A group row, or a row whose policy GUID matches no policy, is skipped.
                         var editedPolicy = SALC.Policies.Values.Where(p => p.GUID == policyGuid).FirstOrDefault();
+                        if (editedPolicy == null || gvComputers.IsGroupRow(rowIndex))
+                        {
+                            continue;
+                        }
                         string agent = (string)gvComputers.GetRowCellValue(rowIndex, "AGENTNAME");
 
                         editedPolicy.DeploymentSettings.Scopes.AddMachineListScope(agent);
@@ -1322,9 +1325,11 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // lookup leaves empty strings rather than nulls.
                 ComputerIdentificationRepo.GetNameAndIPAddress(computerGUIDorIP, ref machineName, ref machineIP);
 
-                // The resolved name is matched against both AGENTNAME and AGENTIP, so an existing
-                // record is reused whether it was catalogued by name or by address.
-                AgentData agent = SALC.Agents.Values.Where(a => a.AGENTNAME == machineName || a.AGENTIP == machineName).FirstOrDefault();
+                // The resolved name is matched against AGENTNAME and AGENTIP, then, if no record
+                // matches, the resolved address against AGENTIP, so an existing record is reused
+                // whether it was catalogued by name or by address.
+                AgentData agent = SALC.Agents.Values.Where(a => a.AGENTNAME == machineName || a.AGENTIP == machineName).FirstOrDefault()
+                    ?? SALC.Agents.Values.Where(a => !string.IsNullOrEmpty(machineIP) && a.AGENTIP == machineIP).FirstOrDefault();
 
                 // Install goes ahead when the name is not yet in the catalog, when the record
                 // reports it is ready for installation, or when it is protected by another site
@@ -1638,6 +1643,12 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing && SALC != null)
+            {
+                SALC.VssConfigChanged -= OnConfigChanged;
+                SALC.ServiceStatusChanged -= OnServiceStatusChanged;
+                SALC.AgentsChanged -= OnComputersChanged;
             }
             base.Dispose(disposing);
         }
