@@ -250,9 +250,10 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // policies.
                 PolicyGuid = policyGuids.Count == 1 ? policyGuids[0] : null;
                 DevExpressHelper.InitializeGrid(gvVMs, "UnprotectedVMsGridLayout.xml"); 
-                // Each call adds another subscription, so calling LoadControl twice makes every
-                // change run the update twice. The subscription is made before the first load, so
+                // Any earlier subscription is removed first, so repeated calls keep a single
+                // subscription. The subscription is made before the first load, so
                 // a change raised during the load is still delivered.
+                SALC.AgentsChanged -= OnComputersChanged;
                 SALC.AgentsChanged += OnComputersChanged;
                 InitializeUnprotectedComputersGridData();
             }
@@ -927,7 +928,8 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // The column is bound to PARENTAGENTGUID and shows the host's name. A host not in
                 // SALC.Agents shows as blank.
                 AgentData agentRecord = null;
-                SALC.Agents.TryGetValue((string)e.Value, out agentRecord);
+                if (e.Value != null)
+                    SALC.Agents.TryGetValue((string)e.Value, out agentRecord);
                 if(agentRecord != null)
                 {
                     e.DisplayText = agentRecord.AGENTNAME;
@@ -1002,6 +1004,8 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
             {
                 components.Dispose();
             }
+            if (disposing && SALC != null)
+                SALC.AgentsChanged -= OnComputersChanged;
             base.Dispose(disposing);
         }
 
