@@ -43,6 +43,7 @@ namespace Enterprise.Console.Dialogs.Deployment
             // The target comes from the editor's EditValue, set from resources, and opens in the
             // shell's default handler.
             Process.Start(this.hlKBMicrosoftLink.EditValue.ToString());
+            e.Handled = true;
         }
 
         protected override void Dispose(bool disposing)
