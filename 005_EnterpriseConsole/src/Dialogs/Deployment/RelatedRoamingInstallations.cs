@@ -169,7 +169,7 @@ namespace Enterprise.Console.Dialogs.Deployment
             this.AcceptButton = this.btnApproveAllPending;
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.CancelButton = this.btnApproveAllPending;
+            this.CancelButton = null;
             this.Controls.Add(this.hlRelatedInstalls);
             this.Controls.Add(this.btnDeactivateInstaller);
             this.Controls.Add(this.btnApproveAllPending);
