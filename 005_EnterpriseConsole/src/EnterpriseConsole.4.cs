@@ -540,6 +540,7 @@ namespace Enterprise.Console
 											// and is saved under the target site with the new
 											// name.
 											policy.Name = renamePolicyDialog.PolicyName;
+											policy.SiteGUID = siteGuid;
 										}
 									}
 								}
