@@ -72,8 +72,9 @@ namespace Enterprise.Console
                     {
                         // The policy is deleted before the auto-assignment settings are repointed,
                         // so if the config save fails the deletion has already happened.
-                        this._currentSALC.DeletePolicy(this._currentPolicy.GUID);
-                        this.UpdateAutoPolicyAssignmentSettings(defaultAutoAssignmentPolicy, this._currentSALC);
+                        var deletedPolicyGuid = this._currentPolicy.GUID;
+                        this._currentSALC.DeletePolicy(deletedPolicyGuid);
+                        this.UpdateAutoPolicyAssignmentSettings(defaultAutoAssignmentPolicy, this._currentSALC, deletedPolicyGuid);
                     }
                 }
                 else if (DialogResult.Yes == XtraMessageBox.Show(string.Format(StringResources.DeletePolicyPrompt, this._currentPolicy.DisplayName),
@@ -90,23 +91,23 @@ namespace Enterprise.Console
         }
 
         /// <summary>
-        /// Repoints only the first matching category (workstations, then laptops, then servers) at
-        /// the given default policy, then persists the whole site config; the config is saved even
+        /// Repoints only the first category (workstations, then laptops, then servers) that targets
+        /// the deleted policy at the given default policy, then persists the whole site config; the config is saved even
         /// when no flag matched.
         /// </summary>
-        private void UpdateAutoPolicyAssignmentSettings(PolicyXmlData defaultAutoAssignmentPolicy, SiteAccessLayerClient salc)
+        private void UpdateAutoPolicyAssignmentSettings(PolicyXmlData defaultAutoAssignmentPolicy, SiteAccessLayerClient salc, string deletedPolicyGuid)
         {
-            if (defaultAutoAssignmentPolicy.IsDefaultForWorkstations)
+            if (defaultAutoAssignmentPolicy.IsDefaultForWorkstations && salc.VssConfig.AutoPolicyAssignment.WorkstationsPolicyGuid == deletedPolicyGuid)
             {
                 salc.VssConfig.AutoPolicyAssignment.WorkstationsPolicyGuid = defaultAutoAssignmentPolicy.GUID;
                 salc.VssConfig.AutoPolicyAssignment.WorkstationsPolicyName = defaultAutoAssignmentPolicy.DisplayName;
             }
-            else if (defaultAutoAssignmentPolicy.IsDefaultForLaptops)
+            else if (defaultAutoAssignmentPolicy.IsDefaultForLaptops && salc.VssConfig.AutoPolicyAssignment.LaptopsPolicyGuid == deletedPolicyGuid)
             {
                 salc.VssConfig.AutoPolicyAssignment.LaptopsPolicyGuid = defaultAutoAssignmentPolicy.GUID;
                 salc.VssConfig.AutoPolicyAssignment.LaptopsPolicyName = defaultAutoAssignmentPolicy.DisplayName;
             }
-            else if (defaultAutoAssignmentPolicy.IsDefaultForServers)
+            else if (defaultAutoAssignmentPolicy.IsDefaultForServers && salc.VssConfig.AutoPolicyAssignment.ServersPolicyGuid == deletedPolicyGuid)
             {
                 salc.VssConfig.AutoPolicyAssignment.ServersPolicyGuid = defaultAutoAssignmentPolicy.GUID;
                 salc.VssConfig.AutoPolicyAssignment.ServersPolicyName = defaultAutoAssignmentPolicy.DisplayName;
