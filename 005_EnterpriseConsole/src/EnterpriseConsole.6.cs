@@ -697,7 +697,7 @@ namespace Enterprise.Console
             }
             else if (policyNode != null)  // Delete..no such entry in a policy collection of a specific site. 
             {
-                tlSites.Nodes.Remove(policyNode);
+                policyNode.ParentNode.Nodes.Remove(policyNode);
             }
         }
 
