@@ -107,7 +107,8 @@ namespace Enterprise.Console
             }
             else
             {
-                DialogResult = DialogResult.Cancel;
+                if (DialogResult != DialogResult.OK)
+                    DialogResult = DialogResult.Cancel;
             }
         }
     }
