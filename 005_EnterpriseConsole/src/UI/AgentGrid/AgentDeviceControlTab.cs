@@ -241,9 +241,9 @@ namespace Enterprise.Console.UI.AgentGrid
                             {
                                 if (dialog.ShowDialog(this) == DialogResult.OK)
                                 {
-                                    // Exclusions from the clone are appended to the live category,
+                                    // New exclusions from the clone are appended to the live category,
                                     // then the whole policy is saved.
-                                    category.Exclusions.AddRange(categoryData.Exclusions);
+                                    category.Exclusions.AddRange(categoryData.Exclusions.Skip(category.Exclusions.Count).ToList());
                                     SALC.SavePolicy(policy);
                                 }
                             }
