@@ -196,7 +196,7 @@ namespace Enterprise.Console.UI.AgentGrid
             // keeps the text it had before.
             if ((VMRoleEnum)agent.VMROLE == VMRoleEnum.HyperV_Host || (VMRoleEnum)agent.VMROLE == VMRoleEnum.HostDesktop)
             {
-              lblHostName.Text = SALC.Agents.Values.Where(x => x.AGENTGUID == agent.PARENTAGENTGUID).FirstOrDefault().AGENTNAME ?? string.Empty;
+              lblHostName.Text = SALC.Agents.Values.Where(x => x.AGENTGUID == agent.PARENTAGENTGUID).Select(x => x.AGENTNAME).FirstOrDefault() ?? string.Empty;
             }
 
             lblHostSoftwareVersion.Text = agent.AGENTVERSION ?? string.Empty;
