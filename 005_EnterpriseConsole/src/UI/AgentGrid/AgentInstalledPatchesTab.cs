@@ -45,9 +45,9 @@ namespace Enterprise.Console.UI.AgentGrid
                     // The focus is restored by row handle, meaning by position. After the data
                     // changes, the same index may point at a different patch.
                     int gridFocusedRowHandle = gvPatch.FocusedRowHandle;                   
-                    // Only patches with status Missing are bound, and every other status is
+                    // Only patches with status Installed are bound, and every other status is
                     // filtered out here.
-                    patchDataBindingSource.DataSource = SALC.GetPatchesForAgent(this.AgentGuid).Where(a => a.PatchStatus == PatchStatusEnum.Missing);
+                    patchDataBindingSource.DataSource = SALC.GetPatchesForAgent(this.AgentGuid).Where(a => a.PatchStatus == PatchStatusEnum.Installed);
                     gvPatch.FocusedRowHandle = gridFocusedRowHandle;
                 }
                 catch (Exception ex)
