@@ -323,6 +323,11 @@ namespace Enterprise.Console.UI.AgentGrid
                     return new List<ThreatHeader>();
                 }
 
+                if (this.gvThreat.IsGroupRow(intSelectedRow))
+                {
+                    continue;
+                }
+
                 AgentQuarantinedThreats.AgentQuarantinedThreatsRow row = (AgentQuarantinedThreats.AgentQuarantinedThreatsRow)((DataRowView)gvThreat.GetRow(intSelectedRow)).Row;
 
                 lstThreats.Add(new ThreatHeader() 
