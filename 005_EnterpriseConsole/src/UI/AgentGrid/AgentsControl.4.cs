@@ -55,6 +55,7 @@ namespace Enterprise.Console.UI.AgentGrid
           int skuMax = 401;
           foreach (var rowHandle in sel)
           {
+            if (gvAgents.IsGroupRow(rowHandle)) continue;
             var polguid = (string) gvAgents.GetRowCellValue(rowHandle, "POLICYGUID");
             var pol = SALC.Policies.Values.Where(p => p.GUID == polguid).FirstOrDefault();
 
@@ -107,6 +108,7 @@ namespace Enterprise.Console.UI.AgentGrid
 
           foreach (var rowHandle in sel)
           {
+            if (gvAgents.IsGroupRow(rowHandle)) continue;
             AgentData agent =
               SALC.Agents.Values.Where(a => a.AGENTGUID == (string) gvAgents.GetRowCellValue(rowHandle, "AGENTGUID")).FirstOrDefault();
 
@@ -182,11 +184,12 @@ namespace Enterprise.Console.UI.AgentGrid
         {
           foreach (var rowHandle in sel)
           {
+            if (gvAgents.IsGroupRow(rowHandle)) continue;
             var agentguid = (string)gvAgents.GetRowCellValue(rowHandle, "AGENTGUID");
             var polguid = (string)gvAgents.GetRowCellValue(rowHandle, "POLICYGUID");
-            // pol is null when no policy has this GUID, and the next scope call dereferences it
-            // unchecked.
+            // pol is null when no policy has this GUID, and such rows are skipped.
             var pol = SALC.Policies.Values.Where(p => p.GUID == polguid).FirstOrDefault();
+            if (pol == null) continue;
             var machineName = (string)gvAgents.GetRowCellValue(rowHandle, "AGENTNAME");
 
             pol.DeploymentSettings.Scopes.AddMachineListScope(machineName);
