@@ -97,7 +97,10 @@ namespace Enterprise.Console.UI.AgentGrid {
 
         private void gvAgents_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e) {
             if (e.Column == colInfo) {
-                AgentData row = (AgentData)gvAgents.GetRow(e.RowHandle);
+                AgentData row = gvAgents.GetRow(e.RowHandle) as AgentData;
+                if (row == null) {
+                    return;
+                }
                 // This text follows the same role-first order as the cell editor, but alerts and
                 // roaming are not reflected in it.
                 VMRoleEnum role = (VMRoleEnum)row.VMROLE;
@@ -122,7 +125,8 @@ namespace Enterprise.Console.UI.AgentGrid {
                 AgentData host = null;
                 // The cell holds a key into the known agents; a key not found there yields empty
                 // text rather than the raw value.
-                SALC.Agents.TryGetValue((string)e.Value, out host);
+                if (e.Value != null)
+                    SALC.Agents.TryGetValue((string)e.Value, out host);
                 if (host != null) {
                     e.DisplayText = host.AGENTNAME;
                 } else {
