@@ -609,7 +609,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
 
                     var existingAgent =
                         _currentSALC.Agents.Values.Where(a => a.AGENTNAME == machineName || a.AGENTIP == machineName).
-                            FirstOrDefault();
+                            FirstOrDefault() ?? _currentSALC.Agents.Values.Where(a => !string.IsNullOrEmpty(IP) && a.AGENTIP == IP).FirstOrDefault();
 
                     // A known agent is reused only when it is ready for installation. Other known
                     // agents are left out without a message.
@@ -770,6 +770,11 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
                 {
                     // A roaming package is always an EXE, whichever filter entry is reported back.
                     SelectedFileExtension = (FileExtensionsEnum)dialog.FilterIndex;
+                    // The MST entry has no package type of its own, so it produces an MSI.
+                    if (!Enum.IsDefined(typeof(FileExtensionsEnum), SelectedFileExtension))
+                    {
+                        SelectedFileExtension = FileExtensionsEnum.MSI;
+                    }
                     if (chkCreateRoamingPackage.Checked)
                     {
                         SelectedFileExtension = FileExtensionsEnum.EXE;
