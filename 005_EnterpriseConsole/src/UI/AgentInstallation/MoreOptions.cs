@@ -86,7 +86,7 @@ namespace Enterprise.Console.UI.AgentInstallation
             {
                 // A hidden agent type dropdown means only one type was offered, so the policy's
                 // own agent type is used instead of the selection.
-                return this.cboAgentTypes.Visible ? (this.cboAgentTypes.SelectedItem as AgentType).AgentSKU : CurrentPolicy.AgentSettings.AgentType;
+                return this.cboAgentTypes.Visible && this.cboAgentTypes.SelectedItem != null ? (this.cboAgentTypes.SelectedItem as AgentType).AgentSKU : CurrentPolicy.AgentSettings.AgentType;
             }
         }
 
@@ -300,9 +300,9 @@ namespace Enterprise.Console.UI.AgentInstallation
                                 }
                             }
 
-                            // An empty result leaves the previous data source in place and
-                            // _dataChanged false; tlDomains_FocusedNodeChanged uses that flag to
-                            // undo the node change in browse mode.
+                            // An empty result clears the grid and leaves _dataChanged false;
+                            // tlDomains_FocusedNodeChanged uses that flag to undo the node change
+                            // in browse mode.
                             if (computers.Count > 0)
                             {
                                 // The data source is cleared before the new list is assigned so
@@ -311,6 +311,10 @@ namespace Enterprise.Console.UI.AgentInstallation
                                 this.grdComputers.DataSource = null;
                                 this.grdComputers.DataSource = computers;
                                 this._dataChanged = true;
+                            }
+                            else
+                            {
+                                this.grdComputers.DataSource = null;
                             }
                         }
                     }
