@@ -28,6 +28,7 @@ namespace Enterprise.Console.UI.Dialogs
         public List<AllowedThreatXmlData> CurrentAllowedThreats { get; set; }
         public List<AddAllowedThreatsDetailDAO> currentThreatList;
         private List<long> ExcludeList;
+        private bool showingPlaceholder;
 
         /// <summary>
         /// Built from the grid's selected rows each time it is read. The result is only valid while
@@ -166,14 +167,14 @@ namespace Enterprise.Console.UI.Dialogs
         {
             // A negative handle means the focus is on no data row, such as the auto-filter row. OK
             // is enabled only for real rows.
-            btnOK.Enabled = gvThreats.FocusedRowHandle > -1;
+            btnOK.Enabled = gvThreats.FocusedRowHandle > -1 && !showingPlaceholder;
         }
 
         private void gvThreats_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // This runs after the focus handler on a click, so the selection count has the final
             // say over OK.
-            btnOK.Enabled = gvThreats.SelectedRowsCount > 0;
+            btnOK.Enabled = gvThreats.SelectedRowsCount > 0 && !showingPlaceholder;
         }
 
 
@@ -197,12 +198,17 @@ namespace Enterprise.Console.UI.Dialogs
                 this.currentThreatList = SALC.GetAddAllowThreatListByCategory(categoryName, ExcludeList);
                 // An empty category gets one placeholder row that holds only a name. Its ThreatID
                 // is the DAO's default, so selecting it and reading ThreatList returns that
-                // default rather than a real threat.
+                // default rather than a real threat. OK stays disabled while it is shown.
+                showingPlaceholder = currentThreatList.Count() == 0;
                 if (currentThreatList.Count() == 0)
                 {
                     currentThreatList.Add(new AddAllowedThreatsDetailDAO { ThreatName = StringResources.AddAllowedThreat_NoThreatsFound });
                 }
                 ThreatListBindingSource.DataSource = currentThreatList;
+                if (showingPlaceholder)
+                {
+                    btnOK.Enabled = false;
+                }
             }
         }
     }
