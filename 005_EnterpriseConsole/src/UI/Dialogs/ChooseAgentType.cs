@@ -71,8 +71,8 @@ namespace Enterprise.Console.UI.Dialogs
                 string agentName = this.SALC.GetActiveAgentSKUs()[0].Description();
                 int agentSKU = (int)this.SALC.GetActiveAgentSKUs()[0];
 
-                this.cboAgents.SelectedIndex = 0;
                 this.cboAgents.Properties.Items.Add(new AgentGroup(agentName, agentSKU));
+                this.cboAgents.SelectedIndex = 0;
                 this.cboAgents.Visible = false;
                 this.cboAgents.Enabled = false;
                 this.lblAgentLabel.Visible = true;
@@ -119,6 +119,7 @@ namespace Enterprise.Console.UI.Dialogs
                     this.cboSupportedOSes.Enabled = false;
                     this.cboSupportedOSes.Visible = false;
                     this.lblSupportedOS.Text = supportedOSList.First();
+                    this.AgentSupportedOS = supportedOSList.First();
                     this.lblSupportedOS.Visible = true;
                     return;
                 }
