@@ -45,9 +45,9 @@ namespace Enterprise.Console.UI.Dialogs
 				string error = string.Empty;
 				TestResult = SALC.CreateDatabase(ConnectionData, out error);
 				ErrorMessage = error;
-				// This is set from the worker thread, and it closes the dialog whether creation
+				// This is marshalled to the UI thread, and it closes the dialog whether creation
 				// succeeded or not.
-				DialogResult = DialogResult.OK;
+				BeginInvoke((MethodInvoker)(() => DialogResult = DialogResult.OK));
 			}
 		}
 
