@@ -162,8 +162,7 @@ namespace Enterprise.Console.UI.Dialogs
                 // Choosing Cancel in the prompt keeps the dialog open, while Yes or No lets it
                 // close with that result.
                 e.Cancel = DialogResult == DialogResult.Cancel;
-            } else
-                Close();
+            }
         }
 
         private void grdHiddenPatches_MouseUp(object sender, MouseEventArgs e)
