@@ -27,6 +27,9 @@ namespace Enterprise.Console.UI.Dialogs
         public PolicyXmlData CurrentPolicy { get; private set; }
         public SiteAccessLayerClient SALC { get; private set; }
         public bool IsPolicyNeedsToBeChosen { get; private set; }
+        private bool showPolicies;
+        private bool showAgentType;
+        private bool showAgentLanguages;
 
         public InstallAgent(SiteAccessLayerClient salc, bool isPolicyNeedsToBeChosen, PolicyXmlData policyToSelect,
             List<AgentData> agentsToInstall)
@@ -43,11 +46,11 @@ namespace Enterprise.Console.UI.Dialogs
         {
             // The policy combo is filled only when the caller asks for a choice; otherwise the
             // group is hidden and the passed-in policy stays current.
-            grpPolicies.Visible = IsPolicyNeedsToBeChosen && PopulatePolicies();
+            grpPolicies.Visible = showPolicies = IsPolicyNeedsToBeChosen && PopulatePolicies();
             // Each group is shown only when its combo holds more than one item, so a single option
             // is taken without asking.
-            grpAgentType.Visible = PopulateAgentTypes();
-            grpAgentLanguages.Visible = PopulateAgentLanguages();
+            grpAgentType.Visible = showAgentType = PopulateAgentTypes();
+            grpAgentLanguages.Visible = showAgentLanguages = PopulateAgentLanguages();
             // Must run after the visibility flags are set and before anything else moves controls,
             // since it shifts positions by the hidden groups' heights.
             UpdateControlLocations();
@@ -62,7 +65,7 @@ namespace Enterprise.Console.UI.Dialogs
             // Each hidden group removes its own height from the form and pulls every control below
             // it up by that amount; the three blocks add up, so hiding all three shrinks the form
             // by the sum of the group heights.
-            if (!grpPolicies.Visible)
+            if (!showPolicies)
             {
                 Height -= grpPolicies.Height;
                 grpAgentType.Location = new Point(grpAgentType.Location.X, grpAgentType.Location.Y - grpPolicies.Height);
@@ -71,7 +74,7 @@ namespace Enterprise.Console.UI.Dialogs
                 btnOk.Location = new Point(btnOk.Location.X,btnOk.Location.Y - grpPolicies.Height);
                 btnCancel.Location = new Point(btnCancel.Location.X, btnCancel.Location.Y - grpPolicies.Height);
             }
-            if (!grpAgentType.Visible)
+            if (!showAgentType)
             {
                 Height -= grpAgentType.Height;
                 grpAgentLanguages.Location = new Point(grpAgentLanguages.Location.X,
@@ -79,7 +82,7 @@ namespace Enterprise.Console.UI.Dialogs
                 btnOk.Location = new Point(btnOk.Location.X, btnOk.Location.Y - grpAgentType.Height);
                 btnCancel.Location = new Point(btnCancel.Location.X, btnCancel.Location.Y - grpAgentType.Height);
             }
-            if (!grpAgentLanguages.Visible)
+            if (!showAgentLanguages)
             {
                 Height -= grpAgentLanguages.Height;
                 btnOk.Location = new Point(btnOk.Location.X, btnOk.Location.Y - grpAgentLanguages.Height);
@@ -181,9 +184,9 @@ namespace Enterprise.Console.UI.Dialogs
 
         private void SelectDropdownItems()
         {
-            // Visible is false until the form is shown and for hidden groups, so in those cases
-            // the properties keep their values without a combo match.
-            if (cboAgentTypes.Visible)
+            // Hidden groups are skipped, so their properties keep their values without a combo
+            // match.
+            if (showAgentType)
             {
                 foreach (AgentType type in cboAgentTypes.Properties.Items)
                 {
@@ -194,7 +197,7 @@ namespace Enterprise.Console.UI.Dialogs
                     }
                 }
             }
-            if (cboAgentLanguages.Visible)
+            if (showAgentLanguages)
             {
                 foreach (AgentLanguage language in cboAgentLanguages.Properties.Items)
                 {
