@@ -130,13 +130,6 @@ namespace Enterprise.Console.UI.Dialogs
 
         private void EnableControls()
         {
-            btnMoveAllRight.Enabled = lbAvailablePolicies.ItemCount > 0;
-            btnMoveOneRight.Enabled = lbAvailablePolicies.ItemCount > 0;
-            // OK needs at least one selected policy.
-            btnOk.Enabled = lbSelectedPolicies.ItemCount > 0;
-            btnMoveAllLeft.Enabled = lbSelectedPolicies.ItemCount > 0;
-            btnMoveOneLeft.Enabled = lbSelectedPolicies.ItemCount > 0;
-
             // The lists are rebuilt, default policies first and the rest by DisplayName, and the
             // fields are replaced. Callers must finish adding and removing before this runs.
             if (_availablePolicies.Count > 0)
@@ -145,6 +138,10 @@ namespace Enterprise.Console.UI.Dialogs
                 defaultPolicies.AddRange(_availablePolicies.Where(p => !p.IsDefault).OrderBy(p => p.DisplayName).ToList());
                 lbAvailablePolicies.DataSource = _availablePolicies = defaultPolicies;
             }
+            else
+            {
+                lbAvailablePolicies.DataSource = _availablePolicies = new List<PolicyXmlData>();
+            }
 
             if (_selectedPolicies.Count > 0)
             {
@@ -152,6 +149,17 @@ namespace Enterprise.Console.UI.Dialogs
                 defaultPolicies.AddRange(_selectedPolicies.Where(p => !p.IsDefault).OrderBy(p => p.DisplayName).ToList());
                 lbSelectedPolicies.DataSource = _selectedPolicies = defaultPolicies;
             }
+            else
+            {
+                lbSelectedPolicies.DataSource = _selectedPolicies = new List<PolicyXmlData>();
+            }
+
+            btnMoveAllRight.Enabled = lbAvailablePolicies.ItemCount > 0;
+            btnMoveOneRight.Enabled = lbAvailablePolicies.ItemCount > 0;
+            // OK needs at least one selected policy.
+            btnOk.Enabled = lbSelectedPolicies.ItemCount > 0;
+            btnMoveAllLeft.Enabled = lbSelectedPolicies.ItemCount > 0;
+            btnMoveOneLeft.Enabled = lbSelectedPolicies.ItemCount > 0;
         }
 
         #region Selector Button Events
