@@ -40,8 +40,9 @@ namespace Enterprise.Console.UI.Dialogs
             Icon = Brand.BrandedIcon;
 
             // The manufacturer's own entry is the product row with ProductID 0. If the policy has
-            // no such row, FirstOrDefault returns null and reading Name throws.
-            lblManufacturer.Text = CurrentPolicy.PatchManagement.Products.Where(m => m.ManufacturerID == _product.ManufacturerID && m.ProductID == 0).FirstOrDefault().Name;
+            // no such row, the label is left empty.
+            var manufacturer = CurrentPolicy.PatchManagement.Products.Where(m => m.ManufacturerID == _product.ManufacturerID && m.ProductID == 0).FirstOrDefault();
+            lblManufacturer.Text = manufacturer != null ? manufacturer.Name : string.Empty;
             lblProduct.Text = _product.ProductName;
 
             if(_agentStateForProduct == AgentStateForProductEnum.OutOfDate)
