@@ -316,8 +316,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
 
         /// <summary>
         /// The admin list counts as changed when its length differs, or when a stored entry has no
-        /// node with the same extension and checked state. The Zenvivio list is compared only by how
-        /// many entries are enabled.
+        /// node with the same extension and checked state. The Zenvivio list counts as changed when
+        /// its number of enabled entries differs, or when a stored entry has no matching node.
         /// </summary>
         private bool ExtensionsChanged()
         {
@@ -348,6 +348,14 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
             foreach (OnAccessExtensionsItemXmlData item in _currentPolicy.ActiveProtectionSettings.AdminKnownExtensions.List)
             {
                 if (adminExtensionsCol.Where(a => a.Extension == item.Extension && a.Enabled == item.Enabled).Count() == 0)
+                {
+                    return true;
+                }
+            }
+
+            foreach (OnAccessExtensionsItemXmlData item in _currentPolicy.ActiveProtectionSettings.ZenvivioKnownExtensions.List)
+            {
+                if (zenvivioExtensionsCol.Where(a => a.Extension == item.Extension && a.Enabled == item.Enabled).Count() == 0)
                 {
                     return true;
                 }
