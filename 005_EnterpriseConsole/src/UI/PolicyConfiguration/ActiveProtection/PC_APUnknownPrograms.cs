@@ -284,6 +284,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
         /// </summary>
         private void rbLow_CheckedChanged(object sender, EventArgs e)
         {
+            if (!rbLow.Checked)
+                return;
             foreach (MonitorSettingsXmlData monitor in _holdMonitorSettingsXmlData.List)
             {
                 monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.AllowWithoutNotify;
@@ -296,6 +298,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
         /// </summary>
         private void rbMedium_CheckedChanged(object sender, EventArgs e)
         {
+            if (!rbMedium.Checked)
+                return;
             foreach (MonitorSettingsXmlData monitor in _holdMonitorSettingsXmlData.List)
             {
                 if (monitor.Type != (int)ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile)
@@ -314,6 +318,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
         /// </summary>
         private void rbHigh_CheckedChanged(object sender, EventArgs e)
         {
+            if (!rbHigh.Checked)
+                return;
             foreach (MonitorSettingsXmlData monitor in _holdMonitorSettingsXmlData.List)
             {
                 monitor.ActionType = 2;
