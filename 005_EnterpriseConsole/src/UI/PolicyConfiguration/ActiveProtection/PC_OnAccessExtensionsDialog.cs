@@ -85,7 +85,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
             }
             foreach (OnAccessExtensionsItemXmlData existingItem in _localPolicy.ActiveProtectionSettings.AdminKnownExtensions.List)
             {
-                if (existingItem.Extension == txtExtension.Text)
+                if (!ReferenceEquals(existingItem, _onAccessExtensionsItemXmlData) && existingItem.Extension == txtExtension.Text)
                 {
                     XtraMessageBox.Show(this.Parent, StringResources.RES_PC_OnAccessExtenssionsDialog_FileExtensionInAdminList,
                                         StringResources.RES_PC_OnAccessExtenssionsDialog_DuplicateExtensionErrorLabel,
