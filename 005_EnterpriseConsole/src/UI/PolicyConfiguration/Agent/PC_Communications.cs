@@ -679,6 +679,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             0,
             0});
             this.txtAgentInactivityTimeoutInMinutes.Properties.NullValuePrompt = resources.GetString("txtAgentInactivityTimeoutInMinutes.Properties.NullValuePrompt");
+            this.txtAgentInactivityTimeoutInMinutes.EditValueChanging += new DevExpress.XtraEditors.Controls.ChangingEventHandler(this.txtAgentInactivityTimeoutInMinutes_EditValueChanging);
+            this.txtAgentInactivityTimeoutInMinutes.EditValueChanged += new System.EventHandler(this.txtAgentInactivityTimeoutInMinutes_EditValueChanged);
             // 
             // lblAgentInactivityTimeoutInMinutes
             // 
@@ -747,6 +749,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             this.txtPolicyServiceName.Properties.Mask.EditMask = resources.GetString("txtPolicyServiceName.Properties.Mask.EditMask");
             this.txtPolicyServiceName.Properties.MaxLength = 255;
             this.txtPolicyServiceName.Properties.NullValuePrompt = resources.GetString("txtPolicyServiceName.Properties.NullValuePrompt");
+            this.txtPolicyServiceName.Validating += new System.ComponentModel.CancelEventHandler(this.txtServiceName_Validating);
             // 
             // $this
             // 
