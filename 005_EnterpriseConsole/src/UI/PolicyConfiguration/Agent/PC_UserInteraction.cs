@@ -174,8 +174,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
                 cbEnableAPPU.Enabled = false;
             }
 
-            // On an agent policy the else branch below re-enables these boxes, so the icon-based
-            // enabling here only holds for server policies.
+            // On an agent policy the else branch below applies the same icon-based enabling to
+            // these boxes.
             if (!IsReadOnly)
             {
                 this.cbAllowUserToManageScanSchedule.Enabled = this.cbShowIcon.Checked;
@@ -224,21 +224,21 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             {
                 this.cbShowIcon.Text = StringResources.ShowTaskbarIcon;
                 this.cbAllowUserToOpenZENVIVIO.Visible = true;
-                this.cbAllowUserToOpenZENVIVIO.Enabled = true;
+                this.cbAllowUserToOpenZENVIVIO.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowManualScan.Visible = true;
-                this.cbAllowManualScan.Enabled = true;
+                this.cbAllowManualScan.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowAbortRunningScan.Visible = true;
-                this.cbAllowAbortRunningScan.Enabled = true;
+                this.cbAllowAbortRunningScan.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowManageScanHistory.Visible = true;
-                this.cbAllowManageScanHistory.Enabled = true;
+                this.cbAllowManageScanHistory.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowUserToDispositionUserManagedScans.Visible = true;
-                this.cbAllowUserToDispositionUserManagedScans.Enabled = true;
+                this.cbAllowUserToDispositionUserManagedScans.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowUserToManageQuarantine.Visible = true;
-                this.cbAllowUserToManageQuarantine.Enabled = true;
+                this.cbAllowUserToManageQuarantine.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowUserToManageScanSchedule.Visible = true;
-                this.cbAllowUserToManageScanSchedule.Enabled = true;
+                this.cbAllowUserToManageScanSchedule.Enabled = this.cbShowIcon.Checked;
                 this.cbAllowUserToManuallyAddKnownTraces.Visible = true;
-                this.cbAllowUserToManuallyAddKnownTraces.Enabled = true;
+                this.cbAllowUserToManuallyAddKnownTraces.Enabled = this.cbShowIcon.Checked;
                 this.cbHideARP.Visible = true;
                 this.cbHideARP.Enabled = true;
                 this.grpHideARP.Visible = true;
