@@ -133,9 +133,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AllowedThreats
             if (DialogResult.OK == confirmation)
             {
                 gvAllowedThreats.DeleteSelectedRows();
-                // The list is rebuilt from the rows left in the dataset after the deletion, so the
-                // grid and _currentPolicy agree before reloading.
-                _currentPolicy.AllowedThreats.List = new List<AllowedThreatXmlData>();
+                // The list is rebuilt from the rows left in the dataset after the deletion, plus the
+                // entries that are not shown in the grid, so the grid and _currentPolicy agree before reloading.
+                List<AllowedThreatXmlData> hiddenThreats = _currentPolicy.AllowedThreats.List.Where(a => SALC.GetThreatInfomationWithThreatID(a.ThreatId).ThreatID <= 0).ToList();
+                _currentPolicy.AllowedThreats.List = new List<AllowedThreatXmlData>(hiddenThreats);
                 foreach (System.Data.DataRow arow in allowedThreatsDataSet.Threats.Rows)
                 {
                      _currentPolicy.AllowedThreats.List.Add(new AllowedThreatXmlData(arow.Field<long>("ThreatID"), arow.Field<string>("ThreatName"), arow.Field<string>("Category")));
