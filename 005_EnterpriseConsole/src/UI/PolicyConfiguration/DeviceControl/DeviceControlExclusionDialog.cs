@@ -141,7 +141,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                     exclusionList.Add(new ActiveDirectoryEntity { SID = exclusionEntity.SID, Type = exclusionEntity.ImageIndex + 1, Name = exclusionEntity.Name });
                 }
             }
-            lbUserGroups.Refresh();
+            ((CurrencyManager)lbUserGroups.BindingContext[lbUserGroups.DataSource]).Refresh();
         
         }
 
@@ -285,6 +285,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
                     return;
                 }
 
+                if (_exclusion == null)
+                {
+                    _exclusion = new ExclusionXmlData();
+                }
+
                 // Test that name doesn't already exist
                 if (IsExclusionNameAlreadyUsed(_category, _exclusion.GUID, txtExclusionName.Text))
                 {
@@ -345,7 +350,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
         }
 
         /// <summary>
-        /// Entities are rebuilt from the list box items, and ImageIndex is not copied here.
+        /// Entities are rebuilt from the list box items, with ImageIndex copied from each item.
         /// </summary>
         private List<ExclusionEntity> GetExclusionEntities()
         {
@@ -353,7 +358,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
             for (int i = 0; i < lbUserGroups.ItemCount; i++)
             {
                 ActiveDirectoryEntity item = lbUserGroups.GetItemValue(i) as ActiveDirectoryEntity;
-                userExclusions.Add(new ExclusionEntity { Name = item.Name, SID = item.SID });
+                userExclusions.Add(new ExclusionEntity { Name = item.Name, SID = item.SID, ImageIndex = item.ImageIndex });
             }
             return userExclusions;
         }
