@@ -393,7 +393,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
 
                         if (deviceCategory.TypeAsEnum != DeviceTypeEnum.SXS_DEV_CAT_USER_DEFINED)
                         {
-                            tlDeviceCategories.FocusedNode.SetValue(tlcAccess, deviceCategory.AccessDescription);
+                            (tlDeviceCategories.FocusedNode.Level == 0 ? tlDeviceCategories.FocusedNode : tlDeviceCategories.FocusedNode.ParentNode).SetValue(tlcAccess, deviceCategory.AccessDescription);
                         }
                         // Exclusion rows sit at level 1 under their category, so the parent is
                         // used when an exclusion row has focus.
