@@ -133,7 +133,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.AdvancedFirewall
             base.SavePolicyValues();
 
             // save data
-            this._localPolicy.FirewallSettings.AdvancedFirewallSettings.ProcessProtectionSettings.UnknownInjectorAction = ((FirewallLookupValue)this.cboUnkownInjectorAction.SelectedItem).Value;
+            if (this.cboUnkownInjectorAction.SelectedItem != null)
+            {
+                this._localPolicy.FirewallSettings.AdvancedFirewallSettings.ProcessProtectionSettings.UnknownInjectorAction = ((FirewallLookupValue)this.cboUnkownInjectorAction.SelectedItem).Value;
+            }
             // Captured before the list is replaced, because the grid may be bound to this same
             // instance and the template rows are read from it afterwards.
             List<AllowedInjectorXmlData> previousInjectors = this._localPolicy.FirewallSettings.AdvancedFirewallSettings.ProcessProtectionSettings.AllowedInjectors.List;
@@ -189,7 +192,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.AdvancedFirewall
                 base.IsDirty();
 
                 // Check exception action
-                if (this._currentPolicy.FirewallSettings.AdvancedFirewallSettings.ProcessProtectionSettings.UnknownInjectorAction != ((FirewallLookupValue)this.cboUnkownInjectorAction.SelectedItem).Value)
+                if (this.cboUnkownInjectorAction.SelectedItem != null && this._currentPolicy.FirewallSettings.AdvancedFirewallSettings.ProcessProtectionSettings.UnknownInjectorAction != ((FirewallLookupValue)this.cboUnkownInjectorAction.SelectedItem).Value)
                 {
                     return true;
                 }
