@@ -34,7 +34,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 			{
 				// PortType is 0 for single, 1 for range. In single mode PortEnd stays -1, since
 				// the last port is read only in range mode.
-				return new PortXmlData { PortEnd = _lastPortNumber, PortStart = _firstPortNumber, PortType = this.rbSingle.Checked ? 0 : 1 };
+				return new PortXmlData { PortEnd = _lastPortNumber, PortStart = _firstPortNumber, PortType = this.rbRange.Checked ? 1 : 0 };
 			}
 		}
 		#endregion // Properties.
