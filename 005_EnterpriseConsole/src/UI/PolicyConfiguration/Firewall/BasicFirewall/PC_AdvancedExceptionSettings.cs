@@ -124,7 +124,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
             grdAdvancedExceptions.DataSource = _localPolicy.FirewallSettings.BasicFirewallSettings.FirewallExceptions.AdvancedExceptions.List;
             // The list keeps every non-template exception ahead of the template ones, so the scan
             // stops at the first entry with a template name. _nonTemplateCount ends as the index
-            // of the last own exception, which the move buttons use as their bound.
+            // of the last own exception, or -1 when there is none, which the move buttons use as
+            // their bound.
+            _nonTemplateCount = -1;
             for (int index = 0; index < _localPolicy.FirewallSettings.BasicFirewallSettings.FirewallExceptions.AdvancedExceptions.List.Count(); index++)
             {
                 //Store index of the last non-template exception
@@ -392,6 +394,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
         /// </summary>
         private void btnDelete_Click(object sender, EventArgs e)
         {
+            _nonTemplateCount -= gvAdvancedExceptions.SelectedRowsCount;
             gvAdvancedExceptions.DeleteSelectedRows();
             gvAdvancedExceptions.RefreshData();
             EnableControls();
