@@ -274,7 +274,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         private void cboTrustedInbound_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row)
+            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row && cboTrustedInbound.SelectedItem is FirewallLookupValue)
             {
                 row.TrustedInboundAction = ((FirewallLookupValue)cboTrustedInbound.SelectedItem).Value;
             }
@@ -286,7 +286,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         private void cboNotTrustedInbound_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row)
+            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row && cboNotTrustedInbound.SelectedItem is FirewallLookupValue)
             {
                 row.NotTrustedInboundAction = ((FirewallLookupValue)cboNotTrustedInbound.SelectedItem).Value;
             }
@@ -296,7 +296,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         private void cboTrustedOutbound_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row)
+            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row && cboTrustedOutbound.SelectedItem is FirewallLookupValue)
             {
                 row.TrustedOutboundAction = ((FirewallLookupValue)cboTrustedOutbound.SelectedItem).Value;
             }
@@ -306,7 +306,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
 
         private void cboNotTrustedOutbound_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row)
+            if (gvNetworkExceptions.GetFocusedRow() is NetworkExceptionXmlData row && cboNotTrustedOutbound.SelectedItem is FirewallLookupValue)
             {
                 row.NotTrustedOutboundAction = ((FirewallLookupValue)cboNotTrustedOutbound.SelectedItem).Value;
             }
