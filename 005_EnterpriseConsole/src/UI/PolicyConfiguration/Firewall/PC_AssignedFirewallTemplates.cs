@@ -220,6 +220,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall
             {
 
                 //Clean up.
+                lbSource.DataSource = null;
+                lbSource.DataSource = sourceList;
+                lbDestination.DataSource = null;
+                lbDestination.DataSource = destinationList;
                 EnableControls();
                 // EnableControls runs after the lists change, so the buttons reflect the new item
                 // counts. Both selections are then cleared and only the moved templates are
