@@ -51,8 +51,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
             // Only the local copy's port list is sorted and bound, so adds and removes edit
             // _localPolicy directly, while the checkboxes are loaded from _currentPolicy.
             _localPolicy.FirewallSettings.WebFilterSettings.MonitoredPorts.Sort();
-            // The list box is bound to the live list, so callers must Refresh it after changing
-            // the list.
+            // The list box is bound to the live list, so callers must refresh its binding after
+            // changing the list.
             listboxPorts.DataSource = _localPolicy.FirewallSettings.WebFilterSettings.MonitoredPorts;
             cbAllowConfigure.Checked = _currentPolicy.FirewallSettings.WebFilterSettings.AllowUsersToConfigure;
             
@@ -174,7 +174,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
                         // The list is re-sorted after every add so it stays in ascending order,
                         // matching the sort done on load.
                         _localPolicy.FirewallSettings.WebFilterSettings.MonitoredPorts.Sort();
-                        this.listboxPorts.Refresh();
+                        ((CurrencyManager)this.listboxPorts.BindingContext[this.listboxPorts.DataSource]).Refresh();
                     }
                 }
             }
@@ -214,7 +214,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
                         break;
                     default:
                         _localPolicy.FirewallSettings.WebFilterSettings.MonitoredPorts.Remove(selectedPort);
-                        this.listboxPorts.Refresh();
+                        ((CurrencyManager)this.listboxPorts.BindingContext[this.listboxPorts.DataSource]).Refresh();
                         break;
                 }
             }
