@@ -229,9 +229,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration
 
         public void UpdateSiteStatus(object sender, ConnectionStateChangedEventArgs e)
         {
-            // Only a transition into Disconnected reloads site data, which clears the policy list.
+            // A transition into Disconnected reloads site data, which clears the policy list. Once
+            // the site is connected again with an empty list, site data is reloaded to refill it.
             // Any other change just refreshes the enabled state.
-            if ((e.ConnectionState == SiteConnectionStateEnum.Disconnected) && (e.OldConnectionState != SiteConnectionStateEnum.Disconnected))
+            if (((e.ConnectionState == SiteConnectionStateEnum.Disconnected) && (e.OldConnectionState != SiteConnectionStateEnum.Disconnected))
+                || (_currentSALC.IsConnected && cboPolicies.Properties.Items.Count == 0))
                 LoadSiteData();
             else
                 EnableControls();
@@ -1163,6 +1165,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration
         {
             Application.Idle -= new EventHandler(Application_Idle);
             Application.RemoveMessageFilter(_msgFilter);
+            _currentSALC.ConnectionStateChanged -= new ConnectionStateChangedEventHandler(OnConnectionStateChanged);
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
