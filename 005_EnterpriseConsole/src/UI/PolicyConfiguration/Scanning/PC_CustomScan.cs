@@ -558,6 +558,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 		private void txtStartTime_Properties_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
 		{
 			var scan = GetScanFromLocalPolicy();
+			string previousStartTime = scan.StartTime;
 			// The typed time is written to the scan first, so the conflict check and the fallback
 			// below can read it.
 			scan.StartTime = ((DateTime)e.Value).TimeOfDay.ToString();
@@ -575,13 +576,15 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 			if (DateTime.Parse(e.Value.ToString()) > txtStopTime.Time)
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show(this, StringResources.RES_Scan_InvalidStartTime, StringResources.RES_Warning, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-				// The start time is restored from the saved policy's copy of this scan, taking
-				// hours and minutes from "HH:mm:ss".
-				string[] parts = existingScanFromCurrentPolicy.StartTime.Split(':');
+				// The start time is restored from the saved policy's copy of this scan, or from its
+				// previous value when it is not saved yet, taking hours and minutes from "HH:mm:ss".
+				string[] parts = (existingScanFromCurrentPolicy != null ? existingScanFromCurrentPolicy.StartTime : previousStartTime).Split(':');
 				e.Value = DateTime.Today.AddHours(int.Parse(parts[0])).AddMinutes(int.Parse(parts[1]));
 				e.Handled = true;
 			}
-			if (ScheduledTimesConflict())
+			if (ScheduledTimesConflict(ScanTypesEnum.CustomScan, SelectedScan.ScanName, DateTime.Parse(e.Value.ToString()),
+				cbEnableMon.Checked, cbEnableTue.Checked, cbEnableWed.Checked, cbEnableThu.Checked, cbEnableFri.Checked,
+				cbEnableSat.Checked, cbEnableSun.Checked))
 			{
 				ShowScheduleConflictWarning((PolicyTypeEnum)_currentPolicy.PolicyType);
 
@@ -622,11 +625,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 		private void txtStopTime_Properties_ParseEditValue(object sender, DevExpress.XtraEditors.Controls.ConvertEditValueEventArgs e)
 		{
 			// A stop time earlier than the start time is replaced with the stop time from the
-			// saved policy.
+			// saved policy, or the scan's current stop time when it is not saved yet.
 			if (DateTime.Parse(e.Value.ToString()) < txtStartTime.Time)
 			{
 				DevExpress.XtraEditors.XtraMessageBox.Show(this, StringResources.RES_Scan_InvalidEndTime, StringResources.RES_Warning, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
-				string[] parts = _currentPolicy.ScanSchedules.CustomScans.List.Where(s => s.ScanName == SelectedScan.ScanName).FirstOrDefault().StopTime.Split(':');
+				string[] parts = (_currentPolicy.ScanSchedules.CustomScans.List.Where(s => s.ScanName == SelectedScan.ScanName).FirstOrDefault() ?? SelectedScan).StopTime.Split(':');
 				e.Value = DateTime.Today.AddHours(int.Parse(parts[0])).AddMinutes(int.Parse(parts[1]));
 				e.Handled = true;
 			}
