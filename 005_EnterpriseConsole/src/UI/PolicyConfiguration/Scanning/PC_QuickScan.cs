@@ -405,7 +405,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 
             // On a schedule clash, the value goes back to the session's edited start if there is
             // one. Otherwise it goes back to the saved start.
-            if (ScheduledTimesConflict())
+            if (ScheduledTimesConflict(ScanTypesEnum.QuickScan, Utility.GetEnumDescription(ScanTypesEnum.QuickScan), DateTime.Parse(e.Value.ToString()),
+                cbEnableMon.Checked, cbEnableTue.Checked, cbEnableWed.Checked, cbEnableThu.Checked, cbEnableFri.Checked,
+                cbEnableSat.Checked, cbEnableSun.Checked))
             {
                 ShowScheduleConflictWarning((PolicyTypeEnum)_currentPolicy.PolicyType);
                 if (_localPolicy.ScanSchedules.QuickScan.StartTime != _currentPolicy.ScanSchedules.QuickScan.StartTime)
