@@ -63,6 +63,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             tlThreatCategories.FocusedNodeChanged -= tlThreatCategories_FocusedNodeChanged;
 
             var oldNode = tlThreatCategories.FocusedNode;
+            var oldTag = oldNode != null ? oldNode.Tag as ThreatActionXmlData : null;
+            var oldLevel = oldNode != null ? oldNode.Level : -1;
             tlThreatCategories.Nodes.Clear();
 
             var defaultAction = _localPolicy.ThreatActions.List
@@ -94,7 +96,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             tlThreatCategories.ExpandAll();
             // The earlier focus is kept only while the policy type stays the same. After a switch
             // between Windows and Mac, focus goes to the default node.
-            tlThreatCategories.FocusedNode = GetFocusedNode(oldNode, tlThreatCategories.Nodes.FirstNode);
+            tlThreatCategories.FocusedNode = GetFocusedNode(FindMatchingNode(tlThreatCategories.Nodes, oldTag, oldLevel), tlThreatCategories.Nodes.FirstNode);
             SetRadioButtonAndDescription(tlThreatCategories.FocusedNode);
 
             tlThreatCategories.FocusedNodeChanged += tlThreatCategories_FocusedNodeChanged;
@@ -110,6 +112,31 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             previousSelectedPolicyType = this.currentPolicyType;
             
             return focusedNode;
+        }
+
+        private TreeListNode FindMatchingNode(TreeListNodes nodes, ThreatActionXmlData tag, int level)
+        {
+            if (tag == null)
+            {
+                return null;
+            }
+
+            foreach (TreeListNode node in nodes)
+            {
+                var data = node.Tag as ThreatActionXmlData;
+                if (data != null && node.Level == level && data.IsThreatType == tag.IsThreatType && data.ThreatCategoryID == tag.ThreatCategoryID)
+                {
+                    return node;
+                }
+
+                var found = FindMatchingNode(node.Nodes, tag, level);
+                if (found != null)
+                {
+                    return found;
+                }
+            }
+
+            return null;
         }
 
         private void PopulateCategories(TreeListNode defaultNode, PolicyTypeEnum policyType)
@@ -428,10 +455,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
             var category = (ThreatActionXmlData)node.Tag;
             categories.Add(category);
             
-            // For a threat type, every category SALC lists for it is added as well. These are
-            // lookup keys carrying only ID, type flag and name, and they are never shown in the
-            // tree.
-            if (category.IsThreatType) {
+            // For a threat type, every category SALC lists for it is added as well, unless its
+            // categories are shown under it and the cascade was declined. These are lookup keys
+            // carrying only ID, type flag and name.
+            if (category.IsThreatType && (applyToSubCategories || !node.HasChildren)) {
                 var subCategories = this.SALC.GetThreatCategories(category.ThreatCategoryID);
                 foreach (var subCategory in subCategories) {
                     categories.Add(new ThreatActionXmlData {
