@@ -425,6 +425,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 
         private void cmbAgentType_SelectedValueChanged(object sender, EventArgs e)
         {
+            PopulateAgentLanguages();
             UpdateAgentPackageName();
         }
 
