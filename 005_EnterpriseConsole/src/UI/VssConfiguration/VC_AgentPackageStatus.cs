@@ -243,20 +243,20 @@ namespace Enterprise.Console.UI.VssConfiguration
 					{
 							case Arsenal.Data.VssSubSystemStatusEnum.Unknown:
 								status = VC_PostInstallWizardTask.TaskStatus.NotStarted;
-								this.btnRetryDefinitionDownload.Visible = false;
-								this.btnRetryDefinitionDownload.Enabled = false;
+								this.btnRetryDefinitionDownload.SetPropertyThreadSafe(() => this.btnRetryDefinitionDownload.Visible, false);
+								this.btnRetryDefinitionDownload.SetPropertyThreadSafe(() => this.btnRetryDefinitionDownload.Enabled, false);
 							break;
 							case Arsenal.Data.VssSubSystemStatusEnum.InProgress:
 								status = VC_PostInstallWizardTask.TaskStatus.Running;
-								this.btnRetryDefinitionDownload.Visible = false;
-								this.btnRetryDefinitionDownload.Enabled = false;
+								this.btnRetryDefinitionDownload.SetPropertyThreadSafe(() => this.btnRetryDefinitionDownload.Visible, false);
+								this.btnRetryDefinitionDownload.SetPropertyThreadSafe(() => this.btnRetryDefinitionDownload.Enabled, false);
 							break;
 							case Arsenal.Data.VssSubSystemStatusEnum.ComponentUpdateRequired:
 							case Arsenal.Data.VssSubSystemStatusEnum.Error:
 							case Arsenal.Data.VssSubSystemStatusEnum.Idle:
 								status = VC_PostInstallWizardTask.TaskStatus.Error;
-								this.btnRetryDefinitionDownload.Visible = true;
-								this.btnRetryDefinitionDownload.Enabled = true;
+								this.btnRetryDefinitionDownload.SetPropertyThreadSafe(() => this.btnRetryDefinitionDownload.Visible, true);
+								this.btnRetryDefinitionDownload.SetPropertyThreadSafe(() => this.btnRetryDefinitionDownload.Enabled, true);
 							break;
 							default:
 								break;
@@ -303,20 +303,20 @@ namespace Enterprise.Console.UI.VssConfiguration
 					{
 						case Arsenal.Data.VssSubSystemStatusEnum.Unknown:
 							status = VC_PostInstallWizardTask.TaskStatus.NotStarted;
-							this.btnRetryAgentDownload.Visible = false;
-							this.btnRetryAgentDownload.Enabled = false;
+							this.btnRetryAgentDownload.SetPropertyThreadSafe(() => this.btnRetryAgentDownload.Visible, false);
+							this.btnRetryAgentDownload.SetPropertyThreadSafe(() => this.btnRetryAgentDownload.Enabled, false);
 							break;
 						case Arsenal.Data.VssSubSystemStatusEnum.InProgress:
 							status = VC_PostInstallWizardTask.TaskStatus.Running;
-							this.btnRetryAgentDownload.Visible = false;
-							this.btnRetryAgentDownload.Enabled = false;
+							this.btnRetryAgentDownload.SetPropertyThreadSafe(() => this.btnRetryAgentDownload.Visible, false);
+							this.btnRetryAgentDownload.SetPropertyThreadSafe(() => this.btnRetryAgentDownload.Enabled, false);
 							break;
 						case Arsenal.Data.VssSubSystemStatusEnum.ComponentUpdateRequired:
 						case Arsenal.Data.VssSubSystemStatusEnum.Error:
 						case Arsenal.Data.VssSubSystemStatusEnum.Idle:
 							status = VC_PostInstallWizardTask.TaskStatus.Error;
-							this.btnRetryAgentDownload.Visible = true;
-							this.btnRetryAgentDownload.Enabled = true;
+							this.btnRetryAgentDownload.SetPropertyThreadSafe(() => this.btnRetryAgentDownload.Visible, true);
+							this.btnRetryAgentDownload.SetPropertyThreadSafe(() => this.btnRetryAgentDownload.Enabled, true);
 							break;
 						default:
 							break;
