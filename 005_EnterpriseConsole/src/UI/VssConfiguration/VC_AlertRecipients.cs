@@ -64,9 +64,10 @@ namespace Enterprise.Console.UI.VssConfiguration
         public override void LoadConfigValues()
         {
             this.EmailAddressesOnUI = LoadToAddressesFromRegistry();
+            this.EmailAddressesInConfig = this.EmailAddressesOnUI;
 
-            // Joins what the getter returns, so blank entries are already gone.
-            this.txtAlertEmailAddress.Text = string.Join(",", this.EmailAddressesOnUI.ToArray());
+            // The sender box shows the configured sender address.
+            this.txtAlertEmailAddress.Text = _localConfig.EmailServerParameters.FromAddress;
         }
 
         /// <summary>
