@@ -57,8 +57,9 @@ namespace Enterprise.Console.UI.VssConfiguration
             if (_localConfig.DiscoverySettings.Domains.Count == 0)
             {
                 // Only subscribes when no domains are known yet, so the page can fill the tree
-                // once the server config arrives. The handler is never removed, and each load with
-                // an empty list adds another subscription.
+                // once the server config arrives. At most one subscription is kept; it is removed
+                // on dispose.
+                _salc.VssConfigChanged -= OnVssConfigChanged;
                 _salc.VssConfigChanged += OnVssConfigChanged;
             }
 
@@ -159,6 +160,10 @@ namespace Enterprise.Console.UI.VssConfiguration
         {
             if (disposing)
             {
+                if (_salc != null)
+                {
+                    _salc.VssConfigChanged -= OnVssConfigChanged;
+                }
                 if (components != null)
                 {
                     components.Dispose();
