@@ -520,7 +520,7 @@ namespace Enterprise.Console.UI.VssConfiguration
                     VssConfig vssConfig = SALC.VssConfig;
                     if (vssConfig != null)
                     {
-                        this._localConfig = vssConfig;
+                        this._localConfig = vssConfig.Clone();
 
                         foreach (var ctrl in sccConfigurationPages.Panel2.Controls)
                         {
@@ -616,6 +616,9 @@ namespace Enterprise.Console.UI.VssConfiguration
             Application.Idle -= new EventHandler(Application_Idle);
 
             Application.RemoveMessageFilter(_msgFilter);
+
+            SiteAccessLayerClientCache.ConnectionStateChangedGlobal -=
+                new ConnectionStateChangedGlobalEventHandler(UpdateSitePropertiesDialogNodes);
         }
 
         private void btnHelp_Click(object sender, EventArgs e)
