@@ -46,16 +46,18 @@ namespace Enterprise.ReportViewer
             get { return _hideDateRangeAndReportName; }
             set
             {
+                bool shift = _hideDateRangeAndReportName != value;
                 _hideDateRangeAndReportName = value;
                 SetDateRangeVisibility();
                 lblReportName.Visible = !_hideDateRangeAndReportName;
 
                 // Move everything up.
+                if (shift)
                 foreach (Control c in Controls)
                 {
-                    // Shifts every child control up by 52 pixels. AdjustLocation applies the same
-                    // offset to locations that come from a layout.
-                    c.Location = new Point(c.Location.X, c.Location.Y + NEGATIVE_Y_OFFSET);
+                    // Shifts every child control up by 52 pixels when hiding, and back down when
+                    // showing. AdjustLocation applies the same offset to locations that come from a layout.
+                    c.Location = new Point(c.Location.X, c.Location.Y + (value ? NEGATIVE_Y_OFFSET : -NEGATIVE_Y_OFFSET));
                 }
             }
         }
@@ -542,9 +544,10 @@ namespace Enterprise.ReportViewer
 			{
 				reportCriteria.Sites = new List<SiteCriteria>(); // start out with empty site list, we add site criteria if the site
 				reportCriteria.AgentGuids = new List<string>();
-				// Written to _currentReportCriteria, not to the clone, so that SetReportCriteria
+				// Written to _currentReportCriteria as well as to the clone, so that SetReportCriteria
 				// can later restore the fully checked tree from it.
 				_currentReportCriteria.DisplayAllSites = tlSitesPoliciesAgents.Nodes.FirstNode.CheckState == CheckState.Checked;
+				reportCriteria.DisplayAllSites = _currentReportCriteria.DisplayAllSites;
 				// "All sites" is stored only when the root is checked and the Android, Mac and
 				// Hyper-V policy types are all shown. If any type is hidden, a checked root does
 				// not cover those hidden policies, so the selection is listed explicitly instead.
@@ -776,7 +779,7 @@ namespace Enterprise.ReportViewer
 					CheckNode(tl.Nodes.FirstNode);
 				}
 			}
-			else
+			else if (tl.Nodes.FirstNode != null)
 			{
 				// Check only those nodes that we have for each site, policy type, policy and agent(s).
 				UnCheckNode(tl.Nodes.FirstNode);
@@ -841,7 +844,7 @@ namespace Enterprise.ReportViewer
 			}
 
             // Manufacturer Product
-            if (_currentScreenLayout.ManufacturerProduct.IsVisible)
+            if (_currentScreenLayout.ManufacturerProduct.IsVisible && tlManufacturerProduct.Nodes.FirstNode != null)
             {
                 if (_currentReportCriteria.AllManufacturerProducts)
                 {
