@@ -23,6 +23,7 @@ namespace Enterprise.ReportViewer
         private ScheduledReport _currentReportData = null;
         private ScheduledReport _localReportData = null;
         private MyMessageFilter _msgFilter = null;
+        private bool _retryCancelled = false;
 
         public bool UpdateApplyEnabledNeeded { get; set; }
         public SiteAccessLayerClient SALC { get; set; }
@@ -113,6 +114,7 @@ namespace Enterprise.ReportViewer
                 {
                     Logger.Instance.Error(ex, @"Failed to load reporting database to configure scheduled reports.");
                     PromptUserToRetryDBConnection();
+                    retry = !_retryCancelled;
                 }
             }
             EnableControls();
@@ -148,6 +150,7 @@ namespace Enterprise.ReportViewer
                 {
                     Logger.Instance.Error(ex, @"Failed to load scheduled report from database.");
                     PromptUserToRetryDBConnection();
+                    retry = !_retryCancelled;
                 }
             }
 
@@ -333,7 +336,8 @@ namespace Enterprise.ReportViewer
         /// </summary>
         private void PromptUserToRetryDBConnection()
         {
-            if (DialogResult.Cancel == XtraMessageBox.Show(StringResources.RES_ReportScheduler_ReportDBUnavailableMessage, StringResources.RES_Error, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error))
+            _retryCancelled = DialogResult.Cancel == XtraMessageBox.Show(StringResources.RES_ReportScheduler_ReportDBUnavailableMessage, StringResources.RES_Error, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
+            if (_retryCancelled)
             {
                 Close();
             }
@@ -363,6 +367,7 @@ namespace Enterprise.ReportViewer
                 catch
                 {
                     PromptUserToRetryDBConnection();
+                    retry = !_retryCancelled;
                 }
             }
         }
@@ -385,6 +390,7 @@ namespace Enterprise.ReportViewer
                     catch
                     {
                         PromptUserToRetryDBConnection();
+                        retry = !_retryCancelled;
                     }
                 }
             }
@@ -422,6 +428,7 @@ namespace Enterprise.ReportViewer
                     catch
                     {
                         PromptUserToRetryDBConnection();
+                        retry = !_retryCancelled;
                     }
                 }
             }
@@ -457,6 +464,7 @@ namespace Enterprise.ReportViewer
                             // stored.
                             if (SaveScheduledReport(true))
                             {
+                                if (tlScheduledReports.FocusedNode.Tag == null) UpdateNodeData();
                                 ScheduledReport sr = tlScheduledReports.FocusedNode.Tag as ScheduledReport;
                                 if (sr != null)
                                 {
@@ -488,6 +496,7 @@ namespace Enterprise.ReportViewer
                         catch
                         {
                             PromptUserToRetryDBConnection();
+                            retry = !_retryCancelled;
                         }
                     }
                 }
@@ -505,6 +514,7 @@ namespace Enterprise.ReportViewer
                     {
                         if (SaveScheduledReport(true))
                         {
+                            if (tlScheduledReports.FocusedNode.Tag == null) UpdateNodeData();
                             using (CopyReportDialog crd = new CopyReportDialog((ScheduledReport)tlScheduledReports.FocusedNode.Tag))
                             {
                                 if (crd.ShowDialog() == DialogResult.OK)
@@ -519,6 +529,7 @@ namespace Enterprise.ReportViewer
                     catch
                     {
                         PromptUserToRetryDBConnection();
+                        retry = !_retryCancelled;
                     }
                 }
             }
@@ -528,16 +539,33 @@ namespace Enterprise.ReportViewer
         {
             if (tlScheduledReports.FocusedNode != null)
             {
-                if (SaveScheduledReport(true))
+                bool retry = true;
+                while (retry)
                 {
-                    // The delete is repeated for as long as it returns false, with the user asked
-                    // each time to retry or close.
-                    while (!SALC.DeleteScheduledReport(((ScheduledReport)tlScheduledReports.FocusedNode.Tag).ScheduledReportGuid))
+                    try
+                    {
+                        if (SaveScheduledReport(true))
+                        {
+                            if (tlScheduledReports.FocusedNode.Tag == null) UpdateNodeData();
+                            // The delete is repeated for as long as it returns false, with the user asked
+                            // each time to retry or close.
+                            bool deleted = true;
+                            while (!SALC.DeleteScheduledReport(((ScheduledReport)tlScheduledReports.FocusedNode.Tag).ScheduledReportGuid))
+                            {
+                                PromptUserToRetryDBConnection();
+                                if (_retryCancelled) { deleted = false; break; }
+                            }
+                            // The node is removed only after the database delete succeeds.
+                            if (deleted)
+                                tlScheduledReports.Nodes.Remove(tlScheduledReports.FocusedNode);
+                        }
+                        retry = false;
+                    }
+                    catch
                     {
                         PromptUserToRetryDBConnection();
+                        retry = !_retryCancelled;
                     }
-                    // The node is removed only after the database delete succeeds.
-                    tlScheduledReports.Nodes.Remove(tlScheduledReports.FocusedNode);
                 }
                 EnableControls();
             }
