@@ -131,7 +131,7 @@ namespace Enterprise.ReportViewer
             {
                 // After items leave the source list, its selected index can point past the end. In
                 // that case the selection goes to the new last item.
-                if (lbSource.SelectedIndex > (sourceList.Count - 1))
+                if ((sourceList != null) && (lbSource.SelectedIndex > (sourceList.Count - 1)))
                 {
                     lbSource.UnSelectAll();
                     lbSource.SetSelected(sourceList.Count - 1, true);
@@ -181,7 +181,7 @@ namespace Enterprise.ReportViewer
 
         private void btnDesc_Click(object sender, EventArgs e)
         {
-            if (_selectedColumns.Count > 0)
+            if ((_selectedColumns != null) && (_selectedColumns.Count > 0))
             {
                 foreach (int index in lstSelectedColumns.SelectedIndices)
                 {
@@ -199,7 +199,7 @@ namespace Enterprise.ReportViewer
 
         private void btnAsc_Click(object sender, EventArgs e)
         {
-            if (_selectedColumns.Count > 0)
+            if ((_selectedColumns != null) && (_selectedColumns.Count > 0))
             {
                 foreach (int index in lstSelectedColumns.SelectedIndices)
                 {
