@@ -88,7 +88,9 @@ namespace AgentCommunicationLibrary
     /// </summary>
     public class AgentCommunicationService : IAgentCommunicationService
     {
+        [ThreadStatic]
         static TcpClientChannel _tcpChannel;
+        [ThreadStatic]
         static IAgentRpcMethods _RemoteInterface;
 
         static void ActivateChannel()
@@ -179,10 +181,10 @@ namespace AgentCommunicationLibrary
         {
             PolicyXml = "testing";
             ActivateChannel();
-            _RemoteInterface.VpeGetPolicy(AgentGuid, Digest, out PolicyXml);
+            int result = _RemoteInterface.VpeGetPolicy(AgentGuid, Digest, out PolicyXml);
             CloseChannel();
 
-            return 0;
+            return result;
         }
 
         public int VpeGetPackageIndex(string AgentGuid, int ProductCode, int RequestorVersion, char PackageType, string LanguageCode, int ArchitectureCode, bool AgentBetaFlag, bool DefsBetaFlag, out string PackageIndex)
