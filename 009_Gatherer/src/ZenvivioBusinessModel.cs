@@ -104,8 +104,8 @@ namespace Gatherer
                 if (!String.IsNullOrEmpty(_landetroBrandingString))
                 {
                     // GetVolatileDataRepo returns the path with no trailing separator, so the
-                    // branding string must supply its own separator here.
-                    path = String.Format(@"{0}{1}ZENVIVIO Business\ConfigFiles", GetVolatileDataRepo(), _landetroBrandingString);
+                    // parts are joined with Path.Combine.
+                    path = Path.Combine(GetVolatileDataRepo(), _landetroBrandingString + @"ZENVIVIO Business\ConfigFiles");
                 }
                 else
                 {
