@@ -111,13 +111,12 @@ namespace Enterprise.MSSQL
             }
             catch (SqlException ex)
             {
-                // SQL Server error 18456 is a login failure. Only the trace message masks the
-                // password.
+                // SQL Server error 18456 is a login failure. Both messages mask the password.
                 if (ex.Number == 18456)
                 {
                     errorMessage = String.Format(StringResources.MSSQL_Manager_InvalidCredentialsMessage,
                         connectionData.UserID,
-                        connectionData.PasswordClearText);
+                        "********");
                     Logger.Instance.Trace(String.Format(StringResources.MSSQL_Manager_InvalidCredentialsMessage,
                         connectionData.UserID, "********") + " " + ex.Message);
                     return DBTestCreateEnum.InvalidCredentials;
