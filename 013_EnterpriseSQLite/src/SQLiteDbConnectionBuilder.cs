@@ -124,13 +124,19 @@ namespace Enterprise.SQLite
         /// <returns>Formatted SQL string.</returns>
         public string FormatSQLString(string sqlString)
         {
-            // The whole text is upper-cased first, so quoted string literals change case too, and
-            // the later replacements match only upper-case tokens. For example "select isnull(a,0)
-            // from zenvivio.t" becomes "SELECT IFNULL(A,0) FROM T".
-            return sqlString.ToUpper().
-                Replace("ZENVIVIO.", string.Empty).
-                Replace("ISNULL(", "IFNULL(").
-                Replace("SUBSTRING(", "SUBSTR(");
+            // The text outside single-quoted string literals is upper-cased first, and the later
+            // replacements match only upper-case tokens there; literals are kept as written. For
+            // example "select isnull(a,0) from zenvivio.t" becomes "SELECT IFNULL(A,0) FROM T".
+            string[] parts = sqlString.Split('\'');
+            for (int i = 0; i < parts.Length; i += 2)
+            {
+                parts[i] = parts[i].ToUpper().
+                    Replace("ZENVIVIO.", string.Empty).
+                    Replace("ISNULL(", "IFNULL(").
+                    Replace("SUBSTRING(", "SUBSTR(");
+            }
+
+            return string.Join("'", parts);
         }
 
         /// <summary>
