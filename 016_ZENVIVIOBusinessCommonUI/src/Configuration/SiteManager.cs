@@ -288,6 +288,7 @@ namespace ZENVIVIO.Business.CommonUI.Configuration
                     // The last held item is flushed at the end of the pass.
                     newSites.Add(newSite);
                     _siteConnectionStrings = newSites;
+                    SaveNode(tlSites.FocusedNode);
 
                     PopulateSiteList();
                 }
@@ -339,6 +340,7 @@ namespace ZENVIVIO.Business.CommonUI.Configuration
                         newSites.Add(newSite);
 
                     _siteConnectionStrings = newSites;
+                    SaveNode(tlSites.FocusedNode);
 
                     PopulateSiteList();
                 }
