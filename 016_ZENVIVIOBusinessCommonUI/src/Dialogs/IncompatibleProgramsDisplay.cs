@@ -146,6 +146,10 @@ namespace ZENVIVIO.Business.CommonUI.Dialogs
             {
                 DoNotShow = true;
             }
+            else
+            {
+                DoNotShow = false;
+            }
         }
 
         private void lblExplanation_MouseDown(object sender, MouseEventArgs e)
