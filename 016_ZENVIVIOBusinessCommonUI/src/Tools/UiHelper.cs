@@ -124,9 +124,8 @@ namespace ZENVIVIO.Business.CommonUI.Tools
                 case GridStringId.CustomizationCaption:
                     return StringResources.CustomizationCaption;
                 default:
-                    // Any other id falls back to its enum name, so the user sees identifiers such
-                    // as MenuFooterSum as plain text instead of the grid's built-in wording.
-                    return gridStringId.ToString();
+                    // Any other id falls back to the grid's built-in wording.
+                    return base.GetLocalizedString(gridStringId);
             }
         }
     }
