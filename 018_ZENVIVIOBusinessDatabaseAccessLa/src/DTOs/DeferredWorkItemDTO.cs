@@ -75,7 +75,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs
 
         public override string PrimaryKeyField
         {
-            get { return "DEFERREDWORKITEMTYPEID"; }
+            get { return "DEFERREDWORKITEMID"; }
         }
     }
 }
