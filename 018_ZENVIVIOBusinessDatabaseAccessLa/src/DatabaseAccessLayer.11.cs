@@ -150,10 +150,10 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     catch (Exception ex)
                     {
                         Logger.Instance.Error(ex, "Failed to commit transaction during purging records.");
-                        // The exception is logged and swallowed after rollback. The counters below
-                        // then still show rows touched by statements that ran before the failure,
-                        // although none of those deletions persist.
+                        // The exception is logged and swallowed after rollback, and false is
+                        // returned so the caller stops instead of reselecting the same GUIDs.
                         transaction.Rollback();
+                        return false;
                     }
                     Logger.Instance.Verbose("Purged {0} rows from ZENVIVIO.APEVENT.", apEventDeleted);
                     Logger.Instance.Verbose("Purged {0} rows from ZENVIVIO.HIPS_STATS.", hipsStatsDeleted);
@@ -190,8 +190,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
             }
 
             // A full chunk means more rows may remain, so the caller should call again. A short or
-            // empty chunk ends the loop. This depends only on the GUID count, not on whether the
-            // transaction committed.
+            // empty chunk ends the loop. A failed transaction has already returned false above.
             return (numberOfGuidsToDelete >= chunkSizeToPurge);
         }
 
@@ -207,9 +206,9 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         public void FillAgentQuarantineThreats(string AgentGuid, ref AgentQuarantinedThreats agentQuarantinedThreats, string LanguageCode)
         {
             // The language code is spliced into column names, not bound as a parameter, so only
-            // letters, digits and underscore are kept. Null becomes empty. Example: "de-DE"
+            // letters, digits and underscore are kept. Null or empty becomes "EN". Example: "de-DE"
             // becomes "deDE", so TYPEDESC_EN is read as TYPEDESC_deDE.
-            LanguageCode = new string((LanguageCode ?? string.Empty).Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
+            LanguageCode = SanitizeLanguageCode(LanguageCode);
             using (this.ConnectionBuilder.CreateImpersonator())
             {
                 using (IDbConnection connection = this.ConnectionBuilder.BuildConnection())
@@ -310,7 +309,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
         /// </summary>
         public List<QuarantinedThreatDAO> GetQuarantinedThreats(string PolicyGuid, string LanguageCode)
         {
-            LanguageCode = new string((LanguageCode ?? string.Empty).Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
+            LanguageCode = SanitizeLanguageCode(LanguageCode);
             using (this.ConnectionBuilder.CreateImpersonator())
             {
                 List<QuarantinedThreatDAO> quarantinedThreats = new List<QuarantinedThreatDAO>();
