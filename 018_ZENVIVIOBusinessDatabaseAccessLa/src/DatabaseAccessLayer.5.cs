@@ -51,7 +51,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			{
 				// The language code is pasted into column names, so it is limited to word
 				// characters. Anything else falls back to "EN".
-				if (LanguageCode != null && !Regex.IsMatch(LanguageCode, @"^\w*$"))
+				if (string.IsNullOrEmpty(LanguageCode) || !Regex.IsMatch(LanguageCode, @"^\w+$"))
 					LanguageCode = "EN";
 
 				var header = @"SELECT
@@ -164,7 +164,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			using(ConnectionBuilder.CreateImpersonator())
 			using (IDbConnection conn = ConnectionBuilder.BuildConnection())
 			{
-				if (LanguageCode != null && !Regex.IsMatch(LanguageCode, @"^\w*$"))
+				if (string.IsNullOrEmpty(LanguageCode) || !Regex.IsMatch(LanguageCode, @"^\w+$"))
 					LanguageCode = "EN";
 
 				var header = @"SELECT
