@@ -168,7 +168,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // criteria clauses inserted above. Column and table names containing "_EN" for
                     // other reasons would be rewritten too.
                     formatSQL = formatSQL.Replace("_EN", "_" + LanguageCode);
-                    formatSQL = formatSQL.Replace("ORDER BY StatisticsDate DESC, PolicyName ASC", criteria.GetOrderByClause());
+                    formatSQL = formatSQL.Replace("ORDER BY StatisticsDate DESC, P.POLICYNAME_" + LanguageCode + " ASC", criteria.GetOrderByClause());
 
                     using (IDbCommand dbCommand = dbConnection.CreateCommand())
                     {
@@ -515,7 +515,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
                     // Replace is case-sensitive, so this search text must match the casing used in
                     // the query to take effect.
-                    formatSQL = formatSQL.Replace("ORDER BY COUNT(FT.ThreatId) DESC, MAX(AE.ScanAt) DESC", criteria.GetOrderByClause());
+                    formatSQL = formatSQL.Replace("ORDER BY COUNT(FT.THREATID) DESC, MAX(AE.SCANAT) DESC", criteria.GetOrderByClause());
                     formatSQL = formatSQL.Replace("_EN", "_" + LanguageCode);
 
                     using (IDbCommand dbCommand = dbConnection.CreateCommand())
