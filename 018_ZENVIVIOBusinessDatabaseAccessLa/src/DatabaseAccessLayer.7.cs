@@ -81,11 +81,11 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
                     // filter applies, it stays in place and matches every row.
                     if (whereClause.Length > 0)
                         selectCommand = selectCommand.Replace("1=1", whereClause);
-                    selectCommand = selectCommand.Replace("ORDER BY ThreatSeverityDesc ASC, COUNT(ThreatID) DESC, ThreatName ASC",
+                    selectCommand = selectCommand.Replace("ORDER BY ThreatSeverityDesc ASC, COUNT(FT.ThreatID) DESC, ThreatName ASC",
                         criteria.GetOrderByClause());
                     // The language code is put straight into column names, so anything that is not
                     // purely letters or digits falls back to the English columns.
-                    if (languageCode != null && !languageCode.All(char.IsLetterOrDigit))
+                    if (string.IsNullOrEmpty(languageCode) || !languageCode.All(char.IsLetterOrDigit))
                         languageCode = "EN";
                     // Every "_EN" in the text is rewritten, including the GROUP BY columns. This
                     // keeps the SELECT and GROUP BY pointing at the same language column, for
@@ -205,7 +205,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 					if (whereClause.Length > 0)
 						selectCommand = selectCommand.Replace("1=1", whereClause);
-					selectCommand = selectCommand.Replace("ORDER BY COUNT(ThreatId) DESC, MAX(AE.ScanAt) DESC",
+					selectCommand = selectCommand.Replace("ORDER BY COUNT(FT.ThreatId) DESC, MAX(AE.ScanAt) DESC",
 						criteria.GetOrderByClause());
 
 					// Unlike the summary report, a null code never reaches this point, because the
