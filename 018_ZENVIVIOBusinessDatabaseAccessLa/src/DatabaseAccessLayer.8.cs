@@ -640,9 +640,10 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			}
 			catch (Exception ex)
 			{
-				// One catch covers building, connecting and reading, so any failure returns the
-				// rows read so far without raising an error.
+				// One catch covers building, connecting and reading; any failure is logged and
+				// raised again to the caller.
 				Logger.Instance.Error(ex, "Error obtaining data from patch management alerts report");
+				throw;
 			}
 		}
 		#endregion
