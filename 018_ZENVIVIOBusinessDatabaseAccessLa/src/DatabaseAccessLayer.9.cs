@@ -169,7 +169,7 @@ AND 1=1";
                 {
                     // The replacement text must match "AND 1=1" exactly, including case, or the
                     // site filter is not applied.
-                    sb = sb.Replace("AND 1=1", string.Format("AND {0}{1}", Criteria.GetAgentsWhereClause("P", "VS"), Environment.NewLine));
+                    sb = sb.Replace("AND 1=1", string.Format("AND {0}{1}", Criteria.GetAgentsWhereClause("A", "VS"), Environment.NewLine));
                 }
 
                 // Only the first two characters select the localized column suffix, for example
@@ -268,7 +268,7 @@ AND 1=1";
                 {
                     // The text must match the lowercase "and 1=1" in this query for the filter to
                     // be inserted.
-                    sb = sb.Replace("and 1=1", string.Format("and {0}{1}", criteria.GetAgentsWhereClause("a", "vs"), Environment.NewLine));
+                    sb = sb.Replace("and 1=1", string.Format("and {0}{1}", criteria.GetAgentsWhereClause("a", "s"), Environment.NewLine));
                 }
 
                 using (ConnectionBuilder.CreateImpersonator())
@@ -384,7 +384,7 @@ AND 1=1";
 
             // The site filter above ends with a space instead of a newline, so this ORDER BY
             // follows it on the same line.
-            theSql.AppendLine("ORDER BY A.NUMBERMISSINGPATCHES, A.AGENTNAME DESC");
+            theSql.AppendLine("ORDER BY A.NUMBERMISSINGPATCHES DESC, A.AGENTNAME DESC");
             if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
             {
                 theSql.Append("LIMIT 10");
@@ -513,7 +513,7 @@ AND 1=1";
 
             // The LIMIT clause for MySQL is appended after this line, so this line must end the
             // statement text before it.
-            theSql.AppendLine("ORDER BY MISSING_COUNT, PM.MANUFACTURERNAME, LOWER(PP.PRODUCTNAME)  DESC");
+            theSql.AppendLine("ORDER BY MISSING_COUNT DESC, PM.MANUFACTURERNAME, LOWER(PP.PRODUCTNAME)  DESC");
             if (ConnectionBuilder.GetDatabaseType == DatabaseTypeEnum.SQLite)
             {
                 theSql.Append("LIMIT 10");
