@@ -312,16 +312,17 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 								{
 									connection.Execute(updateAgentTableSql1, new { date = utcNow, STOPPED = false }, transaction);
 									ConnectionBuilder.UpdateOrInsertList(connection, transaction, updateDwTableSql, 
-										x => new { DEFERREDWORKITEMTYPEID = x.DEFERREDWORKITEMTYPEID, AGENTGUID = x.AGENTGUID, DATA = x.DATA }, list, utcNow);
+										x => new { DEFERREDTYPEID = x.DEFERREDWORKITEMTYPEID, AGUID = x.AGENTGUID, DATA = x.DATA }, list, utcNow);
 								}
-								// On failure the transaction is rolled back and the error is only
-								// logged, so the caller is not told about it.
+								// On failure the transaction is rolled back, the error is logged
+								// and then passed on to the caller.
 								transaction.Commit();
 							}
 							catch (Exception ex)
 							{
 								Logger.Instance.Error(ex, "Failed to commit transaction in SaveDeferredWorkOfStoppedToRoam");
 								transaction.Rollback();
+								throw;
 							}
 						}
 					}
@@ -330,6 +331,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			catch (Exception ex)
 			{
 				Logger.Instance.Error(ex, "Failed to build connection or logon to update database SaveDeferredWorkOfStoppedToRoam.");
+				throw;
 			}
 		}
 
@@ -398,6 +400,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 							{
 								Logger.Instance.Error(ex, "Failed to commit transaction in AddDeferredWorkForListOfAgentsPolicy");
 								transaction.Rollback();
+								throw;
 							}
 						}
 					}
@@ -406,6 +409,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 			catch (Exception ex)
 			{
 				Logger.Instance.Error(ex, "Failed to build connection or logon to update database AddDeferredWorkForListOfAgentsPolicy.");
+				throw;
 			}
 
 		}
