@@ -862,7 +862,8 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 					QUARANTINEID = threat.QuarantineID,
 					SCANAT = quarantinedThreatEventEID.ScanAt,
 					THREATID = threatDetailDTO.THREATID,
-					AGENTEVENTGUID = agentEventDTO.AGENTEVENTGUID
+					AGENTEVENTGUID = agentEventDTO.AGENTEVENTGUID,
+					UPDATEDAT = now
 				};
 				// The quarantine identity must be read before its traces are written, because each
 				// trace points to it.
