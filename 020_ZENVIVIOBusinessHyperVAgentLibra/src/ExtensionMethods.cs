@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.IO;
 using System.Runtime.Serialization;
 using System.Xml;
@@ -8,6 +9,8 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 {
     public static class ExtensionMethods
     {
+        private static readonly ConcurrentDictionary<Tuple<Type, string>, XmlSerializer> RootSerializers =
+            new ConcurrentDictionary<Tuple<Type, string>, XmlSerializer>();
         public static string ToXmlString<T>(this T xml)
         {
             var ns = new XmlSerializerNamespaces();
@@ -39,7 +42,8 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
             {
                 // Overrides the root element name of T so input whose root differs from the type's
                 // own name still deserializes.
-                XmlSerializer xmlSerializer = new XmlSerializer(typeof(T), new XmlRootAttribute(xmlRootName));
+                XmlSerializer xmlSerializer = RootSerializers.GetOrAdd(Tuple.Create(typeof(T), xmlRootName),
+                    key => new XmlSerializer(key.Item1, new XmlRootAttribute(key.Item2)));
 
                 // Returns null when the result is not a T rather than throwing.
                 var xmlDeserialized = xmlSerializer.Deserialize(stringReader) as T;
