@@ -605,7 +605,7 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 						Id = threat.Id,
 						Level = threat.Level,
 						Name = threat.Name,
-						QuarantineId = threat.QuarantineId.ToUpper()
+						QuarantineId = threat.QuarantineId != null ? threat.QuarantineId.ToUpper() : string.Empty
 					};
 					scanThreat.Traces = ConvertScanResultTraces(threat.Traces);
 					converted.List.Add(scanThreat);
