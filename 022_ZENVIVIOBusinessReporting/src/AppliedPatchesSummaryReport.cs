@@ -4,6 +4,7 @@ using Enterprise.Arsenal.Reporting.UI;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using ZENVIVIO.Business.Reporting.Reports;
 
@@ -146,9 +147,9 @@ namespace ZENVIVIO.Business.Reporting
 			{
 				patchSeverity = Criteria.GetPatchSeverityWhereClause("PP");
 				// The severity filter is read as text: each block hides a column when its code is
-				// absent from the where clause. Unknown is matched as "(10" so that the 10 inside
-				// 100 does not count as present.
-				if (!patchSeverity.Contains("(" + 10.ToString()))
+				// absent from the where clause. Unknown is matched as a whole number so that the 10
+				// inside 100 does not count as present.
+				if (!Regex.IsMatch(patchSeverity, @"\b10\b"))
 				{
 					lblUnknown.Visible = false;
 					lblUnknownData.Visible = false;
@@ -520,7 +521,7 @@ namespace ZENVIVIO.Business.Reporting
 			this.lblCriticalSum.StylePriority.UseBorderDashStyle = false;
 			this.lblCriticalSum.StylePriority.UseBorders = false;
 			this.lblCriticalSum.StylePriority.UseTextAlignment = false;
-			xrSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+			xrSummary4.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 			this.lblCriticalSum.Summary = xrSummary4;
 			this.lblCriticalSum.WordWrap = false;
 			// 
@@ -537,7 +538,7 @@ namespace ZENVIVIO.Business.Reporting
 			this.lblImportantSum.StylePriority.UseBorderDashStyle = false;
 			this.lblImportantSum.StylePriority.UseBorders = false;
 			this.lblImportantSum.StylePriority.UseTextAlignment = false;
-			xrSummary5.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+			xrSummary5.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 			this.lblImportantSum.Summary = xrSummary5;
 			this.lblImportantSum.WordWrap = false;
 			// 
@@ -554,7 +555,7 @@ namespace ZENVIVIO.Business.Reporting
 			this.lblModerateSum.StylePriority.UseBorderDashStyle = false;
 			this.lblModerateSum.StylePriority.UseBorders = false;
 			this.lblModerateSum.StylePriority.UseTextAlignment = false;
-			xrSummary6.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+			xrSummary6.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 			this.lblModerateSum.Summary = xrSummary6;
 			this.lblModerateSum.WordWrap = false;
 			// 
@@ -571,7 +572,7 @@ namespace ZENVIVIO.Business.Reporting
 			this.lblLowSum.StylePriority.UseBorderDashStyle = false;
 			this.lblLowSum.StylePriority.UseBorders = false;
 			this.lblLowSum.StylePriority.UseTextAlignment = false;
-			xrSummary3.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+			xrSummary3.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 			this.lblLowSum.Summary = xrSummary3;
 			this.lblLowSum.WordWrap = false;
 			// 
@@ -588,7 +589,7 @@ namespace ZENVIVIO.Business.Reporting
 			this.lblUnknownSum.StylePriority.UseBorderDashStyle = false;
 			this.lblUnknownSum.StylePriority.UseBorders = false;
 			this.lblUnknownSum.StylePriority.UseTextAlignment = false;
-			xrSummary8.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+			xrSummary8.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 			this.lblUnknownSum.Summary = xrSummary8;
 			this.lblUnknownSum.WordWrap = false;
 			// 
@@ -606,7 +607,7 @@ namespace ZENVIVIO.Business.Reporting
 			this.lblTotalSum.StylePriority.UseBorderDashStyle = false;
 			this.lblTotalSum.StylePriority.UseBorders = false;
 			this.lblTotalSum.StylePriority.UseTextAlignment = false;
-			xrSummary7.Running = DevExpress.XtraReports.UI.SummaryRunning.Page;
+			xrSummary7.Running = DevExpress.XtraReports.UI.SummaryRunning.Report;
 			this.lblTotalSum.Summary = xrSummary7;
 			this.lblTotalSum.WordWrap = false;
 			// 
