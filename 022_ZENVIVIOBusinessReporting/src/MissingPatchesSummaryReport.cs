@@ -3,6 +3,7 @@ using Enterprise.Arsenal.Reporting;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraReports.UI;
@@ -214,7 +215,7 @@ namespace ZENVIVIO.Business.Reporting
                 // The severity filter is read from the generated where clause text, not from a
                 // list. A code missing from that text hides the matching column. The code 10
                 // drives the Unknown column, 20 Low, 40 Moderate, 60 Important and 100 Critical.
-                if (!where.Contains("(" + 10))
+                if (!Regex.IsMatch(where, @"\b10\b"))
                 {
                     //shift other columns to the right
                     lblUnknown.Visible = false;
