@@ -80,8 +80,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
                     Logger.Instance.Verbose("Updated users async.");
                 }
                 , null);
-            // Because UserList is set to a fresh empty list at the start of a refresh, a caller
-            // during a refresh can get a partly filled list.
+            // Because a refresh fills a separate list and sets UserList only when done, a caller
+            // during a refresh gets the previous complete list.
             return UserList;
         }
 
@@ -118,7 +118,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
                     Logger.Instance.Verbose("Updating UserList.");
                     // Each refresh builds a new list, so accounts removed since the last run
                     // disappear.
-                    UserList = new List<string>();
+                    List<string> userList = new List<string>();
 
                     #region Get Local Users
 
@@ -135,7 +135,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
                             {
                                 // Names are stored as MACHINE\USER in upper case, matching the
                                 // format of the keys in the access list.
-                                UserList.Add(String.Format("{0}\\{1}", Environment.MachineName, ((string)localSysAcct["Name"]).ToUpper()));
+                                userList.Add(String.Format("{0}\\{1}", Environment.MachineName, ((string)localSysAcct["Name"]).ToUpper()));
                             }
                         }
 
@@ -208,7 +208,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
                                     {
                                         foreach (String ln in result.Properties["samaccountname"])
                                         {
-                                            UserList.Add(String.Format("{0}\\{1}", domain.ToUpper(), ln.ToUpper()));
+                                            userList.Add(String.Format("{0}\\{1}", domain.ToUpper(), ln.ToUpper()));
                                         }
                                     }
                                 }
@@ -225,6 +225,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.AccessControl
                     }
 
                     #endregion
+
+                    UserList = userList;
                 }
             }
             catch (Exception ex)
