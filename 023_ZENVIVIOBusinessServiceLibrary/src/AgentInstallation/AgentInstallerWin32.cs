@@ -485,11 +485,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.AgentInstallation
                 int readWriteExecuteMode = 0x40000000; //READ|WRITE|EXECUTE Mode
                 IntPtr sc_handle = IntPtr.Zero;
                 IntPtr scm_handle = OpenSCManager(machine, null, readWriteExecuteMode);
-                if (scm_handle.ToInt32() != 0)
+                if (scm_handle != IntPtr.Zero)
                 {
                     int serviceBits = 0x00010000;
                     sc_handle = OpenService(scm_handle, svcName, serviceBits);
-                    if (sc_handle.ToInt32() != 0)
+                    if (sc_handle != IntPtr.Zero)
                     {
                         int return_value = DeleteService(sc_handle);
                         if (return_value != 0)
@@ -583,7 +583,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.AgentInstallation
         /// </summary>
         private void CloseAServiceHandle(ref IntPtr svc_handle)
         {
-            if (svc_handle.ToInt32() != 0)
+            if (svc_handle != IntPtr.Zero)
             {
                 CloseServiceHandle(svc_handle);
                 svc_handle = IntPtr.Zero;
@@ -597,12 +597,12 @@ namespace ZENVIVIO.Business.ServiceLibrary.AgentInstallation
         private void CloseServiceHandlePair(IntPtr sc_handle, IntPtr sv_handle)
         {
             // Close service and scm handles
-            if (sc_handle.ToInt32() != 0)
+            if (sc_handle != IntPtr.Zero)
             {
                 CloseServiceHandle(sc_handle);
             }
 
-            if (sv_handle.ToInt32() != 0)
+            if (sv_handle != IntPtr.Zero)
             {
                 CloseServiceHandle(sv_handle);
             }
@@ -635,7 +635,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.AgentInstallation
 
                 scm = OpenSCManager(machine, null, (int) ServiceEnums.SC_MANAGER_ALL_ACCESS);
 
-                if (scm.ToInt32() != 0)
+                if (scm != IntPtr.Zero)
                 {
                     Logger.Instance.Debug("Creating service {0}", serviceName);
                     // The service is demand-start and runs in its own process. A null start name
@@ -644,12 +644,12 @@ namespace ZENVIVIO.Business.ServiceLibrary.AgentInstallation
                     sc_handle = CreateService(scm, serviceName, string.Empty,
                         (int) ServiceEnums.SC_MANAGER_ALL_ACCESS, (int) ServiceEnums.SERVICE_WIN32_OWN_PROCESS,
                         (int) ServiceEnums.SERVICE_DEMAND_START, 0, servicePath, null, 0, null, null, string.Empty);
-                    if (sc_handle.ToInt32() != 0)
+                    if (sc_handle != IntPtr.Zero)
                     {
 
                         Logger.Instance.Debug("Opening service {0}", serviceName);
                         service = OpenService(scm, serviceName, (int) ServiceEnums.SERVICE_START);
-                        if (service.ToInt32() != 0)
+                        if (service != IntPtr.Zero)
                         {
                             Logger.Instance.Debug("Starting service {0}", serviceName);
                             // With servicePath
