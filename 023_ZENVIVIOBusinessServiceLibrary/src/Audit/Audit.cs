@@ -129,6 +129,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Audit
         public List<ChangedObject> GetChangedObjectsAfterDateTime(ref DateTime dateTime)
         {
             var cutoffDate = dateTime;
+            var nextCutoffDate = DateTime.UtcNow;
             List<AuditXmlData> auditToBeSent = null;
             var doesCacheHaveAuditNewerThanCutoffDate = false;
             lock (_syncObject)
@@ -147,7 +148,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Audit
                     auditToBeSent.AddRange(DatabaseAccessLayer.DBALCache.DBAL.GetAuditsAfterDateTime(cutoffDate));
                 }
             }
-            dateTime = DateTime.UtcNow;
+            dateTime = nextCutoffDate;
             // One entry per changed object, since each object can appear many times in the log.
             return (from a in auditToBeSent select new ChangedObject { ObjectGuid = a.ObjectGuid, ObjectTypeID = a.ObjectTypeID }).Distinct().ToList();
         }
