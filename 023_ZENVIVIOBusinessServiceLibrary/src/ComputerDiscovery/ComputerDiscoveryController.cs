@@ -363,9 +363,14 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
                 return;
             }
 
-            // This throws if the site has no default policy. Because nothing here catches it, the
-            // exception ends the Process loop.
-            var defaultPolicyGuid = dbal.GetPolicies(siteGuid).Values.Where(p => p.IsDefault).FirstOrDefault().GUID;
+            // A site with no default policy is not searched; the pass is skipped and logged.
+            var defaultPolicy = dbal.GetPolicies(siteGuid).Values.Where(p => p.IsDefault).FirstOrDefault();
+            if (defaultPolicy == null)
+            {
+                Logger.Instance.Verbose("No default policy found, computer search skipped.");
+                return;
+            }
+            var defaultPolicyGuid = defaultPolicy.GUID;
 
             SearchAndSaveThroughNetBIOS(dbal, inquirer, siteGuid, defaultPolicyGuid, triggeredByUser);
             if (EnabledEndpointInquiry)
@@ -473,7 +478,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.ComputerDiscovery
             {
                 Dictionary<String, PolicyXmlData> policies = dbal.GetPolicies(siteGuid);
 
-                String defaultMacPolicyGuid = policies.Values.Where(p => p.IsMacDefault).FirstOrDefault().GUID;
+                var defaultMacPolicy = policies.Values.Where(p => p.IsMacDefault).FirstOrDefault();
+                String defaultMacPolicyGuid = defaultMacPolicy != null ? defaultMacPolicy.GUID : null;
                 List<AgentData> registeredAgents = dbal.GetAgents(siteGuid).Values.ToList();
 
                 foreach (var computer in computers)
