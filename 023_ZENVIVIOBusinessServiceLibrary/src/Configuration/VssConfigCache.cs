@@ -106,8 +106,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Configuration
 
         /// <summary>
         /// Copies only differing values from value into the loaded config under _syncObject.
-        /// Assumes _config is already loaded; if it is still null, the credential comparison reads
-        /// through a null reference.
+        /// Loads the config first through the Config property if it has not been read yet.
         /// </summary>
         public static void SaveConfig(IVssConfig value, string UserID)
         {
@@ -122,7 +121,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Configuration
 
                     // Compare credentials before CopyChanges, since afterwards _config already
                     // holds the new values and no difference would be found.
-                    _anyCredentialsChanged = DeploymentSettingsXmlData.IsAnyCredentialChanged(_config.DeploymentSettings, value.DeploymentSettings, out _changedCredentials);
+                    _anyCredentialsChanged = DeploymentSettingsXmlData.IsAnyCredentialChanged(Config.DeploymentSettings, value.DeploymentSettings, out _changedCredentials);
 
                     Utility.CopyChanges(value, _config);
                     // configChanged is set by VssConfig_PropertyChanged during CopyChanges, so
