@@ -59,12 +59,15 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
         }
 
         /// <summary>
-        /// Called from other threads while the worker thread drains the same list; the list itself
-        /// has no locking, so callers rely on the event to wake the worker.
+        /// Called from other threads while the worker thread drains the same list; both lock the
+        /// list, and the event wakes the worker.
         /// </summary>
         public void AddPendingAgentCommand(PendingAgentCommand command)
         {
-            _pendingAgentCommands.Add(command);
+            lock (_pendingAgentCommands)
+            {
+                _pendingAgentCommands.Add(command);
+            }
             PingAgentsEvent.Set();
         }
 
@@ -90,14 +93,18 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                 ServiceStatusCache.Status.DeferredWorkAgentPinger = VssSubSystemStatusEnum.InProgress;
                 // The outer loop repeats whenever new commands arrive during the ping pass, so
                 // commands are always queued before agents are pinged again.
-                while (_pendingAgentCommands.Count > 0)
+                do
                 {
                     while (_pendingAgentCommands.Count > 0)
                     {
                         // Commands are taken oldest first; removal by value takes out the first
                         // matching entry, which is the one just read.
-                        var pendingAgentCommand = _pendingAgentCommands[0];
-                        _pendingAgentCommands.Remove(pendingAgentCommand);
+                        PendingAgentCommand pendingAgentCommand;
+                        lock (_pendingAgentCommands)
+                        {
+                            pendingAgentCommand = _pendingAgentCommands[0];
+                            _pendingAgentCommands.Remove(pendingAgentCommand);
+                        }
 
                         // A negative deferred work type marks work the server carries out itself;
                         // zero or more is queued in the database for agents to collect.
@@ -159,11 +166,14 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                         _lastPurgeItemsAt = DateTime.UtcNow;
                         DBALCache.DBAL.DeferredWorkPurgeItemsOver30Days();
                     }
-                }
+                } while (_pendingAgentCommands.Count > 0);
 
                 // Runs on every wake-up, including when the software-update event was the signal;
-                // the package list is cleared only inside the call.
-                ProcessSoftwareUpdateEvents(DBALCache.SiteGuid, DBALCache.DBAL, PolicyListCache.Instance, _updatedPackages, () => _isShuttingDown);
+                // the package list is cleared only inside the call, which holds the list's lock.
+                lock (_updatedPackages)
+                {
+                    ProcessSoftwareUpdateEvents(DBALCache.SiteGuid, DBALCache.DBAL, PolicyListCache.Instance, _updatedPackages, () => _isShuttingDown);
+                }
 
                 // Started means idle and waiting; Running is set for the duration of a pass.
                 ServiceStatusCache.Status.DeferredWorkAgentPinger = VssSubSystemStatusEnum.InProgress;
@@ -227,8 +237,6 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                         }
                     }
                 }
-                // Packages added by SoftwareUpdateDownloaded while this method runs may be cleared
-                // without being handled.
                 updatedPackages.Clear();
             }
         }
@@ -329,7 +337,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                     {
                         case DeferredWorkItemTypeEnum.DispositionAgent:
                             var agent = DBALCache.DBAL.GetAgentByGuid(agentGuid);
-                            if (agent.DISPOSITIONING_NEEDED)
+                            if (agent != null && agent.DISPOSITIONING_NEEDED)
                             {
                                 agent.DISPOSITIONING_NEEDED = false;
                                 DBALCache.DBAL.SaveAgent(agent);
@@ -338,6 +346,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
 
                         case DeferredWorkItemTypeEnum.uDWI_VIRTUAL_PURGE_AGENT:
                             agent = DBALCache.DBAL.GetAgentByGuid(agentGuid);
+                            if (agent == null)
+                                break;
                             switch ((AgentDeviceTypeEnum)agent.DEVICETYPE)
                             {
                                 case AgentDeviceTypeEnum.Mac:
@@ -492,7 +502,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.DeferredWorkQueue
                         {
                             // Runs on the update service's thread while the worker may read or
                             // clear the same list.
-                            _updatedPackages.Add(item);
+                            lock (_updatedPackages)
+                            {
+                                _updatedPackages.Add(item);
+                            }
                             notify = true;
                         }
                     }
