@@ -80,7 +80,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         // supplied password is then checked against the domain instead of against
                         // the target.
                         Logger.Instance.Verbose("Catch ManagementException. WMI connect to {0} failed... {1}", agentNameOrIP, me.Message);
-                        if (attemptImpersonation)
+                        if (attemptImpersonation && me.ErrorCode == ManagementStatus.LocalCredentials)
                         {
                             Logger.Instance.Debug("Try to login to {0} through WMI - by impersonating account under which VSS is running.", agentNameOrIP);
 
