@@ -179,9 +179,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
 
             try
             {
-                // For a remote host, ret is still AccessFailed at this point. Because the check
-                // below stops on AccessFailed, the impersonated attempt is never reached for a
-                // remote host.
+                // For a remote host, ret is still AccessFailed at this point. The check below
+                // goes straight on to the impersonated attempt for a remote host.
                 if (isLocal)
                 {
                     // Connecting to Local PC
@@ -190,7 +189,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 }
 
                 // Done if the login is successful or the credential is wrong.
-                if (ret.Status != LastAgentDeployStatusEnum.LoginSuccessful && ret.Status != LastAgentDeployStatusEnum.AccessFailed)
+                if (!isLocal || (ret.Status != LastAgentDeployStatusEnum.LoginSuccessful && ret.Status != LastAgentDeployStatusEnum.AccessFailed))
                 {
                     // The finally block reverts and closes the handle even when ImpersonateUser or
                     // Win32Login throws. Otherwise the thread could keep the impersonated
