@@ -290,7 +290,16 @@ namespace Enterprise.Arsenal
                         using (MailMessage mail = new MailMessage(emailHandler.FromEmail, emailHandler.ToEmail, emailSubject, emailBody))
                         {
                             mail.IsBodyHtml = isBodyHtml;
-                            SendTheMailMessage(mail);
+                            EmailServerSettingsXmlData storedSettings = EmailServerSettings;
+                            EmailServerSettings = ess;
+                            try
+                            {
+                                SendTheMailMessage(mail);
+                            }
+                            finally
+                            {
+                                EmailServerSettings = storedSettings;
+                            }
                             return true;
                         }
                     }
