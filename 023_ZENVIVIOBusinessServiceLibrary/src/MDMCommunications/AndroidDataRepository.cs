@@ -103,14 +103,14 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
             switch (device.os_type)
             {
                 case "android":
-                    // FirstOrDefault returns null when no policy carries the default flag, and
-                    // reading GUID then throws; the same holds for iOS and the fallback case.
-                    return GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.IsAndroidDefault).Select(y => y.Value).FirstOrDefault().GUID;
+                    // FirstOrDefault returns null when no policy carries the default flag; the
+                    // same holds for iOS and the fallback case.
+                    return GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.IsAndroidDefault).Select(y => y.Value.GUID).FirstOrDefault();
                 case "ios":
-                    return GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.IsiOSDefault).Select(y => y.Value).FirstOrDefault().GUID;
+                    return GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.IsiOSDefault).Select(y => y.Value.GUID).FirstOrDefault();
                 // Unknown OS types fall back to the Android default policy.
                 default:
-                    return GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.IsAndroidDefault).Select(y => y.Value).FirstOrDefault().GUID;
+                    return GetPolicies(DBALCache.SiteGuid).Where(x => x.Value.IsAndroidDefault).Select(y => y.Value.GUID).FirstOrDefault();
             }          
         }
 
