@@ -78,17 +78,26 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
                 // Worst case is about 60 polls at 5 second intervals within 300000 ms.
                 var maxDuration = DateTime.Now.AddMilliseconds(_pollingDurationLimit);
 
-                while (DateTime.Now < maxDuration && _isShuttingDown == false)
+                try
                 {
-                    PollVMServerForNewDeviceLocation();
+                    while (DateTime.Now < maxDuration && _isShuttingDown == false)
+                    {
+                        PollVMServerForNewDeviceLocation();
 
-                    if (_isShuttingDown == false)
-                        System.Threading.Thread.Sleep(5 * 1000);
+                        if (_isShuttingDown == false)
+                            System.Threading.Thread.Sleep(5 * 1000);
+                    }
                 }
-
-                // Always cleared after the loop, whether it ended by timeout, Stop or a fresh
-                // location.
-                SetLocationRecordPollingStatus(false);
+                catch (Exception ex)
+                {
+                    Logging.Logger.Instance.Error(ex, "Error during Zenvivio Mobile location polling: {0}", Arsenal.Utility.GetExMessage(ex));
+                }
+                finally
+                {
+                    // Always cleared after the loop, whether it ended by timeout, Stop or a fresh
+                    // location.
+                    SetLocationRecordPollingStatus(false);
+                }
 
                 Logging.Logger.Instance.Trace("Completed Zenvivio Mobile location polling");
             }
