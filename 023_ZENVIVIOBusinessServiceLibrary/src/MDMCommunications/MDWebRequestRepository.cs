@@ -117,6 +117,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
                 {
                     resultObj.code = (Int32)((HttpWebResponse)ex.Response).StatusCode;
                     resultObj.message = ((HttpWebResponse)ex.Response).StatusDescription;
+                    ex.Response.Close();
                 }
                 else
                 {
@@ -533,6 +534,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
                 {
                     respObj.code = (Int32)((HttpWebResponse)ex.Response).StatusCode;
                     respObj.message = ((HttpWebResponse)ex.Response).StatusDescription;
+                    ex.Response.Close();
                 }
                 else
                 {
@@ -580,12 +582,12 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
             queryParams.AppendFormat("&configuration[active_av_scan_enabled]={0}", ConvertBooleanToLowerCaseString(deviceConf.active_av_scan_enabled));
             queryParams.AppendFormat("&configuration[antivirus_enabled]={0}", ConvertBooleanToLowerCaseString(deviceConf.antivirus_enabled));
             queryParams.AppendFormat("&configuration[antivirus_scan_frequency_in_days]={0}", deviceConf.antivirus_scan_frequency_in_days);
-            // The Wi-Fi list is sent only when it has entries. The JSON is appended without URL
-            // escaping.
+            // The Wi-Fi list is sent only when it has entries. The JSON is URL escaped before it
+            // is appended.
             if (deviceConf.wifi_configs.Count > 0)
             {
                 queryParams.Append("&configuration[wifi_configs]=");
-                queryParams.Append(deviceConf.wifi_configs.ToJSON());
+                queryParams.Append(Uri.EscapeDataString(deviceConf.wifi_configs.ToJSON()));
             }
             queryParams.AppendFormat("&configuration[enable_passcode]={0}", ConvertBooleanToLowerCaseString(deviceConf.enable_passcode));
             queryParams.AppendFormat("&configuration[require_alpha_passcode]={0}", ConvertBooleanToLowerCaseString(deviceConf.require_alpha_passcode));
@@ -730,6 +732,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
                 {
                     responseType.code = (Int32)((HttpWebResponse)ex.Response).StatusCode;
                     responseType.message = ((HttpWebResponse)ex.Response).StatusDescription;
+                    ex.Response.Close();
                 }
                 else
                 {
