@@ -234,6 +234,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.MDMCommunications
 				}
 
 			} while (WaitHandle.WaitAny(this.events, _agentTimeoutMonitorInterval, false) != SHUTDOWN_REQUEST_EVENT_ID);
+			mobilePolicyTimer.Dispose();
 		}
 
 		#region public void UpdateLicenseKey(string newLicenseKey)
