@@ -176,6 +176,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
                         {
                             // Failed to forward the event, Need to disconnect...
                             _salad.ActivateInterface();
+                            throw;
                         }
 
                         // processed event, delete the file
@@ -200,10 +201,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         private void UpdateAgents()
         {
             // Use the finest synchronization granularity (Otherwise we'd have to manage a separate cache of agent changes...)
-            foreach (AgentData agentData in DBALCache.DBAL.GetChangedAgentsAfterDateTime(ref _lastUpdatedAgentsAt, DBALCache.SiteGuid))
+            // The watermark moves on only once every change was sent, so a failed send is retried.
+            var lastUpdatedAgentsAt = _lastUpdatedAgentsAt;
+            foreach (AgentData agentData in DBALCache.DBAL.GetChangedAgentsAfterDateTime(ref lastUpdatedAgentsAt, DBALCache.SiteGuid))
             {
                 _salad.RemoteInterface.SaveAgent(agentData);
             }
+            _lastUpdatedAgentsAt = lastUpdatedAgentsAt;
         }
         private DateTime _lastUpdatedPoliciesAt = DateTime.UtcNow;
 
@@ -216,7 +220,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
         private void UpdatePolicies()
         {
             // Use the finest synchronization granularity (Otherwise we'd have to manage a separate cache of policy changes...)
-            var auditObject = AuditCache.Instance.GetChangedObjectsAfterDateTime(ref _lastUpdatedPoliciesAt);
+            var lastUpdatedPoliciesAt = _lastUpdatedPoliciesAt;
+            var auditObject = AuditCache.Instance.GetChangedObjectsAfterDateTime(ref lastUpdatedPoliciesAt);
             foreach(var policyGuid in auditObject.Where(o => o.ObjectTypeID == (int) ObjectTypeEnum.Policy).Select(o => o.ObjectGuid).ToList())
             {
                 var policy = PolicyListCache.Instance.GetPolicy(policyGuid);
@@ -225,6 +230,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer
                     _salad.RemoteInterface.SaveForwardedPolicy(policy);
                 }
             }
+            _lastUpdatedPoliciesAt = lastUpdatedPoliciesAt;
         }
 
 
