@@ -115,7 +115,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     using (FileStream fsInputStream = File.Open(_fullPath, FileMode.Open, FileAccess.Read, FileShare.Read))
                     {
                         //set the point where u need read the file 
-                        fsInputStream.Seek((CHUNK_SIZE_IN_BYTES * chunkIndex), SeekOrigin.Begin);
+                        fsInputStream.Seek(((long)CHUNK_SIZE_IN_BYTES * chunkIndex), SeekOrigin.Begin);
 
                         //Instancing binaryReader
                         using (BinaryReader binaryReader = new BinaryReader(fsInputStream))
