@@ -469,7 +469,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     }
                     else if (package.SpursPackageType.PackageType == "MirroringLibrary")
                     {
+                        // The library is downloaded into its own folder by ProcessMirroringPackage,
+                        // so it skips the shared download step and _updatesFolder is left as is.
                         ProcessMirroringPackage(DownloadPackageFunc, "ZENVIVIO.Business.Mirroring.dll", package);
+                        continue;
                     }
                     else
                     {
@@ -618,8 +621,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 {
                     Updaters.Reload(() =>
                     {
-                        _updatesFolder = GetMirroringLibUpdatesPath();
-                        return downloadPackageFunc(_updatesFolder, packageType, package.URL, package.MD5);
+                        return downloadPackageFunc(GetMirroringLibUpdatesPath(), packageType, package.URL, package.MD5);
                     });
 
                     // After a reload the updaters are recreated from the new library. The updater
