@@ -18,7 +18,7 @@ namespace ZENVIVIO.Foundation.Helpers.Cryptography
             string enigmaHash = string.Empty;
 
             // FileMode.Open throws when the file does not exist and never creates it.
-            using (var filestream = new FileStream(fullFilePath, FileMode.Open))
+            using (var filestream = new FileStream(fullFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] retVal = md5.ComputeHash(filestream);
