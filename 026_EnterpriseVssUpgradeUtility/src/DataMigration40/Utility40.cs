@@ -86,9 +86,9 @@ namespace Enterprise.VssUpgradeUtility.DataMigration40
                 dbConnection.UserID =
                     dataKey.GetValue("UserID", string.Empty).ToString();
                 bool intSec = false;
-                // Unlike the other values this one has no default, so a missing IntegratedSecurity
-                // value makes ToString throw; an unparsable value leaves intSec false.
-                bool.TryParse(dataKey.GetValue("IntegratedSecurity").ToString(), out intSec);
+                // Like the other values this one defaults to empty, so a missing or unparsable
+                // IntegratedSecurity value leaves intSec false.
+                bool.TryParse(dataKey.GetValue("IntegratedSecurity", string.Empty).ToString(), out intSec);
                 dbConnection.IsIntegratedSecurity = intSec;
                 // The stored password may be either "%%"-prefixed ciphertext or plain text;
                 // DecryptString handles both.
