@@ -464,9 +464,8 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 												  from ZENVIVIO.Threat_Category
 												  where THREATTYPEID  = " + threatTypeID;
 					// Keeps only letters, digits and underscores from the language code, so only
-					// those reach the column names. A null code becomes empty, and the suffix then
-					// becomes a bare "_".
-					string safeLanguageCode = new string((languageCode ?? string.Empty).Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
+					// those reach the column names. A null or empty code becomes "EN".
+					string safeLanguageCode = SanitizeLanguageCode(languageCode);
 					// Every "_EN" column suffix is swapped for the caller's language, e.g. "FR"
 					// turns THREATCATEGORYNAME_EN into THREATCATEGORYNAME_FR. ToUpper runs after
 					// the swap, so a lower-case code still matches upper-case column names.
@@ -507,7 +506,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
 					// Same filtering as in GetThreatCategories; the language code goes into the
 					// SQL text as a column suffix and cannot be passed as a parameter.
-					string safeLanguageCode = new string((languageCode ?? string.Empty).Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
+					string safeLanguageCode = SanitizeLanguageCode(languageCode);
 					threatTypeQuery = threatTypeQuery.Replace("_EN", "_" + safeLanguageCode).ToUpper();
 					using (IDbCommand databaseCommand = connection.CreateCommand())
 					{

@@ -492,11 +492,12 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
 
         /// <summary>
         /// Keeps only letters, digits and underscores, so "de-DE" becomes "deDE". Only these
-        /// characters reach the column-name suffix. Null stays null.
+        /// characters reach the column-name suffix. Null or nothing left falls back to "EN".
         /// </summary>
         private static string SanitizeLanguageCode(string languageCode)
         {
-            return languageCode == null ? null : new string(languageCode.Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
+            string safeLanguageCode = new string((languageCode ?? string.Empty).Where(ch => char.IsLetterOrDigit(ch) || ch == '_').ToArray());
+            return safeLanguageCode.Length > 0 ? safeLanguageCode : "EN";
         }
         #endregion
 
