@@ -13,13 +13,13 @@ namespace ZENVIVIO.Business.Mirroring
         private static readonly log4net.ILog log = log4net.LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
 
         /// <summary>
-        /// Returns 32 upper-case hex characters; bytes 0x0A, 0xFF give "0AFF". FileMode.Open alone
-        /// requests read/write access, so the file must be writable. Errors are not caught.
+        /// Returns 32 upper-case hex characters; bytes 0x0A, 0xFF give "0AFF". The file is opened
+        /// read-only and may be open elsewhere. Errors are not caught.
         /// </summary>
         public static string CalculateHashForFile(string fullFilePath)
         {
             string md5Sum = string.Empty;
-            using (var stream = new FileStream(fullFilePath, FileMode.Open))
+            using (var stream = new FileStream(fullFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 MD5 md5 = new MD5CryptoServiceProvider();
                 byte[] checkSum = md5.ComputeHash(stream);
