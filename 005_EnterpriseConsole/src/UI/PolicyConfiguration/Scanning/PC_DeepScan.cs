@@ -403,7 +403,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Scanning
 
             // On a schedule clash, the start reverts to the local value if it differs from the
             // saved one, otherwise to the saved value.
-            if (ScheduledTimesConflict())
+            if (ScheduledTimesConflict(ScanTypesEnum.DeepScan, Utility.GetEnumDescription(ScanTypesEnum.DeepScan), DateTime.Parse(e.Value.ToString()),
+                                  cbEnableMon.Checked, cbEnableTue.Checked, cbEnableWed.Checked,
+                                  cbEnableThu.Checked, cbEnableFri.Checked, cbEnableSat.Checked, cbEnableSun.Checked))
             {
                 ShowScheduleConflictWarning((PolicyTypeEnum)_currentPolicy.PolicyType);
                 // revert date to local error or parent
