@@ -333,9 +333,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
         private void cboTrustedInbound_SelectedIndexChanged(object sender, EventArgs e)
         {
             var row = gvAppExceptions.GetFocusedRow() as ApplicationExceptionXmlData;
-            if(row != null) {
-                // SelectedItem is cast without a null check, so this handler depends on a lookup
-                // being selected whenever the index changes while a row is focused.
+            if(row != null && cboTrustedInbound.SelectedItem != null) {
+                // A row action with no lookup (NoAction) leaves the combo empty, and the row
+                // keeps its action.
                 row.TrustedInboundAction = ((FirewallLookupValue)cboTrustedInbound.SelectedItem).Value;
             }
             gvAppExceptions.RefreshData();
@@ -344,7 +344,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
         private void cboNotTrustedInbound_SelectedIndexChanged(object sender, EventArgs e)
         {
             var row = gvAppExceptions.GetFocusedRow() as ApplicationExceptionXmlData;
-            if(row != null) {
+            if(row != null && cboNotTrustedInbound.SelectedItem != null) {
                 row.NotTrustedInboundAction = ((FirewallLookupValue)cboNotTrustedInbound.SelectedItem).Value;
             }
             gvAppExceptions.RefreshData();
@@ -353,7 +353,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
         private void cboTrustedOutbound_SelectedIndexChanged(object sender, EventArgs e)
         {
             var row = gvAppExceptions.GetFocusedRow() as ApplicationExceptionXmlData;
-            if(row != null) {
+            if(row != null && cboTrustedOutbound.SelectedItem != null) {
                 row.TrustedOutboundAction = ((FirewallLookupValue)cboTrustedOutbound.SelectedItem).Value;
             }
             gvAppExceptions.RefreshData();
@@ -362,7 +362,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall
         private void cboNotTrustedOutbound_SelectedIndexChanged(object sender, EventArgs e)
         {
             var row = gvAppExceptions.GetFocusedRow() as ApplicationExceptionXmlData;
-            if(row != null) {
+            if(row != null && cboNotTrustedOutbound.SelectedItem != null) {
                 row.NotTrustedOutboundAction = ((FirewallLookupValue)cboNotTrustedOutbound.SelectedItem).Value;
             }
             gvAppExceptions.RefreshData();
