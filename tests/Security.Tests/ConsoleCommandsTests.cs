@@ -257,6 +257,19 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ARefreshOfTheDashboardWhoseLayoutCannotBeReadLeavesTheSavedLayoutAsItIs()
+        {
+            // A layout file the dashboard cannot read, as one cut short by a write that failed.
+            var path = Path.Combine(Utility.GetConfigFilesPath(), "UnreadableDashboardLayout.xml");
+            const string layout = "<Dashboard><Widgets><Widget Name=\"AgentStatusPieWidget\"";
+            File.WriteAllText(path, layout);
+            using (var dashboard = new DashboardControl { DashboardName = "Unreadable" })
+                typeof(DashboardControl).GetMethod("RefreshWidgets", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(dashboard, null);
+            Assert.Equal(layout, File.ReadAllText(path));
+            File.Delete(path);
+        }
+
+        [Fact]
         public void TheDashboardOpensOnTheShippedLayoutAndAChartTickedInItsConfigurationIsPlacedOnIt()
         {
             File.Delete(Path.Combine(Utility.GetConfigFilesPath(), "EnterpriseConsoleDashboardLayout.xml"));

@@ -6,6 +6,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
 using Enterprise.Arsenal;
 using Enterprise.Arsenal.Agent;
+using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.DatabaseAccessLayer;
 using Enterprise.Arsenal.SiteAccessLayer;
@@ -14,6 +15,7 @@ using Enterprise.Console.UI.PolicyConfiguration;
 using Enterprise.Console.UI.PolicyConfiguration.ActiveProtection;
 using Enterprise.Console.UI.PolicyConfiguration.AdminKnown;
 using Enterprise.Console.UI.PolicyConfiguration.Agent;
+using Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.VssConfiguration;
 using ZENVIVIO.Business.CommonSDK.Enums;
@@ -232,6 +234,38 @@ namespace Security.Tests
                 grid.SelectRow(0);
                 Assert.Equal(new[] { "DeleteDeployHistory" }, Accepting(() => tab.CancelDeploy(null, null)));
                 Assert.Equal(0, pending());
+            }
+        }
+
+        [Fact]
+        public void AFirstPortAloneInTheAddPortDialogGivesASinglePort()
+        {
+            // Neither radio button is checked when the dialog opens; a first port alone is a single port.
+            using (var dialog = new PC_AddPortDialog { PortNameLookups = new List<FirewallLookupValue> { new FirewallLookupValue { Description = "HTTP", Value = 80 } } })
+            {
+                dialog.Show();
+                var first = Field<ComboBoxEdit>(dialog, "cboFirstPort");
+                first.SelectedItem = first.Properties.Items[0];
+                Field<SimpleButton>(dialog, "btnOK").PerformClick();
+                Assert.Equal(DialogResult.OK, dialog.DialogResult);
+                Assert.Equal(new[] { 80, -1, 0 }, new[] { dialog.PortData.PortStart, dialog.PortData.PortEnd, dialog.PortData.PortType });
+            }
+        }
+
+        [Fact]
+        public void TheAlertRecipientsPageLoadedAsStoredIsNotDirtyAndKeepsTheSenderAddress()
+        {
+            var config = new VssConfig();
+            config.EmailServerParameters.FromAddress = "console@localhost";
+            using (new ProductRegistryValue("Email Address", "admin@localhost,security@localhost"))
+            using (var host = new Form())
+            {
+                var page = new VC_AlertRecipients { LocalConfig = config };
+                host.Controls.Add(page);
+                host.Show();
+                page.LoadConfigValues();
+                Assert.False(page.IsDirty());
+                Assert.Equal("console@localhost", Field<TextEdit>(page, "txtAlertEmailAddress").Text);
             }
         }
     }

@@ -177,6 +177,21 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void WorkOfAnAgentThatStoppedRoamingIsQueuedOnceAgain()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                var relayed = new List<Enterprise.Arsenal.DeferredWorkQueue.DeferredWork> { new Enterprise.Arsenal.DeferredWorkQueue.DeferredWork {
+                    AgentGUID = db.Agent.AGENTGUID, DeferredWorkItemTypeID = (int)DeferredWorkItemTypeEnum.QuickScan, Data = "data" } };
+
+                db.Dbal.ReconcileStoppedToRoamAgents(new List<string>(), relayed);
+                db.Dbal.ReconcileStoppedToRoamAgents(new List<string>(), relayed);
+
+                Assert.Equal((int)DeferredWorkItemTypeEnum.QuickScan, Assert.Single(db.Dbal.GetDeferredWorkByAgentGuid(db.Agent.AGENTGUID)).DeferredWorkItemTypeID);
+            }
+        }
+
+        [Fact]
         public void AuditsOfUsersAreKeptAndThoseOfTheServiceSkipped()
         {
             using (var db = new DataLayerFixture())

@@ -7,6 +7,8 @@ using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.EventTypes;
 using Microsoft.Win32;
 using Xunit;
+using System.IO;
+using Enterprise.Arsenal.Packaging;
 
 namespace Security.Tests
 {
@@ -63,6 +65,31 @@ namespace Security.Tests
             Assert.Equal(1, threat.CleanerResult);
             Assert.Equal("C:\\x.exe", Assert.Single(threat.Traces.List).DispValue);
             Assert.Contains("Unable to convert Agent Event XML", Assert.ThrowsAny<Exception>(() => AgentEventXmlData.FromXmlString("<AgentEvent><broken")).Message);
+        }
+
+        [Fact]
+        public void ASavedPackageInfoLoadsBackAndSavesAgainInPlace()
+        {
+            string folder = Path.Combine(Path.GetTempPath(), "SecurityTests-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(folder);
+            try
+            {
+                string package = Path.Combine(folder, "Agent.zip");
+                File.WriteAllText(package, "package");
+                var info = new PackageInfo { PackageName = "Agent.zip", PackageVersion = new Version(1, 2, 3, 4) };
+                info.PackageHash = info.ComputeHash(package);
+                info.Save(folder);
+
+                var loaded = new PackageInfo(package + ".manifest.xml");
+                Assert.Equal("Agent.zip", loaded.PackageName);
+                Assert.Equal(info.PackageHash, loaded.ComputeHash());
+                loaded.Save(folder);
+                Assert.Equal(new Version(1, 2, 3, 4), new PackageInfo(package + ".manifest.xml").PackageVersion);
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
         }
     }
 }

@@ -5,6 +5,9 @@ using Enterprise.Arsenal.Configuration;
 using Enterprise.Arsenal.Data;
 using ZENVIVIO.Business.DatabaseAccessLayer;
 using Xunit;
+using System.Linq;
+using Enterprise.Arsenal.Policy.MobilePolicy;
+using Enterprise.Arsenal.Policy.MobilePolicy.Enums;
 
 namespace Security.Tests
 {
@@ -55,6 +58,32 @@ namespace Security.Tests
             {
                 File.Delete(file);
             }
+        }
+
+        [Fact]
+        public void AnAllowedInjectorsNewMD5AloneIsLoggedAndKept()
+        {
+            var current = new AllowedInjectorsXmlData();
+            current.List.Add(new AllowedInjectorXmlData { InjectorFilePath = @"C:\Tools\inject.exe", InjectorName = "Injector", InjectorMD5 = "11" });
+            var source = current.Clone();
+            source.List[0].InjectorMD5 = "22";
+
+            Assert.NotEmpty(current.Update("policy", DateTime.UtcNow, "admin", source, ObjectTypeEnum.Policy));
+            Assert.Equal("22", current.List[0].InjectorMD5);
+        }
+
+        [Fact]
+        public void WiFiNetworksAddedByIdentifierOrAsNewAreEachKeptOnce()
+        {
+            var wifi = new WiFiPoliciesXmlData();
+            wifi.Add("net-1", "Office", true, false, WiFiEncryptionType.WPA, "secret", WiFiProxyType.None, "", "", 0, "", "");
+            wifi.Add("net-1", "Office", true, false, WiFiEncryptionType.WPA, "secret2", WiFiProxyType.None, "", "", 0, "", "");
+            wifi.Add(string.Empty, "Guest", true, false, WiFiEncryptionType.None, "", WiFiProxyType.None, "", "", 0, "", "");
+            wifi.Add(string.Empty, "Lab", true, false, WiFiEncryptionType.None, "", WiFiProxyType.None, "", "", 0, "", "");
+
+            Assert.Equal(new[] { "Office", "Guest", "Lab" }, wifi.List.Select(w => w.ServiceSetIdentifier));
+            Assert.Equal("secret2", wifi.List[0].Password);
+            Assert.Equal(3, wifi.List.Select(w => w.PayloadIdentifier).Distinct().Count());
         }
     }
 }

@@ -58,5 +58,21 @@ namespace Security.Tests
             Assert.Null(builder.GetQuery<string>("SELECT NOSUCHCOLUMN FROM ZENVIVIO.VERSION", null));
             Assert.Empty(builder.GetQueryList<string>("SELECT NOSUCHCOLUMN FROM ZENVIVIO.VERSION", null));
         }
+
+        [Fact]
+        public void AQuotedLiteralIsStoredAndComparedAsWritten()
+        {
+            var builder = NewDatabase();
+            var guid = Guid.NewGuid().ToString().ToUpper();
+
+            using (var connection = builder.BuildConnection())
+            {
+                connection.Open();
+                Assert.Equal(1, builder.Execute(connection, new[] { "INSERT INTO ZENVIVIO.POLICY (POLICYGUID, POLICYNAME_EN, CREATEDAT, UPDATEDAT) VALUES (@guid, 'Mixed Servers', @now, @now)" },
+                    new object[] { new { guid, now = DateTime.UtcNow } }));
+            }
+
+            Assert.Equal("Mixed Servers", builder.GetQuery<string>("ZENVIVIO.POLICY", "POLICYNAME_EN", "WHERE POLICYGUID = @guid", new { guid }));
+        }
     }
 }

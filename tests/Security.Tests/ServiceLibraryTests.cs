@@ -397,6 +397,22 @@ namespace Security.Tests
                 return new[] { sent.ToString(), sent ? smtp.Message : null };
             }
         }
+
+        public string[] SendTestMailToSettingsNotYetSaved(string subject, string body)
+        {
+            using (var smtp = new LoopbackSmtp("250 OK"))
+            {
+                var tested = new EmailServerSettingsXmlData
+                {
+                    EmailServerName = "127.0.0.1",
+                    EmailServerPort = smtp.Port,
+                    FromAddress = "site@example.com",
+                    VssAlertsRecipientAddress = "admin@example.com"
+                };
+                var sent = new EmailController(new VssConfig()).SendTestMail(tested, subject, body, false);
+                return new[] { sent.ToString(), smtp.Message };
+            }
+        }
     }
 
     [Collection("ServiceSite")]
@@ -509,6 +525,15 @@ namespace Security.Tests
             Assert.Equal("True", result[0]);
             Assert.Contains("Subject: Site alert", result[1]);
             Assert.Contains("Agents need attention", result[1]);
+        }
+
+        [Fact]
+        public void TheTestMailGoesThroughTheServerSettingsBeingTested()
+        {
+            var result = _site.InNewDomain<EmailProbe>().SendTestMailToSettingsNotYetSaved("Settings check", "New server");
+
+            Assert.Equal("True", result[0]);
+            Assert.Contains("Subject: Settings check", result[1]);
         }
 
         [Fact]
