@@ -89,13 +89,13 @@ namespace ZENVIVIO.Business.Reporting
                 // all clears it again.
                 UnpatchedVsFullyPatchedChart.DataSource = patchManagementSummaryData;
 
-                // Row 0 is read as the unpatched count and row 1 as the fully patched count, so
-                // the query must always return at least these two rows in this order; with fewer
-                // rows the indexer throws.
-                int unpatchedComputerCount = patchManagementSummaryData.UnpatchedVsPatched[0].ComputersCount;
-                int patchedComputerCount = patchManagementSummaryData.UnpatchedVsPatched[1].ComputersCount;
+                // Row 0 holds the fully patched count and row 1 the unpatched count, so the query
+                // must always return at least these two rows in this order; with fewer rows the
+                // indexer throws.
+                int patchedComputerCount = patchManagementSummaryData.UnpatchedVsPatched[0].ComputersCount;
+                int unpatchedComputerCount = patchManagementSummaryData.UnpatchedVsPatched[1].ComputersCount;
 
-                if (patchedComputerCount == 0)
+                if (unpatchedComputerCount == 0)
                 {
                     int unknownComputerCount = 0;
 
@@ -106,13 +106,13 @@ namespace ZENVIVIO.Business.Reporting
                         unknownComputerCount = patchManagementSummaryData.UnpatchedVsPatched[2].ComputersCount;
                     }
 
-                    // No patched and no unknown computers but some unpatched ones selects the all
+                    // No unpatched and no unknown computers but some patched ones selects the all
                     // up to date text for the severity panel.
-                    if (unknownComputerCount == 0 && unpatchedComputerCount > 0)
+                    if (unknownComputerCount == 0 && patchedComputerCount > 0)
                     {
                         this.xrEmptyTextSeverityOfMissingPatches.Text = StringResources.RES_SeverityOfUnappliedPatches_AllUpToDateChartText;
                     }
-                    else if (unpatchedComputerCount == 0)
+                    else if (patchedComputerCount == 0)
                     {
                         this.xrEmptyTextSeverityOfMissingPatches.Text = StringResources.RES_SeverityOfUnappliedPatches_NoComputersScannedChartText;
 
@@ -123,7 +123,7 @@ namespace ZENVIVIO.Business.Reporting
                         }
                     }
 
-                    // With no patched computers the severity, unpatched machines and missing
+                    // With no unpatched computers the severity, unpatched machines and missing
                     // patches charts keep the designer data source and show their empty text
                     // labels instead of the else branch's rebinding.
                     this.xrEmptyTextSeverityOfMissingPatches.Visible = true;

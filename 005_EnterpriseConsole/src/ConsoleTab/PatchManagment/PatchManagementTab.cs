@@ -168,16 +168,16 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
                         SALC.GetPatchManagementSummaryData(PolicyGuids, ref patchManagementData1);
                         chartUnpatchedToPatchedComputers.Series[0].DataSource = patchManagementData1;             
 
-                        // Row 0 of UnpatchedVsPatched holds the unpatched count and row 1 the
-                        // patched count. Both rows must exist whenever protected computers exist,
+                        // Row 0 of UnpatchedVsPatched holds the patched count and row 1 the
+                        // unpatched count. Both rows must exist whenever protected computers exist,
                         // or this throws into the catch below.
-                        int unpatchedComputersCount = patchManagementData1.UnpatchedVsPatched[0].ComputersCount;
-                        int patchedComputersCount = patchManagementData1.UnpatchedVsPatched[1].ComputersCount;
+                        int patchedComputersCount = patchManagementData1.UnpatchedVsPatched[0].ComputersCount;
+                        int unpatchedComputersCount = patchManagementData1.UnpatchedVsPatched[1].ComputersCount;
 
                         //show or hide the patch details button
-                        btnPatchDetails.Visible = (patchedComputersCount > 0 || unpatchedComputersCount > 0);
+                        btnPatchDetails.Visible = (unpatchedComputersCount > 0 || patchedComputersCount > 0);
 
-                        if (patchedComputersCount > 0)
+                        if (unpatchedComputersCount > 0)
                         {
                             chartSeverityOfUnappliedPatches.Series[0].DataSource = patchManagementData1;
                         }
@@ -192,7 +192,7 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
                             }
                             // In this branch the patched count is 0. The second argument receives
                             // the unpatched count.
-                            DisplayEmptyChartTextForSeverityChart(ProtectedComputersExist, unpatchedComputersCount, notYetScannedComputersCount);
+                            DisplayEmptyChartTextForSeverityChart(ProtectedComputersExist, patchedComputersCount, notYetScannedComputersCount);
                         }
                     }
                     else
