@@ -316,13 +316,13 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
             {
                 // An empty condition loads every row of both tables; the xref list is then matched
                 // to templates in memory.
-                List<FirewallTemplateDTO> retuendTemplates = ConnectionBuilder.GetQueryList<FirewallTemplateDTO>(tableName: "ZENVIVIO.FIREWALL_TEMPLATE",
+                List<FirewallTemplateDTO> returnedTemplates = ConnectionBuilder.GetQueryList<FirewallTemplateDTO>(tableName: "ZENVIVIO.FIREWALL_TEMPLATE",
                     condition: string.Empty, parameter: null);
 
                 List<FirewallTemplatePolicyXRefDTO> templatePolicyXRefRecords = ConnectionBuilder.GetQueryList<FirewallTemplatePolicyXRefDTO>(tableName: "ZENVIVIO.FIREWALL_TEMPLATE_POLICY_XREF",
                     condition: string.Empty, parameter: null);
 
-                foreach (FirewallTemplateDTO crntTemplate in retuendTemplates)
+                foreach (FirewallTemplateDTO crntTemplate in returnedTemplates)
                 {
                     FirewallSettingsXmlData template = FirewallSettingsXmlData.FromXmlString(crntTemplate.FWTEMPLATEXML);
 

@@ -94,7 +94,7 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 				{
 					foreach (var dw in deferredWorkList)
 					{
-						if (dw.DeferredWorkItemTypeID == 5) // UPDATE_POLICY
+						if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.UpdatePolicy)
 						{
 							var updatePolicyDeferredWork = CreateUpdatePolicyDeferredWork(dbal, dw, vmi, policyList);
 							response.Add(updatePolicyDeferredWork);
@@ -108,7 +108,7 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 								Data = dw.Data,
 								Description = dw.Description
 							};
-							if (dw.DeferredWorkItemTypeID == 4 || dw.DeferredWorkItemTypeID == 3)// GETNEXTSCHEDULEDSCAN || CHECKFORSOFTWAREUPDATE
+							if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.ThreatUpdate || dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.UpdateSoftware)
 							{
 								// Every host may require the given deferred work one time. Deferred works sent to VMs are duplicates created for success reporting.
 								deferredWork.AgentGUID = host.GUID;
@@ -117,7 +117,7 @@ namespace ZENVIVIO.Business.HyperVAgentLibrary
 								{
 									response.Insert(0, deferredWork); // Add to the begining of the collection so Hyper-V Agent can process it first
 								}
-								else if (dw.DeferredWorkItemTypeID == 4 && dw.Data.Equals("ForceFull", StringComparison.CurrentCultureIgnoreCase))
+								else if (dw.DeferredWorkItemTypeID == (int)DeferredWorkItemTypeEnum.ThreatUpdate && dw.Data.Equals("ForceFull", StringComparison.CurrentCultureIgnoreCase))
 								{
 									// Make sure ForceFull data stays as it may be already set by Task Completion Agent Reporter
 									item.Data = dw.Data;

@@ -661,9 +661,9 @@ namespace ZENVIVIO.Business.SupportTools.CustomerTools.DatabaseMigrationUtility
         /// </summary>
         internal bool IsSchemaVersionsAreSame()
         {
-            var dataVersion = SourceDBAL.GetDatabaseVersion();
-            var card808Version = DestinationDBAL.GetDatabaseVersion();
-            return dataVersion == card808Version;
+            var sourceVersion = SourceDBAL.GetDatabaseVersion();
+            var destinationVersion = DestinationDBAL.GetDatabaseVersion();
+            return sourceVersion == destinationVersion;
         }
     }
 }

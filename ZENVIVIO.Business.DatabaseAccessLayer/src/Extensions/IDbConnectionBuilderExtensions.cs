@@ -461,7 +461,7 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.Extensions
 				{
 					AGENTGUID = deviceEvent.AgentGuid,
 					AGENTEVENTGUID = Hashing.NewGuid,
-					EVENTTYPEID = (int)AgentEventTypeEnum.DeviceControl,//Device Control change it to this as per Arsenal ticket #7359
+					EVENTTYPEID = (int)AgentEventTypeEnum.DeviceControl,//Device Control
 					AGENTVERSION = deviceEvent.AgentVersion,
 					SCANAT = deviceEvent.ScanAt,
 					THREATVERSION = deviceEvent.ThreatDefVersion,

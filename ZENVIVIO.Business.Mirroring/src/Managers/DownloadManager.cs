@@ -431,7 +431,7 @@ namespace ZENVIVIO.Business.Mirroring.Managers
             log.Info("Attempting to download definitions one-by-one.");
 
             /* fall back to slow download if single core or fast fails*/
-            string ex2 = string.Empty;
+            string errorMessage = string.Empty;
             // Every file is processed again, but DownloadFile skips files already present with a
             // matching MD5. A failed patch is ignored. The first failed non-patch file stops the
             // loop, and its message is returned.
@@ -445,14 +445,14 @@ namespace ZENVIVIO.Business.Mirroring.Managers
                 }
                 else
                 {
-                    ex2 = this.DownloadFile(fileURL, file.DownloadDestinationPath, file.MD5);
-                    if (!string.IsNullOrEmpty(ex2))
+                    errorMessage = this.DownloadFile(fileURL, file.DownloadDestinationPath, file.MD5);
+                    if (!string.IsNullOrEmpty(errorMessage))
                     {
                         break;
                     }
                 }
             }
-            return ex2;
+            return errorMessage;
         }
 
         public string DownloadString(string url)

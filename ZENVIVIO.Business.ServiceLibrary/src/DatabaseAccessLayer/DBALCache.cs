@@ -74,7 +74,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer
                 {
                     // Starts as the requested value; it only becomes true once cache setup below
                     // has succeeded.
-                    bool value2 = value;
+                    bool connected = value;
 
                     // Setup runs only on a false-to-true change. Setting true while already
                     // connected does nothing, and setting false skips setup entirely.
@@ -102,13 +102,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer
                                     _initializeDB = false;
                                 }
 
-                                value2 = true;
+                                connected = true;
                             }
                             catch (Exception ex)
                             {
                                 // Any setup failure leaves the state as disconnected, so the next
                                 // UpdateConnectionState will retry setup.
-                                value2 = false;
+                                connected = false;
 
                                 Logger.Instance.Verbose("Failed to set DB to connected. EX: {0}", Utility.GetExMessage(ex));
                             }
@@ -117,10 +117,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer
 
                     // The timestamp moves only when the state actually changes, so repeated
                     // identical sets keep the time of the last real transition.
-                    if (value2 != _isConnected)
+                    if (connected != _isConnected)
                     {
                         _lastDBStateChanged = DateTime.UtcNow;
-                        _isConnected = value2;
+                        _isConnected = connected;
                     }
                 }
             }

@@ -270,13 +270,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
                     // Products are matched by name alone across all manufacturers, so a product
                     // already stored under another vendor is moved to this one instead of being
                     // duplicated.
-                    var proeduct = allProductsFromDB
+                    var product = allProductsFromDB
                         .Where(p => p.ProductName == newProduct)
                         .FirstOrDefault();
 
-                    if (proeduct == null)
+                    if (product == null)
                     {
-                        proeduct = new PatchProductDAO()
+                        product = new PatchProductDAO()
                         {
                             PRODUCTID = ++maxProductID,
                             ProductName = newProduct,
@@ -285,11 +285,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
                     }
                     else
                     {
-                        proeduct.NotSupported = false;
-                        proeduct.ManufacturerID = maxManufacturerID;
+                        product.NotSupported = false;
+                        product.ManufacturerID = maxManufacturerID;
                     }
 
-                    addedOrUpdatedProducts.Add(proeduct);
+                    addedOrUpdatedProducts.Add(product);
                 }
 
                 Logger.Instance.Verbose("New manufacturer received: <{0}> Products: <{1}>", vendorName, String.Join(",", productsFromLANDETRO.ToArray()));
@@ -330,13 +330,13 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
             var newProdutcs = productsFromLANDETRO.Except(productsAlreadyInDB.Select(p => p.ProductName)).ToList();
             foreach (var newProduct in newProdutcs)
             {
-                var proeduct = allProductsFromDB
+                var product = allProductsFromDB
                     .Where(p => p.ProductName == newProduct)
                     .FirstOrDefault();
 
-                if (proeduct == null)
+                if (product == null)
                 {
-                    proeduct = new PatchProductDAO()
+                    product = new PatchProductDAO()
                     {
                         PRODUCTID = ++maxProductID,
                         ProductName = newProduct,
@@ -345,11 +345,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService
                 }
                 else
                 {
-                    proeduct.NotSupported = false;
-                    proeduct.ManufacturerID = manufacturer.MANUFACTURERID;
+                    product.NotSupported = false;
+                    product.ManufacturerID = manufacturer.MANUFACTURERID;
                 }
 
-                addedOrUpdatedProducts.Add(proeduct);
+                addedOrUpdatedProducts.Add(product);
             }
 
             if (newProdutcs.Count > 0)

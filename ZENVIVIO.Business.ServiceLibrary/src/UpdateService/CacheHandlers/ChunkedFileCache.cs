@@ -802,35 +802,35 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
             List<AgentSoftwareRow> orderByOSVersions = _agentSoftwareC.Where(s => s.AgentSKU == productCode && s.AgentLanguageCode == languageCode).OrderBy(ar => ar.UpToOSVersion).ToList();
 
-            AgentSoftwareRow shammy = null;
+            AgentSoftwareRow agentRow = null;
 
             if (acceptbeta)
             {
                 // Beta rows are stored under 9000 + SKU, so the index uses that code. The beta row
                 // itself is picked without the OS check applied to releases.
                 productCode += 9000;
-                shammy = orderByOSVersions.Where(s => s.IsBeta).FirstOrDefault();
+                agentRow = orderByOSVersions.Where(s => s.IsBeta).FirstOrDefault();
                 typeS = "B";
             }
 
-            if (!acceptbeta || shammy == null)
+            if (!acceptbeta || agentRow == null)
             {
                 // we didn't find a beta for our SKU, so check for just a release version
                 // if product was already 9 digits, subtract the beta number
-                if (shammy == null && productCode > 9000)
+                if (agentRow == null && productCode > 9000)
                 {
                     // This falls back to the plain SKU when no beta exists.
                     productCode -= 9000;
                 }
 
-                shammy = orderByOSVersions.Where(s => !s.IsBeta && machineOS <= s.UpToOSVersion).FirstOrDefault(); //look for release version only
+                agentRow = orderByOSVersions.Where(s => !s.IsBeta && machineOS <= s.UpToOSVersion).FirstOrDefault(); //look for release version only
                 typeS = "S";
 
             }
 
-            if (shammy != null)
+            if (agentRow != null)
             {
-                Version agentVer = new Version(shammy.AgentVersion);
+                Version agentVer = new Version(agentRow.AgentVersion);
                 int buildNumber = agentVer.Build;
 
                 // An empty index means "no newer build". Builds are compared as the third version

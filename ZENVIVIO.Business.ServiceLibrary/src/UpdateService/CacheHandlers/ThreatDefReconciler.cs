@@ -368,7 +368,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
         {
             // True means the manifest returned at least one package. It does not mean every
             // missing file was downloaded.
-            bool land = false;
+            bool hasPackages = false;
 
             Logger.Instance.Verbose("Downloading full definitions to {0}, manifest {1}", destinationFolder, manifestFilePath);
 
@@ -393,10 +393,10 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                 // MANIFEST.XML are kept.
                 DeleteFilesAreNoLongerInManifest(Enterprise.SKU.CodeAsInt, packages, destinationFolder, (filePath) => { return filePath.ToUpper().EndsWith("MANIFEST.XML"); });
 
-                land = true;
+                hasPackages = true;
             }
 
-            return land;
+            return hasPackages;
         }
 
         public static bool IsDefinitionsPackageType(string packageType)
@@ -445,7 +445,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
         protected bool ReconcileTestable(IVssConfig config, Func<IVssConfig, string, string> DownloadManifestFunc, string licenseKey, string skmsStatus, string threatDefsManifestFilePath, Func<string, string, string, string, bool> DownloadPackageFunc)
         {
-            bool land = false;
+            bool hasPackages = false;
 
             // The filter accepts every package type, so the full remote list is returned and later
             // becomes _currentPackages.
@@ -453,7 +453,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
             if (remoteManifestPackages != null && remoteManifestPackages.Count > 0)
             {
-                land = true;
+                hasPackages = true;
 
                 bool exportCARTPackage = false;
 
@@ -510,7 +510,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
                 var updateDownloadedEventArgs = new UpdateDownloadedEventArgs();
 
-                var updated2 = IsAnyPackageUpdated
+                var anyPackageUpdated = IsAnyPackageUpdated
                 ( _currentPackages
                 , remoteManifestPackages
                 , updateDownloadedEventArgs
@@ -532,7 +532,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
                     SetCurrentDefinitionVersion();
                 }
 
-                if (updated2)
+                if (anyPackageUpdated)
                 {
                     OnUpdateDownloaded(this, updateDownloadedEventArgs);
                 }
@@ -569,7 +569,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers
 
             }
 
-            return land;
+            return hasPackages;
         }
 
         private void ReconcileFullAndBeetleDefs(IVssConfig config, string licenseKey, string skmsStatus)
