@@ -159,10 +159,10 @@ namespace AgentCommunicationLibrary
             ActivateChannel();
             // DeferredWorkXml is written again by the remote call, and its value from the server
             // is what goes back to the agent.
-            int connected = _RemoteInterface.VpeHello(HelloDataXml, AgentGuid, Digest, out DeferredWorkXml);
+            int result = _RemoteInterface.VpeHello(HelloDataXml, AgentGuid, Digest, out DeferredWorkXml);
             CloseChannel();
 
-            return connected;
+            return result;
         }
 
         public int VpeGetAgentConfigEx(string PolicyGuid, string AgentGuid, string AgentName, string AgentDomain, string AgentIP, string AgentVersion, string Digest, out string AgentConfigXml)
@@ -171,10 +171,10 @@ namespace AgentCommunicationLibrary
             ActivateChannel();
             // AgentConfigXml is written again by the remote call, and its value from the server is
             // what goes back to the agent.
-            int connected = _RemoteInterface.VpeGetAgentConfigEx(PolicyGuid, AgentGuid, AgentName, AgentDomain, AgentIP, AgentVersion, Digest, out AgentConfigXml);
+            int result = _RemoteInterface.VpeGetAgentConfigEx(PolicyGuid, AgentGuid, AgentName, AgentDomain, AgentIP, AgentVersion, Digest, out AgentConfigXml);
             CloseChannel();
 
-            return connected;
+            return result;
         }
 
         public int VpeGetPolicy(string AgentGuid, string Digest, out string PolicyXml)
@@ -215,10 +215,10 @@ namespace AgentCommunicationLibrary
         public int VpePostAgentEvent(string AgentGuid, string PolicyGuid, string AgentEventXml, string Digest)
         {
             ActivateChannel();
-            int temp = _RemoteInterface.VpePostAgentEvent(AgentGuid, PolicyGuid, AgentEventXml, Digest);
+            int result = _RemoteInterface.VpePostAgentEvent(AgentGuid, PolicyGuid, AgentEventXml, Digest);
             CloseChannel();
 
-            return temp;
+            return result;
         }
 
         public int VpeSendFile(string AgentGuid, string FileName, int ChunkIndex, int ChunksTotal, string Digest, string Base64ChunkData)
@@ -226,10 +226,10 @@ namespace AgentCommunicationLibrary
             ActivateChannel();
             // The chunk position and total are passed through as given, so the server alone tracks
             // how far a file upload has got.
-            int temp = _RemoteInterface.VpeSendFile(AgentGuid, FileName, ChunkIndex, ChunksTotal, Digest, Base64ChunkData);
+            int result = _RemoteInterface.VpeSendFile(AgentGuid, FileName, ChunkIndex, ChunksTotal, Digest, Base64ChunkData);
             CloseChannel();
 
-            return temp;
+            return result;
         }
     }
 }

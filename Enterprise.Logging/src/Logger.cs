@@ -32,7 +32,7 @@ namespace Enterprise.Logging
         private long _maxFileSize = 20971520L;
         private const int MEGABYTE = 1048576;
         private const int DEFAULT_MAX_SIZE_MB = 100;
-        private int _maxSizeMB = 100;
+        private int _maxSizeMB = DEFAULT_MAX_SIZE_MB;
         private const short TRACE_MAX_SIZE_MB = 500;
         private const int MAX_FILE_COUNT = 5;
         private const int LOG_FILE_SIZE_MB = 10;

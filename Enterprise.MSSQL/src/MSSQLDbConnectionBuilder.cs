@@ -76,8 +76,7 @@ namespace Enterprise.MSSQL
         /// </summary>
         public IDbConnection BuildConnection()
         {
-            IDbConnection retval = new SqlConnection(_sqlConnectionString);
-            return retval;
+            return new SqlConnection(_sqlConnectionString);
         }
 
         /// <summary>

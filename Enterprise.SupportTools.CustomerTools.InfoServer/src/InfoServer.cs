@@ -249,7 +249,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                 {
                     foreach (EventLogEntry eventLogEntry in elApplicationLogs.Entries)
                     {
-                        var sw = eventLogEntry.TimeGenerated.ToString("s") + "\t" +
+                        var line = eventLogEntry.TimeGenerated.ToString("s") + "\t" +
                                  eventLogEntry.EntryType.ToString().PadRight(15) + "\t" +
                                  eventLogEntry.Source.PadRight(20) + "\t" +
                                  eventLogEntry.Category + "\t" +
@@ -257,7 +257,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                                  eventLogEntry.Message;
                         // Line breaks inside a message become spaces, so each entry stays on
                         // exactly one line.
-                        tw.WriteLine(sw.Replace('\n', ' ').Replace('\r', ' '));
+                        tw.WriteLine(line.Replace('\n', ' ').Replace('\r', ' '));
                     }
                 }
             }
@@ -281,7 +281,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                 {
                     foreach (EventLogEntry eventLogEntry in elSystemLogs.Entries)
                     {
-                        var sw = eventLogEntry.TimeGenerated.ToString("s") + "\t" +
+                        var line = eventLogEntry.TimeGenerated.ToString("s") + "\t" +
                                  eventLogEntry.EntryType.ToString().PadRight(15) + "\t" +
                                  eventLogEntry.Source.PadRight(20) + "\t" +
                                  eventLogEntry.Category + "\t" +
@@ -290,7 +290,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
 
                         // Line breaks inside a message become spaces, so each entry stays on
                         // exactly one line.
-                        tw.WriteLine(sw.Replace('\n', ' ').Replace('\r', ' '));
+                        tw.WriteLine(line.Replace('\n', ' ').Replace('\r', ' '));
                     }
                 }
             }
@@ -310,13 +310,13 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
             {
                 reDraw(StringResources.GatheringIPConfigInfoLabel);
 
-                string argumemnt = "/c ipconfig /all > \"" + Path.Combine(tempDirectoryPath, "ipconfig.txt") + "\"";
+                string argument = "/c ipconfig /all > \"" + Path.Combine(tempDirectoryPath, "ipconfig.txt") + "\"";
 
-                Process p1 = new Process();
-                p1.StartInfo.FileName = "cmd";
-                p1.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p1.StartInfo.Arguments = argumemnt;
-                p1.Start();
+                Process ipconfigProcess = new Process();
+                ipconfigProcess.StartInfo.FileName = "cmd";
+                ipconfigProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                ipconfigProcess.StartInfo.Arguments = argument;
+                ipconfigProcess.Start();
             }
             catch (Exception ex)
             {
@@ -328,7 +328,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
         /// Runs msinfo32 hidden and polls once a second, calling DoEvents so the form keeps
         /// repainting. HasExited alone does not end the wait: the msinfo32 process count must also
         /// be back at or below its count before launch. For example, with one msinfo32 already open
-        /// the count before launch is 1, and the loop ends once p2 has exited and at most 1
+        /// the count before launch is 1, and the loop ends once msinfoProcess has exited and at most 1
         /// remains.
         /// </summary>
         private void gatherMSInfoNfo(string tempDirectoryPath)
@@ -340,14 +340,14 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
 
                 string arguments = "/nfo \"" + Path.Combine(tempDirectoryPath, "msinfo32.nfo") + "\" /categories +all";
 
-                Process p2 = new Process();
-                p2.StartInfo.FileName = "MSINFO32.exe";
-                p2.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p2.StartInfo.Arguments = arguments;
+                Process msinfoProcess = new Process();
+                msinfoProcess.StartInfo.FileName = "MSINFO32.exe";
+                msinfoProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                msinfoProcess.StartInfo.Arguments = arguments;
 
                 var preExecutingCount = Process.GetProcessesByName("msinfo32").Count();
 
-                p2.Start();
+                msinfoProcess.Start();
 
                 do
                 {
@@ -356,7 +356,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                     Application.DoEvents();
                     Thread.Sleep(TimeSpan.FromSeconds(1));
 
-                    if (p2.HasExited)
+                    if (msinfoProcess.HasExited)
                     {
                         var postExecutingCount = Process.GetProcessesByName("msinfo32").Count();
 
@@ -387,13 +387,13 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
 
                 string arguments = "/report \"" + Path.Combine(tempDirectoryPath, "msinfo32.txt") + "\" /categories +all";
 
-                Process p2 = new Process();
-                p2.StartInfo.FileName = "MSINFO32.exe";
-                p2.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
-                p2.StartInfo.Arguments = arguments;
+                Process msinfoProcess = new Process();
+                msinfoProcess.StartInfo.FileName = "MSINFO32.exe";
+                msinfoProcess.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
+                msinfoProcess.StartInfo.Arguments = arguments;
 
                 var preExecutingCount = Process.GetProcessesByName("msinfo32").Count();
-                p2.Start();
+                msinfoProcess.Start();
                 do
                 {
                     this.Invalidate();
@@ -401,7 +401,7 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
                     Application.DoEvents();
                     Thread.Sleep(TimeSpan.FromSeconds(1));
 
-                    if (p2.HasExited)
+                    if (msinfoProcess.HasExited)
                     {
                         var postExecutingCount = Process.GetProcessesByName("msinfo32").Count();
 
@@ -587,17 +587,17 @@ namespace Enterprise.SupportTools.CustomerTools.InfoServer
         /// </summary>
         private void WriteToXlsFile<T>(string filePath, List<T> objects)
         {
-            string propert = string.Empty;
+            string header = string.Empty;
             string value = string.Empty;
 
             foreach (PropertyInfo i in typeof(T).GetProperties())
             {
                 if (i.PropertyType.FullName != "System.Object" && i.Name != "POLICYNAME")
                 {
-                    propert += i.Name + "\t";
+                    header += i.Name + "\t";
                 }
             }
-            WriteToFile(filePath, propert);
+            WriteToFile(filePath, header);
 
             foreach (T propertyClass in objects)
             {

@@ -166,14 +166,14 @@ namespace Gatherer
             // overwrites me
             // starts a new me
             // erase itself
-            string batCommand = Path.GetFileName(FileName);
+            string exeFileName = Path.GetFileName(FileName);
             string batfile = "deleteme.bat";
 
             //write batch file to folder
             Program.LogEvent("Writing to batch file: {0}; contents: {1}", batfile, 
-                string.Format(":remove\r\ntaskkill /IM \"{3}\"\r\ndel /f /q \"{0}\"\r\nif exist {0} goto :remove\r\ncopy \"{1}\" \"{0}\"\r\n\"{0}\"\r\ndel /f /q \"{2}\"\r\n", FileName, _tempFileLocation, batfile, batCommand));
+                string.Format(":remove\r\ntaskkill /IM \"{3}\"\r\ndel /f /q \"{0}\"\r\nif exist {0} goto :remove\r\ncopy \"{1}\" \"{0}\"\r\n\"{0}\"\r\ndel /f /q \"{2}\"\r\n", FileName, _tempFileLocation, batfile, exeFileName));
 
-            File.WriteAllText(batfile, String.Format(":remove\r\ntaskkill /IM \"{3}\"\r\ndel /f /q \"{0}\"\r\nif exist {0} goto :remove\r\ncopy \"{1}\" \"{0}\"\r\n\"{0}\"\r\ndel /f /q \"{2}\"\r\n", FileName, _tempFileLocation, batfile, batCommand));
+            File.WriteAllText(batfile, String.Format(":remove\r\ntaskkill /IM \"{3}\"\r\ndel /f /q \"{0}\"\r\nif exist {0} goto :remove\r\ncopy \"{1}\" \"{0}\"\r\n\"{0}\"\r\ndel /f /q \"{2}\"\r\n", FileName, _tempFileLocation, batfile, exeFileName));
             ProcessStartInfo proc = new ProcessStartInfo();
 
             proc.FileName = "deleteme.bat";

@@ -66,12 +66,12 @@ namespace Enterprise.Service.Controllers
             _pollTimeoutInMilliseconds = VssConfigCache.Config.RoamingPollingTimeoutInMinutes * 60 * 1000;
             _messageHandler = new RemoteMessageHandler(new AgentRpcMethods(), _dbal);
             _policyList = policyList;
-            var credifiedPackages = new List<ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers.SpursPackageXmlData>();
+            var softwarePackages = new List<ZENVIVIO.Business.ServiceLibrary.UpdateService.CacheHandlers.SpursPackageXmlData>();
             // The callback fills the list it is given; the upgrader package is appended after it
             // so it is always part of the repository set.
-            GetSoftwarePackagesFunc(credifiedPackages);
-            credifiedPackages.Add(agentUpgraderPackage);
-            _jsonPackageRepo.Initialize(credifiedPackages);
+            GetSoftwarePackagesFunc(softwarePackages);
+            softwarePackages.Add(agentUpgraderPackage);
+            _jsonPackageRepo.Initialize(softwarePackages);
             // Subscribed on every Init call; calling Init twice makes the handler run twice per
             // event.
             ZENVIVIO.Business.ServiceLibrary.SiteAccessLayer.SiteAccessLayerServer.PurgeRoamingAgentsDeferredWork
@@ -241,7 +241,7 @@ namespace Enterprise.Service.Controllers
 
         private int ReconciliateDeferredWorkForStoppedToRoamAgents()
         {
-            var reconsiliatedDW = 0;
+            var reconciledDWCount = 0;
             try
             {
                 var stoppedToRoamAgents = _dbal.GetAgentsWhichStoppedToRoam(_identity.SiteGUID);
@@ -291,7 +291,7 @@ namespace Enterprise.Service.Controllers
                     {
                         Logger.Instance.Trace("Reconcile stopped to ROAM agents: {0} agents without DW, DW items {1}", agentsWithoutDW.Count, deferredWorkItemsFromEEPAgents.Count);
                         _dbal.ReconcileStoppedToRoamAgents(agentsWithoutDW, deferredWorkItemsFromEEPAgents);
-                        reconsiliatedDW = deferredWorkItemsFromEEPAgents.Count;
+                        reconciledDWCount = deferredWorkItemsFromEEPAgents.Count;
                     }
                 }
             }
@@ -299,7 +299,7 @@ namespace Enterprise.Service.Controllers
             {
                 Logger.Instance.Error(e, "Could not reconciliate DW for stopped to roam agents.");
             }
-            return reconsiliatedDW;
+            return reconciledDWCount;
         }
 
         private List<int> SendDeferredWorkForRemoteAgents()
@@ -497,7 +497,7 @@ namespace Enterprise.Service.Controllers
                                 var model = new RoamingAgentsUpgradeData();
                                 var product =
                                     policy.PatchManagement.Products.Where(
-                                        m => m.ProductID == 0 && m.ManufacturerID == 1 && m.Name != string.Empty).
+                                        m => m.ProductID == (int)PatchManagementProductEnum.UpgradeDeviceProductId && m.ManufacturerID == (int)PatchManagementManufacturerIdEnum.RoamingAgents && m.Name != string.Empty).
                                         FirstOrDefault();
                                 if (product != null)
                                 {
@@ -565,10 +565,10 @@ namespace Enterprise.Service.Controllers
         private List<RoamingMessage> GenerateIgnoredInstallationsDeferredWorks(Arsenal.DatabaseAccessLayer.IDBAL dbal)
         {
             var ignoredRemoteInstallations = dbal.GetIgnoredRemoteInstallations();
-            var messagse = new List<RoamingMessage>();
+            var messages = new List<RoamingMessage>();
             foreach (var ignoredInstallation in ignoredRemoteInstallations)
             {
-                messagse.Add(new RoamingMessage()
+                messages.Add(new RoamingMessage()
                 {
                     AgentGUID = ignoredInstallation.AGENTGUID,
                     SiteGUID = _identity.SiteGUID,
@@ -583,7 +583,7 @@ namespace Enterprise.Service.Controllers
                 });
             }
 
-            return messagse;
+            return messages;
         }
 
         private void UpdateAgentGuidsForCreatedAgentsWithNewGuid(List<Arsenal.DeferredWorkQueue.DeferredWork> deferredWorkForRoamingAgents)
@@ -681,9 +681,9 @@ namespace Enterprise.Service.Controllers
                 if (Enum.IsDefined(typeof(AgentProductCodeEnum), itemsku))
                 {
                     var targetSku = (AgentProductCodeEnum)itemsku;
-                    if ((int)AgentProductCodeEnum.VESP == (int)targetSku ||
-                       (int)AgentProductCodeEnum.VEP == (int)targetSku ||
-                       (int)AgentProductCodeEnum.VES == (int)targetSku)
+                    if (AgentProductCodeEnum.VESP == targetSku ||
+                       AgentProductCodeEnum.VEP == targetSku ||
+                       AgentProductCodeEnum.VES == targetSku)
                     {
                         skuCode = itemsku;
                     }

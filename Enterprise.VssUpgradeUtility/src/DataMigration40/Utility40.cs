@@ -132,7 +132,7 @@ namespace Enterprise.VssUpgradeUtility.DataMigration40
         // Gets the string description of an enum type value.
         public static string GetEnumDescription(Enum value)
         {
-            string out_str = "";
+            string description = "";
             try
             {
                 // For a value with no matching named field, such as a combination of flags,
@@ -143,18 +143,18 @@ namespace Enterprise.VssUpgradeUtility.DataMigration40
                        typeof(DescriptionAttribute), false);
                 if (attributes.Length > 0)
                 {
-                    out_str = attributes[0].Description;
+                    description = attributes[0].Description;
                 }
                 else
                 {
-                    out_str = value.ToString();
+                    description = value.ToString();
                 }
             }
             catch
             {
                 // ignore
             }
-            return out_str;
+            return description;
         }
 
         public static EntityConnection CreateEntityConnection(

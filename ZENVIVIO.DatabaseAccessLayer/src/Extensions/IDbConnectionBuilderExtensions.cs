@@ -542,9 +542,7 @@ namespace ZENVIVIO.DatabaseAccessLayer.Extensions
     {      
       // Wraps the entity in a list so it runs in its own transaction; a null entity becomes a
       // one-item list holding null.
-      var result = UpdateOrInsertList<T>(builder, command, query, new List<T> { entityToUpdate });
-
-      return result;
+      return UpdateOrInsertList<T>(builder, command, query, new List<T> { entityToUpdate });
     }
 
     public static bool DeleteFromTable(this IDbConnectionBuilder builder, 

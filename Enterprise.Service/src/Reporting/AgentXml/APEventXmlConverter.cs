@@ -176,10 +176,10 @@ namespace Enterprise.Service.Reporting.AgentXml
 
                     // The template file is chosen by the first two letters of the culture code, so
                     // the code must be at least two characters long or Substring throws.
-                    string fileCname = "EnterpriseAPDetails_" + Utility.GetCultureCodeFromVSSConfig(VssConfigCache.Config.InstalledLanguage).Substring(0, 2) + ".xslt";
-                    string strFile2 = Path.Combine(Utility.GetInstallPath(), fileCname);
+                    string xsltFileName = "EnterpriseAPDetails_" + Utility.GetCultureCodeFromVSSConfig(VssConfigCache.Config.InstalledLanguage).Substring(0, 2) + ".xslt";
+                    string xsltPath = Path.Combine(Utility.GetInstallPath(), xsltFileName);
 
-                    transform.Load(strFile2);
+                    transform.Load(xsltPath);
                     var textString = new StringBuilder();
                     var writerStream = new StringWriter(textString);
 
@@ -189,7 +189,7 @@ namespace Enterprise.Service.Reporting.AgentXml
                     }
                     catch (Exception ex)
                     {
-                      Logger.Instance.Error(ex, "Failed to transforom AP Event with: {0}", strFile2);
+                      Logger.Instance.Error(ex, "Failed to transforom AP Event with: {0}", xsltPath);
                       // A failed transform gives up on SMTP email for this event only; the stored
                       // event is unaffected.
                       return;

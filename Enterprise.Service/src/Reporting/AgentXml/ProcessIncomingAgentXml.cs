@@ -36,7 +36,7 @@ namespace Enterprise.Service.Reporting.AgentXml
         string processedPath;
         string failedPath;
         Thread processIncomingAgentXmlThread;
-        Thread _purgeOldDataThreat;
+        Thread _purgeOldDataThread;
         private string policyServiceUri;
         public string PolicyServiceUri
         {
@@ -135,14 +135,14 @@ namespace Enterprise.Service.Reporting.AgentXml
         private void StartPurgeOldDataThread()
         {
             // Only one purge thread runs at a time; a still-running purge is left alone.
-            if (_purgeOldDataThreat == null || (_purgeOldDataThreat != null && !_purgeOldDataThreat.IsAlive))
+            if (_purgeOldDataThread == null || (_purgeOldDataThread != null && !_purgeOldDataThread.IsAlive))
             {
-                _purgeOldDataThreat = new Thread(PurgeOldData);
-                _purgeOldDataThreat.IsBackground = true;
-                _purgeOldDataThreat.Name = "OLDPURGE";
-                _purgeOldDataThreat.SetApartmentState(ApartmentState.STA);
+                _purgeOldDataThread = new Thread(PurgeOldData);
+                _purgeOldDataThread.IsBackground = true;
+                _purgeOldDataThread.Name = "OLDPURGE";
+                _purgeOldDataThread.SetApartmentState(ApartmentState.STA);
                 Logger.Instance.Trace("Thread Start PurgeOldData");
-                _purgeOldDataThreat.Start();
+                _purgeOldDataThread.Start();
             }
         }
 

@@ -15,25 +15,25 @@ namespace ZENVIVIO.Foundation.Helpers.Cryptography
         /// <returns></returns>
         public static string CalculateHashForFile(string fullFilePath)
         {
-            string enigmaHash = string.Empty;
+            string md5Hash = string.Empty;
 
             // FileMode.Open throws when the file does not exist and never creates it.
             using (var filestream = new FileStream(fullFilePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 MD5 md5 = new MD5CryptoServiceProvider();
-                byte[] retVal = md5.ComputeHash(filestream);
+                byte[] hashBytes = md5.ComputeHash(filestream);
                 filestream.Close();
                 StringBuilder sb = new StringBuilder();
-                for (int i = 0; i < retVal.Length; i++)
+                for (int i = 0; i < hashBytes.Length; i++)
                 {
                     // Two uppercase hex digits per byte give a 32-character string for the 16-byte
                     // MD5 result.
-                    sb.Append(retVal[i].ToString("X2"));
+                    sb.Append(hashBytes[i].ToString("X2"));
                 }
-                enigmaHash = sb.ToString();
+                md5Hash = sb.ToString();
             }//using
 
-            return enigmaHash;
+            return md5Hash;
         }//CalculateHashForFile
     }//MD5Helper
 }//ns
