@@ -434,7 +434,7 @@ namespace Enterprise.Arsenal
             {
                 builder.Append(List[i].PortStart);
 
-                if (List[i].PortType == 1)
+                if (List[i].PortType == (int)FirewallPortTypeEnum.Range)
                 {
                     builder.Append('-');
                     builder.Append(List[i].PortEnd);

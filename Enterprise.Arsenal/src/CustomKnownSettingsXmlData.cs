@@ -183,8 +183,7 @@ namespace Enterprise.Arsenal
             {
                 var utf8Encoding = new UTF8Encoding();
                 byte[] encodedBytes = utf8Encoding.GetBytes(_data);
-                string returnValue = Convert.ToBase64String(encodedBytes);
-                return returnValue;
+                return Convert.ToBase64String(encodedBytes);
             }
             set
             {

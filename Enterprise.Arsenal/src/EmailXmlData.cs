@@ -628,11 +628,11 @@ namespace Enterprise.Arsenal
     {
         string strEmailHeaderTemplate = "";
 
-        string path1 = "_" + installedLanguage + ".txt";
+        string languageSuffix = "_" + installedLanguage + ".txt";
 
         // The path is joined with a backslash, so templatePath should not end with one. The
         // template text is read with the reader's default encoding detection.
-        using (System.IO.FileStream fInStream = System.IO.File.OpenRead(templatePath + "\\Cse20EmailHeaderTemplate" + path1))
+        using (System.IO.FileStream fInStream = System.IO.File.OpenRead(templatePath + "\\Cse20EmailHeaderTemplate" + languageSuffix))
         {
             using (System.IO.StreamReader sr = new System.IO.StreamReader(fInStream))
             {
@@ -645,34 +645,34 @@ namespace Enterprise.Arsenal
 
     private string ReadThreatTemplate(string templatePath, string installedLanguage)
     {
-        string strEmailHeaderTemplate = "";
+        string strThreatTemplate = "";
 
-        string path1 = "_" + installedLanguage + ".txt";
+        string languageSuffix = "_" + installedLanguage + ".txt";
 
-        using (System.IO.FileStream fInStream = System.IO.File.OpenRead(templatePath + "\\Cse20ThreatTemplate" + path1))
+        using (System.IO.FileStream fInStream = System.IO.File.OpenRead(templatePath + "\\Cse20ThreatTemplate" + languageSuffix))
         {
             using (System.IO.StreamReader sr = new System.IO.StreamReader(fInStream))
             {
-                strEmailHeaderTemplate = sr.ReadToEnd();
+                strThreatTemplate = sr.ReadToEnd();
                 sr.Close();
-                return strEmailHeaderTemplate;
+                return strThreatTemplate;
             }
         }
     }//ReadThreatTemplate()
 
     private string ReadTraceTemplate(string templatePath, string installedLanguage)
     {
-        string strEmailHeaderTemplate = "";
+        string strTraceTemplate = "";
 
-        string path1 = "_" + installedLanguage + ".txt";
+        string languageSuffix = "_" + installedLanguage + ".txt";
 
-        using (System.IO.FileStream fInStream = System.IO.File.OpenRead(templatePath + "\\Cse20TraceTemplate" + path1))
+        using (System.IO.FileStream fInStream = System.IO.File.OpenRead(templatePath + "\\Cse20TraceTemplate" + languageSuffix))
         {
             using (System.IO.StreamReader sr = new System.IO.StreamReader(fInStream))
             {
-                strEmailHeaderTemplate = sr.ReadToEnd();
+                strTraceTemplate = sr.ReadToEnd();
                 sr.Close();
-                return strEmailHeaderTemplate;
+                return strTraceTemplate;
             }
         }
     }//ReadTraceTemplate()

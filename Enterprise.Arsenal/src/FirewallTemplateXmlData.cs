@@ -31,16 +31,16 @@ namespace Enterprise.Arsenal
             {
                 XmlSerializer serializer = new XmlSerializer(typeof(FirewallTemplatesXmlData));
                 serializer.Serialize(sw, this, ns);
-                string sw2 = sw.ToString();
+                string xml = sw.ToString();
                 sw.Close();
 
                 // Strips the declaration the serializer writes, so the returned text starts at the
                 // root element and can be embedded or stored as a fragment. StringWriter reports
                 // UTF-16, so that form is the one normally matched.
-                sw2 = sw2.Replace("<?xml version=\"1.0\"?>", "");
-                sw2 = sw2.Replace("<?xml version=\"1.0\" encoding=\"utf-16\"?>", "");
+                xml = xml.Replace("<?xml version=\"1.0\"?>", "");
+                xml = xml.Replace("<?xml version=\"1.0\" encoding=\"utf-16\"?>", "");
 
-                return sw2;
+                return xml;
             }
         }
 

@@ -29,7 +29,7 @@ namespace Enterprise.Arsenal
 		{
 			Revision = 1;
 			GUID = string.Empty;
-			PolicyType = 1;
+			PolicyType = (int)PolicyTypeEnum.Windows;
 			SBEVersion = string.Empty;
 			SiteGUID = string.Empty;
 			RegistrationCode = string.Empty;

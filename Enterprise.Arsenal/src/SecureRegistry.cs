@@ -151,10 +151,10 @@ namespace Enterprise.Arsenal
             if (!IsEncrypted(srcStr))
             {
                 // Use the new STRONG encryption
-                Crypto tocConditionsCrypto = new Crypto(CryptoTypes.Rijndael);
+                Crypto crypto = new Crypto(CryptoTypes.Rijndael);
 
                 // The "%%" prefix is the only marker IsEncrypted and DecryptString look for.
-                tempStr = "%%" + tocConditionsCrypto.Encrypt(srcStr);
+                tempStr = "%%" + crypto.Encrypt(srcStr);
             }
 
             return tempStr;
@@ -168,10 +168,10 @@ namespace Enterprise.Arsenal
             if (IsEncrypted(srcStr))
             {
                 // Use the new STRONG encryption
-                Crypto tocConditionsCrypto = new Crypto(CryptoTypes.Rijndael);
+                Crypto crypto = new Crypto(CryptoTypes.Rijndael);
 
                 // Skips the two-character "%%" marker before decrypting.
-                tempStr = tocConditionsCrypto.Decrypt(srcStr.Substring(2));
+                tempStr = crypto.Decrypt(srcStr.Substring(2));
             }
 
             return tempStr;
@@ -201,7 +201,7 @@ namespace Enterprise.Arsenal
             char[] delim = delimiters.ToCharArray();
 
             // Use the new STRONG encryption
-            Crypto tocConditionsCrypto = new Crypto(CryptoTypes.Rijndael);
+            Crypto crypto = new Crypto(CryptoTypes.Rijndael);
 
             do
             {
@@ -216,7 +216,7 @@ namespace Enterprise.Arsenal
                         decStr = srcStr.Substring(2);
 
                         // Decrypt portion and add it to retFullStr
-                        retFullStr += tocConditionsCrypto.Decrypt(decStr);
+                        retFullStr += crypto.Decrypt(decStr);
                         done = true;
                     }
                     else
@@ -225,7 +225,7 @@ namespace Enterprise.Arsenal
                         decStr = srcStr.Substring(2, (nextPos - startPos - 2));
 
                         // Decrypt portion and add it to retFullStr
-                        retFullStr += tocConditionsCrypto.Decrypt(decStr);
+                        retFullStr += crypto.Decrypt(decStr);
 
                         // Find encrypted portion from this position
                         srcStr = srcStr.Substring(nextPos);

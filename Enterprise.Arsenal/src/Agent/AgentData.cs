@@ -768,23 +768,23 @@ namespace Enterprise.Arsenal.Agent
 				{
 					return_info = 1;
 				}
-				else if (VMROLE == 1)
+				else if (VMROLE == (int)Enterprise.Arsenal.Data.VMRoleEnum.HyperV_Host)
 				{
 					return_info = 2;
 				}
-				else if (VMROLE == 2)
+				else if (VMROLE == (int)Enterprise.Arsenal.Data.VMRoleEnum.HyperV_VM)
 				{
 					return_info = 3;
 				}
-				else if (COMPUTERTYPE == 1)
+				else if (COMPUTERTYPE == (int)ZENVIVIO.Business.Common.Enums.ComputerTypeEnum.WORKSTATION)
 				{
 					return_info = 4;
 				}
-				else if (COMPUTERTYPE == 2)
+				else if (COMPUTERTYPE == (int)ZENVIVIO.Business.Common.Enums.ComputerTypeEnum.LAPTOP)
 				{
 					return_info = 5;
 				}
-				else if (COMPUTERTYPE == 3)
+				else if (COMPUTERTYPE == (int)ZENVIVIO.Business.Common.Enums.ComputerTypeEnum.SERVER)
 				{
 					return_info = 6;
 				}

@@ -232,8 +232,7 @@ namespace Enterprise.Arsenal.Configuration
 		{
 			// Copies through Password, so the clone decrypts the encrypted value and raises no
 			// events because it has no receivers yet.
-			DBConnectionXmlData dBConnectionXmlData = new DBConnectionXmlData{ DataSource = DataSource, DBTypeID = DBTypeID, InitialCatalog = InitialCatalog, IsIntegratedSecurity = IsIntegratedSecurity, Password = Password, UserID = UserID };
-			return dBConnectionXmlData;
+			return new DBConnectionXmlData{ DataSource = DataSource, DBTypeID = DBTypeID, InitialCatalog = InitialCatalog, IsIntegratedSecurity = IsIntegratedSecurity, Password = Password, UserID = UserID };
 		}
 
 		#endregion public methods

@@ -274,9 +274,7 @@ namespace Enterprise.Arsenal.Networking
 
         public bool IsBypassed(Uri host)
         {
-            bool result = _embeddedProxy.IsBypassed(host);
-
-            return result;
+            return _embeddedProxy.IsBypassed(host);
         }
 
         public void GetObjectData(SerializationInfo info, StreamingContext context)

@@ -34,7 +34,7 @@ namespace Enterprise.Arsenal.Policy.Attributes
 				MethodInfo EqualsMethod = EqualityComparerType.GetMethod( "Equals" );
 				object[] args = new object[] { one, two };
 				object result = EqualsMethod.Invoke( Comparer, args );
-				bEqual = (bool)result.Equals( true );
+				bEqual = result.Equals( true );
 			}
 
 			return bEqual;

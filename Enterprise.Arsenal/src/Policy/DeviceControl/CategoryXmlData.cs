@@ -50,7 +50,7 @@ namespace Enterprise.Arsenal.Policy.DeviceControl
         {
             // True only when both low bits are set. For example, Access 3 or 7 gives true, while
             // Access 1 or 2 gives false.
-            get { return ((Access & 3) == 3); }
+            get { return ((Access & (int)DeviceControlAccessEnum.AllowReadWrite) == (int)DeviceControlAccessEnum.AllowReadWrite); }
         }
 
         [XmlIgnore]
@@ -65,7 +65,7 @@ namespace Enterprise.Arsenal.Policy.DeviceControl
         public bool ReadOnly
         {
             // Only an exact 1 counts as read-only; 3 is full access instead.
-            get { return Access == 1; }
+            get { return Access == (int)DeviceControlAccessEnum.AllowRead; }
         }
 
         [XmlIgnore]

@@ -33,8 +33,8 @@ namespace Enterprise.Arsenal.Policy.DeviceControl
             Bus = 0;
             // DriveType and Encryption start at 3, while Access and Bus start at 0. Values are
             // stored as plain ints and are not checked against their enums.
-            DriveType = 3;
-            Encryption = 3;
+            DriveType = (int)DeviceControlDriveEnum.SXS_DEV_ALL_DRIVES;
+            Encryption = (int)DeviceControlEncryptionEnum.SXS_DEV_ENC_BOTH;
             Name = string.Empty;
             DeviceFriendlyName = string.Empty;
             HardwareID = string.Empty;

@@ -405,8 +405,7 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
         {
             // CloneObject produces a copy through serialization, so the copy shares no children
             // with this object.
-            MobileXmlData returnData = this.CloneObject();
-            return returnData;
+            return this.CloneObject();
         }
 
         /// <summary>

@@ -356,9 +356,7 @@ namespace Enterprise.Arsenal.Policy.MobilePolicy
         {
             // No new PayloadIdentifier or PayloadUUID is assigned here, unlike the WiFi clone, so
             // the copy carries whatever identifiers CloneObject leaves.
-            PasswordPolicyXmlData cloneObject = this.CloneObject<PasswordPolicyXmlData>();
-
-            return cloneObject;
+            return this.CloneObject<PasswordPolicyXmlData>();
         }
 
         /// <summary>
