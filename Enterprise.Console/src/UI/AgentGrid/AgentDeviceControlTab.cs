@@ -82,11 +82,11 @@ namespace Enterprise.Console.UI.AgentGrid
                 // Exclusions need exactly one selected row, and that row must not be a group row,
                 // because one audit record supplies the user or device.
                 bool singleOnItem = gvDeviceControl.SelectedRowsCount == 1;
-                bool rowIsGroupItem = !gvDeviceControl.IsGroupRow(gvDeviceControl.FocusedRowHandle);
+                bool isDataRow = !gvDeviceControl.IsGroupRow(gvDeviceControl.FocusedRowHandle);
 
                 // When this is false, the whole "DeviceControl" category is set to never show, and
                 // no handler is attached.
-                bool enableExclusion = singleOnItem && rowIsGroupItem;  
+                bool enableExclusion = singleOnItem && isDataRow;  
 
                 foreach (BarItemLink link in GridPopupMenu.ItemLinks)
                 {

@@ -68,11 +68,11 @@ namespace Enterprise.Console.UI.AgentGrid
                     // This becomes true when at least one column is grouped. Expand All and
                     // Collapse All are only enabled then, because with no groups they have nothing
                     // to act on.
-                    bool ungroupedTest = false;
+                    bool isGrouped = false;
                     foreach (GridColumn column in gvPatch.Columns)
                     {
                         if (column.GroupIndex != -1)
-                            ungroupedTest = true;
+                            isGrouped = true;
                     }
                     // The handlers below are attached on every right-click, and
                     // GridPopupMenu_CloseUp removes them again. Keep the two in step, or each
@@ -106,7 +106,7 @@ namespace Enterprise.Console.UI.AgentGrid
                                 case "barCollapseAll":
                                     // When nothing is grouped, the item is disabled and no click
                                     // handler is attached.
-                                    if (ungroupedTest)
+                                    if (isGrouped)
                                     {
                                         mnu.Item.Enabled = SALC.VssLicense.NotJunkLicense;
                                         mnu.Item.ItemClick += CollapseAll;
@@ -115,7 +115,7 @@ namespace Enterprise.Console.UI.AgentGrid
                                         mnu.Item.Enabled = false;
                                     break;
                                 case "barExpandAll":
-                                    if (!ungroupedTest)
+                                    if (!isGrouped)
                                         mnu.Item.Enabled = false;
                                     else
                                     {

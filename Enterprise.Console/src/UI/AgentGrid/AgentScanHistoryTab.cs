@@ -359,9 +359,9 @@ namespace Enterprise.Console.UI.AgentGrid
         {
             // The null check and every later use read SelectedThreat again, so the focus must not
             // change while the dialog is open.
-            var threatGuidToAllow = SelectedThreat;
+            var threatToAllow = SelectedThreat;
 
-            if (threatGuidToAllow != null)
+            if (threatToAllow != null)
             {
                 // Threat IDs 44239 and 4150696 are always refused here with an error box, before
                 // any dialog opens, so no policy-level allow is ever offered for them.
@@ -417,9 +417,9 @@ namespace Enterprise.Console.UI.AgentGrid
 
         private void AgentScanHistoryTab_Load(object sender, EventArgs e)
         {
-            // DEVICETYPE 5 picks a different saved column layout for the scans grid; the threat
+            // An android DEVICETYPE picks a different saved column layout for the scans grid; the threat
             // and trace layouts are the same for every device type.
-            if (this.SALC.Agents[this.AgentGuid].DEVICETYPE == 5)
+            if (this.SALC.Agents[this.AgentGuid].DEVICETYPE == (int)AgentDeviceTypeEnum.android)
             {
                 DevExpressHelper.InitializeGrid(gvScans, "AndroidAgentScanHistoryLayout.xml");
             }

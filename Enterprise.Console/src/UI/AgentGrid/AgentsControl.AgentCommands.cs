@@ -40,7 +40,7 @@ namespace Enterprise.Console.UI.AgentGrid
             // A single distinct SKU of 443 queues a plain software upgrade with no prompt; the
             // same value is the one sent as the upgrade argument when the user accepts the prompt
             // below.
-            if (distinctSelectedAgents.Count == 1 && (int)distinctSelectedAgents.First() == 443)
+            if (distinctSelectedAgents.Count == 1 && distinctSelectedAgents.First() == AgentProductCodeEnum.VES)
             {
                 QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateSoftware, string.Empty);
                 return;
@@ -50,7 +50,7 @@ namespace Enterprise.Console.UI.AgentGrid
             // empty argument.
             var retrieveLegacyEndpointOption = DialogResult.No;
             // The prompt is only offered on Endpoint Security sites and only when every selected
-            // non-443 agent passes the OS check.
+            // non-VES agent passes the OS check.
             if (SALC.IsEndpointSecurity && AreAllAgentsCompatibleWithVES())
             {
                 retrieveLegacyEndpointOption = XtraMessageBox.Show(
@@ -67,11 +67,11 @@ namespace Enterprise.Console.UI.AgentGrid
 
             // Yes sends 443 as the work item argument; No, or no prompt at all, sends an empty
             // string.
-            QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateSoftware, retrieveLegacyEndpointOption == DialogResult.Yes ? 443.ToString() : string.Empty);
+            QueueDeferredWork(DeferredWorkItemTypeEnum.UpdateSoftware, retrieveLegacyEndpointOption == DialogResult.Yes ? ((int)AgentProductCodeEnum.VES).ToString() : string.Empty);
         }
 
         /// <summary>
-        /// Returns true when every selected non-group row either has AGENTTYPE 443 or reports a
+        /// Returns true when every selected non-group row either has AGENTTYPE VES or reports a
         /// Windows version strictly above MINIMUM_FOR_AVC. An empty selection also returns true.
         /// </summary>
         private bool AreAllAgentsCompatibleWithVES()
@@ -82,8 +82,8 @@ namespace Enterprise.Console.UI.AgentGrid
                 if (gvAgents.IsGroupRow(rowIndex)) continue;
 
                 var agentData = gvAgents.GetRow(rowIndex) as AgentData;
-                // Agents of type 443 are skipped, so they never make the result false.
-                if ((int)agentData.AGENTTYPE == 443) continue;
+                // VES agents are skipped, so they never make the result false.
+                if (agentData.AGENTTYPE == AgentProductCodeEnum.VES) continue;
 
                 //the follow sets isCompatbileWithVES to false if one of the agents is not VES compatible
                 var osVersion = OSVersionHelpers.GetWindowsVersion(agentData.AGENTOSCODE, agentData.AGENTOS);
@@ -341,9 +341,9 @@ namespace Enterprise.Console.UI.AgentGrid
                 return;
 
             // Only the first selected agent's SKU picks the path. A mixed selection whose first
-            // agent is 435 sends every agent the queued reboot, and any other first SKU sends
+            // agent is VFN sends every agent the queued reboot, and any other first SKU sends
             // every agent through the forced reboot dialogs.
-            if (selectedAgents.First().AGENTSKU == 435)
+            if (selectedAgents.First().AGENTSKU == (int)AgentProductCodeEnum.VFN)
             {
                 var guidList = selectedAgents.Select(a => a.AGENTGUID).ToList();
                 // With one agent the message includes its name; with several a generic message is

@@ -47,7 +47,7 @@ namespace Enterprise.Console.UI.AgentGrid
         {
           // These defaults are overwritten below from the active SKUs and languages before any row
           // is saved.
-          int agentSKU = 402;
+          int agentSKU = (int)AgentProductCodeEnum.VEP;
           string agentLang = "EN";
           bool isUpgrade = false;
           // skuMax starts at 401 and only grows, so the dialog's preselected SKU is the highest
@@ -112,10 +112,10 @@ namespace Enterprise.Console.UI.AgentGrid
             AgentData agent =
               SALC.Agents.Values.Where(a => a.AGENTGUID == (string) gvAgents.GetRowCellValue(rowHandle, "AGENTGUID")).FirstOrDefault();
 
-            // Only agents with status 25 are moved to DeploymentPending and saved; other agents
+            // Only agents with status DeploymentFailed are moved to DeploymentPending and saved; other agents
             // keep their status but still get a deploy record. FirstOrDefault can return null, and
             // agent is dereferenced without a check.
-            if (agent.AGENTSTATUS == 25)
+            if (agent.AGENTSTATUS == (int)AgentStatusEnum.DeploymentFailed)
             {
               agent.AGENTSTATUSENUM = AgentStatusEnum.DeploymentPending;
               SALC.SaveAgent(agent);
@@ -134,8 +134,8 @@ namespace Enterprise.Console.UI.AgentGrid
               CREATEDAT = DateTime.UtcNow,
               DEPLOYAT = DateTime.Now,
               ISBETA = isUpgrade,
-              LASTDEPLOYREASONID = 3,
-              LASTDEPLOYSTATUSID = 14,
+              LASTDEPLOYREASONID = (int)Arsenal.Data.LastAgentDeployReasonEnum.ManualAgentInstallation,
+              LASTDEPLOYSTATUSID = (int)Arsenal.Data.LastAgentDeployStatusEnum.Pending,
               MANUALPUSH = true,
               PACKAGEMSILOG = string.Empty,
               LASTSTATUSCHECKAT = Arsenal.Utility.NEVER,
@@ -143,7 +143,7 @@ namespace Enterprise.Console.UI.AgentGrid
               PACKAGERUNTIMELOG = string.Empty,
               POLICYGUID = agent.POLICYGUID,
               UPDATEDAT = DateTime.UtcNow,
-              WIN32LASTDEPLOYSTATUSID = 14,
+              WIN32LASTDEPLOYSTATUSID = (int)Arsenal.Data.LastAgentDeployStatusEnum.Pending,
               COMPETITIVESOFTWARE = string.Empty,
               POLICYNAME = SALC.Policies.Values.Where(p => p.GUID == agent.POLICYGUID).Select(p => p.DisplayName).FirstOrDefault()
             };

@@ -230,8 +230,8 @@ namespace Enterprise.Console.UI.AgentGrid
 		private void HideControlsBasedOnAgentDeviceType(Arsenal.Agent.AgentData agent)
 		{
 			base.SuspendLayout();
-			Arsenal.Data.AgentDeviceTypeEnum dEVICETYPE = (Arsenal.Data.AgentDeviceTypeEnum)agent.DEVICETYPE;
-			if (dEVICETYPE == Arsenal.Data.AgentDeviceTypeEnum.kNetworkDevice)
+			Arsenal.Data.AgentDeviceTypeEnum deviceType = (Arsenal.Data.AgentDeviceTypeEnum)agent.DEVICETYPE;
+			if (deviceType == Arsenal.Data.AgentDeviceTypeEnum.kNetworkDevice)
 			{
 				this.HideControl(this.lblDurationLabel, null, null);
 				this.HideControl(this.lblDuration, null, null);
@@ -260,7 +260,7 @@ namespace Enterprise.Console.UI.AgentGrid
 			// skipped, so the controls below it are never shifted a second time.
 			if (titleLabel.Visible)
 			{
-				int num = (valueLabel == null) ? 19 : 22;
+				int moveUpBy = (valueLabel == null) ? 19 : 22;
 				titleLabel.Visible = false;
 				if (valueLabel != null)
 				{
@@ -276,7 +276,7 @@ namespace Enterprise.Console.UI.AgentGrid
 				{
 					if (control.Location.Y > titleLabel.Location.Y)
 					{
-						control.Location = new Point(control.Location.X, control.Location.Y - num);
+						control.Location = new Point(control.Location.X, control.Location.Y - moveUpBy);
 					}
 				}
 			}

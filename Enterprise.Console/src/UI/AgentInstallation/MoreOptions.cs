@@ -279,7 +279,7 @@ namespace Enterprise.Console.UI.AgentInstallation
                                             Enterprise.Arsenal.DatabaseAccessLayer.AgentDeployStatusDAO status = SALC.GetAgentDeployStatusDataByAgentGuid(agent.AGENTGUID);
 
                                             // A missing deploy status record counts as eligible.
-                                            if (status == null || (status.LASTDEPLOYSTATUSID != 14 && status.LASTDEPLOYSTATUSID != 9))
+                                            if (status == null || (status.LASTDEPLOYSTATUSID != (int)Enterprise.Arsenal.Data.LastAgentDeployStatusEnum.Pending && status.LASTDEPLOYSTATUSID != (int)Enterprise.Arsenal.Data.LastAgentDeployStatusEnum.InProgress))
                                             {
                                                 computers.Add(new ComputersEligibleForInstall()
                                                 {
@@ -420,7 +420,6 @@ namespace Enterprise.Console.UI.AgentInstallation
                     //// TreeLine nodes are sorted alphabetically and the 1st one in the list will always be 'Microsoft Windows Network' for standard Workgroups
                     //// and the Domain Name for Active Directory envirionments.  So we should never be in a position to NOT find the output from GetDomainOrWorkGroupName().
                     //// last assumption aside, this protects us from an exception if somehow that does happen where we would be trying to assign the FocusedNode to a null object.
-                    //// Bug 97366 - Exception occurs when viewing the Install Agents Wizard with Non-AD Domains
                     if (!focusedNodeSet)
                     {
                         // The handler is called directly with the first node as both old and new

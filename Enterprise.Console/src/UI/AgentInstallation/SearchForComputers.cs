@@ -98,7 +98,7 @@ namespace Enterprise.Console.UI.AgentInstallation
 				return false;
 			}
 			var status = SALC.GetAgentDeployStatusDataByAgentGuid(agent.AGENTGUID);
-			return status == null || (status.LASTDEPLOYSTATUSID != 14 && status.LASTDEPLOYSTATUSID != 9);
+			return status == null || (status.LASTDEPLOYSTATUSID != (int)Arsenal.Data.LastAgentDeployStatusEnum.Pending && status.LASTDEPLOYSTATUSID != (int)Arsenal.Data.LastAgentDeployStatusEnum.InProgress);
 		}
 
 		private void bwSearch_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)

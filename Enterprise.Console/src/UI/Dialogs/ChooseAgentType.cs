@@ -45,7 +45,7 @@ namespace Enterprise.Console.UI.Dialogs
             this.AgentLanguagecode = Utility.GetCultureCodeFromRegistry().Substring(0, 2);
             // Default SKU. LoadAgentList preselects it when the server lists it as active, and
             // falls back to the first entry otherwise.
-            this.AgentProductSKU = 402;
+            this.AgentProductSKU = (int)AgentProductCodeEnum.VEP;
             this.AgentSupportedOS = string.Empty;
         }
 

@@ -102,7 +102,7 @@ namespace Enterprise.Console.UI.Dialogs
             // With one policy or none the combo is left empty and the group stays hidden.
             if (SALC.Policies.Values.Count > 1)
             {
-                // The default policy is listed first, then type 1 non-default policies by name;
+                // The default policy is listed first, then Windows non-default policies by name;
                 // policies of other types are never offered.
                 var defaultPolicy =
                     SALC.Policies.Values.Where(p => p.IsDefault)
@@ -112,7 +112,7 @@ namespace Enterprise.Console.UI.Dialogs
                     cboPolicies.Properties.Items.Add(defaultPolicy);
                 }
                 cboPolicies.Properties.Items.AddRange(
-                    SALC.Policies.Values.Where(p => p.PolicyType == 1 && !p.IsDefault)
+                    SALC.Policies.Values.Where(p => p.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Windows && !p.IsDefault)
                         .OrderBy(p => p.Name)
                         .ToList());
                 // Selecting here raises cboPolicies_SelectedIndexChanged, which resets the agent

@@ -56,7 +56,7 @@ namespace Enterprise.Console.UI.Dialogs
                 // directly so the check reaches the focused category's subcategories.
                 treeList_AfterCheckNode(tlSettings, new DevExpress.XtraTreeList.NodeEventArgs(tlSettings.FocusedNode));
 
-                // Remove "Include Third Party Detections" group / checkbox from copy dialog. Ticket23982
+                // Remove "Include Third Party Detections" group / checkbox from copy dialog.
                 foreach (TreeListNode parentNode in tlSettings.Nodes.FirstNode.Nodes)
                 {
                     // Every node under the root was appended with a Category tag, so the direct
@@ -120,7 +120,7 @@ namespace Enterprise.Console.UI.Dialogs
                     }
                 }
 
-                // If no policies were found, then the user has no write access to any policies of its type so close the dialog - Ticket25200
+                // If no policies were found, then the user has no write access to any policies of its type so close the dialog
                 if (allPoliciesNode.Nodes.Count == 0)
                 {
                     XtraMessageBox.Show(this, StringResources.RES_PolicySettingsCopyTo_CopyToPermissionWarning, StringResources.RES_Warning, System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
@@ -291,7 +291,6 @@ namespace Enterprise.Console.UI.Dialogs
                 {
                     switch (category.SettingsCategory)
                     {
-                        // Remove per Ticket 23861 
                         case SettingsCategory.GeneralSettings:
                         case SettingsCategory.AwarenessSettings:
                             continue;
@@ -302,7 +301,7 @@ namespace Enterprise.Console.UI.Dialogs
                 // Load cast it back to Category.
                 node = tlSettings.AppendNode(new object[] {category.SettingsCategoryDisplayName}, parentNode, category);
 
-                // Hide the Advanced Website Control for Browser Protection (Ticket 24021)
+                // Hide the Advanced Website Control for Browser Protection
                 if (currentSALC.IsStandard)
                 {
                     switch (category.SettingsCategory)
@@ -314,7 +313,7 @@ namespace Enterprise.Console.UI.Dialogs
                     }
                 }
 
-                // Rename the Intrusion Prevention System category for premium sites (Ticket 23965)
+                // Rename the Intrusion Prevention System category for premium sites
                 if (currentSALC.IsPremiumOrBetter)
                 {
                     switch (category.SettingsCategory)
@@ -329,11 +328,11 @@ namespace Enterprise.Console.UI.Dialogs
                     }
                 }
 
-                // Hide the Vulnerability Shield category from a non-(SPower)-Business Edition SALC (Ticket 23964)
+                // Hide the Vulnerability Shield category from a non-(SPower)-Business Edition SALC
                 if (!currentSALC.IsEndpointSecurity && category.SettingsCategory == SettingsCategory.VulnerabilityShield) node.Visible = false;
 
-                // Hide the Virus Outbreak, Trusted Programs and Email Scanning settings for these policies when copying (Ticket 24187)
-                if (sourcePolicy.PolicyType == 1)
+                // Hide the Virus Outbreak, Trusted Programs and Email Scanning settings for these policies when copying
+                if (sourcePolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Windows)
                 {
                     if( category.SettingsCategory == SettingsCategory.FlagAsVirusOutbreak
                      || category.SettingsCategory == SettingsCategory.TrustedPrograms
@@ -342,12 +341,12 @@ namespace Enterprise.Console.UI.Dialogs
                         node.Visible = false;
                     }
 
-                    // Force the Application Control category to have a distinct display name (Ticket 25134)
+                    // Force the Application Control category to have a distinct display name
                     if (category.SettingsCategory == SettingsCategory.EnableZeroDay
                      || category.SettingsCategory == SettingsCategory.EnableActiveProtection)
                     {
                         // Rules in this method all set Visible on the same node, so later ones
-                        // win. Here, on an endpoint security site, type 1 policies re-show this
+                        // win. Here, on an endpoint security site, Windows policies re-show this
                         // node whatever was decided above.
                         if (currentSALC.IsEndpointSecurity)
                         {
@@ -357,8 +356,8 @@ namespace Enterprise.Console.UI.Dialogs
                     }
                 }
 
-                // Hide all non relevant categories for these policies when copying (Ticket 24187)
-                if (sourcePolicy.PolicyType == 3 &&
+                // Hide all non relevant categories for these policies when copying
+                if (sourcePolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Android &&
                     category.SettingsCategory != SettingsCategory.FlagAsVirusOutbreak &&
                     category.SettingsCategory != SettingsCategory.ZipFiles &&
                     category.SettingsCategory != SettingsCategory.ArchiveFiles &&
@@ -368,8 +367,8 @@ namespace Enterprise.Console.UI.Dialogs
                     node.Visible = false;
                 }
 
-                // Hide all non relevant categories for these policies when copying (Ticket 24187)
-                if (sourcePolicy.PolicyType == 4 &&
+                // Hide all non relevant categories for these policies when copying
+                if (sourcePolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.iOS &&
                     category.SettingsCategory != SettingsCategory.TrustedPrograms &&
                     category.SettingsCategory != SettingsCategory.EmailScanning)
                 {
@@ -377,7 +376,7 @@ namespace Enterprise.Console.UI.Dialogs
                 }
 
                 // Hide all categories not supported by these policies
-                if (sourcePolicy.PolicyType == 2)
+                if (sourcePolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.Mac)
                 {
                     switch (category.SettingsCategory)
                     {
@@ -405,9 +404,9 @@ namespace Enterprise.Console.UI.Dialogs
                 }
 
                 // Only show the relevant categories for these policies, with distinct labels for the scans
-                if (sourcePolicy.PolicyType == 5)
+                if (sourcePolicy.PolicyType == (int)Arsenal.Data.PolicyTypeEnum.HyperV)
                 {
-                    // For type 5 policies this switch sets Visible for every category, overriding
+                    // For HyperV policies this switch sets Visible for every category, overriding
                     // all hiding above. Only the listed categories are shown.
                     switch (category.SettingsCategory)
                     {

@@ -43,9 +43,9 @@ namespace Enterprise.Console.UI.Tools
             this.SuspendLayout();
             try
             {
-                // Inactive rows and rows with AgentSKU 500 are excluded, and ToList takes a
+                // Inactive rows and rows with AgentSKU MAC are excluded, and ToList takes a
                 // snapshot, so the tree shows this list until LoadControl runs again.
-                tlAgentSoftware.DataSource = _salc.AgentSoftwareRows.Where(a => a.IsActive && a.AgentSKU != 500).ToList();
+                tlAgentSoftware.DataSource = _salc.AgentSoftwareRows.Where(a => a.IsActive && a.AgentSKU != (int)AgentProductCodeEnum.MAC).ToList();
                 tlAgentSoftware.RefreshDataSource();
             }
             catch (Exception e)

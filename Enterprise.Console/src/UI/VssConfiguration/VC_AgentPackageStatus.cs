@@ -462,7 +462,7 @@ namespace Enterprise.Console.UI.VssConfiguration
 				                           	{
 				                           		AGENTNAMEORIP = AgentType.AgentName,
 				                           		CREATEDAT = DateTime.UtcNow,
-				                           		LASTDEPLOYSTATUSID = 14,
+				                           		LASTDEPLOYSTATUSID = (int)Arsenal.Data.LastAgentDeployStatusEnum.Pending,
 				                           		MANUALPUSH = true,
 				                           		POLICYNAME = this.Policy.Name,
 				                           		POLICYGUID = this.Policy.GUID,

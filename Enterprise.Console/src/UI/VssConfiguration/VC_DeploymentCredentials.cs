@@ -169,9 +169,9 @@ namespace Enterprise.Console.UI.VssConfiguration
                 {
                     list.Add((int)node["Index"]);
                 }
-                foreach (int num in list)
+                foreach (int index in list)
                 {
-                    _localConfig.DeploymentSettings.RemoveCredential(num);
+                    _localConfig.DeploymentSettings.RemoveCredential(index);
                 }
                 this.tlCredentials.RefreshDataSource();
                 // With no credentials left, a scheduled run has nothing to use, so the schedule is
@@ -245,17 +245,17 @@ namespace Enterprise.Console.UI.VssConfiguration
             {
                 // Hosted in a wizard page, the schedule and port controls are hidden and only the
                 // credential list stays visible.
-                bool flag = !(base.Parent is WizardPage);
-                this.groupBox1.Visible = flag;
-                this.labelControl6.Visible = flag;
-                this.labelControl7.Visible = flag;
-                this.txtDeployPackagePort.Visible = flag;
-                this.labelControl11.Visible = flag;
-                this.groupBox3.Visible = flag;
-                this.labelControl2.Visible = flag;
-                this.cbEnableScheduledDeployment.Visible = flag;
-                this.txtDailySchedule.Visible = flag;
-                this.labelControl5.Visible = flag;
+                bool notInWizard = !(base.Parent is WizardPage);
+                this.groupBox1.Visible = notInWizard;
+                this.labelControl6.Visible = notInWizard;
+                this.labelControl7.Visible = notInWizard;
+                this.txtDeployPackagePort.Visible = notInWizard;
+                this.labelControl11.Visible = notInWizard;
+                this.groupBox3.Visible = notInWizard;
+                this.labelControl2.Visible = notInWizard;
+                this.cbEnableScheduledDeployment.Visible = notInWizard;
+                this.txtDailySchedule.Visible = notInWizard;
+                this.labelControl5.Visible = notInWizard;
             }
             base.OnParentChanged(e);
         }

@@ -545,7 +545,7 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
             // Without such a row both stay empty.
             foreach (var software in _currentSALC.AgentSoftwareRows)
             {
-                if (software.AgentSKU == 500)
+                if (software.AgentSKU == (int)AgentProductCodeEnum.MAC)
                 {
                     _version = software.AgentVersion;
                     _defaultSaveMacFileName = "ZENVIVIO Business Mac Agent_500_" + _version + ".zip";
@@ -1571,9 +1571,9 @@ namespace Enterprise.Console.UI.AgentInstallation.DeploymentControls
         {
             string navigateUrl;
 
-            // Policies with agent type 402 link to the premium requirements page. All others use
+            // Policies with agent type VEP link to the premium requirements page. All others use
             // the standard page.
-            if (_selectedPolicy.AgentSettings.AgentType == 402)
+            if (_selectedPolicy.AgentSettings.AgentType == (int)AgentProductCodeEnum.VEP)
             {
                 navigateUrl = StringResources.AgentPremiumDeploy_ViewRequirementsLink;
             }

@@ -304,7 +304,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
             {
                 if (monitor.Type != (int)ZENVIVIO.Business.CommonSDK.Enums.MonitorTypesEnum.Computer_SpecificFile)
                 {
-                    monitor.ActionType = 2;
+                    monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.BlockWithoutNotify;
                 }
                 else
                 {
@@ -322,7 +322,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.ActiveProtection
                 return;
             foreach (MonitorSettingsXmlData monitor in _holdMonitorSettingsXmlData.List)
             {
-                monitor.ActionType = 2;
+                monitor.ActionType = (int)ZENVIVIO.Business.CommonSDK.Enums.ActiveProtectionResponseTypesEnum.BlockWithoutNotify;
             }
         }
 

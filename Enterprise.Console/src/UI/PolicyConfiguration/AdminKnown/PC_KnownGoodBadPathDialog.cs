@@ -52,9 +52,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.AdminKnown
 
         private void KnownGoodBadPathDialog_Load(object sender, EventArgs e)
         {
-            // Browsing is hidden for client-side policies (type 2), where a local file system
+            // Browsing is hidden for Mac policies, where a local file system
             // browse does not apply.
-            btnBrowse.Visible = !(PolicyType == 2);
+            btnBrowse.Visible = !(PolicyType == (int)PolicyTypeEnum.Mac);
 
             // Any other item type keeps the designer's default caption and labels.
             switch ( _knownItemType )

@@ -324,8 +324,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
         private void cbPreferInternetAsUpdateSource_CheckedChanged(object sender, EventArgs e)
         {
             // Checking "prefer internet" disables the update server name and port.
-            var isWMIEnabled = !((CheckEdit)sender).Checked;
-            EnableUpdateServerControls(isWMIEnabled);
+            EnableUpdateServerControls(!((CheckEdit)sender).Checked);
         }
 
         #endregion

@@ -115,7 +115,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
             // save, which is why SavePolicyValues does not copy ShowIcon.
             _localPolicy.AgentSettings.ShowIcon = this.cbShowIcon.Checked;
 
-            //BUG-97620 - Don't allow Temporary Access unless the tray icon is showing 
+            // Don't allow Temporary Access unless the tray icon is showing 
             if (!this.cbShowIcon.Checked && _localPolicy.DeviceControl.AllowUsersToRequestTemporaryAccess)
             {
                 DialogResult result = XtraMessageBox.Show(
@@ -280,7 +280,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Agent
         /// </summary>
         private void PC_UserInteraction_VisibleChanged(object sender, EventArgs e)
         {
-            // BUG-98423: Save first time entry if the agent is installed but disabled when this page is visited
+            // Save first time entry if the agent is installed but disabled when this page is visited
             if (!DesignMode && !base.Visible && _localPolicy != null)
             {
                 _localPolicy.AgentSettings.AllowUserToManageScanSchedules = this.cbAllowUserToManageScanSchedule.Checked;

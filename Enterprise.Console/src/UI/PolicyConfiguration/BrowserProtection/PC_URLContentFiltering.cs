@@ -231,11 +231,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.BrowserProtection
 
         private void gvURLContentFiltering_DoubleClick(object sender, EventArgs e)
         {
-            ToggleBlockedCheckBox();
+            ToggleAllowedCheckBox();
         }
         private void gvURLContentFiltering_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (e.KeyChar == ' ') ToggleBlockedCheckBox();
+            if (e.KeyChar == ' ') ToggleAllowedCheckBox();
         }
 
         private void txtURL_KeyDown(object sender, KeyEventArgs e)
@@ -243,12 +243,12 @@ namespace Enterprise.Console.UI.PolicyConfiguration.BrowserProtection
             if (e.KeyCode == Keys.Return) CheckURLCategory();
         }
 
-        private void ToggleBlockedCheckBox()
+        private void ToggleAllowedCheckBox()
         {
             // This cast assumes the focused row holds a boolean in this column; a null or other
             // type throws.
-            bool _blocked = (bool)gvURLContentFiltering.GetFocusedRowCellValue(colAllowed);
-            gvURLContentFiltering.SetFocusedRowCellValue(colAllowed, !_blocked);
+            bool allowed = (bool)gvURLContentFiltering.GetFocusedRowCellValue(colAllowed);
+            gvURLContentFiltering.SetFocusedRowCellValue(colAllowed, !allowed);
         }
         #endregion
         #endregion

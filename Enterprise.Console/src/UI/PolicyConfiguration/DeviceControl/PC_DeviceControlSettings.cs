@@ -256,7 +256,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
 
             if (cbForceEncryption.Checked == true)
             {
-                removableStorageCategory.Access = 0;
+                removableStorageCategory.Access = (int)DeviceControlAccessEnum.AllowNone;
 
                 // Force devices only to allow encrypted media for required device classes
                 if (removableStorageCategory.Exclusions.Any(excl => excl.GUID == "EB5F2BD6-33C3-4325-9E66-91DDAB297033") == false)
@@ -316,7 +316,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
             else
             {
                 // Remove the required exclusion
-                removableStorageCategory.Access = 3;
+                removableStorageCategory.Access = (int)DeviceControlAccessEnum.AllowReadWrite;
                 // Unchecking removes all three forced exclusions by GUID. This includes the
                 // secondary hard disk one, even when it came from the saved policy.
                 removableStorageCategory.Exclusions.RemoveAll(excl =>

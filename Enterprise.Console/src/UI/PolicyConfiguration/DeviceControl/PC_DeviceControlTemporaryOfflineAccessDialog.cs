@@ -286,8 +286,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.DeviceControl
             // 1970-01-02 00:00. The resulting DateTime is Unspecified, so ToLocalTime treats it as
             // UTC.
             DateTime dt = new DateTime(time * TimeSpan.TicksPerSecond + TimeSpan.TicksPerDay * 719162);
-            DateTime local = dt.ToLocalTime();
-            return local;
+            return dt.ToLocalTime();
         }
 
         #endregion

@@ -71,10 +71,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
             // ScheduleBy 0 means weekly and 1 means monthly. Any other value leaves both buttons
             // of a pair unchecked.
-            rbMonthlyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == 1);
-            rbWeeklyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == 0);
-            rbMonthlyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == 1);
-            rbWeeklyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == 0);
+            rbMonthlyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Monthly);
+            rbWeeklyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Weekly);
+            rbMonthlyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Monthly);
+            rbWeeklyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Weekly);
 
             schedulingMonthlyInstallation.LoadScheduleValues(_localPolicy.PatchManagement.PatchInstallationSchedule);
             schedulingMonthlyScanning.LoadScheduleValues(_localPolicy.PatchManagement.PatchScanSchedule);
@@ -124,7 +124,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
                 // 0 means a fixed day of the month. 1 means the nth weekday form, which is read
                 // from the two combo boxes.
-                _localPolicy.PatchManagement.PatchScanSchedule.MonthlyScheduleBy = (schedulingMonthlyScanning.rbDay.Checked == true) ? 0 : 1;
+                _localPolicy.PatchManagement.PatchScanSchedule.MonthlyScheduleBy = (schedulingMonthlyScanning.rbDay.Checked == true) ? (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.DayOfMonth : (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.WeekdayOfMonth;
                 _localPolicy.PatchManagement.PatchScanSchedule.DayOfMonth = int.Parse(schedulingMonthlyScanning.txtDayOfMonth.Text);
                 // The first entry in the list is stored as 1, so 0 never comes from a selection. A
                 // SelectedIndex of -1 stores 0.
@@ -158,7 +158,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
                 }
 
                 // 0 means a fixed day of the month. 1 means the nth weekday form.
-                _localPolicy.PatchManagement.PatchInstallationSchedule.MonthlyScheduleBy = (schedulingMonthlyInstallation.rbDay.Checked == true) ? 0 : 1;
+                _localPolicy.PatchManagement.PatchInstallationSchedule.MonthlyScheduleBy = (schedulingMonthlyInstallation.rbDay.Checked == true) ? (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.DayOfMonth : (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.WeekdayOfMonth;
                 _localPolicy.PatchManagement.PatchInstallationSchedule.DayOfMonth = int.Parse(schedulingMonthlyInstallation.txtDayOfMonth.Text);
                 // Index + 1, so the first entry is stored as 1.
                 _localPolicy.PatchManagement.PatchInstallationSchedule.DayOfWeekOrder = schedulingMonthlyInstallation.cbDayOfWeekOrder.SelectedIndex + 1;
@@ -175,11 +175,11 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
         {
             base.EnableControls();
 
-            rbWeeklyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == 0);
-            rbMonthlyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == 1);
+            rbWeeklyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Weekly);
+            rbMonthlyScanning.Checked = (_localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Monthly);
 
-            rbWeeklyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == 0);
-            rbMonthlyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == 1);
+            rbWeeklyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Weekly);
+            rbMonthlyInstallation.Checked = (_localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy == (int)Arsenal.Data.PatchManagementScheduleBy.Monthly);
             // DateTime.Parse throws if the stored start time cannot be parsed. Only the time part
             // is meaningful to the editor.
             txtStartTimeScanning.Time = DateTime.Parse(_localPolicy.PatchManagement.PatchScanSchedule.StartTime);
@@ -249,7 +249,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
             if (rbWeeklyScanning.Checked)
             {
-                _localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy = 0;
+                _localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy = (int)Arsenal.Data.PatchManagementScheduleBy.Weekly;
             }
         }
         /// <summary>
@@ -264,7 +264,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
             if (rbMonthlyScanning.Checked)
             {
-                _localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy = 1;
+                _localPolicy.PatchManagement.PatchScanSchedule.ScheduleBy = (int)Arsenal.Data.PatchManagementScheduleBy.Monthly;
             }
         }
         /// <summary>
@@ -279,7 +279,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
             if (rbWeeklyInstallation.Checked)
             {
-                _localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy = 0;
+                _localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy = (int)Arsenal.Data.PatchManagementScheduleBy.Weekly;
             }
         }
         /// <summary>
@@ -294,7 +294,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
             if (rbMonthlyInstallation.Checked)
             {
-                _localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy = 1;
+                _localPolicy.PatchManagement.PatchInstallationSchedule.ScheduleBy = (int)Arsenal.Data.PatchManagementScheduleBy.Monthly;
             }
         }
 

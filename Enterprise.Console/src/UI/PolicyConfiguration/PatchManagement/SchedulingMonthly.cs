@@ -49,8 +49,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             // The saved mode is 0 for day of month and 1 for nth weekday, matching the load. A
             // radio that disagrees with the saved mode counts as a change. LoadScheduleValues must
             // run first, because _schedule is only set there.
-            if (rbDay.Checked && _schedule.MonthlyScheduleBy == 1) return true;
-            if (rbWeekday.Checked && _schedule.MonthlyScheduleBy == 0) return true;
+            if (rbDay.Checked && _schedule.MonthlyScheduleBy == (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.WeekdayOfMonth) return true;
+            if (rbWeekday.Checked && _schedule.MonthlyScheduleBy == (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.DayOfMonth) return true;
             // The check compares text, so a saved DayOfMonth of 15 must show exactly "15" in the
             // editor.
             if (txtDayOfMonth.Text != _schedule.DayOfMonth.ToString()) return true;
@@ -75,8 +75,8 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             cbDayOfWeekOrder.SelectedIndex = _schedule.DayOfWeekOrder - 1;
             // Both radios share RadioGroupIndex 3. Setting them raises CheckedChanged, which runs
             // EnableControls. A mode other than 0 or 1 leaves neither radio checked.
-            rbDay.Checked = _schedule.MonthlyScheduleBy == 0;
-            rbWeekday.Checked = _schedule.MonthlyScheduleBy == 1;
+            rbDay.Checked = _schedule.MonthlyScheduleBy == (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.DayOfMonth;
+            rbWeekday.Checked = _schedule.MonthlyScheduleBy == (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.WeekdayOfMonth;
             txtDayOfMonth.Text = _schedule.DayOfMonth.ToString();
         }
 

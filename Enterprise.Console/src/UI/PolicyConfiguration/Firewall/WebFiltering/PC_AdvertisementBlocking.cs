@@ -204,9 +204,9 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
                 if (definedFilters.Count != definedFilters2.Count)
                     return true;
 
-                foreach (int num in definedFilters)
+                foreach (int ruleID in definedFilters)
                 {
-                    if (!definedFilters2.Contains(num))
+                    if (!definedFilters2.Contains(ruleID))
                     {
                         return true;
                     }
