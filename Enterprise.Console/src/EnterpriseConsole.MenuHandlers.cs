@@ -17,6 +17,7 @@ using Enterprise.Console.UI.AgentInstallation;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.Dialogs.Installation;
 using Enterprise.Logging;
+using Enterprise.MSSQL;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -107,7 +108,7 @@ namespace Enterprise.Console
 							// Logon type 2 is an interactive logon and provider 0 is the default
 							// provider. The token it returns is what the thread impersonates
 							// below.
-							var isLoggedIn = LogonUser( dialog.Username, dialog.Domain, dialog.Password, 2, 0, out intPtrLogonToken );
+							var isLoggedIn = LogonUser( dialog.Username, dialog.Domain, dialog.Password, (uint)NativeConstants.LogonType.LOGON32_LOGON_INTERACTIVE, (uint)NativeConstants.LogonProvider.LOGON32_PROVIDER_DEFAULT, out intPtrLogonToken );
 
 							if ( !isLoggedIn )
 							{
@@ -217,7 +218,7 @@ namespace Enterprise.Console
 						{
 							Logger.Instance.Trace( "Impersonating user: {0}\\{1} ", dialog.Domain, dialog.Username );
 
-							var isLoggedIn = LogonUser( dialog.Username, dialog.Domain, dialog.Password, 2, 0, out intPtrLogonToken );
+							var isLoggedIn = LogonUser( dialog.Username, dialog.Domain, dialog.Password, (uint)NativeConstants.LogonType.LOGON32_LOGON_INTERACTIVE, (uint)NativeConstants.LogonProvider.LOGON32_PROVIDER_DEFAULT, out intPtrLogonToken );
 
 							if ( !isLoggedIn )
 							{
@@ -667,19 +668,19 @@ namespace Enterprise.Console
 				{
 					// Drag coordinates are in screen space and must be converted to tree-list
 					// client coordinates before hit testing.
-					var pathinfo = tlSites.CalcHitInfo( tlSites.PointToClient( new System.Drawing.Point( e.X, e.Y ) ) );
+					var hitInfo = tlSites.CalcHitInfo( tlSites.PointToClient( new System.Drawing.Point( e.X, e.Y ) ) );
 
 					// Only a drop directly on a policy cell is handled. Drops anywhere else are
 					// ignored.
-					if ( pathinfo.HitInfoType == DevExpress.XtraTreeList.HitInfoType.Cell && pathinfo.Node.Tag is PolicyXmlData )
+					if ( hitInfo.HitInfoType == DevExpress.XtraTreeList.HitInfoType.Cell && hitInfo.Node.Tag is PolicyXmlData )
 					{
 						var agents = e.Data.GetData( typeof( AgentsDragDropList ) ) as AgentsDragDropList;
 
-						var policy = (PolicyXmlData)pathinfo.Node.Tag;
+						var policy = (PolicyXmlData)hitInfo.Node.Tag;
 						// The policy node's grandparent carries the site client, so the drop goes
 						// to the site that owns the target policy, not necessarily the current
 						// one.
-						var datasource = (SiteAccessLayerClient)pathinfo.Node.ParentNode.ParentNode.Tag;
+						var datasource = (SiteAccessLayerClient)hitInfo.Node.ParentNode.ParentNode.Tag;
 
 						using ( new WaitCursorChanger( this ) )
 						{

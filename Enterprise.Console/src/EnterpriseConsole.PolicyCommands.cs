@@ -387,18 +387,18 @@ namespace Enterprise.Console
         /// </summary>
         private void UpdateFirewallSettings(PolicyXmlData newPolicy)
         {
-            var verifyChanges = 1;
+            var allowWithNotify = 1;
             if (newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.HighPriorityIntrusionAction == 4)
             {
-                newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.HighPriorityIntrusionAction = verifyChanges;
+                newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.HighPriorityIntrusionAction = allowWithNotify;
             }
             if (newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.MediumPriorityIntrusionAction == 4)
             {
-                newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.MediumPriorityIntrusionAction = verifyChanges;
+                newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.MediumPriorityIntrusionAction = allowWithNotify;
             }
             if (newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.LowPriorityIntrusionAction == 4)
             {
-                newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.LowPriorityIntrusionAction = verifyChanges;
+                newPolicy.FirewallSettings.AdvancedFirewallSettings.NetworkTrafficProtectionSettings.LowPriorityIntrusionAction = allowWithNotify;
             }
         }
 

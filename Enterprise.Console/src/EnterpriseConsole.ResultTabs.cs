@@ -383,8 +383,8 @@ namespace Enterprise.Console
             {
                 // Root nodes carry the site client in Tag; a null client or a lost connection
                 // shows the disconnected image.
-                SiteAccessLayerClient sale = (SiteAccessLayerClient)e.Node.Tag;
-                if (sale is null || !sale.IsConnectedToVSS)
+                SiteAccessLayerClient salc = (SiteAccessLayerClient)e.Node.Tag;
+                if (salc is null || !salc.IsConnectedToVSS)
                 {
                     e.NodeImageIndex = 2;
                 }

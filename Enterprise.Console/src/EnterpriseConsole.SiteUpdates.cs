@@ -69,7 +69,7 @@ namespace Enterprise.Console
                     using (PolicySelector p = new PolicySelector())
                     {
                         p.SiteAccessLayerClient = _currentSALC;
-                        p.PolicyType = 1;
+                        p.PolicyType = (int)PolicyTypeEnum.Windows;
                         if (isRoaming)
                         {
                             p.DialogCaption = string.Format(StringResources.InstallerPackageCreateTitle, StringResources.Roaming);

@@ -150,9 +150,9 @@ namespace Enterprise.Console.AgentInstallation
                 {
                     // Reuses the existing status row and overwrites its last-deploy fields with
                     // fixed IDs, so the row reflects this new push.
-                    agentDeployStatusDataByAgentGuid.LASTDEPLOYREASONID = 3;
-                    agentDeployStatusDataByAgentGuid.LASTDEPLOYSTATUSID = 14;
-                    agentDeployStatusDataByAgentGuid.WIN32LASTDEPLOYSTATUSID = 14;
+                    agentDeployStatusDataByAgentGuid.LASTDEPLOYREASONID = (int)LastAgentDeployReasonEnum.ManualAgentInstallation;
+                    agentDeployStatusDataByAgentGuid.LASTDEPLOYSTATUSID = (int)LastAgentDeployStatusEnum.Pending;
+                    agentDeployStatusDataByAgentGuid.WIN32LASTDEPLOYSTATUSID = (int)LastAgentDeployStatusEnum.Pending;
                     agentDeployStatusDataByAgentGuid.DEPLOYAT = DateTime.Now.ToUniversalTime();
                     agentDeployStatusDataByAgentGuid.UPDATEDAT = DateTime.UtcNow;
                     agentDeployStatusDataByAgentGuid.POLICYGUID = selectedPolicy.GUID;

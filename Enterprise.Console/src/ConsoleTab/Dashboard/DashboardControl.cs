@@ -35,7 +35,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
         private int _yOffsetOnDashboardControl = 0;
         private Point _originalLocation;
         private string _dashboardName;
-        private BorderStyle _bs = BorderStyle.FixedSingle;
+        private BorderStyle _borderStyleBeforeDrag = BorderStyle.FixedSingle;
         private int maxY = 540;
         private int maxX = 400;
 
@@ -261,7 +261,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
 
                     // The border style is kept here so MouseUp can restore it after the temporary
                     // Fixed3D drag border.
-                    _bs = _widgetMoving.BorderStyle;
+                    _borderStyleBeforeDrag = _widgetMoving.BorderStyle;
                     _widgetMoving.BringToFront();
                     _widgetMoving.BorderStyle = BorderStyle.Fixed3D;
                 }
@@ -386,7 +386,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
                 
                 #endregion
 
-                _widgetMoving.BorderStyle = _bs;
+                _widgetMoving.BorderStyle = _borderStyleBeforeDrag;
                 _widgetMoving = null;
             }
         }

@@ -227,18 +227,18 @@ namespace Enterprise.Console.ConsoleTab.DeploymentHistory
         {
             try
             {
-                List<AgentDeployStatusDAO> _status = new List<AgentDeployStatusDAO>();
+                List<AgentDeployStatusDAO> deployStatuses = new List<AgentDeployStatusDAO>();
                 // LoadControl must run first to set _policyGuids. Otherwise the loop fails, and
                 // the failure is only logged by the catch below.
                 foreach (var policyGuid in _policyGuids)
                 {
-                    _status.AddRange(SALC.GetAgentDeployStatusNotPending(policyGuid));
+                    deployStatuses.AddRange(SALC.GetAgentDeployStatusNotPending(policyGuid));
                 }
 
                 PolicyXmlData data;
                 // Each row makes its own GetPolicyByGuid call, so the cost grows with the number
                 // of rows.
-                foreach (var item in _status)
+                foreach (var item in deployStatuses)
                 {
                     // Make Policy name user-friendly
                     data = SALC.GetPolicyByGuid(item.POLICYGUID);
@@ -268,7 +268,7 @@ namespace Enterprise.Console.ConsoleTab.DeploymentHistory
                 }
                 // The grid is rebound to a new list on every refresh, which replaces all earlier
                 // rows.
-                grdDeploymentHistory.DataSource = _status;
+                grdDeploymentHistory.DataSource = deployStatuses;
             }
             catch (Exception ex)
             {

@@ -51,7 +51,7 @@ namespace Enterprise.Console.ConsoleTab.Settings
         /// <summary>
         /// Loads Control with the current settings for the policy
         /// </summary>
-        public void LoadControl(List<string> policyName)
+        public void LoadControl(List<string> policyGuids)
         {
             // SALC and CurrentPolicyXml must be set before this call, because UpdateControls reads
             // both straight away.

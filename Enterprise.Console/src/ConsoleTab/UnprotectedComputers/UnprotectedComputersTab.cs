@@ -1304,12 +1304,12 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // exactly what was looked up.
                 txtComputerNameOrIP.Text = txtComputerNameOrIP.Text.Trim();
 
-                string computerGUIDorIP = txtComputerNameOrIP.Text.ToUpper();
+                string computerNameOrIP = txtComputerNameOrIP.Text.ToUpper();
 
                 // The loopback address and localhost are refused after upper-casing, so
                 // "localhost" in any letter case is caught. An IP written another way, or the
                 // machine's own name, is not caught here.
-                if (computerGUIDorIP == "127.0.0.1" || computerGUIDorIP == "LOCALHOST")
+                if (computerNameOrIP == "127.0.0.1" || computerNameOrIP == "LOCALHOST")
                 {
                     XtraMessageBox.Show(StringResources.UnprotectedComputersTab_InstallAgent_BadIP, StringResources.RES_Error);
                     txtComputerNameOrIP.Text = string.Empty;
@@ -1323,7 +1323,7 @@ namespace Enterprise.Console.ConsoleTab.UnprotectedComputers
                 // The upper-cased, trimmed input is passed by value, and the resolved name and
                 // address come back through the two ref locals. Both start empty so a failed
                 // lookup leaves empty strings rather than nulls.
-                ComputerIdentificationRepo.GetNameAndIPAddress(computerGUIDorIP, ref machineName, ref machineIP);
+                ComputerIdentificationRepo.GetNameAndIPAddress(computerNameOrIP, ref machineName, ref machineIP);
 
                 // The resolved name is matched against AGENTNAME and AGENTIP, then, if no record
                 // matches, the resolved address against AGENTIP, so an existing record is reused
