@@ -23,7 +23,6 @@ namespace Enterprise.ReportViewer
         private ScheduledReport _currentReportData = null;
         private ScheduledReport _localReportData = null;
         private MyMessageFilter _msgFilter = null;
-        private bool _retryCancelled = false;
 
         public bool UpdateApplyEnabledNeeded { get; set; }
         public SiteAccessLayerClient SALC { get; set; }
@@ -113,8 +112,7 @@ namespace Enterprise.ReportViewer
                 catch (Exception ex)
                 {
                     Logger.Instance.Error(ex, @"Failed to load reporting database to configure scheduled reports.");
-                    PromptUserToRetryDBConnection();
-                    retry = !_retryCancelled;
+                    retry = PromptUserToRetryDBConnection();
                 }
             }
             EnableControls();
@@ -149,8 +147,7 @@ namespace Enterprise.ReportViewer
                 catch (Exception ex)
                 {
                     Logger.Instance.Error(ex, @"Failed to load scheduled report from database.");
-                    PromptUserToRetryDBConnection();
-                    retry = !_retryCancelled;
+                    retry = PromptUserToRetryDBConnection();
                 }
             }
 
@@ -332,15 +329,16 @@ namespace Enterprise.ReportViewer
         }
 
         /// <summary>
-        /// Prompt to retry db connection failure or close form.
+        /// Prompt to retry db connection failure or close form. Returns true when the user chose Retry.
         /// </summary>
-        private void PromptUserToRetryDBConnection()
+        private bool PromptUserToRetryDBConnection()
         {
-            _retryCancelled = DialogResult.Cancel == XtraMessageBox.Show(StringResources.RES_ReportScheduler_ReportDBUnavailableMessage, StringResources.RES_Error, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error);
-            if (_retryCancelled)
+            if (DialogResult.Cancel == XtraMessageBox.Show(StringResources.RES_ReportScheduler_ReportDBUnavailableMessage, StringResources.RES_Error, MessageBoxButtons.RetryCancel, MessageBoxIcon.Error))
             {
                 Close();
+                return false;
             }
+            return true;
         }
 
         private void btnOK_Click(object sender, EventArgs e)
@@ -366,8 +364,7 @@ namespace Enterprise.ReportViewer
                 }
                 catch
                 {
-                    PromptUserToRetryDBConnection();
-                    retry = !_retryCancelled;
+                    retry = PromptUserToRetryDBConnection();
                 }
             }
         }
@@ -389,8 +386,7 @@ namespace Enterprise.ReportViewer
                     }
                     catch
                     {
-                        PromptUserToRetryDBConnection();
-                        retry = !_retryCancelled;
+                        retry = PromptUserToRetryDBConnection();
                     }
                 }
             }
@@ -427,8 +423,7 @@ namespace Enterprise.ReportViewer
                     }
                     catch
                     {
-                        PromptUserToRetryDBConnection();
-                        retry = !_retryCancelled;
+                        retry = PromptUserToRetryDBConnection();
                     }
                 }
             }
@@ -495,8 +490,7 @@ namespace Enterprise.ReportViewer
                         }
                         catch
                         {
-                            PromptUserToRetryDBConnection();
-                            retry = !_retryCancelled;
+                            retry = PromptUserToRetryDBConnection();
                         }
                     }
                 }
@@ -528,8 +522,7 @@ namespace Enterprise.ReportViewer
                     }
                     catch
                     {
-                        PromptUserToRetryDBConnection();
-                        retry = !_retryCancelled;
+                        retry = PromptUserToRetryDBConnection();
                     }
                 }
             }
@@ -552,8 +545,7 @@ namespace Enterprise.ReportViewer
                             bool deleted = true;
                             while (!SALC.DeleteScheduledReport(((ScheduledReport)tlScheduledReports.FocusedNode.Tag).ScheduledReportGuid))
                             {
-                                PromptUserToRetryDBConnection();
-                                if (_retryCancelled) { deleted = false; break; }
+                                if (!PromptUserToRetryDBConnection()) { deleted = false; break; }
                             }
                             // The node is removed only after the database delete succeeds.
                             if (deleted)
@@ -563,8 +555,7 @@ namespace Enterprise.ReportViewer
                     }
                     catch
                     {
-                        PromptUserToRetryDBConnection();
-                        retry = !_retryCancelled;
+                        retry = PromptUserToRetryDBConnection();
                     }
                 }
                 EnableControls();
