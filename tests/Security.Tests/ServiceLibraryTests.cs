@@ -383,34 +383,21 @@ namespace Security.Tests
     /// </summary>
     public class EmailProbe : DomainObject
     {
-        public string[] SendTestMail(string mailFromReply, string subject, string body)
+        // saved: the settings tested are the site's stored ones; otherwise they are new settings
+        // the console is testing before it saves them, and the stored ones stay empty.
+        public string[] SendTestMail(string mailFromReply, string subject, string body, bool saved = true)
         {
             using (var smtp = new LoopbackSmtp(mailFromReply))
             {
                 var config = new VssConfig();
-                config.EmailServerParameters.EmailServerName = "127.0.0.1";
-                config.EmailServerParameters.EmailServerPort = smtp.Port;
-                config.EmailServerParameters.FromAddress = "site@example.com";
-                config.EmailServerParameters.VssAlertsRecipientAddress = "admin@example.com";
+                var tested = saved ? config.EmailServerParameters : new EmailServerSettingsXmlData();
+                tested.EmailServerName = "127.0.0.1";
+                tested.EmailServerPort = smtp.Port;
+                tested.FromAddress = "site@example.com";
+                tested.VssAlertsRecipientAddress = "admin@example.com";
                 var controller = new EmailController(config);
-                var sent = controller.IsSMTPServerConfigured && controller.SendTestMail(config.EmailServerParameters, subject, body, false);
+                var sent = (!saved || controller.IsSMTPServerConfigured) && controller.SendTestMail(tested, subject, body, false);
                 return new[] { sent.ToString(), sent ? smtp.Message : null };
-            }
-        }
-
-        public string[] SendTestMailToSettingsNotYetSaved(string subject, string body)
-        {
-            using (var smtp = new LoopbackSmtp("250 OK"))
-            {
-                var tested = new EmailServerSettingsXmlData
-                {
-                    EmailServerName = "127.0.0.1",
-                    EmailServerPort = smtp.Port,
-                    FromAddress = "site@example.com",
-                    VssAlertsRecipientAddress = "admin@example.com"
-                };
-                var sent = new EmailController(new VssConfig()).SendTestMail(tested, subject, body, false);
-                return new[] { sent.ToString(), smtp.Message };
             }
         }
     }
@@ -530,7 +517,7 @@ namespace Security.Tests
         [Fact]
         public void TheTestMailGoesThroughTheServerSettingsBeingTested()
         {
-            var result = _site.InNewDomain<EmailProbe>().SendTestMailToSettingsNotYetSaved("Settings check", "New server");
+            var result = _site.InNewDomain<EmailProbe>().SendTestMail("250 OK", "Settings check", "New server", saved: false);
 
             Assert.Equal("True", result[0]);
             Assert.Contains("Subject: Settings check", result[1]);
