@@ -124,7 +124,7 @@ namespace Enterprise.Arsenal {
             xmlAudit.AddRange(Scopes.Update(GUID, updatedAt, user, sourceData.Scopes));
             // Each field gets one audit entry and is copied only when the values differ. Unchanged
             // fields produce no entries and stay as they are. Old and new values are recorded as
-            // bool.ToString() text, "True" or "False".
+            // text; flags as bool.ToString() text, "True" or "False".
             if (this.UseCART != sourceData.UseCART) {
                 xmlAudit.Add(new AuditXmlData {
                     ChangedAt = updatedAt,
@@ -164,6 +164,19 @@ namespace Enterprise.Arsenal {
                     UserID = user
                 });
                 this.CARTRebootDelay = sourceData.CARTRebootDelay;
+            }
+
+            if (this.CARTRebootMessage != sourceData.CARTRebootMessage) {
+                xmlAudit.Add(new AuditXmlData {
+                    ChangedAt = updatedAt,
+                    FieldType = PropertyNameEnum.PolicyDeploymentSettings_CARTRebootMessage,
+                    NewValue = sourceData.CARTRebootMessage,
+                    ObjectGuid = GUID,
+                    ObjectType = ObjectTypeEnum.Policy,
+                    OldValue = this.CARTRebootMessage,
+                    UserID = user
+                });
+                this.CARTRebootMessage = sourceData.CARTRebootMessage;
             }
 
             if (this.Enabled != sourceData.Enabled) {

@@ -609,6 +609,23 @@ namespace Enterprise.Arsenal
                 }
                 destinationData.StopTime = sourceData.StopTime;
             }
+            if (destinationData.RandomizeWindow != sourceData.RandomizeWindow)
+            {
+                if (!isAdd)
+                {
+                    auditData.Add(new AuditXmlData()
+                    {
+                        ChangedAt = updatedAt,
+                        FieldType = GetFieldType(scanType, PropertyNameEnum.ScanXmlData_RandomizeWindow),
+                        NewValue = sourceData.RandomizeWindow.ToString(),
+                        ObjectGuid = GUID,
+                        ObjectType = ObjectTypeEnum.Policy,
+                        OldValue = destinationData.RandomizeWindow.ToString(),
+                        UserID = user,
+                    });
+                }
+                destinationData.RandomizeWindow = sourceData.RandomizeWindow;
+            }
             if (destinationData.FilesToScan != sourceData.FilesToScan)
             {
                 if (!isAdd)
@@ -871,6 +888,16 @@ namespace Enterprise.Arsenal
 
                     if (scanType == ScanTypesEnum.QuickScan)
                         return PropertyNameEnum.QuickScanSchedule_StopTime;
+                    break;
+                case PropertyNameEnum.ScanXmlData_RandomizeWindow:
+                    if (scanType == ScanTypesEnum.CustomScan)
+                        return PropertyNameEnum.CustomScanSchedule_RandomizeWindow;
+
+                    if (scanType == ScanTypesEnum.DeepScan)
+                        return PropertyNameEnum.DeepScanSchedule_RandomizeWindow;
+
+                    if (scanType == ScanTypesEnum.QuickScan)
+                        return PropertyNameEnum.QuickScanSchedule_RandomizeWindow;
                     break;
             }
 

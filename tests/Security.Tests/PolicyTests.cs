@@ -73,6 +73,29 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void ADeploymentsNewCARTRebootMessageAloneIsLoggedAndKept()
+        {
+            var current = new PolicyDeploymentSettingsXmlData();
+            var source = current.Clone();
+            source.CARTRebootMessage = "Rebooting in ten minutes";
+
+            Assert.NotEmpty(current.Update("policy", DateTime.UtcNow, "admin", source));
+            Assert.Equal("Rebooting in ten minutes", current.CARTRebootMessage);
+        }
+
+        [Fact]
+        public void AScansNewRandomizeWindowAloneIsLoggedAndKept()
+        {
+            var current = new ScheduleXmlData();
+            current.List.Add(new ScanXmlData());
+            var source = current.Clone();
+            source.QuickScan.RandomizeWindow = 30;
+
+            Assert.NotEmpty(current.Update("policy", DateTime.UtcNow, "admin", source));
+            Assert.Equal(30, current.QuickScan.RandomizeWindow);
+        }
+
+        [Fact]
         public void WiFiNetworksAddedByIdentifierOrAsNewAreEachKeptOnce()
         {
             var wifi = new WiFiPoliciesXmlData();

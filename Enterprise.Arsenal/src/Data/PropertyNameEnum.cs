@@ -2352,6 +2352,10 @@ namespace Enterprise.Arsenal.Data
 		Reboot,
 		DeploymentSettingsXmlData_EnableScheduledDeployment,
 		DeploymentSettingsXmlData_DailySchedule,
-		DeploymentSettingsXmlData_AllowRoamingAgentInstallation
+		DeploymentSettingsXmlData_AllowRoamingAgentInstallation,
+		PolicyDeploymentSettings_CARTRebootMessage,
+
+		[Description("Enum_PropertyNameEnum_CustomScanSchedule_RandomizeWindow")]
+		CustomScanSchedule_RandomizeWindow
 	}
 }
