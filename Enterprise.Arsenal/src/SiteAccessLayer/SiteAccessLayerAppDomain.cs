@@ -128,17 +128,6 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 {
                     UnInitialize();
                     Initialize(_connectionData);
-
-                    // The mutex is released here, before activation, and waitList is cleared so
-                    // the finally block does not release it a second time.
-                    if (mutex != null)
-                    {
-                        if (waitList)
-                        {
-                            mutex.ReleaseMutex();
-                            waitList = false; // Don't release later
-                        }
-                    }
                 }
 
                 // GetObject only builds a proxy and makes no network call. The version request
@@ -146,6 +135,18 @@ namespace Enterprise.Arsenal.SiteAccessLayer
                 // first use.
                 RemoteInterface = (ISiteAccessLayer)Activator.GetObject(typeof(ISiteAccessLayer), _siteUri.ToString());
                 RemoteInterface.GetServerVersion(); // Ping it
+
+                // The mutex is released only once the proxy is built and pinged, so no other
+                // activation can register a higher-priority channel in between; waitList is
+                // cleared so the finally block does not release it a second time.
+                if (mutex != null)
+                {
+                    if (waitList)
+                    {
+                        mutex.ReleaseMutex();
+                        waitList = false; // Don't release later
+                    }
+                }
             }
             finally
             {
