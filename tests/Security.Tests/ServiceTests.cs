@@ -155,6 +155,20 @@ namespace Security.Tests
             }
         }
 
+        /// <summary>
+        /// Runs the statement on the site's database (0: the row count), or the scalar query.
+        /// </summary>
+        public object Sql(string sql, string quarantineId)
+        {
+            using (var connection = new SQLiteConnection("Data Source=" + Utility.GetSQLiteFilePath()))
+            using (var command = new SQLiteCommand(sql, connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@id", quarantineId);
+                return sql.StartsWith("SELECT") ? command.ExecuteScalar() : command.ExecuteNonQuery();
+            }
+        }
+
         public string AppDataPath { get { return Utility.GetAppDataPath(); } }
 
         /// <summary>
@@ -375,6 +389,32 @@ namespace Security.Tests
                 StopService(probe);
             }
         }
+
+        [Fact]
+        public void AFailedPermanentRemovalFromQuarantineIsRecordedAsDeleteFailed()
+        {
+            int dalPort, httpPort;
+            var probe = StartService(Path.Combine(_site.Root, "quarantine"), out dalPort, out httpPort);
+            try
+            {
+                var agentGuid = Guid.NewGuid().ToString().ToUpper();
+                probe.AddAgent(agentGuid, Guid.NewGuid().ToString("N"));
+                probe.Sql("INSERT INTO QUARANTINED_THREAT (QUARANTINEID, ITEMSTATUSID) VALUES (@id, 4)", "Q-1");
+                var ev = new AgentEventXmlData { EventType = (int)AgentEventTypeEnum.ThreatDeleted, ScanDate = DateTime.Now, QuarantineId = "Q-1", ResultCode = false };
+                ev.AgentIdentity.AgentGuid = agentGuid;
+                var incoming = Path.Combine(probe.AppDataPath, "IncomingXml");
+                Assert.True(EnterpriseServiceProbe.Wait(() => Directory.Exists(incoming), 30));
+                File.WriteAllText(Path.Combine(incoming, "dfq.xml"), ev.ToXmlString());
+                int status = 4;
+                Assert.True(EnterpriseServiceProbe.Wait(() => (status = Convert.ToInt32(probe.Sql("SELECT ITEMSTATUSID FROM QUARANTINED_THREAT WHERE QUARANTINEID = @id", "Q-1"))) != 4, 60));
+                Assert.Equal((int)QuarantineStatusEnum.DeleteFailed, status);
+            }
+            finally
+            {
+                StopService(probe);
+            }
+        }
+
         [Fact]
         public void AQueuedAgentCommandIsPingedToTheAgentAndRecorded()
         {

@@ -1,5 +1,6 @@
 using Enterprise.Arsenal.Data;
 using Enterprise.Arsenal.Service;
+using ZENVIVIO.Business.CommonSDK.Enums;
 using ZENVIVIO.Business.ServiceLibrary.DatabaseAccessLayer;
 
 namespace Enterprise.Service.Reporting.AgentXml
@@ -35,9 +36,9 @@ namespace Enterprise.Service.Reporting.AgentXml
                 //failed restore from Exception or Permanent Removal
                 //just update its status.
                 var status = QuarantineStatusEnum.UnquarantineFailed;
-                // The event type decides which failure status is kept, and RestorationFailed is
-                // used when the event is of any other type.
-                if ((int)AgtEnumEventType.QuarantinedRestorationFailed == XmlData.EventType)
+                // The event type decides which failure status is kept: a failed permanent removal
+                // is DeleteFailed, a failed restore (any other type) UnquarantineFailed.
+                if ((int)AgentEventTypeEnum.ThreatDeleted == XmlData.EventType)
                 {
                     status = QuarantineStatusEnum.DeleteFailed;
                 }
