@@ -306,6 +306,18 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void RefreshChosenFromTheMenuOfAWidgetRebuildsTheDashboard()
+        {
+            using (var console = ConsoleSiteTests.OpenConsole())
+            {
+                var dashboard = Shown<DashboardControl>(console);
+                var widget = Field<List<WidgetControl>>(dashboard, "_widgets").First();
+                widget.ContextMenuStrip.Items["refreshToolStripMenuItem"].PerformClick();
+                Assert.True(widget.IsDisposed, "the dashboard was not rebuilt");
+            }
+        }
+
+        [Fact]
         public void TheAgentsGridTakesItsStatusColoursFromTheShippedDefaults()
         {
             var shipped = System.Xml.Linq.XElement.Load(Utility.GetConfigFilePath("AgentGridStatusColors.xml", ConfigFilePathType.ModuleDefault));
@@ -356,6 +368,25 @@ namespace Security.Tests
 
                 Hello(alpha, "magic-alpha");
                 Assert.True(PumpUntil(() => !Equals(view.GetRowCellValue(view.LocateByValue("AGENTGUID", alpha), "LASTCONTACTAT"), contact), 20), "the sorted grid does not show the site's update");
+            }
+        }
+
+        [Fact]
+        public void APasswordSavedFromTheDatabaseSelectorIsKeptAsTyped()
+        {
+            using (var console = ConsoleSiteTests.OpenConsole())
+            {
+                var salc = (SiteAccessLayerClient)Field<TreeList>(console, "tlSites").Nodes[0].Tag;
+                var saved = salc.VssConfig.DBConnectionData.PasswordClearText;
+                using (var selector = new Enterprise.Console.UI.Dialogs.DatabaseSelector(salc))
+                {
+                    selector.Show();
+                    Field<DevExpress.XtraEditors.TextEdit>(selector, "txtPassword").Text = "%%Winter2024";
+                    Field<DevExpress.XtraEditors.SimpleButton>(selector, "btnOk").PerformClick();
+                }
+                Assert.Equal("%%Winter2024", salc.VssConfig.DBConnectionData.PasswordClearText);
+                salc.VssConfig.DBConnectionData.PasswordClearText = saved;
+                salc.SaveConfig(salc.VssConfig);
             }
         }
     }

@@ -132,8 +132,10 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             resources.ApplyResources(this.contextMenuStrip1, "contextMenuStrip1");
             this.configureDashboardToolStripMenuItem.Name = "configureDashboardToolStripMenuItem";
             resources.ApplyResources(this.configureDashboardToolStripMenuItem, "configureDashboardToolStripMenuItem");
+            this.configureDashboardToolStripMenuItem.Click += new EventHandler(this.configureDashboardToolStripMenuItem_Click);
             this.refreshToolStripMenuItem.Name = "refreshToolStripMenuItem";
             resources.ApplyResources(this.refreshToolStripMenuItem, "refreshToolStripMenuItem");
+            this.refreshToolStripMenuItem.Click += new EventHandler(this.refreshToolStripMenuItem_Click);
             this.lblWidgetTitle.Appearance.Font = new Font("Tahoma", 9f, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.lblWidgetTitle.Appearance.Options.UseFont = true;
             this.lblWidgetTitle.Appearance.Options.UseTextOptions = true;
@@ -143,6 +145,7 @@ namespace Enterprise.Console.ConsoleTab.Dashboard
             resources.ApplyResources(this, "$this");
             base.AutoScaleMode = AutoScaleMode.Font;
             base.BorderStyle = BorderStyle.FixedSingle;
+            this.ContextMenuStrip = this.contextMenuStrip1;
             base.Controls.Add(this.lblWidgetTitle);
             base.Name = "WidgetControl";
             this.contextMenuStrip1.ResumeLayout(false);

@@ -190,8 +190,8 @@ namespace Enterprise.Console.ConsoleTab.PatchManagment
                             {
                                 notYetScannedComputersCount = patchManagementData1.UnpatchedVsPatched[2].ComputersCount;
                             }
-                            // In this branch the patched count is 0. The second argument receives
-                            // the unpatched count.
+                            // In this branch the unpatched count is 0. The second argument receives
+                            // the patched count.
                             DisplayEmptyChartTextForSeverityChart(ProtectedComputersExist, patchedComputersCount, notYetScannedComputersCount);
                         }
                     }

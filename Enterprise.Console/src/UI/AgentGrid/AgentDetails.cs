@@ -106,7 +106,7 @@ namespace Enterprise.Console.UI.AgentGrid
         if (_showLostDeviceTab)
           this.AgentTabs.SelectedTabPage = this.tabLostDevice;
         else if ((AgentDeviceTypeEnum)_agent.DEVICETYPE == AgentDeviceTypeEnum.android)
-          this.AgentTabs.SelectedTabPage = this.tabAgentDetails;
+          this.AgentTabs.SelectedTabPage = this.tabAgentEnvironment;
         else
           this.AgentTabs.SelectedTabPage = this.tabAgentEnvironment;
 

@@ -60,7 +60,7 @@ namespace Enterprise.Console.UI.Dialogs
                 _currentVssConfig.DBConnectionData.InitialCatalog = txtDatabase.Text;
                 _currentVssConfig.DBConnectionData.IsIntegratedSecurity = cboAuthenticationType.SelectedIndex == 0;
                 _currentVssConfig.DBConnectionData.UserID = txtUserID.Text;
-                _currentVssConfig.DBConnectionData.Password = txtPassword.Text;
+                _currentVssConfig.DBConnectionData.PasswordClearText = txtPassword.Text;
 
                 try
                 {
