@@ -1,5 +1,7 @@
 using System;
 using System.Collections.Generic;
+using System.Data.SQLite;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -16,6 +18,7 @@ using Enterprise.Console.UI.PolicyConfiguration.ActiveProtection;
 using Enterprise.Console.UI.PolicyConfiguration.AdminKnown;
 using Enterprise.Console.UI.PolicyConfiguration.Agent;
 using Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall;
+using Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.VssConfiguration;
 using ZENVIVIO.Business.CommonSDK.Enums;
@@ -158,6 +161,31 @@ namespace Security.Tests
             var ticks = policy.ActiveProtectionSettings.ZenvivioKnownExtensions.List.Select(i => i.Enabled).ToList();
             Assert.Contains(true, ticks);
             Assert.Equal(ticks, _salc.GetPolicyByGuid(policy.GUID).ActiveProtectionSettings.ZenvivioKnownExtensions.List.Select(i => i.Enabled));
+        }
+
+        [Fact]
+        public void TheAdvertisementPageSavedAsLoadedKeepsTheBuiltInRulesThePolicyTurnsOff()
+        {
+            // Two built-in rules of the site's definitions; the policy turns the first one off.
+            var database = Path.Combine(Field<ServiceSite>(_service, "_site").Root, "ZENVIVIO Business", "SQLite", "ZENVIVIO.db");
+            using (var connection = new SQLiteConnection("Data Source=" + database))
+            using (var command = new SQLiteCommand("INSERT INTO WEBFILTER_ADVERTISEMENT (WEBFILTERADVERTISEMENTID, MATCHTYPE, URL) VALUES (@id, 0, @url), (@id + 1, 0, 'banners.' || @url)", connection))
+            {
+                connection.Open();
+                command.Parameters.AddWithValue("@id", 9001);
+                command.Parameters.AddWithValue("@url", "ads.example.com");
+                command.ExecuteNonQuery();
+            }
+            var policy = NewPolicy("Advertisements").Clone(false);
+            policy.FirewallSettings.WebFilterSettings.DisabledAdvertisements.Add(9001);
+            var local = policy.Clone(false);
+            var page = new PC_AdvertisementBlocking();
+            using (Show(page, _salc, policy, local))
+            {
+                Assert.False(page.IsDirty());
+                page.SavePolicyValues();
+            }
+            Assert.Equal(new[] { 9001 }, local.FirewallSettings.WebFilterSettings.DisabledAdvertisements);
         }
 
         [Fact]

@@ -85,7 +85,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering
                 RuleID = -1,
                 UseRegex = a.UseRegex
             }).ToList();
-
+            list.AddRange(SALC.GetWebFilterAdvertisementRules());
 
             // Built-in rules listed as disabled are shown unchecked rather than removed, so the
             // administrator can turn them back on.
