@@ -180,12 +180,12 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer
             // Agents marked ManuallyDeleted keep their status.
             string UPDATE_AGENTSTATUS = "UPDATE ZENVIVIO.AGENT SET AGENTSTATUS = @AGENTSTATUSID WHERE AGENTSTATUS != " + (int)AgentStatusEnum.ManuallyDeleted + " AND AGENTGUID IN (SELECT AGENTGUID FROM ZENVIVIO.AGENT_DEPLOY_STATUS WHERE LASTDEPLOYSTATUSID = @DEPLOYSTATUSID)";
 
-            // Both statements run in one transaction. The second one selects agents by the status
-            // the first one has just changed.
+            // Both statements run in one transaction. The first flags the pending rows as Missing,
+            // and the second selects agents by that status.
             ConnectionBuilder.UpdatesInTransaction(new[] { UPDATE_AGENTDEPLOYSTATUS, UPDATE_AGENTSTATUS },
 													new object[] 
 													{
-														new { DEPLOYSTATUSID = (int)AgentDeployStatusEnum.DeployPending, LASTSTATUSID = (int)AgentDeployStatusEnum.Missing },
+														new { DEPLOYSTATUSID = (int)AgentDeployStatusEnum.Missing, LASTSTATUSID = (int)AgentDeployStatusEnum.DeployPending },
 														new { AGENTSTATUSID = (int)AgentStatusEnum.Installed, DEPLOYSTATUSID = (int)AgentDeployStatusEnum.Missing}
 													}
                                                     );

@@ -274,6 +274,19 @@ namespace Security.Tests
                 Assert.Null(db.Dbal.GetAgentDeployStatusDataByAgentGuid(db.Agent.AGENTGUID));
             }
         }
+
+        [Fact]
+        public void WithoutCredentialsThePendingDeploymentsAreFlaggedAndLeaveTheQueue()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                db.Dbal.UpdateAgentDeployStatus(new AgentDeployStatusDAO { AGENTGUID = db.Agent.AGENTGUID, AGENTNAMEORIP = "PC-ONE", POLICYGUID = db.PolicyGuid,
+                    LASTDEPLOYSTATUSID = (int)DeployStatusEnum.Pending, DEPLOYAT = DateTime.UtcNow.AddMinutes(-1) });
+                db.Dbal.UpdateAgentDeployStatus_MissingCredentials();
+                Assert.Null(db.Dbal.GetAgentDeployStatusNextAgentToDeploy());
+                Assert.Equal((int)AgentStatusEnum.Installed, db.Dbal.GetAgentByGuid(db.Agent.AGENTGUID).AGENTSTATUS);
+            }
+        }
             [Fact]
         public void TheDailyPurgeRemovesOldEventsInChunksAndKeepsQuarantinedAndNewerOnes()
         {
