@@ -909,6 +909,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
             finally
             {
                 _isProcessing = false;
+                // GUIDs queued after the run's last drain wake the loop for a pass over the queue.
+                if (!IsPriorityQueueEmpty())
+                    _events[(int)InquiryTriggerEnum.ByDiscovererForNetBIOSFoundComputers].Set();
             }
         }
 
@@ -928,7 +931,8 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
 
                     // While a run is in progress, the event is not set, except for the AD trigger.
                     // Queued GUIDs are still picked up, because InquireComputers drains the
-                    // priority queue before each computer.
+                    // priority queue before each computer and the run's end sets the event for
+                    // any left in it.
                     if ((_isProcessing == false) || (trigger == InquiryTriggerEnum.ByDiscovererForADFoundComputers))
                     {
                         if (trigger != InquiryTriggerEnum.ByUnknown)

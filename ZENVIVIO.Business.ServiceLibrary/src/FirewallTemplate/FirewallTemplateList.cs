@@ -29,12 +29,11 @@ namespace ZENVIVIO.Business.ServiceLibrary.FirewallTemplate
         /// </summary>
         public void SaveTemplates(List<FirewallTemplateDataRow> templates, bool updateAssignedPolicies, string user)
         {
-            // This key snapshot is taken before the lock, so a concurrent change between here and
-            // the lock is not reflected.
-            List<string> removeTemplateGuids = _templates.Keys.ToList();
-
             lock (this._syncRoot)
             {
+                // The key snapshot is taken under the lock, so it matches the cache it removes from.
+                List<string> removeTemplateGuids = _templates.Keys.ToList();
+
                 foreach (var template in templates)
                 {
                     removeTemplateGuids.Remove(template.TemplateGuid);
