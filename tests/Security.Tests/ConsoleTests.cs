@@ -415,6 +415,32 @@ namespace Security.Tests
         }
 
         [Fact]
+        public void TheDetailsOfAnAndroidAgentOpenOnItsEnvironmentPage()
+        {
+            var agentGuid = _service.Console.Call((site, name) =>
+            {
+                var agent = new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), POLICYGUID = site.GetPolicies().Values.First(p => p.IsDefault).GUID, AGENTNAME = name,
+                    AGENTSTATUSENUM = AgentStatusEnum.ScanComplete, DEVICETYPE = (int)AgentDeviceTypeEnum.android, AGENTIP = "192.168.100.201" };
+                site.SaveAgent(agent);
+                return agent.AGENTGUID;
+            }, "PHONE-DETAILS");
+            using (var console = OpenConsole())
+            {
+                var grid = ConsoleCommandsTests.ShowAgentsOfDefaultPolicy(console);
+                AgentData agent = null;
+                Assert.True(PumpUntil(() => (agent = Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().FirstOrDefault(a => a.AGENTGUID == agentGuid)) != null, 10));
+                DevExpress.XtraTab.XtraTabPage page = null;
+                Answering(() => grid.GetType().GetMethod("AgentDetails", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { agent, false }), dialog =>
+                {
+                    page = Field<DevExpress.XtraTab.XtraTabControl>(dialog, "AgentTabs").SelectedTabPage;
+                    dialog.Close();
+                });
+                Assert.Equal("tabAgentEnvironment", page.Name);
+                Assert.True(page.PageVisible);
+            }
+        }
+
+        [Fact]
         public void TheSitesDatabaseDialogOpensFromTheAdvancedPageWithEveryControlLaidOut()
         {
             using (var console = OpenConsole())
