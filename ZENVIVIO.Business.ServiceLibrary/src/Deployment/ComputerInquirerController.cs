@@ -882,8 +882,9 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                         InquireNeedsCredentialsComputers(dbal, deploymentSettings, allAgents, defaultPolicyGuid);
                         break;
 
+                    case InquiryTriggerEnum.ByUser:
                     case InquiryTriggerEnum.ByDiscovererForNetBIOSFoundComputers:
-                        Logger.Instance.Verbose("ComputerInquirer started - trigger ByDiscovererForNetBIOSFoundComputers");
+                        Logger.Instance.Verbose("ComputerInquirer started - trigger {0}", trigger);
                         // These triggers work only on the priority queue and do not scan the full
                         // agent list.
                         ProcessPriorityQueue(dbal, deploymentSettings, NetworkSniffer.GetHostIPAddressOrEmptyString, null, defaultPolicyGuid);
@@ -922,6 +923,7 @@ namespace ZENVIVIO.Business.ServiceLibrary.Deployment
                 if (_isRunning)
                 {
                     if (trigger == InquiryTriggerEnum.ByChangingCredentials 
+                        || trigger == InquiryTriggerEnum.ByUser
                         || trigger == InquiryTriggerEnum.ByDiscovererForNetBIOSFoundComputers
                         || trigger == InquiryTriggerEnum.ByAgentGuidWithCacheStatsUpdateRequired
                         || trigger == InquiryTriggerEnum.ByAgentGuidAndInventoryUpdateRequired)
