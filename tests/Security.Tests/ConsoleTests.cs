@@ -385,59 +385,55 @@ namespace Security.Tests
             return nodes.Cast<TreeListNode>().SelectMany(n => new[] { n }.Concat(Descendants(n.Nodes)));
         }
 
-        [Fact]
-        public void TheAgentEnvironmentTabOfAWindowsAgentShowsItsControlsWhole()
+        /// <summary>
+        /// Saves the agent to the default policy, then opens its details from that policy's agents grid (the
+        /// grid's Details) and hands the dialog to answer.
+        /// </summary>
+        private void AnswerAgentDetails(AgentData newAgent, Action<Form> answer)
         {
-            var agentGuid = _service.Console.Call((site, name) =>
+            var agentGuid = _service.Console.Call((site, saved) =>
             {
-                var agent = new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), POLICYGUID = site.GetPolicies().Values.First(p => p.IsDefault).GUID, AGENTNAME = name,
-                    AGENTSTATUSENUM = AgentStatusEnum.ScanComplete, DEVICETYPE = (int)AgentDeviceTypeEnum.WindowsWorkstation, AGENTOS = "Microsoft Windows 10 Enterprise 64-bit", AGENTIP = "192.168.100.200", AGENTDOMAIN = "WORKGROUP" };
-                site.SaveAgent(agent);
-                return agent.AGENTGUID;
-            }, "PC-ENVIRONMENT");
+                saved.POLICYGUID = site.GetPolicies().Values.First(p => p.IsDefault).GUID;
+                site.SaveAgent(saved);
+                return saved.AGENTGUID;
+            }, newAgent);
             using (var console = OpenConsole())
             {
                 var grid = ConsoleCommandsTests.ShowAgentsOfDefaultPolicy(console);
                 AgentData agent = null;
                 Assert.True(PumpUntil(() => (agent = Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().FirstOrDefault(a => a.AGENTGUID == agentGuid)) != null, 10));
-
-                // The agents grid's Details opens the agent details dialog, on the agent environment tab for a Windows agent.
-                var faults = new List<string> { "no agent environment tab" };
-                Answering(() => grid.GetType().GetMethod("AgentDetails", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { agent, false }), dialog =>
-                {
-                    var tab = Descendants(dialog).OfType<Enterprise.Console.UI.AgentGrid.AgentEnvironmentTab>().FirstOrDefault();
-                    if (tab != null)
-                        faults = Misplaced(tab).ToList();
-                    dialog.Close();
-                });
-                Assert.True(faults.Count == 0, string.Join("\n", faults));
+                Answering(() => grid.GetType().GetMethod("AgentDetails", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { agent, false }), answer);
             }
+        }
+
+        [Fact]
+        public void TheAgentEnvironmentTabOfAWindowsAgentShowsItsControlsWhole()
+        {
+            // The agents grid's Details opens the agent details dialog, on the agent environment tab for a Windows agent.
+            var faults = new List<string> { "no agent environment tab" };
+            AnswerAgentDetails(new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), AGENTNAME = "PC-ENVIRONMENT", AGENTSTATUSENUM = AgentStatusEnum.ScanComplete,
+                DEVICETYPE = (int)AgentDeviceTypeEnum.WindowsWorkstation, AGENTOS = "Microsoft Windows 10 Enterprise 64-bit", AGENTIP = "192.168.100.200", AGENTDOMAIN = "WORKGROUP" }, dialog =>
+            {
+                var tab = Descendants(dialog).OfType<Enterprise.Console.UI.AgentGrid.AgentEnvironmentTab>().FirstOrDefault();
+                if (tab != null)
+                    faults = Misplaced(tab).ToList();
+                dialog.Close();
+            });
+            Assert.True(faults.Count == 0, string.Join("\n", faults));
         }
 
         [Fact]
         public void TheDetailsOfAnAndroidAgentOpenOnItsEnvironmentPage()
         {
-            var agentGuid = _service.Console.Call((site, name) =>
+            DevExpress.XtraTab.XtraTabPage page = null;
+            AnswerAgentDetails(new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), AGENTNAME = "PHONE-DETAILS", AGENTSTATUSENUM = AgentStatusEnum.ScanComplete,
+                DEVICETYPE = (int)AgentDeviceTypeEnum.android, AGENTIP = "192.168.100.201" }, dialog =>
             {
-                var agent = new AgentData { AGENTGUID = Guid.NewGuid().ToString().ToUpper(), POLICYGUID = site.GetPolicies().Values.First(p => p.IsDefault).GUID, AGENTNAME = name,
-                    AGENTSTATUSENUM = AgentStatusEnum.ScanComplete, DEVICETYPE = (int)AgentDeviceTypeEnum.android, AGENTIP = "192.168.100.201" };
-                site.SaveAgent(agent);
-                return agent.AGENTGUID;
-            }, "PHONE-DETAILS");
-            using (var console = OpenConsole())
-            {
-                var grid = ConsoleCommandsTests.ShowAgentsOfDefaultPolicy(console);
-                AgentData agent = null;
-                Assert.True(PumpUntil(() => (agent = Field<BindingSource>(grid, "agentDataBindingSource").List.Cast<AgentData>().FirstOrDefault(a => a.AGENTGUID == agentGuid)) != null, 10));
-                DevExpress.XtraTab.XtraTabPage page = null;
-                Answering(() => grid.GetType().GetMethod("AgentDetails", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(grid, new object[] { agent, false }), dialog =>
-                {
-                    page = Field<DevExpress.XtraTab.XtraTabControl>(dialog, "AgentTabs").SelectedTabPage;
-                    dialog.Close();
-                });
-                Assert.Equal("tabAgentEnvironment", page.Name);
-                Assert.True(page.PageVisible);
-            }
+                page = Field<DevExpress.XtraTab.XtraTabControl>(dialog, "AgentTabs").SelectedTabPage;
+                dialog.Close();
+            });
+            Assert.Equal("tabAgentEnvironment", page.Name);
+            Assert.True(page.PageVisible);
         }
 
         [Fact]
