@@ -216,7 +216,7 @@ namespace Enterprise.Arsenal.Networking
                     // Only the first entry becomes the active address; any other entries are kept
                     // in ProxyList only.
                     string proxyUriStr = proxies[0];
-                    if (!proxyUriStr.StartsWith("://"))
+                    if (!proxyUriStr.Contains("://"))
                     {   // This will happen when the PAC result is returning something like: 'PROXY 192.168.1.48:3128; DIRECT'
                         proxyUriStr = "http://" + proxies[0];
                     }
