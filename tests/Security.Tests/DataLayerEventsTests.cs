@@ -7,6 +7,8 @@ using Enterprise.Arsenal.Data.EventInsertionDefinition;
 using Enterprise.Arsenal.Data.Quarantine;
 using Enterprise.Arsenal.Data.Reporting;
 using ZENVIVIO.Business.CommonSDK.Enums;
+using ZENVIVIO.Business.DatabaseAccessLayer.DTOs;
+using ZENVIVIO.DatabaseAccessLayer.Extensions;
 using Xunit;
 
 namespace Security.Tests
@@ -146,6 +148,22 @@ namespace Security.Tests
                 Assert.Equal("blob", db.Dbal.GetDeviceControlOtherBlob("S1"));
                 Assert.Single(db.Dbal.GetDeviceControlPolicyHistory(new List<string> { db.PolicyGuid }));
                 Assert.Single(db.Dbal.GetDeviceControlSiteHistory(db.SiteGuid));
+            }
+        }
+
+        [Fact]
+        public void ADeviceControlEventReadBackIsSavedOverItsOwnRow()
+        {
+            using (var db = new DataLayerFixture())
+            {
+                db.Dbal.AddDeviceControlEvents(new List<DeviceControlEventEID> { new DeviceControlEventEID { AgentGuid = db.Agent.AGENTGUID, ScanAt = DateTime.UtcNow,
+                    EventType = 12, DeviceName = "USB stick" } });
+
+                var saved = db.Dbal.ConnectionBuilder.GetQuery<DeviceControlEventDTO>("SELECT * FROM ZENVIVIO.DEVICE_CONTROL_AUDIT", new { });
+                saved.DEVICENAME = "Card reader";
+                Assert.Equal(1, db.Dbal.ConnectionBuilder.UpdateOrInsert<DeviceControlEventDTO>("SELECT AUDITID FROM ZENVIVIO.DEVICE_CONTROL_AUDIT WHERE AGENTEVENTGUID = @AGENTEVENTGUID",
+                    e => new { e.AGENTEVENTGUID }, saved));
+                Assert.Equal("Card reader", Assert.Single(db.Dbal.GetDeviceControlAgentHistory(db.Agent.AGENTGUID)).DeviceName);
             }
         }
 

@@ -69,10 +69,17 @@ namespace ZENVIVIO.Business.DatabaseAccessLayer.DTOs
         /// </summary>
         public override string UpdateSQL
         {
-            // The row is found by AUDITID, yet this class has no AUDITID property, so the value
-            // bound to that parameter has to come from elsewhere. AGENTEVENTGUID is not in the SET
-            // list and stays as inserted.
+            // The row is found by the AUDITID property, which a read of the row fills; a new
+            // object keeps 0. AGENTEVENTGUID is not in the SET list and stays as inserted.
             get { return UPDATE_SQL; }
+        }
+
+        /// <summary>
+        /// Gets or sets the audit ID.
+        /// </summary>
+        public long AUDITID {
+            get;
+            set;
         }
 
         /// <summary>
