@@ -104,6 +104,8 @@ namespace Security.Tests
             {
                 source.Dbal.AddScanEvent(new ScanEventEID { AgentGuid = source.Agent.AGENTGUID, AgentVersion = "1.0", EventTypeLookupID = (int)AgentEventTypeEnum.QuickScan,
                     ScanAt = DateTime.UtcNow, ThreatDefVersion = "100", UserName = "user", RemoteClientAddress = string.Empty, ScannedFiles = 10, ScanThreats = new List<ScanThreatEID>() });
+                source.Dbal.AddDeviceControlEvents(new List<DeviceControlEventEID> { new DeviceControlEventEID { AgentGuid = source.Agent.AGENTGUID, ScanAt = DateTime.UtcNow,
+                    EventType = 12, UserSid = "S-1", Other = "blob", StrongID = "S1" } });
                 string destinationPath = Path.Combine(source.Folder, "Destination.db");
                 IDBAL destination = DatabaseAccessLayerBuilder.Build(new DBConnectionXmlData { DBTypeID = (int)DatabaseTypeEnum.SQLite }, destinationPath);
 
@@ -116,6 +118,7 @@ namespace Security.Tests
                 var history = new AgentScanHistory();
                 destination.FillAgentScanHistory(source.Agent.AGENTGUID, ref history, "EN");
                 Assert.Equal(1, history.Scans.Rows.Count);
+                Assert.Equal("blob", destination.GetDeviceControlOtherBlob("S1"));
             }
         }
 
