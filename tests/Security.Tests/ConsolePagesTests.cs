@@ -19,6 +19,7 @@ using Enterprise.Console.UI.PolicyConfiguration.AdminKnown;
 using Enterprise.Console.UI.PolicyConfiguration.Agent;
 using Enterprise.Console.UI.PolicyConfiguration.Firewall.BasicFirewall;
 using Enterprise.Console.UI.PolicyConfiguration.Firewall.WebFiltering;
+using Enterprise.Console.UI.PolicyConfiguration.PatchManagement;
 using Enterprise.Console.UI.Dialogs;
 using Enterprise.Console.UI.VssConfiguration;
 using ZENVIVIO.Business.CommonSDK.Enums;
@@ -224,6 +225,35 @@ namespace Security.Tests
             var site = config.ProxyParameters;
             Assert.Equal(new object[] { true, "proxy.localhost", 3128, true, "user", "secret" },
                          new object[] { site.UseProxy, site.Address, site.Port, site.UseAuth, site.Username, site.PasswordClearText });
+        }
+
+        [Fact]
+        public void ThePatchSchedulingPageKeepsThePolicysDayForAnEmptiedBoxAndSavesADayWhileHidden()
+        {
+            var policy = NewPolicy("Patch scheduling").Clone(false);
+            policy.PatchManagement.PatchScanSchedule.DayOfMonth = 12;
+            policy.PatchManagement.PatchInstallationSchedule.DayOfMonth = 14;
+            var local = policy.Clone(false);
+            // The editor gives the page its site and policy before it shows it.
+            var page = new PC_PatchScheduling { SALC = _salc, CurrentPolicy = policy, LocalPolicy = local };
+            using (Show(page, _salc, policy, local))
+            {
+                foreach (string schedule in new[] { "Scanning", "Installation" })
+                {
+                    // Monthly by day, and the user empties the day box.
+                    Field<CheckEdit>(page, "rbMonthly" + schedule).Checked = true;
+                    Field<SchedulingMonthly>(page, "schedulingMonthly" + schedule).txtDayOfMonth.Controls.OfType<NumericUpDown>().Single().Text = "";
+                }
+                Assert.True(page.IsDirty());
+                page.SavePolicyValues();
+                Assert.Equal(new[] { 12, 14 }, new[] { local.PatchManagement.PatchScanSchedule.DayOfMonth, local.PatchManagement.PatchInstallationSchedule.DayOfMonth });
+
+                // OK saves every changed page, also one the editor no longer shows.
+                Field<SchedulingMonthly>(page, "schedulingMonthlyInstallation").txtDayOfMonth.Value = 20;
+                page.Hide();
+                page.SavePolicyValues();
+            }
+            Assert.Equal(20, local.PatchManagement.PatchInstallationSchedule.DayOfMonth);
         }
 
         [Fact]

@@ -83,9 +83,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
         }
 
         /// <summary>
-        /// Start times and Enabled flags are always copied. Day settings are copied only from a
-        /// panel that is both visible and dirty, so the settings of the hidden mode stay as they
-        /// were.
+        /// Start times and Enabled flags are always copied. Day settings are copied only from the
+        /// dirty panel of the checked mode, so the settings of the other mode stay as they were.
+        /// The radios are asked, not the panels' Visible, which is false while the editor shows
+        /// another page.
         /// </summary>
         public override void SavePolicyValues()
         {
@@ -98,7 +99,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             _localPolicy.PatchManagement.PatchInstallationSchedule.Enabled = cbEnabledInstallation.Checked;
 
             // if selected is weekly
-            if (schedulingWeeklyScanning.Visible && schedulingWeeklyScanning.IsDirty())
+            if (rbWeeklyScanning.Checked && schedulingWeeklyScanning.IsDirty())
             {
                 _localPolicy.PatchManagement.PatchScanSchedule.EnableMon = schedulingWeeklyScanning.cbMonday.Checked;
                 _localPolicy.PatchManagement.PatchScanSchedule.EnableTue = schedulingWeeklyScanning.cbTuesday.Checked;
@@ -110,10 +111,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             }
 
             // if selected is monthly
-            if (schedulingMonthlyScanning.Visible && schedulingMonthlyScanning.IsDirty())
+            if (rbMonthlyScanning.Checked && schedulingMonthlyScanning.IsDirty())
             {
-                // int.Parse throws if the day box is empty or not numeric.
-                int nDay = int.Parse(schedulingMonthlyScanning.txtDayOfMonth.Text);
+                // The spin value is the last day the box accepted, so an emptied box keeps it.
+                int nDay = Convert.ToInt32(schedulingMonthlyScanning.txtDayOfMonth.Value);
                 // Days 29 to 31 only raise an informational message. The value is still saved
                 // unchanged.
                 if (nDay >= 29)
@@ -125,7 +126,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
                 // 0 means a fixed day of the month. 1 means the nth weekday form, which is read
                 // from the two combo boxes.
                 _localPolicy.PatchManagement.PatchScanSchedule.MonthlyScheduleBy = (schedulingMonthlyScanning.rbDay.Checked == true) ? (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.DayOfMonth : (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.WeekdayOfMonth;
-                _localPolicy.PatchManagement.PatchScanSchedule.DayOfMonth = int.Parse(schedulingMonthlyScanning.txtDayOfMonth.Text);
+                _localPolicy.PatchManagement.PatchScanSchedule.DayOfMonth = Convert.ToInt32(schedulingMonthlyScanning.txtDayOfMonth.Value);
                 // The first entry in the list is stored as 1, so 0 never comes from a selection. A
                 // SelectedIndex of -1 stores 0.
                 _localPolicy.PatchManagement.PatchScanSchedule.DayOfWeekOrder = schedulingMonthlyScanning.cbDayOfWeekOrder.SelectedIndex + 1;
@@ -135,7 +136,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             }
 
             // if selected is weekly
-            if (schedulingWeeklyInstallation.Visible && schedulingWeeklyInstallation.IsDirty())
+            if (rbWeeklyInstallation.Checked && schedulingWeeklyInstallation.IsDirty())
             {
                 _localPolicy.PatchManagement.PatchInstallationSchedule.EnableMon = schedulingWeeklyInstallation.cbMonday.Checked;
                 _localPolicy.PatchManagement.PatchInstallationSchedule.EnableTue = schedulingWeeklyInstallation.cbTuesday.Checked;
@@ -147,10 +148,10 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
             }
 
             // if selected is monthly
-            if (schedulingMonthlyInstallation.Visible && schedulingMonthlyInstallation.IsDirty())
+            if (rbMonthlyInstallation.Checked && schedulingMonthlyInstallation.IsDirty())
             {
-                // Same parsing and warning as for scanning, with the installation title.
-                int nDay = int.Parse(schedulingMonthlyInstallation.txtDayOfMonth.Text);
+                // Same reading and warning as for scanning, with the installation title.
+                int nDay = Convert.ToInt32(schedulingMonthlyInstallation.txtDayOfMonth.Value);
                 if (nDay >= 29)
                 {
                     XtraMessageBox.Show(string.Format(StringResources.PC_PatchScheduling_Day31Text, nDay), StringResources.PC_PatchScheduling_Day31InstallationTitle,
@@ -159,7 +160,7 @@ namespace Enterprise.Console.UI.PolicyConfiguration.PatchManagement
 
                 // 0 means a fixed day of the month. 1 means the nth weekday form.
                 _localPolicy.PatchManagement.PatchInstallationSchedule.MonthlyScheduleBy = (schedulingMonthlyInstallation.rbDay.Checked == true) ? (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.DayOfMonth : (int)Arsenal.Data.PatchManagementMonthlyScheduleBy.WeekdayOfMonth;
-                _localPolicy.PatchManagement.PatchInstallationSchedule.DayOfMonth = int.Parse(schedulingMonthlyInstallation.txtDayOfMonth.Text);
+                _localPolicy.PatchManagement.PatchInstallationSchedule.DayOfMonth = Convert.ToInt32(schedulingMonthlyInstallation.txtDayOfMonth.Value);
                 // Index + 1, so the first entry is stored as 1.
                 _localPolicy.PatchManagement.PatchInstallationSchedule.DayOfWeekOrder = schedulingMonthlyInstallation.cbDayOfWeekOrder.SelectedIndex + 1;
                 _localPolicy.PatchManagement.PatchInstallationSchedule.DayOfWeek = schedulingMonthlyInstallation.cbDayOfWeek.SelectedIndex;
