@@ -262,6 +262,7 @@ namespace Enterprise.Console.ConsoleTab.DeviceControl
             catch (Exception ex)
             {
                 Logger.Instance.Error(ex, "Unable to create exclusion.");
+                XtraMessageBox.Show(this, StringResources.RES_PC_PropertyPage_SaveFailedPrompt, StringResources.RES_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

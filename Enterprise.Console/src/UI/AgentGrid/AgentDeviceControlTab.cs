@@ -253,9 +253,10 @@ namespace Enterprise.Console.UI.AgentGrid
             }
             catch (Exception exception)
             {
-                // Errors are logged and not shown, so a failed save leaves no message for the
-                // user.
+                // Errors are logged and shown, so a failed lookup or save tells the user the
+                // exclusion was not saved.
                 Logger.Instance.Error(exception, "Unable to create exclusion.");
+                XtraMessageBox.Show(this, StringResources.RES_PC_PropertyPage_SaveFailedPrompt, StringResources.RES_Error, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
